@@ -1,0 +1,30 @@
+using System;
+using ProtoBuf;
+
+namespace protocol
+{
+  /// <summary>
+  /// Result-only reply for leaving a wrest slot. An empty payload reads as err_code 0.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name=@"GCLeaveWrestSlotAck")]
+  [Serializable]
+  public class GCLeaveWrestSlotAck : global::ProtoBuf.IExtensible
+  {
+    public GCLeaveWrestSlotAck() {}
+
+    private uint _err_code;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint err_code
+    {
+      get { return _err_code; }
+      set { _err_code = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    {
+      return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+  }
+}

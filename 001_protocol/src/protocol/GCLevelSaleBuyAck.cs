@@ -1,0 +1,40 @@
+using System;
+using ProtoBuf;
+
+namespace protocol
+{
+  /// <summary>
+  /// Level shop purchase reply. loot is null when not sent, for example alongside a nonzero
+  /// err_code.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name=@"GCLevelSaleBuyAck")]
+  [Serializable]
+  public class GCLevelSaleBuyAck : global::ProtoBuf.IExtensible
+  {
+    public GCLevelSaleBuyAck() {}
+
+    private uint _err_code;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint err_code
+    {
+      get { return _err_code; }
+      set { _err_code = value; }
+    }
+
+    private global::data.PBLootReward _loot = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"loot", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public global::data.PBLootReward loot
+    {
+      get { return _loot; }
+      set { _loot = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    {
+      return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+  }
+}

@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+
+namespace protocol
+{
+  /// <summary>
+  /// Reply carrying only an error code. A message holding zero encodes to no bytes at all.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCSaveWarriorDevelopAck")]
+  public class GCSaveWarriorDevelopAck : global::ProtoBuf.IExtensible
+  {
+    
+    private uint _err_code;
+    /// <summary>
+    /// Tag 1. Keep it stable for older peers.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint err_code
+    {
+      get { return _err_code; }
+      set { _err_code = value; }
+    }
+    /// <summary>
+    /// Holds any fields sent that this class does not define.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+}

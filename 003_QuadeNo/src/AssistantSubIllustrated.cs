@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Help topics sub-panel shell.
+/// </summary>
+public class AssistantSubIllustrated : IPanelBase
+{
+    public AssistantSubIllustrated()
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using data;
+
+[System.Serializable]
+public class ItemTest
+{
+	public EItemType mapType;
+	public GameObject[] hideGOs;
+}
