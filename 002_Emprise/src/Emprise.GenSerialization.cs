@@ -235,12 +235,12 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         // Zero is the default and is not written, so a successful reply with err_code 0 carries no
         // field 1.
         if(errCode != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
         }
         uint warriorId = message.warrior_id;
         if(warriorId != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(warriorId, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)message, writer);
@@ -295,12 +295,12 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCStarUpgradeAck message = (obj as protocol.GCStarUpgradeAck);
         uint errCode = message.err_code;
         if(errCode != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
         }
         uint warriorId = message.warrior_id;
         if(warriorId != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(warriorId, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)message, writer);
@@ -355,7 +355,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSwordArenaChallengeAck message = (obj as protocol.GCSwordArenaChallengeAck);
         uint errCode = message.err_code;
         if(errCode != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
         }
         data.PBFightProcedure fightProcedure = message.fight_procedure;
@@ -449,7 +449,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSwordExchangeAck message = (obj as protocol.GCSwordExchangeAck);
         uint errCode = message.err_code;
         if(errCode != (uint)0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
         }
         data.PBLootReward reward = message.reward;

@@ -19,13 +19,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         // A zero value is skipped, so a reader sees the field as absent and keeps its own default
         // of 0. Writing 0 and omitting it therefore decode the same way.
         if (prop_id != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(prop_id, b);
         }
         // optional uint32 prop_value: 2
         var prop_value = typedObject.prop_value;
         if (prop_value != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(prop_value, b);
         }
         // Unknown fields kept from an earlier read are written after the known ones, so data from
@@ -117,7 +117,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // optional uint32 num: 2
         var num = typedObject.num;
         if (num != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(num, b);
         }
         ProtoWriter.AppendExtensionData(typedObject, b);
@@ -203,7 +203,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 // 3 separate field-1 entries. Null and empty lists write nothing.
                 foreach(var inner_tmpval in packedArray_outer)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(inner_tmpval, b);
                 }
             }
@@ -250,7 +250,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                             // is exhausted. For example, a block of length 3 holding 1, 2 and 300
                             // yields three entries, because 300 takes two varint bytes.
                             SubItemToken token_inner = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(WireType.Variant, b))
                                 sub_list_outer.Add(b.ReadUInt32());
                             ProtoReader.EndSubItem(token_inner, b);
                         }
@@ -282,7 +282,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // optional uint32 level: 1
         var level = typedObject.level;
         if (level != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(level, b);
         }
         // optional PBLootReward goods: 2
@@ -302,13 +302,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         // fake_price and price are independent fields. Either one left at 0 is omitted from the
         // output.
         if (fake_price != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(fake_price, b);
         }
         // optional uint32 price: 4
         var price = typedObject.price;
         if (price != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt32(price, b);
         }
         ProtoWriter.AppendExtensionData(typedObject, b);
@@ -411,7 +411,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 // or ordering applied. Duplicates are written as they stand.
                 foreach(var inner_tmpval in packedArray_outer)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(inner_tmpval, b);
                 }
             }
@@ -450,7 +450,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                         else
                         {
                             SubItemToken token_inner = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(WireType.Variant, b))
                                 sub_list_outer.Add(b.ReadUInt32());
                             ProtoReader.EndSubItem(token_inner, b);
                         }
@@ -562,19 +562,19 @@ public sealed partial class EmpriseSerializer : TypeModel
         // Each of id, val and limit is omitted when 0. Nothing here enforces any relation between
         // val and limit.
         if (id != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         // optional uint32 val: 2
         var val = typedObject.val;
         if (val != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(val, b);
         }
         // optional uint32 limit: 3
         var limit = typedObject.limit;
         if (limit != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(limit, b);
         }
         ProtoWriter.AppendExtensionData(typedObject, b);
@@ -875,13 +875,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         var role_id = typedObject.role_id;
         // role_id 0 is indistinguishable from an absent role_id after a round trip.
         if (role_id != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(role_id, b);
         }
         // optional uint32 login_days: 2
         var login_days = typedObject.login_days;
         if (login_days != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(login_days, b);
         }
         // optional uint32 last_timestamp: 3
@@ -889,7 +889,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // last_timestamp is held as a uint32, so a value that does not fit cannot be represented.
         // A value of 0 is omitted entirely.
         if (last_timestamp != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(last_timestamp, b);
         }
         ProtoWriter.AppendExtensionData(typedObject, b);
@@ -969,7 +969,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         var role_id = typedObject.role_id;
         // The same zero-skipping rule as the other scalar fields applies to role_id.
         if (role_id != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(role_id, b);
         }
         // repeated PBLootReward rewards: 2

@@ -119,20 +119,20 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         // 0xAC 0x02.
         if (id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(id, protoWriter);
         }
         uint param = instance.param;
         if (param != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(param, protoWriter);
         }
         bool established = instance.established;
         // False is skipped the same way zero is, and a missing field 3 reads back as false.
         if (established)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteBoolean(established, protoWriter);
         }
         // Preserved unknown fields are written after the known ones. Readers do not depend on
@@ -296,13 +296,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num = instance.num;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(num, protoWriter);
         }
         uint id = instance.id;
         if (id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(id, protoWriter);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) instance, protoWriter);
@@ -458,19 +458,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         if (limit != 0)
         {
             // Field 11 with wire type Varint gives the tag byte (11 << 3) | 0 = 88.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(limit, protoWriter);
         }
         uint planRewardTimes = instance.plan_reward_times;
         if (planRewardTimes != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(planRewardTimes, protoWriter);
         }
         uint planRewardInterval = instance.plan_reward_interval;
         if (planRewardInterval != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(planRewardInterval, protoWriter);
         }
         data.PBLootReward pbLootReward = instance.reward;
@@ -615,31 +615,31 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint roleId = instance.role_id;
         if (roleId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(roleId, protoWriter);
         }
         uint planRewardTimes = instance.plan_reward_times;
         if (planRewardTimes != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(planRewardTimes, protoWriter);
         }
         uint curRewardTimes = instance.cur_reward_times;
         if (curRewardTimes != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(curRewardTimes, protoWriter);
         }
         uint rewardInterval = instance.reward_interval;
         if (rewardInterval != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(rewardInterval, protoWriter);
         }
         uint nextRewardTimestamp = instance.next_reward_timestamp;
         if (nextRewardTimestamp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(nextRewardTimestamp, protoWriter);
         }
         data.PBLootReward pbLootReward = instance.reward;
@@ -848,13 +848,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint payId = instance.pay_id;
         if (payId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(payId, protoWriter);
         }
         uint client = instance.client;
         if (client != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(client, protoWriter);
         }
         float price = instance.price;
@@ -869,7 +869,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint gold = instance.gold;
         if (gold != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, protoWriter);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, protoWriter);
             ProtoBuf.ProtoWriter.WriteUInt32(gold, protoWriter);
         }
         string appstoreId = instance.appstore_id;

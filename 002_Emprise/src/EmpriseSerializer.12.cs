@@ -1,4 +1,4 @@
-public sealed class EmpriseSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Reads a full player record field by field. Every known field is a length-delimited

@@ -34,7 +34,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		// "not sent" look the same.
 		if(message.size != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.size, writer);
 		}
 		// Unknown fields kept from an earlier read are written back after all known fields. This
@@ -148,12 +148,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(message.slaveholder_roleid != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.slaveholder_roleid, writer);
 		}
 		if(message.slaveholder_over_time != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.slaveholder_over_time, writer);
 		}
 		// Both null and "" are skipped, so either one reads back as the field's default.
@@ -164,32 +164,32 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(message.today_gainst_num != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.today_gainst_num, writer);
 		}
 		if(message.next_gainst_time != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.next_gainst_time, writer);
 		}
 		if(message.become_slaver_num != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.become_slaver_num, writer);
 		}
 		if(message.become_slaveholder_num != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.become_slaveholder_num, writer);
 		}
 		if(message.today_get_slaver_num != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.today_get_slaver_num, writer);
 		}
 		if(message.today_get_slaver_money != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.today_get_slaver_money, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -481,7 +481,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		data.PBSlaveMsgUnit message = obj as data.PBSlaveMsgUnit;
 		if(message.id != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.id, writer);
 		}
 		if(message.msg != null && message.msg != "")
@@ -583,17 +583,17 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(message.msg_id != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.msg_id, writer);
 		}
 		if(message.next_op_time != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.next_op_time, writer);
 		}
 		if(message.slave_op_flag != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.slave_op_flag, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -720,12 +720,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(message.type != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.type, writer);
 		}
 		if(message.snatch_id != default(uint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(message.snatch_id, writer);
 		}
 		// The four rewards share one writer but go under separate field numbers. Swapping 21 to 24
@@ -792,14 +792,14 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 			List<uint> ranks = message.rank;
 			foreach(uint rank in ranks)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(31,  ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(31,  ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
 			}
 		}
 		// Only true is written. False and absent both read back as false.
 		if(message.rewarded != default(bool))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(32,  ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(32,  ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(message.rewarded, writer);
 		}
 		// Unknown fields go last, after field 32, as in every writer here.

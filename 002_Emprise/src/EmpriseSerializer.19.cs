@@ -223,13 +223,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             {
                 // Field 1 as a varint. A role_id of 300 takes two bytes after the header, and
                 // values of 127 or less take one.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_role_id, dest);
             }
             uint _hurt = tmp.hurt;
             if (_hurt != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_hurt, dest);
             }
         }
@@ -308,13 +308,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             // back as 0.
             if (_last_hurt_lootid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_last_hurt_lootid, dest);
             }
             uint _top_10_reward_lootid = tmp.top_10_reward_lootid;
             if (_top_10_reward_lootid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_top_10_reward_lootid, dest);
             }
         }
@@ -390,13 +390,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint _minid = tmp.minid;
             if (_minid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_minid, dest);
             }
             uint _maxid = tmp.maxid;
             if (_maxid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_maxid, dest);
             }
             List<PBWorldBossRewardIDInfoDB> collSet_infos = tmp.infos;
@@ -420,7 +420,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint _last_hurt_role_id = tmp.last_hurt_role_id;
             if (_last_hurt_role_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_last_hurt_role_id, dest);
             }
             List<PBWorldBossTop10RankingInfo> collSet_top10info = tmp.top10info;
@@ -572,7 +572,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint _id = tmp.id;
             if (_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_id, dest);
             }
             PBWorldBossRewardInfoDB obj_info = tmp.info;
@@ -671,13 +671,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             // A last_hurt_lootid of zero writes no field 1, the same as an unset value.
             if (_last_hurt_lootid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_last_hurt_lootid, dest);
             }
             uint _last_roleid = tmp.last_roleid;
             if (_last_roleid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_last_roleid, dest);
             }
             List<PBWorldBossTop10RewardInfoDB> collSet_top_10_reward = tmp.top_10_reward;
@@ -725,7 +725,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             // since each field carries its own header.
             if (_monster_index != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(_monster_index, dest);
             }
         }

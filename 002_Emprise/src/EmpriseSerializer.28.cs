@@ -57,7 +57,7 @@ uint val = obj.template_id;
 // varint, followed by the varint bytes 0xAC 0x02.
 if (val != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
 }
 // Extension data is written after the known fields, so unknown fields kept by the reader make a
@@ -218,7 +218,7 @@ uint val = obj.id;
 // An id of 0 is not written and reads back as 0.
 if (val != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -298,7 +298,7 @@ uint val = obj.id;
 // Zero is omitted on the wire, as with the other uint fields in this class.
 if (val != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -346,7 +346,7 @@ uint val = obj.monster_id;
 // A monster_id of 0 is left out, so the reader cannot tell it apart from an unset field.
 if (val != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -394,7 +394,7 @@ uint val = obj.goods_id;
 // A goods_id of 0 is not sent.
 if (val != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -443,7 +443,7 @@ protocol.CGUninstallEquipReq obj = value as protocol.CGUninstallEquipReq;
 uint val1 = obj.warrior;
 if (val1 != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 }
 data.PBUniqueId subValue2 = obj.id;
@@ -525,7 +525,7 @@ protocol.CGUninstallSkillReq obj = value as protocol.CGUninstallSkillReq;
 uint val1 = obj.warrior;
 if (val1 != 0u)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 }
 data.PBUniqueId subValue2 = obj.id;

@@ -14,7 +14,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -97,7 +97,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -163,7 +163,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -209,7 +209,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -220,7 +220,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.index;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -231,7 +231,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.id;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -288,7 +288,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -352,7 +352,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -363,7 +363,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         bool localVal = (bool)dummyCls.suc;
         if(localVal != false)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(localVal, writer);
             
         }
@@ -433,7 +433,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -444,7 +444,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.map;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -455,7 +455,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.x;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -466,7 +466,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.y;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -477,7 +477,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.map_param;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -544,7 +544,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -607,7 +607,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -670,7 +670,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         bool localVal = (bool)dummyCls.exist;
         if(localVal != false)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(localVal, writer);
             
         }
@@ -738,7 +738,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.err_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }
@@ -781,7 +781,7 @@ global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); obj = newObj;}return (o
         uint localVali32 = (uint)dummyCls.error_code;
         if(localVali32 != (uint)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(localVali32, writer);
             
         }

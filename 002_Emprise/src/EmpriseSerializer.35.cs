@@ -11,12 +11,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		// Exact type match, not assignability: a subclass instance is rejected here because this
 		// writer knows only the base type's fields and would silently drop any extra ones.
 		if (!((object)pValue.GetType() == typeof(protocol.GCDelRespectNtf))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDelRespectNtf), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDelRespectNtf), pValue.GetType());
 		}
 		protocol.GCDelRespectNtf target = (protocol.GCDelRespectNtf)pValue;
 		uint roleId = target.role_id;
 		if (roleId != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(roleId, dest);
 		}
 		// Unknown fields captured on read are appended after the known fields, so a message passes
@@ -62,14 +62,14 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCDespiseAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCDespiseAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDespiseAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDespiseAck), pValue.GetType());
 		}
 		protocol.GCDespiseAck target = (protocol.GCDespiseAck)pValue;
 		// Zero is the default and is never written. A reader sees an absent field and a zero error
 		// code as the same thing.
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -102,12 +102,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCDeviceTokenChangeAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCDeviceTokenChangeAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDeviceTokenChangeAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCDeviceTokenChangeAck), pValue.GetType());
 		}
 		protocol.GCDeviceTokenChangeAck target = (protocol.GCDeviceTokenChangeAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -143,12 +143,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCEquipSlotsAddEquipNtf(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCEquipSlotsAddEquipNtf))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSlotsAddEquipNtf), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSlotsAddEquipNtf), pValue.GetType());
 		}
 		protocol.GCEquipSlotsAddEquipNtf target = (protocol.GCEquipSlotsAddEquipNtf)pValue;
 		uint warrior = target.warrior;
 		if (warrior != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(warrior, dest);
 		}
 		// Nested messages use wire type String, which is the length-delimited wire type. The
@@ -210,12 +210,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCEquipSlotsDelEquipNtf(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCEquipSlotsDelEquipNtf))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSlotsDelEquipNtf), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSlotsDelEquipNtf), pValue.GetType());
 		}
 		protocol.GCEquipSlotsDelEquipNtf target = (protocol.GCEquipSlotsDelEquipNtf)pValue;
 		uint warrior = target.warrior;
 		if (warrior != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(warrior, dest);
 		}
 		// When the id is null it is omitted entirely. On read, an absent field 2 leaves the
@@ -272,17 +272,17 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCEquipSwallowAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCEquipSwallowAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSwallowAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCEquipSwallowAck), pValue.GetType());
 		}
 		protocol.GCEquipSwallowAck target = (protocol.GCEquipSwallowAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		uint gainCoin = target.gain_coin;
 		if (gainCoin != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(gainCoin, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -318,12 +318,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCExchangeAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCExchangeAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExchangeAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExchangeAck), pValue.GetType());
 		}
 		protocol.GCExchangeAck target = (protocol.GCExchangeAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		// The reward is written as a nested message under field 2. It is read back through the
@@ -381,22 +381,22 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCExpertAdviceGiftAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCExpertAdviceGiftAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExpertAdviceGiftAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExpertAdviceGiftAck), pValue.GetType());
 		}
 		protocol.GCExpertAdviceGiftAck target = (protocol.GCExpertAdviceGiftAck)pValue;
 		uint id = target.id;
 		if (id != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(id, dest);
 		}
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		uint exp = target.exp;
 		if (exp != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(exp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -435,7 +435,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCExpertAdviceGiftNtf(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCExpertAdviceGiftNtf))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExpertAdviceGiftNtf), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCExpertAdviceGiftNtf), pValue.GetType());
 		}
 		protocol.GCExpertAdviceGiftNtf target = (protocol.GCExpertAdviceGiftNtf)pValue;
 		// This message's only known field is the nested advice under number 1. With advice null,
@@ -485,19 +485,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCFastBuyAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCFastBuyAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFastBuyAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFastBuyAck), pValue.GetType());
 		}
 		protocol.GCFastBuyAck target = (protocol.GCFastBuyAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		// fast_buy_type is omitted when zero, so a type value of zero cannot be told apart from
 		// "not set" on the receiving side.
 		uint fastBuyType = target.fast_buy_type;
 		if (fastBuyType != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(fastBuyType, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -533,12 +533,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCFastUpgradeEquipAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCFastUpgradeEquipAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFastUpgradeEquipAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFastUpgradeEquipAck), pValue.GetType());
 		}
 		protocol.GCFastUpgradeEquipAck target = (protocol.GCFastUpgradeEquipAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);
@@ -571,19 +571,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCFightInterveneAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCFightInterveneAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFightInterveneAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFightInterveneAck), pValue.GetType());
 		}
 		protocol.GCFightInterveneAck target = (protocol.GCFightInterveneAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		// camp1_win is carried as a uint varint, not a bool. It is written only when nonzero, so
 		// any nonzero value round-trips unchanged.
 		uint camp1Win = target.camp1_win;
 		if (camp1Win != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(camp1Win, dest);
 		}
 		// The loot reward is field 3, after the two varints, and uses the same nested writer as
@@ -641,12 +641,12 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	protected static void WriteGCFlogAck(object pValue, ProtoBuf.ProtoWriter dest)
 	{
 		if (!((object)pValue.GetType() == typeof(protocol.GCFlogAck))) {
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFlogAck), (object)pValue.GetType());
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCFlogAck), pValue.GetType());
 		}
 		protocol.GCFlogAck target = (protocol.GCFlogAck)pValue;
 		uint errCode = target.err_code;
 		if (errCode != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(errCode, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)target, dest);

@@ -83,7 +83,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		// Zero is not written, so a reader cannot tell an explicit 0 from an absent field and both
 		// decode as 0. Any other value costs a header plus a varint, for example err_code 5 takes
 		// 2 bytes (0x08, 0x05) and 300 takes 3 bytes.
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		// Extension data is written after the known fields, which places unknown fields kept from
 		// an earlier read at the end of the message.
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
@@ -139,7 +139,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint __fld_id = __typed.id;
 		// The field number and wire type here must match case 1 in ReadGCGetDateGiftNtf, or the id
 		// lands in extension data on the other side.
-		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
+		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
 	}
 	protected static object ReadGCGetDateGiftNtf(object obj, global::ProtoBuf.ProtoReader source)
@@ -191,7 +191,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetGFanBillStatusAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		string __fld_billno = __typed.billno;
 		// The cast to object makes the first test a plain reference null check. Both null and ""
 		// are skipped, so an empty billno is read back unchanged as whatever the target already
@@ -263,9 +263,9 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetGiftAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		uint __fld_id = __typed.id;
-		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
+		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
 		global::data.PBLootReward __fld_loot_reward = __typed.loot_reward;
 		// A sub-message is length-delimited, which is why it uses WireType.String. StartSubItem
 		// and EndSubItem bracket the nested write so its length can be fixed once its size is
@@ -353,7 +353,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetGmMakingUpGiftAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		global::data.PBLootReward __fld_loot_reward = __typed.loot_reward;
 		if (__fld_loot_reward != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest); var _tok_loot_reward = global::ProtoBuf.ProtoWriter.StartSubItem(__fld_loot_reward, dest); WritePBLootReward(__fld_loot_reward, dest); global::ProtoBuf.ProtoWriter.EndSubItem(_tok_loot_reward, dest); }
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
@@ -481,11 +481,11 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetLoginRaffleLootAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		uint __fld_pos = __typed.pos;
 		// pos 0 is never sent, so position 0 and a missing position read the same on the receiving
 		// side.
-		if (__fld_pos != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_pos, dest); }
+		if (__fld_pos != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_pos, dest); }
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
 	}
 	protected static object ReadGCGetLoginRaffleLootAck(object obj, global::ProtoBuf.ProtoReader source)
@@ -549,7 +549,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetMailGiftAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		string __fld_mail_title = __typed.mail_title;
 		// The field order is 1, 2, 3, then 4. Readers accept any order, so this order only fixes
 		// the byte layout, not the meaning.
@@ -559,7 +559,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint __fld_id = __typed.id;
 		// id is written last even though it is a scalar. Its field number 4 must stay in step with
 		// case 4 in ReadGCGetMailGiftAck.
-		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
+		if (__fld_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_id, dest); }
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
 	}
 	protected static object ReadGCGetMailGiftAck(object obj, global::ProtoBuf.ProtoReader source)
@@ -654,7 +654,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetOtherBillStatusAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		string __fld_billno = __typed.billno;
 		// The same rule as for the other bill status applies here: empty or null billno values
 		// never appear on the wire.
@@ -723,14 +723,14 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		}
 		var __typed = obj as protocol.GCGetRechargeBillnoAck; 
 		uint __fld_err_code = __typed.err_code;
-		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
+		if (__fld_err_code != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_err_code, dest); }
 		string __fld_billno = __typed.billno;
 		// A billno that is empty but not null is dropped as well, so the reader keeps its own
 		// default.
 		if ((global::System.Object)__fld_billno != null && __fld_billno != "") { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(__fld_billno, dest); }
 		uint __fld_pay_id = __typed.pay_id;
 		// pay_id 0 is left out, so receivers treat 0 and absent as the same.
-		if (__fld_pay_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_pay_id, dest); }
+		if (__fld_pay_id != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(__fld_pay_id, dest); }
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(__typed, dest);
 	}
 	protected static object ReadGCGetRechargeBillnoAck(object obj, global::ProtoBuf.ProtoReader source)

@@ -88,19 +88,19 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint enemy = pbenemyInfo.enemy;
 		if (enemy != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(enemy, writer);
 		}
 		uint timestamp = pbenemyInfo.timestamp;
 		if (timestamp != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(timestamp, writer);
 		}
 		bool locked = pbenemyInfo.locked;
 		if (locked)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(locked, writer);
 		}
 		// Kept unknown fields are written after the known ones, so a record read and written again
@@ -188,19 +188,19 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint template_id = pbequip.template_id;
 		if (template_id != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(template_id, writer);
 		}
 		uint minor_prop_id = pbequip.minor_prop_id;
 		if (minor_prop_id != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(minor_prop_id, writer);
 		}
 		uint minor_prop_value = pbequip.minor_prop_value;
 		if (minor_prop_value != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(minor_prop_value, writer);
 		}
 		List<uint> holes = pbequip.holes;
@@ -210,38 +210,38 @@ public sealed partial class EmpriseSerializer : TypeModel
 			// nothing, which reads back the same as a null list.
 			foreach (uint value in holes)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(value, writer);
 			}
 		}
 		uint level = pbequip.level;
 		if (level != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(level, writer);
 		}
 		uint stars = pbequip.stars;
 		if (stars != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(stars, writer);
 		}
 		uint stars_exp = pbequip.stars_exp;
 		if (stars_exp != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(stars_exp, writer);
 		}
 		uint cost = pbequip.cost;
 		if (cost != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(cost, writer);
 		}
 		uint social_status = pbequip.social_status;
 		if (social_status != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(social_status, writer);
 		}
 		ProtoWriter.AppendExtensionData(pbequip, writer);
@@ -362,7 +362,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 									// stops at its end, and EndSubItem must pair with StartSubItem
 									// or the reader's position is left inside the block.
 									SubItemToken token = ProtoReader.StartSubItem(reader);
-									while (ProtoReader.HasSubValue(WireType.Varint, reader))
+									while (ProtoReader.HasSubValue(WireType.Variant, reader))
 									{
 										list.Add(reader.ReadUInt32());
 									}
@@ -442,7 +442,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint type = pbequipSlot.type;
 		if (type != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(type, writer);
 		}
 		global::data.PBEquip equip = pbequipSlot.equip;
@@ -600,26 +600,26 @@ public sealed partial class EmpriseSerializer : TypeModel
 		{
 			foreach (uint value in monster_id)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(value, writer);
 			}
 		}
 		uint kill_time = pbessenceMonster.kill_time;
 		if (kill_time != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(kill_time, writer);
 		}
 		uint kill_timestamp = pbessenceMonster.kill_timestamp;
 		if (kill_timestamp != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(kill_timestamp, writer);
 		}
 		uint template_id = pbessenceMonster.template_id;
 		if (template_id != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(template_id, writer);
 		}
 		ProtoWriter.AppendExtensionData(pbessenceMonster, writer);
@@ -700,7 +700,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						list.Add(reader.ReadUInt32());
 					}
@@ -840,13 +840,13 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint role_id = pbessenceMonsterInstanceChoseRoleCD.role_id;
 		if (role_id != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(role_id, writer);
 		}
 		uint next_time = pbessenceMonsterInstanceChoseRoleCD.next_time;
 		if (next_time != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(next_time, writer);
 		}
 		ProtoWriter.AppendExtensionData(pbessenceMonsterInstanceChoseRoleCD, writer);

@@ -19,7 +19,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         // no bytes at all.
         if (protocol_GCInstallEquipAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstallEquipAck_ckey_0, writer);
         }
         else
@@ -87,7 +87,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         // the default.
         if (protocol_GCInstallFormBookAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstallFormBookAck_ckey_0, writer);
         }
         else
@@ -140,7 +140,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstallSkillAck_ckey_0 = discriminatedUnion_local0.err_code;
         if (protocol_GCInstallSkillAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstallSkillAck_ckey_0, writer);
         }
         else
@@ -193,7 +193,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceAdventureAck_ckey_0 = discriminatedUnion_local0.error_code;
         if (protocol_GCInstanceAdventureAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceAdventureAck_ckey_0, writer);
         }
         else
@@ -290,7 +290,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceMonsterAck_ckey_0 = discriminatedUnion_local0.error_code;
         if (protocol_GCInstanceMonsterAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceMonsterAck_ckey_0, writer);
         }
         else
@@ -299,7 +299,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceMonsterAck_ckey_1 = discriminatedUnion_local0.instance_type;
         if (protocol_GCInstanceMonsterAck_ckey_1 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceMonsterAck_ckey_1, writer);
         }
         else
@@ -334,7 +334,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.Boolean protocol_GCInstanceMonsterAck_ckey_2 = discriminatedUnion_local0.is_first;
         if (protocol_GCInstanceMonsterAck_ckey_2 != (default(global::System.Boolean)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(protocol_GCInstanceMonsterAck_ckey_2, writer);
         }
         else
@@ -343,7 +343,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceMonsterAck_ckey_3 = discriminatedUnion_local0.monster_id;
         if (protocol_GCInstanceMonsterAck_ckey_3 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceMonsterAck_ckey_3, writer);
         }
         else
@@ -469,7 +469,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceMonsterMopUpAck_ckey_0 = discriminatedUnion_local0.error_code;
         if (protocol_GCInstanceMonsterMopUpAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceMonsterMopUpAck_ckey_0, writer);
         }
         else
@@ -478,7 +478,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCInstanceMonsterMopUpAck_ckey_1 = discriminatedUnion_local0.instance_type;
         if (protocol_GCInstanceMonsterMopUpAck_ckey_1 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCInstanceMonsterMopUpAck_ckey_1, writer);
         }
         else
@@ -488,7 +488,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.Boolean protocol_GCInstanceMonsterMopUpAck_ckey_2 = discriminatedUnion_local0.win;
         if (protocol_GCInstanceMonsterMopUpAck_ckey_2 != (default(global::System.Boolean)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(protocol_GCInstanceMonsterMopUpAck_ckey_2, writer);
         }
         else
@@ -592,7 +592,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCLeaveWrestSlotAck_ckey_0 = discriminatedUnion_local0.err_code;
         if (protocol_GCLeaveWrestSlotAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCLeaveWrestSlotAck_ckey_0, writer);
         }
         else
@@ -714,7 +714,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCLevelSaleBuyAck_ckey_0 = discriminatedUnion_local0.err_code;
         if (protocol_GCLevelSaleBuyAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCLevelSaleBuyAck_ckey_0, writer);
         }
         else
@@ -799,7 +799,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         global::System.UInt32 protocol_GCLianHuaAck_ckey_0 = discriminatedUnion_local0.err_code;
         if (protocol_GCLianHuaAck_ckey_0 != (default(global::System.UInt32)))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(protocol_GCLianHuaAck_ckey_0, writer);
         }
         else

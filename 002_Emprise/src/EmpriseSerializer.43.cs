@@ -53,7 +53,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // default, so 0 and absent cannot be told apart.
         if(sourceAsT.template_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.template_id, writer);
         }
         // A null list writes nothing, and so does an empty one. Neither adds any bytes.
@@ -241,7 +241,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // non-zero codes.
         if(sourceAsT.err_code != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.err_code, writer);
         }
         // The fight procedure is nested as a length-delimited sub-message under field 2.
@@ -323,7 +323,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         global::protocol.GCRoleJoustAck sourceAsT = (global::protocol.GCRoleJoustAck)obj;
         if(sourceAsT.err_code != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.err_code, writer);
         }
         if(sourceAsT.procedure != null)
@@ -508,7 +508,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // A zero err_code is skipped, and any loot follows in field 2.
         if(sourceAsT.err_code != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.err_code, writer);
         }
         if(sourceAsT.loot != null)
@@ -566,7 +566,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         global::protocol.GCSaveWarriorDevelopAck sourceAsT = (global::protocol.GCSaveWarriorDevelopAck)obj;
         if(sourceAsT.err_code != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.err_code, writer);
         }
         ProtoWriter.AppendExtensionData(sourceAsT, writer);
@@ -603,13 +603,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         global::protocol.GCScapegoatBabyStateChgAck sourceAsT = (global::protocol.GCScapegoatBabyStateChgAck)obj;
         if(sourceAsT.err_code != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.err_code, writer);
         }
         // Like err_code, a state of 0 is not written, so 0 doubles as the absent value when read.
         if(sourceAsT.state != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sourceAsT.state, writer);
         }
         ProtoWriter.AppendExtensionData(sourceAsT, writer);
@@ -657,7 +657,7 @@ public sealed partial class EmpriseSerializer : TypeModel
             {
                 // Each element gets its own field-1 header, so a reader must accept repeated
                 // field-1 varints.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 uint roles_i = roles[i];
                 ProtoWriter.WriteUInt32(roles_i, writer);
             }

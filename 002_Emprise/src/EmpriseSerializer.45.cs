@@ -17,9 +17,9 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         // Zero is the protobuf default, so it is skipped. A reader that sees no field 1 keeps the
         // field at 0, and the round trip gives the same value with fewer bytes. This rule holds
         // for every uint and int field in this class.
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_current_instance_object_idV = __typed_sw.current_instance_object_id;
-        if(i_current_instance_object_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_current_instance_object_idV, writer); }
+        if(i_current_instance_object_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_current_instance_object_idV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         // Unknown fields captured on read are written back after the known ones. A message passed
         // through this code therefore keeps fields that a newer peer added.
@@ -105,11 +105,11 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncInstanceAdventureResetTimestampNtf message = obj as protocol.GCSyncInstanceAdventureResetTimestampNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_idV = __typed_sw.id;
-        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
+        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
         uint i_reset_timestampV = __typed_sw.reset_timestamp;
-        if(i_reset_timestampV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_reset_timestampV, writer); }
+        if(i_reset_timestampV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_reset_timestampV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -150,9 +150,9 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncInstanceDailyResetNtf message = obj as protocol.GCSyncInstanceDailyResetNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_next_reset_timestampV = __typed_sw.next_reset_timestamp;
-        if(i_next_reset_timestampV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_next_reset_timestampV, writer); }
+        if(i_next_reset_timestampV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_next_reset_timestampV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -189,13 +189,13 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncInstanceMonsterAdditionalKillCountNtf message = obj as protocol.GCSyncInstanceMonsterAdditionalKillCountNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_idV = __typed_sw.id;
-        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
+        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
         uint i_addtional_kill_countV = __typed_sw.addtional_kill_count;
-        if(i_addtional_kill_countV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_addtional_kill_countV, writer); }
+        if(i_addtional_kill_countV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_addtional_kill_countV, writer); }
         uint i_buy_timesV = __typed_sw.buy_times;
-        if(i_buy_timesV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_buy_timesV, writer); }
+        if(i_buy_timesV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_buy_timesV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -240,11 +240,11 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncInstanceStarInfoNtf message = obj as protocol.GCSyncInstanceStarInfoNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_idV = __typed_sw.id;
-        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
+        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
         uint i_starV = __typed_sw.star;
-        if(i_starV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_starV, writer); }
+        if(i_starV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_starV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -283,11 +283,11 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncMonsterKillTimesNtf message = obj as protocol.GCSyncMonsterKillTimesNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_idV = __typed_sw.id;
-        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
+        if(i_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_idV, writer); }
         uint i_kill_timesV = __typed_sw.kill_times;
-        if(i_kill_timesV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_kill_timesV, writer); }
+        if(i_kill_timesV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_kill_timesV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -370,9 +370,9 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncStarMapRewardedNtf message = obj as protocol.GCSyncStarMapRewardedNtf;
         var __typed_sw = message;
         uint i_instance_typeV = __typed_sw.instance_type;
-        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
+        if(i_instance_typeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_instance_typeV, writer); }
         uint i_map_idV = __typed_sw.map_id;
-        if(i_map_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_map_idV, writer); }
+        if(i_map_idV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_map_idV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }
@@ -408,12 +408,12 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         protocol.GCSyncTimeAck message = obj as protocol.GCSyncTimeAck;
         var __typed_sw = message;
         uint i_server_timeV = __typed_sw.server_time;
-        if(i_server_timeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_server_timeV, writer); }
+        if(i_server_timeV != (uint)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt32(i_server_timeV, writer); }
         int i_time_zoneV = __typed_sw.time_zone;
         // time_zone is a signed int written as a plain varint, not zigzag. A negative offset such
         // as -8 is sign-extended to 64 bits and takes 10 bytes on the wire, while +8 takes 1 byte.
         // The reader must use ReadInt32 to match.
-        if(i_time_zoneV != (int)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(i_time_zoneV, writer); }
+        if(i_time_zoneV != (int)0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(i_time_zoneV, writer); }
         ProtoBuf.IExtensible extensionObject = message;
         global::ProtoBuf.ProtoWriter.AppendExtensionData(extensionObject, writer);
     }

@@ -24,7 +24,7 @@ protected static void WritePBGambleRaffleWinInfo(object obj, ProtoWriter writer)
     if (times != 0)
     {
         // Field 1 with wire type Varint gives the tag byte (1 << 3) | 0 = 0x08.
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(times, writer);
     }
     string nick;
@@ -54,7 +54,7 @@ protected static void WritePBGambleRaffleWinInfo(object obj, ProtoWriter writer)
     grade = (uint)(message).grade;
     if (grade != 0)
     {
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(grade, writer);
     }
     // This must come after every known field, so that preserved unknown fields follow them in the
@@ -163,14 +163,14 @@ protected static void WritePBGameSetting(object obj, ProtoWriter writer)
     id = (uint)(message).id;
     if (id != 0)
     {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(id, writer);
     }
     uint intVal;
     intVal = (uint)(message).int_val;
     if (intVal != 0)
     {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(intVal, writer);
     }
     string strVal;
@@ -336,21 +336,21 @@ protected static void WritePBGem(object obj, ProtoWriter writer)
     templateId = (uint)(message).template_id;
     if (templateId != 0)
     {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(templateId, writer);
     }
     uint level;
     level = (uint)(message).level;
     if (level != 0)
     {
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(level, writer);
     }
     uint exp;
     exp = (uint)(message).exp;
     if (exp != 0)
     {
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(exp, writer);
     }
     ProtoWriter.AppendExtensionData(message, writer);
@@ -441,7 +441,7 @@ protected static void WritePBGiftReward(object obj, ProtoWriter writer)
     id = (uint)(message).id;
     if (id != 0)
     {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(id, writer);
     }
     global::data.PBLootReward lootReward;
@@ -616,14 +616,14 @@ protected static void WritePBGmDateMakingUpToServerGift(object obj, ProtoWriter 
     startTime = (uint)(message).start_time;
     if (startTime != 0)
     {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(startTime, writer);
     }
     uint endTime;
     endTime = (uint)(message).end_time;
     if (endTime != 0)
     {
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(endTime, writer);
     }
     ProtoWriter.AppendExtensionData(message, writer);
@@ -853,14 +853,14 @@ protected static void WritePBGmMakingUpToServerGiftItemItem(object obj, ProtoWri
     itemId = (uint)(message).item_id;
     if (itemId != 0)
     {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(itemId, writer);
     }
     uint num;
     num = (uint)(message).num;
     if (num != 0)
     {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num, writer);
     }
     ProtoWriter.AppendExtensionData(message, writer);

@@ -38,7 +38,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         // Zero is the protobuf default for uint, so it is not written; a reader that sees no field
         // 12 leaves next_activity_id at 0, so zero and absent look the same.
         if (nextActivityId != (uint)0) {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(nextActivityId, writer);
         }
         List<data.PBUIntPair> statistics = message.statistics;
@@ -179,12 +179,12 @@ public sealed partial class EmpriseSerializer : TypeModel {
         // item_id and item_num are omitted when zero and read back as zero, so zero cannot be told
         // apart from unset.
         if (itemId != (uint)0) {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(itemId, writer);
         }
         uint itemNum = message.item_num;
         if (itemNum != (uint)0) {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(itemNum, writer);
         }
         List<data.PBUIntPair> statistics = message.statistics;
@@ -337,12 +337,12 @@ public sealed partial class EmpriseSerializer : TypeModel {
         data.PBAccumulateRewardActivityPrimitive message = (obj as data.PBAccumulateRewardActivityPrimitive);
         uint id = message.id;
         if (id != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(id, writer);
         }
         uint limit = message.limit;
         if (limit != (uint)0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(limit, writer);
         }
         data.PBLootReward reward = message.reward;
@@ -438,27 +438,27 @@ public sealed partial class EmpriseSerializer : TypeModel {
         // Each time field is skipped when zero, so a boost starting at hour 0 or minute 0 is sent
         // with no field 3 or 7 and is read back as 0.
         if (beginTime != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(beginTime, writer);
         }
         uint sustainedDays = message.sustained_days;
         if (sustainedDays != (uint)0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sustainedDays, writer);
         }
         uint beginHour = message.begin_hour;
         if (beginHour != (uint)0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(beginHour, writer);
         }
         uint sustainedTime = message.sustained_time;
         if (sustainedTime != (uint)0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(sustainedTime, writer);
         }
         uint playBehavior = message.play_behavior;
         if (playBehavior != (uint)0) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(playBehavior, writer);
         }
         List<data.PBUIntPair> rewardRate = message.reward_rate;
@@ -476,7 +476,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         }
         uint beginMinute = message.begin_minute;
         if (beginMinute != (uint)0) {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(beginMinute, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -673,7 +673,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         data.PBActiveIncomeRateDBUnit message = (obj as data.PBActiveIncomeRateDBUnit);
         uint playBehavior = message.play_behavior;
         if (playBehavior != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(playBehavior, writer);
         }
         data.PBCommonActiveIncomRate rateData = message.data;

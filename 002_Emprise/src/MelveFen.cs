@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed partial class MelveFen : TypeModel {
+public sealed partial class EmpriseSerializer : TypeModel {
     /// <summary>
     /// Reads a GCLoadRoleDataAck. The message instance is created lazily, on the first field seen,
     /// so that a caller-supplied instance in a is merged into rather than replaced.

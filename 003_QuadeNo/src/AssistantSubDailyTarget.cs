@@ -56,7 +56,7 @@ public class AssistantSubDailyTarget : IPanelBase
                 allDailyTargets.Remove(list[i]);
                 continue;
             }
-            if (HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.LEVEL) < tempTemplate.openLevel)
+            if (HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_LEVEL) < tempTemplate.openLevel)
             {
                 allDailyTargets.Remove(list[i]);
                 continue;
@@ -283,7 +283,7 @@ public class AssistantSubDailyTarget : IPanelBase
         UInt32 type = (UInt32)args[2];
         uint dungeonId = (uint)args[3];
         //满足条件开启界面前往任务（已领取的任务就无需再打开界面领取啦）
-        if (HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.LEVEL) >= level && HeroData.Instance.CurrentDungeonId > dungeonId)
+        if (HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_LEVEL) >= level && HeroData.Instance.CurrentDungeonId > dungeonId)
         {
             if (type == (uint)data.EDailyTargetType.DAILY_TARGET_12 || type == (uint)data.EDailyTargetType.DAILY_TARGET_14)
                 OnClickRob();
@@ -332,7 +332,7 @@ public class AssistantSubDailyTarget : IPanelBase
         }
         if (!hasFragment)
         {
-            flags = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.Item_WarriorFragment);
+            flags = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.SOUL);
             if (flags.Count >= 1)
                 hasFragment = true;
         }

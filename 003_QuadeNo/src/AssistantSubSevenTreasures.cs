@@ -22,7 +22,7 @@ public class AssistantSubSevenTreasures:IPanelBase
         Transform[] trans = spriteLink.GetTransformArr("treasures");
 
         //获取已兑换的id
-        uint curExchangeId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.BEST_EXCHANGE_ID);
+        uint curExchangeId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERoleIntVars_ExchangeId);
         //根据id获取信息
         List<uint> exchangeIds = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange) as ExchangeConfig).GetAllExchangeIds();
 

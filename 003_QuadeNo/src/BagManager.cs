@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Data;
 
 
 /// <summary>
@@ -51,7 +50,7 @@ public class BagManager : IPanelBase
 
         GameObject go = GameObject.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao)) as GameObject;
 
-        GameSceneController.Instance.ShowGO(GUIDepth.LowData, (int)GUIBaseNum.BASENUM_Item, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CUI, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, go);
         BagShowController bsc = go.GetComponent<BagShowController>();
         if (bsc == null)
         {

@@ -355,11 +355,11 @@ public class BagShowController : IPanelBase
         {
             case BagUIType.Package:
                 //根据item的类型
-                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Bag)
+                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_TemplateItems)
                     nowShowItems.Sort(Sorter.SortItemsByTemplateId);
-                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Gem)
+                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_Gem)
                     nowShowItems.Sort(Sorter.SortGemList);
-                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_EquipFragment)
+                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_EquipFragment)
                 {
                     nowShowItems.Sort(Sorter.SortEquipFragmentList);
                 }
@@ -370,7 +370,7 @@ public class BagShowController : IPanelBase
                     List<object> newNowShowItems = new List<object>();
                     foreach (WrapPBUniqueId eqPbId in nowShowItems)
                     {
-                        WrapEquip weq = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(eqPbId);
+                        WrapEquip weq = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(eqPbId);
                         ItemBase item = ConfigInstance.Instance().GetItem(weq.equip.template_id);
                         if (item == null)
                         {
@@ -395,7 +395,7 @@ public class BagShowController : IPanelBase
                     List<object> newNowShowItems = new List<object>();
                     for (int i = 0; i < nowShowItems.Count; i++)
                     {
-                        WrapSkill weq = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill((WrapPBUniqueId)nowShowItems[i]);
+                        WrapSkill weq = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)nowShowItems[i]);
                         if (weq == null)
                         {
                             continue;
@@ -420,9 +420,9 @@ public class BagShowController : IPanelBase
                 nowShowItems.Sort(Sorter.SortSkillList);
                 break;
             case BagUIType.WarriorCheck:
-                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Warrior)
+                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_WarriorCards)
                     nowShowItems.Sort(Sorter.SortWarriorList);
-                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Soul)
+                else if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_WarriorSouls)
                 {
                     nowShowItems.Sort(Sorter.SortSouls);
                 }
@@ -495,7 +495,7 @@ public class BagShowController : IPanelBase
                     List<object> newNowShowItems = new List<object>();
                     for (int i = 0; i < nowShowItems.Count; i++)
                     {
-                        WrapEquip weq = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip((WrapPBUniqueId)nowShowItems[i]);
+                        WrapEquip weq = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)nowShowItems[i]);
                         if (weq == null)
                         {
                             continue;
@@ -547,7 +547,7 @@ public class BagShowController : IPanelBase
                     List<uint> skillTids = new List<uint>();
                     foreach (WrapPBUniqueId ws in curWarrior.warrior.skillSlots.Values)
                     {
-                        PBSkill pbsk = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill(ws).skill;
+                        PBSkill pbsk = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(ws).skill;
                         if (pbsk == null)
                         {
                             continue;
@@ -558,7 +558,7 @@ public class BagShowController : IPanelBase
                     List<object> newNowShowItems = new List<object>();
                     for (int i = 0; i < nowShowItems.Count; i++)
                     {
-                        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill((WrapPBUniqueId)nowShowItems[i]);
+                        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)nowShowItems[i]);
                         if (skill == null)
                         {
                             continue;
@@ -595,7 +595,7 @@ public class BagShowController : IPanelBase
             case BagUIType.GemInstall:
                 {
                     GemAssembleData assembleData = assemblyData as GemAssembleData;
-                    WrapEquip curEquip = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(new WrapPBUniqueId(assembleData.equipId));
+                    WrapEquip curEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(assembleData.equipId));
                     if (curEquip == null)
                     {
                         return;
@@ -688,8 +688,8 @@ public class BagShowController : IPanelBase
     {
         WrapPBUniqueId wpb = (WrapPBUniqueId)a;
         WrapPBUniqueId lpb = (WrapPBUniqueId)b;
-        WrapEquip wWe = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(wpb);
-        WrapEquip wLe = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(lpb);
+        WrapEquip wWe = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(wpb);
+        WrapEquip wLe = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(lpb);
         ItemBase wWeapon = ConfigInstance.Instance().GetItem(wWe.equip.template_id);
         ItemBase wLWeapon = ConfigInstance.Instance().GetItem(wLe.equip.template_id);
 
@@ -725,8 +725,8 @@ public class BagShowController : IPanelBase
     {
         WrapPBUniqueId wpb = (WrapPBUniqueId)a;
         WrapPBUniqueId lpb = (WrapPBUniqueId)b;
-        WrapSkill wWe = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill(wpb);
-        WrapSkill wLe = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill(lpb);
+        WrapSkill wWe = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(wpb);
+        WrapSkill wLe = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(lpb);
         ItemBase wWeapon = ConfigInstance.Instance().GetItem(wWe.skill.template_id);
         ItemBase wLWeapon = ConfigInstance.Instance().GetItem(wLe.skill.template_id);
         //(对于装配技能时)判断是否是武将可装配的技能
@@ -779,7 +779,7 @@ public class BagShowController : IPanelBase
             {
                 case BagUIType.WarriorCheck:
                 case BagUIType.WarriorInstall:
-                    if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Soul)
+                    if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_WarriorSouls)
                     {
                         temObj = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_001BeiBao_Res03_HunPo);
                         // Pooled objects may already carry an IBagItemBase from an earlier use, so
@@ -834,7 +834,7 @@ public class BagShowController : IPanelBase
                             item = temObj.AddComponent<GemBagItem>();
                         }
                     }
-                    else if (tmp.ItemType == (uint)data.EItemType.EIT_Fragment)
+                    else if (tmp.ItemType == (uint)data.EItemType.ITEM_TYPE_EQUIP)
                     {
                         temObj = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_001BeiBao_EquipFragment);
                         if (temObj.GetComponent<IBagItemBase>() == null)
@@ -886,7 +886,7 @@ public class BagShowController : IPanelBase
         {
             case BagUIType.WarriorCheck:
             case BagUIType.WarriorInstall:
-                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.EBT_Soul)
+                if (tabInfoWithUIType[currentIndex].bagType == (uint)data.EBagType.BagType_WarriorSouls)
                 {
                     return (int)BagUIType.WarriorSoul;
                 }
@@ -916,7 +916,7 @@ public class BagShowController : IPanelBase
                     // the gem-install screen.
                     return (int)BagUIType.GemInstall;
                 }
-                else if (tmp.ItemType == (uint)data.EItemType.EIT_Fragment)
+                else if (tmp.ItemType == (uint)data.EItemType.ITEM_TYPE_EQUIP)
                 {
                     return (int)BagUIType.EquipFragment;
                 }
@@ -1052,18 +1052,18 @@ public class BagShowController : IPanelBase
     /// </summary>
     void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CUI, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CUI, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
     public void CloseNowBag()
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CUI, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CUI, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
     /// <summary>
     /// Backs to city.
     /// </summary>
     public void BackToCity()
     {
-        GameSceneController.Instance.DestroyAllGO(GameSceneController.CAMERA_LAYER.GS_CUI, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CUI, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
     /// <summary>
     /// Gets the first GO.

@@ -44,7 +44,7 @@ public class BlackMarketeerPanel : MonoBehaviour
     {
         // The hero's next exchange id drives which template is shown. Once it reaches the highest
         // configured id, there is nothing left to offer, so the panel closes itself.
-        uint nextId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINT_NEXT_EXCHANGE_ID);
+        uint nextId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId);
         uint maxId = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange) as ExchangeConfig).GetMaxExchangeId();
         if (nextId >= maxId)
         {
@@ -187,7 +187,7 @@ public class BlackMarketeerPanel : MonoBehaviour
 
     void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.EGUIID.Panel_Tips_1, (int)GameSceneController.EGUIETC.Basic);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void OnClickExchange()

@@ -60,7 +60,7 @@ public class BloodFightRankList : IPanelBase
     private List<PBBloodFightRankItem>                      sixRank = new List<PBBloodFightRankItem>();
 
     private List<PBBloodFightRankItem>                      nowRankList = new List<PBBloodFightRankItem>();
-    private EBloodFightRankType                             nowRankType = EBloodFightRankType.EBLOODFIGHT_RANK_FOUR;
+    private EBloodFightRankType                             nowRankType = EBloodFightRankType.BFRT_FourCards;
 
     private int                                             toggleGroup;
 
@@ -89,9 +89,9 @@ public class BloodFightRankList : IPanelBase
     {
         instance = this;
         toggleGroup = UIToggle.NowToggleGroup;
-        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.EBLOODFIGHT_RANK_FOUR);
-        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.EBLOODFIGHT_RANK_FIVE);
-        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.EBLOODFIGHT_RANK_SIX);
+        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.BFRT_FourCards);
+        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.BFRT_FiveCards);
+        GSNetManager.Instance.SendCGGetBloodFightRankReq((uint)EBloodFightRankType.BFRT_SixCards);
 
         spriteLink = gameObject.GetComponent<SpriteLink>();
 
@@ -130,13 +130,13 @@ public class BloodFightRankList : IPanelBase
         switch ((EBloodFightRankType)data.type)
         {
             // A reply replaces the whole list for its type instead of merging into it.
-            case EBloodFightRankType.EBLOODFIGHT_RANK_FOUR:
+            case EBloodFightRankType.BFRT_FourCards:
                 fourRank = data.rank;
                 break;
-            case EBloodFightRankType.EBLOODFIGHT_RANK_FIVE:
+            case EBloodFightRankType.BFRT_FiveCards:
                 fiveRank = data.rank;
                 break;
-            case EBloodFightRankType.EBLOODFIGHT_RANK_SIX:
+            case EBloodFightRankType.BFRT_SixCards:
                 sixRank = data.rank;
                 break;
             default:
@@ -150,17 +150,17 @@ public class BloodFightRankList : IPanelBase
         toggle = spriteLink.GetCheckBox("four");
         toggle.group = toggleGroup;
         toggle.startsActive = true;
-        toggle.data = EBloodFightRankType.EBLOODFIGHT_RANK_FOUR;
+        toggle.data = EBloodFightRankType.BFRT_FourCards;
         EventDelegate.Add(toggle.onChange, OnToggleChange);
 
         toggle = spriteLink.GetCheckBox("five");
         toggle.group = toggleGroup;
-        toggle.data = EBloodFightRankType.EBLOODFIGHT_RANK_FIVE;
+        toggle.data = EBloodFightRankType.BFRT_FiveCards;
         EventDelegate.Add(toggle.onChange, OnToggleChange);
 
         toggle = spriteLink.GetCheckBox("six");
         toggle.group = toggleGroup;
-        toggle.data = EBloodFightRankType.EBLOODFIGHT_RANK_SIX;
+        toggle.data = EBloodFightRankType.BFRT_SixCards;
         EventDelegate.Add(toggle.onChange, OnToggleChange);
         
         // Every reply resets the view to the "four" tab, even when the reply was for a different
@@ -179,7 +179,7 @@ public class BloodFightRankList : IPanelBase
         }
         
         nowRankList.Clear();
-        nowRankType = EBloodFightRankType.EBLOODFIGHT_RANK_FOUR;
+        nowRankType = EBloodFightRankType.BFRT_FourCards;
         for(int i = 0; i < fourRank.Count; i++)
         {
             nowRankList.Add(fourRank[i]);
@@ -202,21 +202,21 @@ public class BloodFightRankList : IPanelBase
             // cast back.
             EBloodFightRankType type = (EBloodFightRankType)(int)UIToggle.current.data;
             nowRankType = type;
-            if (EBloodFightRankType.EBLOODFIGHT_RANK_FOUR == nowRankType)
+            if (EBloodFightRankType.BFRT_FourCards == nowRankType)
             {
                 for (int i = 0; i < fourRank.Count; i++)
                 {
                     nowRankList.Add(fourRank[i]);
                 }
             }
-            else if (EBloodFightRankType.EBLOODFIGHT_RANK_FIVE == nowRankType)
+            else if (EBloodFightRankType.BFRT_FiveCards == nowRankType)
             {
                 for (int i = 0; i < fiveRank.Count; i++)
                 {
                     nowRankList.Add(fiveRank[i]);
                 }
             }
-            else if (EBloodFightRankType.EBLOODFIGHT_RANK_SIX == nowRankType)
+            else if (EBloodFightRankType.BFRT_SixCards == nowRankType)
             {
                 for (int i = 0; i < sixRank.Count; i++)
                 {
@@ -300,7 +300,7 @@ public class BloodFightRankList : IPanelBase
         buttonMessage.functionName = "OnClickCheckHero";
 
         // The player's own row hides the view button and gets a darker background.
-        bool isMe = (nowRankList[index].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_ROLEID));
+        bool isMe = (nowRankList[index].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId));
 
         if (!isMe)
         {
@@ -336,7 +336,7 @@ public class BloodFightRankList : IPanelBase
 
     void OnClickClose(GameObject obj)
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, GameModule.GM_011QIYU_06XUEZHAN_PHBUTTON);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void OnClickCheckHero(GameObject go)
@@ -347,7 +347,7 @@ public class BloodFightRankList : IPanelBase
 
         PBHero hero = new PBHero();
         hero.id = targetId;
-        hero.type = (uint)EHeroType.EHERO_TYPE_MAIN;
+        hero.type = (uint)EHeroType.E_HEROTYPE_PLAYER;
 
         // The PBHero is passed as the callback state, so it comes back as the second argument of
         // DetateHero.
@@ -624,7 +624,7 @@ public class BloodFightSaoDangController : MonoBehaviour
                    
                     // The hun tag is reset first and then shown only for hun items.
                     rewardItemLink.GetTransform("hun").gameObject.SetActive(false);
-                    if (((uint)EItemType.EIT_HUN) == item.ItemType)
+                    if (((uint)EItemType.SOUL) == item.ItemType)
                     {
                         rewardItemLink.GetTransform("hun").gameObject.SetActive(true);
                         LanguageManager.Instance.SetSpriteTextWithStringId(rewardItemLink.GetSpriteText("hun"), "acupoint.hun");
@@ -662,7 +662,7 @@ public class BloodFightSaoDangController : MonoBehaviour
                     }
 
                     LanguageManager.Instance.SetSpriteText(rewardItemLink.GetSpriteText("name"),
-                                                         Consts.ItemQualityColorStr[EItemQuality.ITEM_QUALITY_WHITE] 
+                                                         Consts.ItemQualityColorStr[EItemQuality.EIQ_WHITE] 
                                                          + LanguageManager.Instance.GetTextById(
                                                          ((EParamAwardType)data.rewards.param_awards[i].param_award_type).ToString())
                                                          + "[-]");
@@ -710,7 +710,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
         // The sweep ends once the next base id is beyond today's id.
         if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_BLOODFIGHT_BASEID) 
-             > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_BLOOD_FIGHT_TODAYID))
+             > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_LEFTSTAR))
         {
             MopUpOver();
             return;
@@ -870,11 +870,11 @@ public class BloodFightSaoDangController : MonoBehaviour
     public void AddBuffInfoToList(GCBloodFightChooseBuffAck data)
     {
         Dictionary<EFightBuffParams, string> paramDic = new Dictionary<EFightBuffParams, string>();
-        paramDic[EFightBuffParams.EFBP_OUT_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_OutterPower");
-        paramDic[EFightBuffParams.EFBP_IN_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_InnerPower");
-        paramDic[EFightBuffParams.EFBP_AGILE_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_AgilityPower");
-        paramDic[EFightBuffParams.EFBP_STAMINA_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_StaminaPower");
-        paramDic[EFightBuffParams.EFBP_BLOOD] = LanguageManager.Instance.GetTextById("WarriorIntProps_Blood");
+        paramDic[EFightBuffParams.FBP_OUTER_ATTACK] = LanguageManager.Instance.GetTextById("WarriorIntProps_OutterPower");
+        paramDic[EFightBuffParams.FBP_INNER_ATTACK] = LanguageManager.Instance.GetTextById("WarriorIntProps_InnerPower");
+        paramDic[EFightBuffParams.FBP_AGILE] = LanguageManager.Instance.GetTextById("WarriorIntProps_AgilityPower");
+        paramDic[EFightBuffParams.FBP_VITAL] = LanguageManager.Instance.GetTextById("WarriorIntProps_StaminaPower");
+        paramDic[EFightBuffParams.FBP_MAXHP] = LanguageManager.Instance.GetTextById("WarriorIntProps_Blood");
         GameObject oneInfo = NGUITools.AddChild(
                                              list.grid.gameObject,
                                              ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_SaoDangRes));
@@ -896,7 +896,7 @@ public class BloodFightSaoDangController : MonoBehaviour
         }
 
         oneInfoSpriteLink.GetTransform("buff").FindChild("cost").GetComponent<UILabel>().text = "" + data.consume_stars;
-        oneInfoSpriteLink.GetTransform("buff").FindChild("last").GetComponent<UILabel>().text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_BLOODFIGHT_STARS);
+        oneInfoSpriteLink.GetTransform("buff").FindChild("last").GetComponent<UILabel>().text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_STAR);
 
         SetPosAndAddBoxCollider(oneInfo.transform);
         play = !play;

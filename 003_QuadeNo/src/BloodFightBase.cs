@@ -170,7 +170,7 @@ public class BloodFightBase : IAdventureBase
 			else
 				newState = BloodFightState.ContinueState;
 
-			uint blootFightId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer (data.ERoleIntVars.RoleIntVars_BloodFightId);
+			uint blootFightId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer (data.ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID);
 			uint pontsValue = 0;
 			if (blootFightId != 0) {
 				// Points stay 0 when no id is set; a non-zero id must exist in the config.

@@ -895,7 +895,7 @@ public class BloodFightPanel : IPanelBase {
         UIHelper.SetQualitySpriteByQuality(rewardTran.FindChild("quality").GetComponent<UISprite>(), item.Quality);
         rewardTran.FindChild("Child").gameObject.SetActive(false);
 
-        if (item.ItemType == (uint)EItemType.EIT_ACUPOINT)
+        if (item.ItemType == (uint)EItemType.SOUL)
         {
             rewardTran.FindChild("Child").gameObject.SetActive(true);
             LanguageManager.Instance.SetSpriteTextWithStringId(rewardTran.FindChild("Child/L01").GetComponent<UILabel>(), "acupoint.hun");

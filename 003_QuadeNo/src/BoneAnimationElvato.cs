@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Emprise.ABNetwork;
 
 public class BoneAnimationElvato : MonoBehaviour
 {

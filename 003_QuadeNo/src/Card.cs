@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using data;
-using ClientConfig;
 
 
 public class Warrior
@@ -137,7 +136,7 @@ public class Warrior
         WarriorLevelConfig config = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig;
         // Throws KeyNotFoundException if the level prop is missing. Use GetIntProp for a 0 default
         // instead.
-        WarriorLevelTemplate template = config.GetWarriorLevelTemplateByLevel(intProps[EWarriorIntProps.WARRIOR_INTPROP_LEVEL]);
+        WarriorLevelTemplate template = config.GetWarriorLevelTemplateByLevel(intProps[EWarriorIntProps.EWIP_LEVEL]);
         if (template == null)
         {
             return;
@@ -152,16 +151,16 @@ public class Warrior
         // Attack rate = growth rate / 10000 * strength * f. Example: growth 15000, strength 200, f
         // 1.2 gives 1.5 * 200 * 1.2 = 360. The result is truncated to uint. Reading intProps by
         // indexer throws if the base prop was never set.
-        intProps[EWarriorIntProps.WARRIOR_INTPROP_ATTACKRATE] = (uint)(growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.WARRIOR_INTPROP_STRENGTH) / 10000.0f * intProps[EWarriorIntProps.WARRIOR_INTPROP_STRENGTH] * f);
+        intProps[EWarriorIntProps.WARRIOR_INTPROP_ATTACKRATE] = (uint)(growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.EWIP_ATK_UP) / 10000.0f * intProps[EWarriorIntProps.EWIP_ATK_UP] * f);
 
-        intProps[EWarriorIntProps.WARRIOR_INTPROP_DEFENSERATE] = (uint)(growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.WARRIOR_INTPROP_STAMINA) / 10000.0f * intProps[EWarriorIntProps.WARRIOR_INTPROP_STAMINA] * f);
+        intProps[EWarriorIntProps.WARRIOR_INTPROP_DEFENSERATE] = (uint)(growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.EWIP_STA_UP) / 10000.0f * intProps[EWarriorIntProps.EWIP_STA_UP] * f);
 
         // HP is the sum of three separate terms, one each for intelligence, dexterity and spirit,
         // and it is truncated only once, after the sum.
         intProps[EWarriorIntProps.WARRIOR_INTPROP_HP] = (uint)(
-            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.WARRIOR_INTPROP_INTELLIGENCE) / 10000.0f * intProps[EWarriorIntProps.WARRIOR_INTPROP_INTELLIGENCE] * f +
-            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.WARRIOR_INTPROP_DEXTERITY) / 10000.0f * intProps[EWarriorIntProps.WARRIOR_INTPROP_DEXTERITY] * f +
-            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.WARRIOR_INTPROP_SPIRIT) / 10000.0f * intProps[EWarriorIntProps.WARRIOR_INTPROP_SPIRIT] * f);
+            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.EWIP_MO_UP) / 10000.0f * intProps[EWarriorIntProps.EWIP_MO_UP] * f +
+            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.EWIP_QUC_UP) / 10000.0f * intProps[EWarriorIntProps.EWIP_QUC_UP] * f +
+            growthRateBase.GetGrowthRateByPropType(EWarriorIntProps.EWIP_HP_UP) / 10000.0f * intProps[EWarriorIntProps.EWIP_HP_UP] * f);
 
         intProps[EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT] = intProps[EWarriorIntProps.WARRIOR_INTPROP_ATTACKRATE];
 
@@ -294,7 +293,7 @@ public class WrapWarrior : IWrapClassBase
             return 0;
         }
 
-        uint price = warrior.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_PRICE);
+        uint price = warrior.GetIntProp(EWarriorIntProps.WARRIOR_INT_PROPERTY_PRICE);
         return price;
     }
 
@@ -305,7 +304,7 @@ public class WrapWarrior : IWrapClassBase
         // because GetWrapSkill then returns null.
         foreach (WrapPBUniqueId pb in warrior.skillSlots.Values)
         {
-            WrapSkill wrapSkill = player.GetBagByType(EBagType.BT_Skill).GetWrapSkill(pb);
+            WrapSkill wrapSkill = player.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(pb);
 
             retVal += LuaCalcValue.CalcSkillSocialStatus(warrior, wrapSkill.skill, skillLevel);
         }

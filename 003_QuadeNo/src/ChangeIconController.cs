@@ -77,7 +77,7 @@ public class ChangeIconController : IPanelBase
 
         // show original icon
         changeIcon_iconSprite = sl.GetPackedSprite("image");
-        RoleBase roleBase = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.PRO_HEAD), HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.PRO_SEX), HeroData.Instance.HeroLevel));
+        RoleBase roleBase = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.PROFESSION), HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_Sex), HeroData.Instance.HeroLevel));
 		if (roleBase == null)
 		{
 			// A missing role template also ends Awake early, leaving the use and select buttons
@@ -266,7 +266,7 @@ public class ChangeIconController : IPanelBase
 
         // The query string is appended directly, so the stored upload URL must already end where
         // parameters can follow.
-        string uploadCmd = string.Format("api=upload_icon&roleId={0}", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_ID));
+        string uploadCmd = string.Format("api=upload_icon&roleId={0}", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId));
         string localFileName = Utility.GetDataPath() + ChangeIconController.PHOTO_NAME;
 
         string serverHandlerURL = uploadURL + uploadCmd;

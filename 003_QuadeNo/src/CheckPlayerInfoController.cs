@@ -3,7 +3,6 @@ using System.Collections;
 using data;
 using System.Collections.Generic;
 using System.IO;
-using td;
 
 /// <summary>
 /// Profile dialog for another player. SetInfo must be called before OnStart runs, because OnStart
@@ -188,7 +187,7 @@ public class CheckPlayerInfoController : IPanelBase {
     // 右赛段展示个性签名
     private void ShowPlayerSignInfo()
     {
-        string signString = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_Sign);
+        string signString = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature);
         // An empty signature shows the localized placeholder text inside the same "static.sign"
         // format.
         if (string.IsNullOrEmpty(signString))
@@ -202,7 +201,7 @@ public class CheckPlayerInfoController : IPanelBase {
             LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("sign"), "static.sign", new object[] { signString });
         }
         
-        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_Voice);
+        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
         uint voiceTime = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VoiceTime);
         // The voice counts as missing only when both the file name is empty and the duration is 0.
         // If either one is present, the play button is wired up.
@@ -374,7 +373,7 @@ public class CheckPlayerInfoController : IPanelBase {
         spriteLink.GetPackedSprite("anim").gameObject.SetActive(true);
         
         // ios部分
-        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_Voice);
+        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
         uint voiceTime = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VoiceTime);
         string dirPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
         string url = dirPath + "/" + voice;

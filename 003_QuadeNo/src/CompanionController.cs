@@ -224,7 +224,7 @@ public class CompanionController : IPanelBase
 		uint star = 0;
 		for (int i = 0; i < roc.card.int_props.Count; i++)
 		{
-			if (roc.card.int_props[i].prop_id == (uint)EWarriorIntProps.LEVEL)
+			if (roc.card.int_props[i].prop_id == (uint)EWarriorIntProps.EWIP_LEVEL)
 			{
 				// The level label is only set when a LEVEL property is present; otherwise a pooled
 				// row keeps its old text.
@@ -341,7 +341,7 @@ public class CompanionController : IPanelBase
 	//==============按钮点击事件处理================
 	private void OnClickClose()
 	{
-		GameSceneController.Instance.DestroyGO(GameSceneController.LoaderQueueIndex.Companion);
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 	}
 
 	private void OnClickJump()

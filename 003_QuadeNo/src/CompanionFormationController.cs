@@ -120,7 +120,7 @@ public class CompanionFormationController : MonoBehaviour
 
 	public void CloseSelf()
 	{
-		GameSceneController.Instance.DestroyGO(GameSceneController.LoaderQueueIndex.Companion);
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 		GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
 	}
 	

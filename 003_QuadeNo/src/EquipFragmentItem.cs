@@ -1,6 +1,4 @@
 using UnityEngine;
-using EmpireSerializer.Protocol;
-using EmpireSerializer;
 using protocol;
 using data;
 
@@ -45,7 +43,7 @@ public class EquipFragmentItem : IBagItemBase
             ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig;
         // The fragment links to its target equipment through EqualityFlag. The rob entry's
         // templateId is the equipment that the compose button produces.
-        RobInfoBase equleRob = itemConfig.GetRobInfoByEquleFlag(EItemType.QUEST_ITEM, item.EqualityFlag);
+        RobInfoBase equleRob = itemConfig.GetRobInfoByEquleFlag(EItemType.ITEM_TYPE_EQUIP, item.EqualityFlag);
         if (equleRob == null)
         {
             return;
@@ -129,6 +127,6 @@ public class EquipFragmentItem : IBagItemBase
     private void OnClickCompose(GameObject go)
     {
         uint equleFlag = (uint)go.GetComponent<UIButtonMessage>().data;
-        GSNetManager.Instance.SendCGFragmentComposeReq(equleFlag,(uint)EItemType.QUEST_ITEM);
+        GSNetManager.Instance.SendCGFragmentComposeReq(equleFlag,(uint)EItemType.ITEM_TYPE_EQUIP);
     }
 }

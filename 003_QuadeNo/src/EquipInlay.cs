@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Cross;
 using data;
-using Component;
 
 public class EquipInlay : IPanelBase
 {
@@ -51,7 +49,7 @@ public class EquipInlay : IPanelBase
 	/// </summary>
 	private void RefreshData()
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		if (equip == null)
 		{
 			return;
@@ -98,7 +96,7 @@ public class EquipInlay : IPanelBase
 		UIHelper.SetQualityBGByQuality(spriteLink.GetPackedSprite("qualitybg"), item.Quality);
 
 
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		Transform starbg = spriteLink.GetTransform("starBG");
 		starbg.gameObject.SetActive(true);
 
@@ -123,7 +121,7 @@ public class EquipInlay : IPanelBase
 		base.RefreshSpec();
 		EquipStrengthenPanel.Instance.SetGoldTranState(true);
 
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		// 装备等级
 		LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("lv"), "lv", equip.equip.level);
 		// 装备星级
@@ -171,7 +169,7 @@ public class EquipInlay : IPanelBase
 				if (gemBase != null)
 				{
 					// 属性名字
-					if (gemBase.propType == (uint)EWarriorIntProps.CRITICAL || gemBase.propType == (uint)EWarriorIntProps.ELITE)
+					if (gemBase.propType == (uint)EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_ADD_PERCENT || gemBase.propType == (uint)EWarriorIntProps.WARIOR_INT_PROPERTY_PHYSICAL_DAMAGE_ADD_PERCENT)
 					{
 						LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop1"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)(gemBase.propType)).ToString()) + "+" + ((float)gemBase.propValue/Consts.PERCENT_BASE * 100).ToString("f2") + "%");
 					}
@@ -199,7 +197,7 @@ public class EquipInlay : IPanelBase
 				if (gemBase != null)
 				{
 					// 属性名字
-					if (gemBase.propType == (uint)EWarriorIntProps.CRITICAL || gemBase.propType == (uint)EWarriorIntProps.ELITE)
+					if (gemBase.propType == (uint)EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_ADD_PERCENT || gemBase.propType == (uint)EWarriorIntProps.WARIOR_INT_PROPERTY_PHYSICAL_DAMAGE_ADD_PERCENT)
 					{
 						LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop2"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)(gemBase.propType)).ToString()) + "+" + ((float)gemBase.propValue / Consts.PERCENT_BASE * 100).ToString("f2") + "%");
 					}
@@ -234,7 +232,7 @@ public class EquipInlay : IPanelBase
 
 	private void RefreshAfterGemUpgrade()
 	{
-		GameSceneController.Instance.ShowNotice(LanguageManager.Instance.GetTextById("static.uplvsuccess"), NoticeLabel.NoticeType.other);
+		GameSceneController.Instance.ShowNotice(LanguageManager.Instance.GetTextById("static.uplvsuccess"));
 
 		RefreshHoles();
 	}
@@ -258,7 +256,7 @@ public class EquipInlay : IPanelBase
 	/// </summary>
 	private void RefreshOneHole(int idx)
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
 		Transform holeTransform = spriteLink.GetTransform("hole0" + idx);
 		UIButtonMessage button = UIButtonMessage.AttachUIButtonMessageForGO(holeTransform.gameObject);
@@ -311,7 +309,7 @@ public class EquipInlay : IPanelBase
 	{
 		// Reads the current holes list at click time rather than a cached copy.
 		int idx = (int)go.GetComponent<UIButtonMessage>().data;
-		uint gemId = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id).equip.holes[idx];
+		uint gemId = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id).equip.holes[idx];
 
 		GameSceneController.Instance.InitGemItemSecondaryUI(gemId, ENModalType.hasWeared, new object[] { m_Id, idx });
 	}
@@ -326,7 +324,7 @@ public class EquipInlay : IPanelBase
 		gemData.idx = (uint)idx;
 
 		GemAssembleData data = gemData;
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(new WrapPBUniqueId(data.equipId));
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(data.equipId));
 		if (equip == null)
 		{
 			return;
@@ -371,7 +369,7 @@ public class EquipInlay : IPanelBase
 	List<uint> validGemFlags = LuaCalcValue.GetGemFlagsByEquipType(equipType);
 
 // 然后依次获取包裹中的宝石类型 如果有可以镶嵌的 继续镶嵌
-		List<object> bagItemList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.GEM_BAG);
+		List<object> bagItemList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Gem);
 
 		bool hasValidBagGem = false;
 		for (int i = 0; i < bagItemList.Count; i++)

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Linq;
 using data;
-using EmpireSerializer;
-using EmpireSerializer.Protocol;
 using protocol;
 
 /// <summary>
@@ -27,7 +25,7 @@ public class EquipItem : IBagItemBase
         {
             return;
         }
-        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(id);
+        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(id);
         if (we == null)
         {
             return;
@@ -126,7 +124,7 @@ public class EquipItem : IBagItemBase
     /// </summary>
     private void OnClickOneItem(GameObject go)
     {
-        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(id);
+        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(id);
         if (we == null)
         {
             return;
@@ -157,8 +155,8 @@ public class EquipItem : IBagItemBase
         esPanel.SetInitInfo(id);
 
         GameSceneController.Instance.ShowGO(
-            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            (int)GameSceneController.NGUI_ORDER.NGUI_ORDER_TOP_SECOND_OP,
+            (int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN,
             gameObject);
     }
 
@@ -183,7 +181,7 @@ public class EquipItem : IBagItemBase
         {
             return;
         }
-        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(id);
+        WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(id);
         if (we == null)
         {
             return;

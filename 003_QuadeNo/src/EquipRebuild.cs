@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Cross;
 using data;
-using Component;
 
 /// <summary>
 /// Adapter that forwards the dynamic grid's callbacks to EquipRebuild's pooled list methods.
@@ -83,7 +81,7 @@ public class EquipRebuild : IPanelBase
 			return;
 		}
 
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		if (equip == null)
 		{
 			return;
@@ -112,7 +110,7 @@ public class EquipRebuild : IPanelBase
 
 		LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("selectequip"), "static.rebuild.selectequip");
 
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		//	品质
 		string qualityStr = LanguageManager.Instance.GetTextById("static.quality" + (int)item.Quality);
 		qualityStr = LanguageManager.Instance.GetTextById("static.quality") + " " + qualityStr;
@@ -154,7 +152,7 @@ public class EquipRebuild : IPanelBase
 
 	private void InitPrimiProp()
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
 		LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("lv"), "lv", " " + equip.equip.level);
 
@@ -178,7 +176,7 @@ public class EquipRebuild : IPanelBase
 
 	private void InitAfterStrengthenProp(uint returnCoin = 0)
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
 		// 主属性
 		string primiStr = "";
@@ -205,7 +203,7 @@ public class EquipRebuild : IPanelBase
 
 	private void RefreshSwallowInfo()
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
 		float star = ((float)equip.equip.stars / 2);
 		uint maxStar = et.maxStarCount;
@@ -370,11 +368,11 @@ public class EquipRebuild : IPanelBase
 		//滚动列表信息(可以吞噬的信息)
 		swallowEquips.Clear();
 
-		List<object> equips = HeroData.Instance.GetItemsListByBagType((uint)EBagType.EQUIP_BAG);
+		List<object> equips = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Equips);
 		for (int i = 0; i < equips.Count; ++i)
 		{
 			// Assumes every id in EQUIP_BAG resolves to a WrapEquip.
-			WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG).GetWrapEquip((WrapPBUniqueId)equips[i]);
+			WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)equips[i]);
 
 			// 判断是否穿戴 
 			if (equip.cardId != 0)

@@ -45,7 +45,7 @@ public class EquipStrengthen : IPanelBase {
     /// missing link returns early and leaves the earlier values in place.
     /// </summary>
     void RefreshData() {
-        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.EquipBag).GetWrapEquip(m_Id);
+        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         // oldEquip is captured only on the first refresh and is set even before the null check. It
         // is the baseline that ShowChangeNotice compares against and then advances.
         if (oldEquip == null) {
@@ -86,7 +86,7 @@ public class EquipStrengthen : IPanelBase {
 
         // The level cap shown is the hero's own level, the same bound that disables the buttons in
         // RefreshSpec.
-        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("maxlv"), "static.equipstrengthen.maxlv", HeroData.Instance.GetHeroIntProp(EWarriorIntProps.Level));
+        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("maxlv"), "static.equipstrengthen.maxlv", HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL));
     }
 
     protected override void OnDestroyCallBack() {
@@ -108,7 +108,7 @@ public class EquipStrengthen : IPanelBase {
 
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("type"), ((data.EEquipType)(int)et.equipType).ToString(), null);
 
-        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.EquipBag).GetWrapEquip(m_Id);
+        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
         // Star backgrounds: children are named "0" followed by their index. Slots at or past
         // et.maxStarCount are hidden, so an equip with 3 max stars hides children 3 and up.
@@ -144,7 +144,7 @@ public class EquipStrengthen : IPanelBase {
         tscale.eventReceiver = this.gameObject;
         tscale.callWhenFinished = "MakeAniCoverInvailid";
 
-        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.EquipBag).GetWrapEquip(m_Id);
+        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         // Reads the level after the upgrade, so this must be called once the bag holds the updated
         // equip.
         LanguageManager.Instance.SetSpriteTextWithStringId(lt, "static.equipstrengthen.tolevel", kw.equip.level);
@@ -173,7 +173,7 @@ public class EquipStrengthen : IPanelBase {
 
         EquipStrengthenPanel.Instance.SetGoldTranState(false);
 
-        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.EquipBag).GetWrapEquip(m_Id);
+        WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
         // Growth is stored scaled by PERCENT_BASE and shown as a percentage.
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("growth"), "growth", ((float)LuaCalcValue.GetEquipGrowthValue(kw) / Consts.PERCENT_BASE) * 100f);
@@ -211,7 +211,7 @@ public class EquipStrengthen : IPanelBase {
                 if (gb != null) {
                     // Critical and Enduring gems are stored as ratios over PERCENT_BASE and shown
                     // as a percent with two decimals. Other props show the raw value.
-                    if (gb.propType == (int)EWarriorIntProps.Prop_Attrib_Critical || gb.propType == (int)EWarriorIntProps.Prop_Attrib_Enduring) {
+                    if (gb.propType == (int)EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_ADD_PERCENT || gb.propType == (int)EWarriorIntProps.WARIOR_INT_PROPERTY_PHYSICAL_DAMAGE_ADD_PERCENT) {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop1"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)gb.propType).ToString()) + "+" + ((float)gb.propValue / Consts.PERCENT_BASE * 100f).ToString("f2") + "%");
                     } else {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop1"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)gb.propType).ToString()) + "+" + gb.propValue);
@@ -227,7 +227,7 @@ public class EquipStrengthen : IPanelBase {
             if (gemItem != null) {
                 GemBase gb = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gem) as GemConfig).GetGemById(gemItem.SublistID);
                 if (gb != null) {
-                    if (gb.propType == (int)EWarriorIntProps.Prop_Attrib_Critical || gb.propType == (int)EWarriorIntProps.Prop_Attrib_Enduring) {
+                    if (gb.propType == (int)EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_ADD_PERCENT || gb.propType == (int)EWarriorIntProps.WARIOR_INT_PROPERTY_PHYSICAL_DAMAGE_ADD_PERCENT) {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop2"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)gb.propType).ToString()) + "+" + ((float)gb.propValue / Consts.PERCENT_BASE * 100f).ToString("f2") + "%");
                     } else {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop2"), LanguageManager.Instance.GetTextById(((EWarriorIntProps)(int)gb.propType).ToString()) + "+" + gb.propValue);
@@ -250,7 +250,7 @@ public class EquipStrengthen : IPanelBase {
         spriteLink.GetSpriteText("cost").text = string.Empty + LuaCalcValue.GetEquipUpgradeConsumptionCoin(item.Quality, kw.equip.level);
 
 
-        uint hero_level = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.Level);
+        uint hero_level = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL);
         // The equip level may not exceed the hero level. At that cap both the single and the
         // one-click upgrade are disabled.
         if (kw.equip.level >= hero_level) {
@@ -269,7 +269,7 @@ public class EquipStrengthen : IPanelBase {
     /// </summary>
     public override void Refresh() {
         base.Refresh();
-        spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.Coin);
+        spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
     }
 
     /// <summary>
@@ -278,7 +278,7 @@ public class EquipStrengthen : IPanelBase {
     /// </summary>
     public void ShowChangeNotice() {
         if (oldEquip != null) {
-            WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.EquipBag).GetWrapEquip(m_Id);
+            WrapEquip kw = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
             if (kw == null) {
                 return;

@@ -80,7 +80,7 @@ public class EquipStrengthenPanel : ITogglePanelBase {
 
     public override void Refresh() {
         base.Refresh();
-        spriteLink.GetSpriteText("mygold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.Coin);
+        spriteLink.GetSpriteText("mygold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
     }
 
     /// <summary>
@@ -98,10 +98,10 @@ public class EquipStrengthenPanel : ITogglePanelBase {
     /// Close removes one object from the UI map layer, while Back removes all of them.
     /// </summary>
     void OnClickClose() {
-        GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAP);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
     void OnClickBack() {
-        GameSceneController.Instance.DestroyAllGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAP);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     /// <summary>

@@ -155,7 +155,7 @@ public class ErrorCodeController
 	{
 		if(btnIdx == ENModalButtonIndex.RIGHT && FastBuyController.Instance != null)
 		{
-			FastBuyController.Instance.SetInitParam(EFastBuyType.EFB_LackOfActionPower,
+			FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online,
 			                                        ERemindTipType.FB_Dungeon_Action, null, false);
 		}
 		else
@@ -169,7 +169,7 @@ public class ErrorCodeController
 	{
 		if(btnIdx == ENModalButtonIndex.RIGHT && FastBuyController.Instance != null)
 		{
-			FastBuyController.Instance.SetInitParam(EFastBuyType.EFB_LackOfAuthenticAir,
+			FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_AOE,
 			                                        ERemindTipType.FB_HeroInfo_Auther, null, false);
 		}
 		else

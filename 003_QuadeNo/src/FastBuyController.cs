@@ -113,7 +113,7 @@ public class FastBuyController : MonoBehaviour {
         // round when the used count is above the limit.
         if(vipLimit <= nowUsedTimes)
         {
-            ISceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("fastbuy.timesLimit", superName));
+            ISceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("fastbuy.timesLimit", superName), string.Empty);
         }
         else
         {
@@ -165,7 +165,7 @@ public class FastBuyController : MonoBehaviour {
         if (template == null)
             return;
 
-        uint buyValue = template.GetConsumptionParamByType(EConsumptionParams.ECS_OutputV2);
+        uint buyValue = template.GetConsumptionParamByType(EConsumptionParams.ECP_GOLD);
         lastRecoverValue = baseConfig.val;
         // When the reminder for this tip type is switched off, the dialog is skipped and the buy
         // goes straight through at the same price.
@@ -439,7 +439,7 @@ public class FastBuyController : MonoBehaviour {
     /// </summary>
     private void SureBuy(uint costValue)
     {
-        if (costValue > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_JinBi))
+        if (costValue > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold))
         {
             InitRechargeGO();
         }
@@ -469,7 +469,7 @@ public class FastBuyController : MonoBehaviour {
 
     private void OnClickBtn(GameSceneController.ANCHOR_LAYER anchorLayer, ENModalButtonIndex idx)
     {
-        if (idx == ENModalButtonIndex.OK)
+        if (idx == ENModalButtonIndex.RIGHT)
         {
             OnClickRecharge();
         }

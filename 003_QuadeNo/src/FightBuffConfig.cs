@@ -32,11 +32,11 @@ public class FightBuffConfig: QuadeNo.QuadeNoConfigBase
 			// A non-numeric ID or rate throws from uint.Parse; the exception is not caught here.
 			uint id = uint.Parse(config.GetString(i, "ID"));
 			Dictionary<data.EFightBuffParams,uint> allBuffParams = new Dictionary<data.EFightBuffParams, uint>();
-			allBuffParams[data.EFightBuffParams.BLOODVAL] = uint.Parse(config.GetString(i, "气血率"));
-			allBuffParams[data.EFightBuffParams.PHYARMER] = uint.Parse(config.GetString(i, "外功率"));
-			allBuffParams[data.EFightBuffParams.MAGARMER] = uint.Parse(config.GetString(i, "内功率"));
-			allBuffParams[data.EFightBuffParams.DODGERATIO] = uint.Parse(config.GetString(i, "轻功率"));
-			allBuffParams[data.EFightBuffParams.TENACITYRATIO] = uint.Parse(config.GetString(i, "根骨率"));
+			allBuffParams[data.EFightBuffParams.FBP_MAXHP] = uint.Parse(config.GetString(i, "气血率"));
+			allBuffParams[data.EFightBuffParams.FBP_OUTER_ATTACK] = uint.Parse(config.GetString(i, "外功率"));
+			allBuffParams[data.EFightBuffParams.FBP_INNER_ATTACK] = uint.Parse(config.GetString(i, "内功率"));
+			allBuffParams[data.EFightBuffParams.FBP_AGILE] = uint.Parse(config.GetString(i, "轻功率"));
+			allBuffParams[data.EFightBuffParams.FBP_VITAL] = uint.Parse(config.GetString(i, "根骨率"));
 
 			this.allItems[id] = new FightBuffBase();
 			// The prepared dictionary replaces the one the constructor created.
@@ -73,11 +73,11 @@ public class FightBuffConfig: QuadeNo.QuadeNoConfigBase
 				{
 					InitColumnNameToIndexDict(r);
 					Dictionary<data.EFightBuffParams, uint> allBuffParams = new Dictionary<data.EFightBuffParams, uint>();
-					allBuffParams[data.EFightBuffParams.BLOODVAL] = uint.Parse(r.GetString(this.columnNameToIndexDict["气血率"]));
-					allBuffParams[data.EFightBuffParams.PHYARMER] = uint.Parse(r.GetString(this.columnNameToIndexDict["外功率"]));
-					allBuffParams[data.EFightBuffParams.MAGARMER] = uint.Parse(r.GetString(this.columnNameToIndexDict["内功率"]));
-					allBuffParams[data.EFightBuffParams.DODGERATIO] = uint.Parse(r.GetString(this.columnNameToIndexDict["轻功率"]));
-					allBuffParams[data.EFightBuffParams.TENACITYRATIO] = uint.Parse(r.GetString(this.columnNameToIndexDict["根骨率"]));
+					allBuffParams[data.EFightBuffParams.FBP_MAXHP] = uint.Parse(r.GetString(this.columnNameToIndexDict["气血率"]));
+					allBuffParams[data.EFightBuffParams.FBP_OUTER_ATTACK] = uint.Parse(r.GetString(this.columnNameToIndexDict["外功率"]));
+					allBuffParams[data.EFightBuffParams.FBP_INNER_ATTACK] = uint.Parse(r.GetString(this.columnNameToIndexDict["内功率"]));
+					allBuffParams[data.EFightBuffParams.FBP_AGILE] = uint.Parse(r.GetString(this.columnNameToIndexDict["轻功率"]));
+					allBuffParams[data.EFightBuffParams.FBP_VITAL] = uint.Parse(r.GetString(this.columnNameToIndexDict["根骨率"]));
 
 					// Cached under the requested id rather than the parsed column value.
 					this.allItems[id] = new FightBuffBase();

@@ -1,7 +1,5 @@
 using UnityEngine;
-using network;
 using System.Collections.Generic;
-using message;
 using data;
 
 public partial class FightController : MonoBehaviour 
@@ -146,7 +144,7 @@ public partial class FightController : MonoBehaviour
             // Quality purple or lower (0–3) gets the plain floating name at the hero's number
             // anchor. Higher quality gets the left or right banner with the card image and a
             // camera zoom.
-            if (skillItem.Quality <= (uint)data.EItemQuality.purple)        //白绿蓝紫金 0123 4
+            if (skillItem.Quality <= (uint)data.EItemQuality.EIQ_PINK)        //白绿蓝紫金 0123 4
             {
                 Vector3 vtPos = c.numAnchor.transform.parent.TransformPoint(c.numAnchor.transform.localPosition);
                 Vector3 vtUIPos = fightUI.transform.InverseTransformPoint(vtPos);
@@ -318,7 +316,7 @@ public partial class FightController : MonoBehaviour
             SkillBase skillBase = null;
             if (null != skillItem)
             {
-                if (skillItem.Quality <= (uint)data.EItemQuality.purple)        //白绿蓝紫金 0123 4
+                if (skillItem.Quality <= (uint)data.EItemQuality.EIQ_PINK)        //白绿蓝紫金 0123 4
                 {
                     // ShowSkillName always works on attackers[0], so with several low-quality
                     // attackers it runs again for the same first attacker on each pass.
@@ -402,9 +400,9 @@ public partial class FightController : MonoBehaviour
             }
             // Magic attacks stay in place and play their animation directly. Every other case runs
             // toward the target.
-            if (null != skillBase && skillBase.attackType == (uint)EAttackType.EAT_Magic_Attack)  //魔法攻击
+            if (null != skillBase && skillBase.attackType == (uint)EAttackType.AttackType_Distance)  //魔法攻击
             {
-                PlayAttackAnim(c, EAttackType.EAT_Magic_Attack);
+                PlayAttackAnim(c, EAttackType.AttackType_Distance);
                 isPlayAnim = false;
             }
             if (isPlayAnim)        //物理攻击
@@ -446,11 +444,11 @@ public partial class FightController : MonoBehaviour
                 {
                     // MoveEnd reads this pair to learn which character arrived and which attack
                     // animation to play. Any skill, even a non-magic one, is tagged as magic here.
-                    heroTweenPos.data = new object[] { c, EAttackType.EAT_Physic_Attack };
+                    heroTweenPos.data = new object[] { c, EAttackType.AttackType_Close };
                 }
                 else    //技能攻击
                 {
-                    heroTweenPos.data = new object[] { c, EAttackType.EAT_Magic_Attack };
+                    heroTweenPos.data = new object[] { c, EAttackType.AttackType_Distance };
                 }
                 // Duration scales with distance, so all characters move at CHAR_MOVE_SPEED. A zero
                 // distance gives a zero duration.
@@ -495,7 +493,7 @@ public partial class FightController : MonoBehaviour
                     skillItem = ConfigInstance.Instance().GetItem(de.skill);
                     if (null != skillItem)
                     {
-                        if (skillItem.Quality > (uint)data.EItemQuality.blue)
+                        if (skillItem.Quality > (uint)data.EItemQuality.EIQ_BLUE)
                         {
                             ShakeScreen();
                         }
@@ -543,7 +541,7 @@ public partial class FightController : MonoBehaviour
                         skillItem = ConfigInstance.Instance().GetItem(de.skill);
                         if (null != skillItem)
                         {
-                            if (skillItem.Quality > (uint)data.EItemQuality.blue)
+                            if (skillItem.Quality > (uint)data.EItemQuality.EIQ_BLUE)
                             {
                                 ShakeScreen();
                             }
@@ -598,7 +596,7 @@ public partial class FightController : MonoBehaviour
                 if (null != aniEvent)
                 {
                     aniEvent.Values.Add("oncompletetarget", gameObject);
-                    aniEvent.Values.Add("oncompletefunction", "PlayAttackedAnim");
+                    aniEvent.Values.Add("oncomplete", "PlayAttackedAnim");
                 }
                 else
                 {
@@ -658,7 +656,7 @@ public partial class FightController : MonoBehaviour
                 .GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Skill)).GetSkillById(skillItem.SublistID);
             }
             bool isMove = true;
-            if (null != skillBase && skillBase.attackType == (uint)EAttackType.EAT_Magic_Attack)
+            if (null != skillBase && skillBase.attackType == (uint)EAttackType.AttackType_Distance)
             {
                 isMove = false;
             }

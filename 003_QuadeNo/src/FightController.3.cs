@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using protocol;
 using data;
-using production_common_conf;
 
 #region mono 战斗类
 /*
@@ -100,12 +99,12 @@ public partial class FightController : MonoBehaviour
             // 0, while experience is taken as given.
             for (int i = 0; i < m_lootReward.param_awards.Count; i++)
             {
-                if (m_lootReward.param_awards[i].param_award_type == (uint)production_common.PARAM_AWARD_TYPEID.PARAM_AWARD_TYPEID_GOLD)
+                if (m_lootReward.param_awards[i].param_award_type == (uint)EParamAwardType.JINBI)
                 {
                     if (m_lootReward.param_awards[i].value > 0)
                         goldVal = m_lootReward.param_awards[i].value;
                 }
-                if (m_lootReward.param_awards[i].param_award_type == (uint)production_common.PARAM_AWARD_TYPEID.PARAM_AWARD_TYPEID_HERO_EXP)
+                if (m_lootReward.param_awards[i].param_award_type == (uint)EParamAwardType.PARAM_AWARD_REPUTATION_DONAGE)
                 {
                     expVal = m_lootReward.param_awards[i].value;
                 }
@@ -154,7 +153,7 @@ public partial class FightController : MonoBehaviour
                     lastStars.FindChild("Sprite0" + i).gameObject.SetActive(false);
                 }
                 //开始计算礼包或Buff显示
-                uint levelId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)ERoleIntVars.ErvPerDayBloodFightPassLevelIndex);
+                uint levelId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID);
                 uint BuffId = 0;
                 // A level index of 0 leaves the buff at 0 without a config lookup;
                 // GetBlootFightBaseById is only called for nonzero ids.
@@ -270,7 +269,7 @@ public partial class FightController : MonoBehaviour
                 {
                     // The loop is exclusive of EEquipShoe, so only slot types from EEquipWeapon up
                     // to but not including EEquipShoe are checked.
-                    for (int i = (int)EEquipType.EEquipWeapon; i < (int)EEquipType.EEquipShoe; i++)
+                    for (int i = (int)EEquipType.ET_WEAPON; i < (int)EEquipType.ET_SHOES; i++)
                     {
                         if (!wh.warrior.equipSlots.ContainsKey((EEquipType)i) && HeroData.Instance.IsHasEquipToUse((EEquipType)i))
                         {
@@ -336,7 +335,7 @@ public partial class FightController : MonoBehaviour
                         WrapWarrior wh = HeroData.Instance.GetWarriorById(id);
                         foreach (WrapPBUniqueId wid in wh.warrior.equipSlots.Values)
                         {
-                            WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EquipBox).GetWrapEquip(wid);
+                            WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(wid);
                             // Suggests strengthening when any equipped item of the first matching
                             // warrior is below the hero's level.
                             if (we.equip.level < heroLevel)
@@ -376,7 +375,7 @@ public partial class FightController : MonoBehaviour
                     WrapWarrior wh = HeroData.Instance.GetWarriorById(id);
                     foreach (WrapPBUniqueId wid in wh.warrior.skillSlots.Values)
                     {
-                        WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.SkillBag).GetWrapSkill(wid);
+                        WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(wid);
                         // Suggests a skill upgrade when any slotted skill is below its maximum
                         // level as reported by LuaCalcValue.
                         if (ws.skill.level < LuaCalcValue.GetItemMaxLevel(ws.skill.template_id))
@@ -497,7 +496,7 @@ public partial class FightController : MonoBehaviour
                 loseLink.GetTransform("other").gameObject.SetActive(false);
                 loseLink.GetTransform("blood").gameObject.SetActive(true);
                 GCBloodFightChooseMonsterAck bfBloodFightAck = (GCBloodFightChooseMonsterAck)primiFightData;
-                uint useTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)ERoleIntVars.ErvPreDayBloodFightFightTimes);
+                uint useTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)ERoleIntVars.RoleIntVars_BloodFight_DestroyMeltons);
                 uint maxTime = ConfigInstance.Instance().SCGetConstantValueById((uint)SystemValueConst.EConstPerDayBloodFightMaxTimes);
                 // Both values are uint, so this test always passes; if useTime exceeds maxTime the
                 // difference wraps to a large number rather than going negative.
@@ -714,7 +713,7 @@ public partial class FightController : MonoBehaviour
             isRecording = true;
             GameSceneController.Instance.ShowAnim(Consts.GamePrefabPath + Consts.GM_054Record_Ani);
 
-            string dicPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERolePlayerID) + "/AV";
+            string dicPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
             if (!System.IO.Directory.Exists(dicPath))
             {
                 System.IO.Directory.CreateDirectory(dicPath);

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using data;
-using Emprise.ModelCore;
 
 public partial class FightController : MonoBehaviour 
 {
@@ -443,6 +442,8 @@ public partial class FightController : MonoBehaviour
 	{
 		public ComposeSkillBase csb;
 		public GameObject CSGO;
+		public bool lackWarrior = false;
+		public uint nowAnger = 0;
 	}
 	
 	private void InitComposeSkillInfo(bool isSelf)

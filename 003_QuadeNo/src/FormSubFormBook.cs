@@ -74,7 +74,7 @@ public class FormSubFormBook : IPanelBase
 	void GetData()
 	{
 		allBookIds.Clear();
-		List<object> uniqueIds = HeroData.Instance.GetItemsListByBagType((uint)EBagType.FormBookBag);
+		List<object> uniqueIds = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
 		for(int i = 0; i < uniqueIds.Count; ++i)
 		{
 			allBookIds.Add((WrapPBUniqueId)uniqueIds[i]);
@@ -101,13 +101,13 @@ public class FormSubFormBook : IPanelBase
 			return 1;
 		}
 		
-		WrapFormBook aWrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook((WrapPBUniqueId)a);
+		WrapFormBook aWrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)a);
 		if (aWrapBook == null)
 		{
 			return -1;
 		}
 		
-		WrapFormBook bWrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook((WrapPBUniqueId)b);
+		WrapFormBook bWrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)b);
 		if (bWrapBook == null)
 		{
 			return 1;
@@ -170,7 +170,7 @@ public class FormSubFormBook : IPanelBase
 		
 		WrapPBUniqueId formBookId = allBookIds[idx];
 		
-		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(formBookId);
+		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(formBookId);
 		if (wrapBook == null)
 		{
 			return;
@@ -268,7 +268,7 @@ public class FormSubFormBook : IPanelBase
 	/// </summary>
 	void RefreshFormInfo()
 	{			
-		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(nowSelectedId);
+		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(nowSelectedId);
 		if (wrapBook == null)
 		{
 			return;
@@ -375,7 +375,7 @@ public class FormSubFormBook : IPanelBase
 		}
 		
 		CGInstallFormBookReq req = new CGInstallFormBookReq();
-		req.id = (ulong)nowSelectedId.m_uniqueId;
+		req.id = nowSelectedId.m_uniqueId;
 		GSNetManager.Instance.SendData("protocol.CGInstallFormBookReq", req, false);
 	}
 	
@@ -423,7 +423,7 @@ public class FormSubFormBook : IPanelBase
 	
 	void OnClickUpgrade()
 	{
-		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(nowSelectedId);
+		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(nowSelectedId);
 		if (wrapBook == null)
 		{
 			return;
@@ -573,7 +573,7 @@ public class FormSubFormation : IPanelBase
 				for (int warriorIdx = 0; warriorIdx < composeSkill.warriors.Count; ++warriorIdx)
 				{
 					if (!warriors.Contains(composeSkill.warriors[warriorIdx])
-						&& HeroData.Instance.GetBagByType(EBagType.LineupBag).GetWrapWarrior(composeSkill.warriors[warriorIdx]) == null)
+						&& HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(composeSkill.warriors[warriorIdx]) == null)
 					{
 						isAllOwnWarrior = false;
 					}
@@ -657,7 +657,7 @@ public class FormSubFormation : IPanelBase
 			return;
 		}
 		
-		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(usedFormBookId);
+		WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(usedFormBookId);
 		if (wrapBook == null)
 		{
 			return;

@@ -82,7 +82,7 @@ public class FormUpgradeController : IPanelBase
         if (m_Id == null) { return; }
 
         // 获取阵法信息
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null) { return; }
 
         // Level before the request, compared in RefreshWhenUpgradeAck to decide whether to play
@@ -97,7 +97,7 @@ public class FormUpgradeController : IPanelBase
     /// </summary>
     void RefreshData()
     {
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null) { return; }
 
         form = wfb.formBook;
@@ -115,13 +115,13 @@ public class FormUpgradeController : IPanelBase
         selectedItemsList.Clear();
 
         // 生成被吞噬的阵法;
-        List<object> formItemsList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.FormBook);
+        List<object> formItemsList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
         for (int i = 0; i < formItemsList.Count; i++)
         {
             // The book currently on the formation is never offered for swallowing.
             if (((WrapPBUniqueId)formItemsList[i]).Equals(HeroData.Instance.GetFormation().formBookId)) { continue; }   // 上阵的不显示
 
-            wfb = HeroData.Instance.GetBagByType(EBagType.FormBook).GetWrapFormBook((WrapPBUniqueId)formItemsList[i]);
+            wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)formItemsList[i]);
             // The book being upgraded cannot swallow itself.
             if (new WrapPBUniqueId(wfb.formBook.id).Equals(m_Id)) { continue; }       // 自身不能显示;
             SelectedFormItem item = new SelectedFormItem();
@@ -262,7 +262,7 @@ public class FormUpgradeController : IPanelBase
         uint levelUpNeedExp = LuaCalcValue.GetItemLevelUpNeedExp(form.template_id,
                                     form.level);                                      // 升级所需经验
 
-        WrapFormBook oldWfb = HeroData.Instance.GetBagByType(EBagType.FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook oldWfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         uint curLvExp = addExp + oldWfb.formBook.exp;          // 当前等级可用经验
         // Simulates the upgrade without changing the book: stored exp plus swallow exp is spent
         // level by level. Example: 30 stored + 100 gained with 50 per level gives two levels and
@@ -661,7 +661,7 @@ public class FormUpgradeController : IPanelBase
 
     void RefreshWhenUpgradeAck()
     {
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null)
         {
             return;

@@ -67,7 +67,7 @@ public class FormationFightWarriorPos : UIDragDropItem
         if (ww.warrior.isHero)
         {
             LanguageManager.Instance.SetSpriteText(name, Consts.ItemQualityColorStr[(EItemQuality)itemTemplate.Quality]
-                + ww.warrior.GetStringProp(EWarriorStringProps.EWSP_NickName));
+                + ww.warrior.GetStringProp(EWarriorStringProps.EWSP_Name));
         }
         else
         {
@@ -120,7 +120,7 @@ public class FormationFightWarriorPos : UIDragDropItem
                 {
                     // A member counts if it is placed or in the warrior bag; if any member is in
                     // neither, no combined-skill marker is shown.
-                    if (!nowFightWarriorIds.Contains(csb.warriors[i]) && HeroData.Instance.GetBagByType(EBagType.Warrior).GetWrapWarrior(csb.warriors[i]) == null)
+                    if (!nowFightWarriorIds.Contains(csb.warriors[i]) && HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(csb.warriors[i]) == null)
                     {
                         composeTrans.gameObject.SetActive(false);
                         return;

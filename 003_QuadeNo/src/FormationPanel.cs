@@ -47,7 +47,7 @@ public class FormationPanel : ITogglePanelBase
         go.prefabPath = Consts.GamePrefabPath + Consts.GM_009ZhenFa_02ZhenFa;
         allToggleControlls.Add(go);
 
-        List<object> allFormBooks = HeroData.Instance.GetItemsListByBagType((uint)BagType.FOR_BATTLE);
+        List<object> allFormBooks = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.BagType_FormBooks);
         // With no formation books in the battle bag, the formation-book toggle is covered by an
         // invisible button. The check runs once at start, so books gained while the panel is open
         // don't remove the cover.
@@ -110,8 +110,8 @@ public class FormationPanel : ITogglePanelBase
 
     private void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            (int)GameSceneController.Board_Type.Center);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     /// <summary>

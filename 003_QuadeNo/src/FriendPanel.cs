@@ -301,7 +301,7 @@ public class FriendPanel : IPanelBase
     private void OnPlayerBaseInfoGotForPrivateChat(PlayerBaseInfo info, object obj)
     {
         GameObject chatTab = (GameObject)Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao));
-        GameSceneController.Instance.ShowGO((int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, (int)GameSceneController.Board_Type.Left, chatTab);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, chatTab);
         SingleChatPanel panel = chatTab.GetComponent<SingleChatPanel>();
         panel.SetPlayerInfo(info);
     }
@@ -546,6 +546,6 @@ public class FriendPanel : IPanelBase
     private void OnClickClose(GameObject obj)
     {
         GameSceneController.Instance.DestroyGO((int)GameSceneController
-            .ANCHOR_LAYER.GS_UI_MODULE, (int)GameSceneController.Board_Type.Center);
+            .CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 }

@@ -31,19 +31,11 @@ public partial class GSNetManager: INetManager
 	/// </summary>
 	GSState nowState;
 	
-	/// <summary>
-	/// Returns the component held by NetManager. It creates nothing here.
-	/// </summary>
-	public static GSNetManager Instance
-	{
-		get
-		{
-			return NetManager.GSComponentInstance;
-		}
-	}
-
 	void Start()
 	{
+		// entering the game scene: the server time first, then the role data
+		SendData("protocol.CGSyncTimeReq", new CGSyncTimeReq(), false);
+		SendCGLoadRoleDataReq();
 	}
 	
 	void Update()
@@ -98,61 +90,61 @@ public partial class GSNetManager: INetManager
 		// leaves platform_id unset.
 		switch (msgFn.platform) 
 		{
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_TEST: 
+			case (uint)EPlatform.Test: 
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_TestPlatformId).ToString();
 				break;
 			}
 			
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_91_ANDROID:
+			case (uint)EPlatform.ND91:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_91_Uin).ToString();
 				break;
 			}
 
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_PP_ANDROID:
+			case (uint)EPlatform.PP:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_PP_Uid).ToString();	
 				break;
 			}
 
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_TB:
+			case (uint)EPlatform.TB:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_TB_Uid).ToString();
 				break;
 			}
 				
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_RK_ANDROID:
+			case (uint)EPlatform.RK:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_RK_Uid).ToString();
 				break;
 			}
 				
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_APPSTORE:
+			case (uint)EPlatform.AppStore:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_AppStore_Uid).ToString();
 				break;
 			}
 			
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_KY_ANDROID:
+			case (uint)EPlatform.KY:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_KY_Uid).ToString();
 				break;
 			}
 
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_UC_ANDROID:
+			case (uint)EPlatform.UC:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_UC_Uin).ToString();
 				break;
 			}
 
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_UMI_ANDROID:
+			case (uint)EPlatform.UMI:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_UMI_Uin).ToString();
 				break;
 			}
 
-			case (uint)PLATFORMTYPE.PLATFORMTYPE_OPPO_ANDROID:
+			case (uint)EPlatform.OPPO:
 			{
 				msgFn.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_OPPO_Uin).ToString();
 				break;
@@ -754,7 +746,7 @@ public partial class GSNetManager: INetManager
 			// "ConfirmLoadLoginScene". Renaming either one breaks the callback.
 			NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.reconnectFail.title"), 
 				LanguageManager.Instance.GetTextById("static.reconnectFail.content"), 
-				(int)Consts.DialogButtonType.DialogButtonType_One,
+				NativeInterface.DIALOG_TYPE_OK,
 				gameObject.name, "ConfirmLoadLoginScene", string.Empty, string.Empty);
 			return;
 		}
@@ -805,7 +797,7 @@ public partial class GSNetManager: INetManager
 		}
 		
 		// 进入选择的角色
-		SendCGChooseRoleReq(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERV_TemplateId));
+		SendCGChooseRoleReq(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId));
 	}
 
 	private void _ProccessGCChangeNameAck(object Data)

@@ -4,33 +4,10 @@ using System.Collections.Generic;
 using data;
 using protocol;
 using UnityEngine;
-using WCFHelper;
 
 public partial class GSNetManager : INetManager
 {
-    /// <summary>
-    /// Connection phases, advanced from Idle to SyncTime by the time ack and to GotRoleData by the
-    /// role data ack.
-    /// </summary>
-    private enum GSState
-    {
-        GSState_Idle,
-        GSState_SyncTime,
-        GSState_GotRoleData,
-        GSState_Inited,
-        GSState_EnterWorld,
-        GSState_GoodBye,
-    };
-
-    private GSState nowState;
     private bool isInited;
-
-    public static GSNetManager Instance
-    {
-        // Null when the shared INetManager instance is not a GSNetManager, because of the "as"
-        // cast.
-        get { return INetManager.Instance as GSNetManager; }
-    }
 
     #region process func
     private void _ProccessGCLoadRoleDataAck(object obj)
@@ -39,7 +16,7 @@ public partial class GSNetManager : INetManager
         // when the ack carries no role.
         this.nowState = GSState.GSState_GotRoleData;
         SendData("protocol.CGCheckCurrentGmMakingUpGiftReq", new CGCheckCurrentGmMakingUpGiftReq(), false);
-        SendData("protocol.GCGetDateGiftInfoAck", new GCGetDateGiftInfoAck(), false);
+        SendData("protocol.CGGetDateGiftInfoReq", new CGGetDateGiftInfoReq(), false);
 		SendCGSysIconShowReq(ESysIconType.ESIT_Mall);
         GCLoadRoleDataAck ptl = (GCLoadRoleDataAck)obj;
         if (ptl.role == null)
@@ -316,7 +293,7 @@ public partial class GSNetManager : INetManager
 			}
 		}
 
-		TalkingDataManager.Instance.SetAccount(""+HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_UID));
+		TalkingDataManager.Instance.SetAccount(""+HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId));
 		
 		TDGAAccount account = TalkingDataManager.Instance.Account;
 		if(account != null)
@@ -471,14 +448,14 @@ public partial class GSNetManager : INetManager
             && LoginRafflePanel.Instance == null)
         {
             GameObject go = (GameObject)GameObject.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_027ChouJiang)) as GameObject;
-            GameSceneController.Instance.ShowGO((int)ShowLayer.SHOW_TWO, (int)MainUILayer.SHOW_FOUR, go);
+            GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, go);
         }
     }
     
     private void ShowLoginNoticePanel()
     {
         GameObject tmpCreateSkillObj = (GameObject)GameObject.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_065DengLuGongGao)) as GameObject;
-        GameSceneController.Instance.ShowGO((int)ShowLayer.SHOW_TWO, (int)MainUILayer.SHOW_FOUR, tmpCreateSkillObj);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, tmpCreateSkillObj);
     }
 
 
@@ -562,7 +539,7 @@ public partial class GSNetManager : INetManager
         LocalServerTimeManager.Instance.RefrushDelta(ack);
         
         // Only the first sync advances the state; later syncs just refresh the time delta.
-        if (this.nowState == GSState.GSState_Idle)
+        if (this.nowState == GSState.GSState_Disconnect)
             this.nowState = GSState.GSState_SyncTime;
     }
     
@@ -576,7 +553,7 @@ public partial class GSNetManager : INetManager
         wEquip.equip = ack.equip;
         // The equip is added to the bag before the config lookups, so an unknown template only
         // skips the help trigger below.
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).Add(wEquip);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).Add(wEquip);
         ItemBase tmpItem = ConfigInstance.Instance().GetItem(wEquip.equip.template_id);
         if (tmpItem == null)
         {
@@ -603,7 +580,7 @@ public partial class GSNetManager : INetManager
     private void _ProccessGCBagsDelEquipNtf(object obj)
     {
         GCBagsDelEquipNtf ack = (GCBagsDelEquipNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).DelateEquip(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
     }
     
     private void _ProccessGCEquipSlotsAddEquipNtf(object obj)
@@ -633,7 +610,7 @@ public partial class GSNetManager : INetManager
         // cardId ties the bag entry to its wearing warrior.
         wEquip.cardId = ack.warrior;
         wEquip.equip = ack.equip;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).Add(wEquip);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).Add(wEquip);
         // The slot is keyed by the template's equip type, so a second equip of the same type goes
         // into the same slot.
         tmpWarrior.warrior.InstallEquip((EEquipType)aEquipTmp.equipType, new WrapPBUniqueId(ack.equip.id));
@@ -642,7 +619,7 @@ public partial class GSNetManager : INetManager
     private void _ProccessGCEquipSlotsDelEquipNtf(object obj)
     {
         GCEquipSlotsDelEquipNtf ack = (GCEquipSlotsDelEquipNtf)obj;
-        WrapEquip wEquip = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(new WrapPBUniqueId(ack.id));
+        WrapEquip wEquip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.id));
         // These lookups only gate the bag deletion. The warrior's equip slot is not touched in
         // this method.
         if (wEquip == null)
@@ -663,7 +640,7 @@ public partial class GSNetManager : INetManager
         WrapWarrior tmpWarrior = HeroData.Instance.GetWarriorById(ack.warrior);
         if (tmpWarrior == null)
             return;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).DelateEquip(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
 
     }
     
@@ -671,7 +648,7 @@ public partial class GSNetManager : INetManager
     {
         GCUpdateEquipNtf ack = (GCUpdateEquipNtf)obj;
         // Only equips already in the bag are replaced. Unknown ids are logged and dropped.
-        WrapEquip wEquip = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(new WrapPBUniqueId(ack.equip.id));
+        WrapEquip wEquip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.equip.id));
         if(wEquip == null)
         {
         	Debug.LogError("Unknown equip, uniqueId.id: "+ack.equip.id.id);
@@ -708,7 +685,7 @@ public partial class GSNetManager : INetManager
 		
         WrapSkill wSkill = new WrapSkill(HeroData.Instance);
         wSkill.skill = ack.skill;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).Add(wSkill);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).Add(wSkill);
         
         //For help module trigger
         if(HelpManager.Instance() != null)
@@ -724,7 +701,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCBagsDelSkillNtf(object obj)
     {
         GCBagsDelSkillNtf ack = (GCBagsDelSkillNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).DelateSkill(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).DelateSkill(ack.id);
     }
     
     void _ProccessGCSkillSlotsAddSkillNtf(object obj)
@@ -739,7 +716,7 @@ public partial class GSNetManager : INetManager
         WrapSkill wSkill = new WrapSkill(HeroData.Instance);
         wSkill.cardId = ack.warrior;
         wSkill.skill = ack.skill;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).Add(wSkill);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).Add(wSkill);
         WrapPBUniqueId wSkill_unqiueId = new WrapPBUniqueId(ack.skill.id);
         tmpWarrior.warrior.InstallSkill(ack.pos, wSkill_unqiueId);
     }
@@ -760,7 +737,7 @@ public partial class GSNetManager : INetManager
             {
                 tmpWarrior.warrior.skillSlots.Remove(pos);
                 // The skill leaves the bag only when it was found in one of this warrior's slots.
-                HeroData.Instance.GetBagByType(EBagType.EBT_Skill).DelateSkill(ack.id);
+                HeroData.Instance.GetBagByType(EBagType.BagType_Skills).DelateSkill(ack.id);
                 break;
             }
         }
@@ -769,7 +746,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCUpdateSkillNtf(object obj)
     {
         GCUpdateSkillNtf ack = (GCUpdateSkillNtf)obj;
-        WrapSkill tmpSkill=HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill(new WrapPBUniqueId(ack.skill.id));
+        WrapSkill tmpSkill=HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(ack.skill.id));
         if(tmpSkill == null)
         {
         	Debug.LogError("Unknown Skill, uniqueId.id: "+ack.skill.id.id);
@@ -791,7 +768,7 @@ public partial class GSNetManager : INetManager
 		WrapWarrior wWarrior=new WrapWarrior(HeroData.Instance);
 		wWarrior.disposition = EWhereWarriorGo.EWWG_Bag;
 		wWarrior.warrior = Warrior.CreateWarriorFromPBWarrior(ack.card.base_warrior, false);
-		HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).Add(wWarrior);
+		HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).Add(wWarrior);
     }
     
     void _ProccessGCBagsDelCardWarriorNtf(object obj)
@@ -799,7 +776,7 @@ public partial class GSNetManager : INetManager
         GCBagsDelCardWarriorNtf ack = (GCBagsDelCardWarriorNtf)obj;
         // Items on the warrior are removed before the card itself is deleted.
         HeroData.Instance.DeleteAllItemOnWarrior(ack.id);
-        HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).DeleteWarrior(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).DeleteWarrior(ack.id);
     }
     
     void _ProccessGCUpdateCardWarriorNtf(object obj)
@@ -809,7 +786,7 @@ public partial class GSNetManager : INetManager
         // be unknown. Both the clear and the lookup use template_id.
         HeroData.Instance.DeleteAllItemOnWarrior(ack.card.base_warrior.template_id);
 
-		WrapWarrior wWarrior=HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).GetWrapWarrior(ack.card.base_warrior.template_id);
+		WrapWarrior wWarrior=HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(ack.card.base_warrior.template_id);
         if(wWarrior==null)
         {
 
@@ -832,7 +809,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCUpdateBaseWarriorIntPropNtf(object obj)
     {
         GCUpdateBaseWarriorIntPropNtf ack = (GCUpdateBaseWarriorIntPropNtf)obj;
-        WrapWarrior wWarrior=HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).GetWrapWarrior(ack.warrior);
+        WrapWarrior wWarrior=HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(ack.warrior);
         if(wWarrior == null)
         {
             Debug.LogError("Unknown Card, id: "+ack.warrior);
@@ -891,13 +868,13 @@ public partial class GSNetManager : INetManager
 
         WrapOrgAri wWraAri = new WrapOrgAri(HeroData.Instance);
         wWraAri.orgAir = aAck.org_air;
-        HeroData.Instance.GetBagByType(EBagType.EBT_OrganismAir).Add(wWraAri);
+        HeroData.Instance.GetBagByType(EBagType.BagType_OrgAirs).Add(wWraAri);
     }
 
     void _ProccessGCBagsDelOrgAirNtf(object obj)
     {
         GCBagsDelOrgAirNtf aAck = (GCBagsDelOrgAirNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.EBT_OrganismAir).DelateOrgAir(aAck.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_OrgAirs).DelateOrgAir(aAck.id);
     }
 
     void _ProccessGCOrgAirSlotsAddOrgAirNtf(object obj)
@@ -911,7 +888,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCUpdateOrgAirNtf(object obj)
     {
         GCUpdateOrgAirNtf aAck = (GCUpdateOrgAirNtf)obj;
-        Bag bag = HeroData.Instance.GetBagByType(EBagType.EBT_OrganismAir);
+        Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_OrgAirs);
         // Only org airs already in the bag are updated; an unknown id is ignored, not added.
         if (bag.orgAirs.ContainsKey(new WrapPBUniqueId(aAck.org_air.id)))
         {

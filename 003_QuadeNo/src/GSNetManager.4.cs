@@ -1,6 +1,5 @@
 using System.Net.Sockets;
 using protocol;
-using Serialize;
 using data;
 using UnityEngine;
 
@@ -13,8 +12,9 @@ public partial class GSNetManager : INetManager
     /// </summary>
     static public GSNetManager Instance
     {
-        get { return m_Instance; }
+        get { return m_instance; }
     }
+    private static GSNetManager m_instance = null;
 
     /// <summary>
     /// 获得法书
@@ -25,7 +25,7 @@ public partial class GSNetManager : INetManager
         GCBagsAddFormBookNtf msg = (GCBagsAddFormBookNtf)obj;
         WrapFormBook wraper = new WrapFormBook(HeroData.Instance);
         wraper.formBook = msg.form_book;
-        HeroData.Instance.GetBagByType(EBagType.FormBookBag).Add(wraper);
+        HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).Add(wraper);
 
         if (HelpManager.Instance() != null)
         {
@@ -46,7 +46,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCBagsDelFormBookNtf(object obj)
     {
         GCBagsDelFormBookNtf msg = (GCBagsDelFormBookNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.FormBookBag).DelateFormBook(msg.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).DelateFormBook(msg.id);
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCUpdateFormBookNtf(object obj)
     {
         GCUpdateFormBookNtf msg = (GCUpdateFormBookNtf)obj;
-        Bag bag = HeroData.Instance.GetBagByType(EBagType.FormBookBag);
+        Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks);
         WrapPBUniqueId key = new WrapPBUniqueId(msg.form_book.id);
 
         // An update is applied only to a form book the bag already holds. An update for an id the
@@ -129,20 +129,20 @@ public partial class GSNetManager : INetManager
         GCBagsAddWordsNtf msg = (GCBagsAddWordsNtf)obj;
         WrapWords wraper = new WrapWords(HeroData.Instance);
         wraper.words = msg.words;
-        HeroData.Instance.GetBagByType(EBagType.WordsBag).Add(wraper);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Words).Add(wraper);
     }
 
     void _ProccessGCBagsDelWordsNtf(object obj)
     {
         GCBagsDelWordsNtf msg = (GCBagsDelWordsNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.WordsBag).DelateWord(msg.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Words).DelateWord(msg.id);
     }
 
     void _ProccessGCUpdateWordsNtf(object obj)
     {
         GCUpdateWordsNtf msg = (GCUpdateWordsNtf)obj;
 
-        Bag bag = HeroData.Instance.GetBagByType(EBagType.WordsBag);
+        Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_Words);
 
         WrapPBUniqueId key = new WrapPBUniqueId(msg.words.id);
 
@@ -795,17 +795,17 @@ public partial class GSNetManager : INetManager
         // screen is refreshed here.
         switch (msg.instance_type)
         {
-            case (int)ENMU_Instance_Type.EIT_Single:
+            case (int)EInstanceType.Easy:
                 {
                     HeroData.Instance.NormalInstanceResetTimeStamp = msg.next_reset_timestamp;
                 }
                 break;
-            case (int)ENMU_Instance_Type.EIT_SingleHard:
+            case (int)EInstanceType.Difficult:
                 {
                     HeroData.Instance.HardInstanceResetTimeStamp = msg.next_reset_timestamp;
                 }
                 break;
-            case (int)ENMU_Instance_Type.EIT_Hero:
+            case (int)EInstanceType.Hero:
                 {
                     HeroData.Instance.heroInstanceResetTimeStamp = msg.next_reset_timestamp;
                 }

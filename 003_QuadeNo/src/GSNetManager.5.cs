@@ -5,14 +5,6 @@ using protocol;
 
 public partial class GSNetManager : INetManager 
 {
-    public static GSNetManager Instance
-    {
-        get
-        {
-            return NetWorkMain.Instance.SceneGSNetMgr;
-        }
-    }
-
 
     /// <summary>
     /// 处理碎物拼合

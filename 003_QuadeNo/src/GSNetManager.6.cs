@@ -4,12 +4,9 @@ using protocol;
 using data;
 using System.IO;
 using UnityEngine;
-using UI;
 
 public partial class GSNetManager : INetManager
 {
-    public static GSNetManager Instance { get; private set; }
-
     //当前仅有一个领取的邮件附件操作
     //需要给这个包处理函数附加领取道具的响应,故分离出来了
     private void _ProccessGCGetMailGiftAck(object obj)
@@ -247,14 +244,14 @@ public partial class GSNetManager : INetManager
 		// OnClickCloseSwordReward lives.
 		uiClick.target = gameObject;
 
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP,GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7,swordRankReward);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7,swordRankReward);
     }
     private void OnClickCloseSwordReward()
     {
         // Clears the reference before destroying everything on that layer, so the next notice
         // instantiates a new popup rather than using a destroyed one.
         swordRankReward = null;
-        GameSceneController.Instance.DestroyAllGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7);
     }
 
     //粉丝==========================================================================
@@ -741,7 +738,7 @@ public partial class GSNetManager : INetManager
             ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_030DiZiZhanShi)
         ) as GameObject;
 
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_10,diziShow);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_10,diziShow);
 
         // The controller is added after the object is placed on the UI layer, and SetInfo is
         // called with 0 as its third argument.
@@ -874,7 +871,7 @@ public partial class GSNetManager : INetManager
         {
             // The voice folder is the data path plus the role id plus "/AV/", so each role keeps
             // its own recordings.
-            string voiceDir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_ATTR_ROLE_ID) + "/AV/";
+            string voiceDir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) + "/AV/";
             string curFileName = voiceDir + ack.old_voice_name;
             Debug.Log("the old file path is " + curFileName);
             // The file is deleted only when its resolved path lies under this role's AV folder;

@@ -1,26 +1,9 @@
 using UnityEngine;
 using protocol;
 using data;
-using helper;
 
 public partial class GSNetManager : INetManager
 {
-    /// <summary>
-    /// Only this class can set the instance. Callers null-check the other singletons before use, so
-    /// expect null here until it is set.
-    /// </summary>
-    public static GSNetManager Instance
-    {
-        get;
-        private set;
-    }
-
-    /// <summary>
-    /// Holds connection progress. In this file only OnDisconnect assigns it, setting
-    /// GSState_Disconnect.
-    /// </summary>
-    private GSState nowState;
-
     /// <summary>
     /// True when the current reconnect attempt came from the player through a dialog. If that
     /// attempt fails, OnDisconnect shows the two-button dialog.
@@ -342,12 +325,12 @@ public partial class GSNetManager : INetManager
             if (manualReconnect == false)
             {
                 Debug.LogWarning("Show reconnect failed dialog with ONE button!");
-                NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.reconnectFail.title"), LanguageManager.Instance.GetTextById("static.reconnectFail.netNotGood"), (uint)NativeInterface.NativeDialogue.Dialog_OneButton, gameObject.name, "ManualReconnect", string.Empty, string.Empty);
+                NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.reconnectFail.title"), LanguageManager.Instance.GetTextById("static.reconnectFail.netNotGood"), NativeInterface.DIALOG_TYPE_OK, gameObject.name, "ManualReconnect", string.Empty, string.Empty);
             }
             else
             {
                 Debug.LogWarning("Show reconnect failed dialog with TWO button!");
-                NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.reconnectFail.title"), LanguageManager.Instance.GetTextById("static.reconnectFail.netNotGoodAgain"), (uint)NativeInterface.NativeDialogue.Dialog_TwoButton, gameObject.name, "ManualSelect", NativeInterface.BTN_OK, NativeInterface.BTN_CANCEL);
+                NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.reconnectFail.title"), LanguageManager.Instance.GetTextById("static.reconnectFail.netNotGoodAgain"), NativeInterface.DIALOG_TYPE_OK_CANCEL, gameObject.name, "ManualSelect", NativeInterface.BTN_OK, NativeInterface.BTN_CANCEL);
             }
         }
 
@@ -397,19 +380,4 @@ public partial class GSNetManager : INetManager
         Debug.LogError("Error occurred: " + errorCode);
     }
     #endregion
-
-    /// <summary>
-    /// The values are explicit, so their numbers stay fixed if members are reordered.
-    /// </summary>
-    public enum GSState
-    {
-        GSState_NotStart = 0,
-        GSState_SyncTime = 1,   // 请求时间同步
-        GSState_GotRoleData = 2,
-        GSState_Disconnect = 3,     // 游戏服务器断开连接
-        GSState_SentRelogin = 4,    // 游戏服务器发送重登录请求
-        GSState_ReloginSuccess = 5, // 重登录成功
-        GSState_GotRoleList = 6, // 角色列表
-        GSState_RoleChoosed = 7, // 选择相应role状态
-    }
 }

@@ -1,5 +1,3 @@
-using EmpriseSerializer;
-
 public partial class GSNetManager : INetManager {
 
     /// <summary>

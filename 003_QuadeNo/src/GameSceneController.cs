@@ -1136,7 +1136,7 @@ public class GameSceneController : ISceneController
     {
 		// bag none capacity have changed
 		int num = 0;
-		Dictionary<WrapPBUniqueId, WrapEquip> theEquips = HeroData.Instance.GetBagByType(EBagType.EquipBag).equips;
+		Dictionary<WrapPBUniqueId, WrapEquip> theEquips = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).equips;
 		foreach (WrapEquip we in theEquips.Values)
 		{
 			if (we != null)
@@ -1152,7 +1152,7 @@ public class GameSceneController : ISceneController
 		lastEquipNum = num;
 		
 		int num1 = 0;
-		Dictionary<WrapPBUniqueId, WrapSkill> theSkills = HeroData.Instance.GetBagByType(EBagType.SkillBag).skills;
+		Dictionary<WrapPBUniqueId, WrapSkill> theSkills = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).skills;
 		foreach (WrapSkill ws in theSkills.Values)
 		{
 			if (ws != null)
@@ -1173,7 +1173,7 @@ public class GameSceneController : ISceneController
     {
 		// bag none capacity have changed
 		int num = 0;
-		Dictionary<WrapPBUniqueId, WrapEquip> theEquips = HeroData.Instance.GetBagByType(EBagType.EquipBag).equips;
+		Dictionary<WrapPBUniqueId, WrapEquip> theEquips = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).equips;
 		foreach (WrapEquip we in theEquips.Values)
 		{
 			if (we != null)
@@ -1186,7 +1186,7 @@ public class GameSceneController : ISceneController
 		}
 		
 		int num1 = 0;
-		Dictionary<WrapPBUniqueId, WrapSkill> theSkills = HeroData.Instance.GetBagByType(EBagType.SkillBag).skills;
+		Dictionary<WrapPBUniqueId, WrapSkill> theSkills = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).skills;
 		foreach (WrapSkill ws in theSkills.Values)
 		{
 			if (ws != null)
@@ -2676,7 +2676,7 @@ public class GameSceneController : ISceneController
 			return;
 		}
 		
-		uint itemNum = HeroData.Instance.GetBagByType(EBagType.ElementsBag).GetTemplateItemNum(itemId);
+		uint itemNum = HeroData.Instance.GetBagByType(EBagType.BagType_Gem).GetTemplateItemNum(itemId);
 		if (itemNum < gemBase.needNum)
 		{	
 			Instance.ShowModalDialog(ANCHOR_LAYER.GS_UI_MODULE , false,
@@ -2742,7 +2742,7 @@ public class GameSceneController : ISceneController
 		WrapPBUniqueId weId = (WrapPBUniqueId)obj[0];
 		int pos = (int)obj[1];
 		
-		WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EquipBag).GetWrapEquip(weId);
+		WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(weId);
 		// Assumes the equip is still in the bag and pos is a valid hole index.
 		ItemBase tempItem = ConfigInstance.Instance().GetItem(we.equip.holes[pos]);
 		
@@ -2770,7 +2770,7 @@ public class GameSceneController : ISceneController
 		}
 		else
 		{
-			uint num = HeroData.Instance.GetBagByType(EBagType.ElementsBag).GetTemplateItemNum(tempItem.ItemID);
+			uint num = HeroData.Instance.GetBagByType(EBagType.BagType_Gem).GetTemplateItemNum(tempItem.ItemID);
 			// Only needNum - 1 copies are required from the bag here, one fewer than in
 			// OnClickCombine.
 			if (num < (curGemBase.needNum - 1))
@@ -3203,23 +3203,23 @@ public class GameSceneController : ISceneController
 		BagUIType bagUIType = BagUIType.None;
 		switch(equipType)
 		{
-			case EEquipType.ET_SWORD:
+			case EEquipType.ET_WEAPON:
 			{
 				bagUIType = BagUIType.EquipInstallWeapon;
 			}break;
-			case EEquipType.ET_APPAREL:
+			case EEquipType.ET_CLOTHES:
 			{
 				bagUIType = BagUIType.EquipInstallClothes;
 			}break;
-			case EEquipType.ET_HAT:
+			case EEquipType.ET_HEAD:
 			{
 				bagUIType = BagUIType.EquipInstallHat;
 			}break;
-			case EEquipType.ET_ORGAMENT:
+			case EEquipType.ET_NECKLACE:
 			{
 				bagUIType = BagUIType.EquipInstallOragment;
 			}break;
-			case EEquipType.ET_SHOE:
+			case EEquipType.ET_SHOES:
 			{
 				bagUIType = BagUIType.EquipInstallShoes;
 			}break;
@@ -3733,14 +3733,14 @@ public class GameSceneController : ISceneController
         if (ww.warrior.isHero)
         {
             LanguageManager.Instance.SetSpriteText(labelName,
-                    ww.warrior.GetStringProp(EWarriorStringProps.WARRIOR_STRING_PROPERTY_NICK_NAME));
+                    ww.warrior.GetStringProp(EWarriorStringProps.EWSP_Name));
         }else
         {
             LanguageManager.Instance.SetSpriteText(labelName, baseTemp.m_ItemName);
         }
 
         UILabel lbLevel = sl.GetSpriteText(ModuleStringDefine.LabelModuleComponent.SpriteText.FormationWarriorBag.level.ToString());
-        LanguageManager.Instance.SetSpriteTextWithStringId(lbLevel, "lvAppend", ww.warrior.GetIntProp(EWarriorIntProps.WARRIOR_INT_PROPERTY_LEVEL));
+        LanguageManager.Instance.SetSpriteTextWithStringId(lbLevel, "lvAppend", ww.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL));
 
         UILabel label = sl.GetSpriteText(ModuleStringDefine.LabelModuleComponent.SpriteText.FormationWarriorBag.price.ToString());
         label.text = string.Empty + ww.GetPrice();
@@ -3790,7 +3790,7 @@ public class GameSceneController : ISceneController
             }
         }
         Transform[] arrayStar = sl.GetTransformArr(ModuleStringDefine.TransformModuleComponent.FormationWarriorBag.star.ToString());
-        uint star = ww.warrior.GetIntProp(EWarriorIntProps.WARRIOR_INT_PROPERTY_STAR);
+        uint star = ww.warrior.GetIntProp(EWarriorIntProps.EWIP_Star);
         uint starCount = 0;
         // Odd star values round up to a trailing half star. For example, star 5 gives starCount 3,
         // with index 2 drawn as a half star.
@@ -4028,7 +4028,7 @@ public class GameSceneController : ISceneController
 		// are checked last, and only for fragment types the player currently owns.
 		if (reward.equips.Count > 0)
  		{
-			WrapEquip we = HeroData.Instance.GetBagByType(EBagType.EquipBag).GetWrapEquip(
+			WrapEquip we = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(
 				new WrapPBUniqueId(reward.equips[0].id));
 			if (null != we)
 			{
@@ -4036,7 +4036,7 @@ public class GameSceneController : ISceneController
 			}
  		}else if(reward.form_book.Count > 0)
 		{
-			WrapFormBook formBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(
+			WrapFormBook formBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(
 				new WrapPBUniqueId(reward.form_book[0].id));
 			if (null != formBook)
 			{
@@ -4044,7 +4044,7 @@ public class GameSceneController : ISceneController
 			}
 		}else if (reward.skill.Count > 0)
 		{
-			WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.SkillBag).GetWrapSkill(
+			WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(
 				new WrapPBUniqueId(reward.skill[0].id));
 			if (null != ws)
 			{
@@ -4126,7 +4126,7 @@ public class GameSceneController : ISceneController
 					{
 						List<uint> checkList = new List<uint>();
 						LevelTemplate lt = (ConfigInstance.Instance().GetConfigByType(
-						ConfigInstance.ConfigIndex.ConfigIdx_Level) as LevelConfig).GetLevelTemplateByLevel(ww.warrior.GetIntProp(EWarriorIntProps.WARRIOR_INT_PROPERTY_LEVEL));
+						ConfigInstance.ConfigIndex.ConfigIdx_Level) as LevelConfig).GetLevelTemplateByLevel(ww.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL));
 						bool hasSkillSlot = false;
 						for (uint j = 0; j < ww.warrior.skillSlotSize; ++j)
 						{
@@ -4138,7 +4138,7 @@ public class GameSceneController : ISceneController
 								}
 							}else
 							{
-								PBSkill pbSkill = HeroData.Instance.GetBagByType(EBagType.SkillBag).
+								PBSkill pbSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).
 								GetWrapSkill(ww.warrior.skillSlots[j]).skill;
 								if (null == pbSkill)
 								{
@@ -4236,19 +4236,19 @@ public class GameSceneController : ISceneController
                     PBBaseWarrior pbWarrior = new PBBaseWarrior();
 					pbWarrior.template_id = templateId;
 					Dictionary<int,EWarriorIntProps> pros = new Dictionary<int, EWarriorIntProps>();
-					pros[0] = EWarriorIntProps.WARRIOR_INT_PROPERTY_HIT_RATE;
-					pros[1] = EWarriorIntProps.WARRIOR_INT_PROPERTY_HP;
-					pros[2] = EWarriorIntProps.WARRIOR_INT_PROPERTY_FLESH_POWER;
-					pros[3] = EWarriorIntProps.WARRIOR_INT_PROPERTY_BLOOD_POWER;
-					pros[4] = EWarriorIntProps.WARRIOR_INT_PROPERTY_VIGOR_POWER;
-					pros[5] = EWarriorIntProps.WARRIOR_INT_PROPERTY_CRIT;
+					pros[0] = EWarriorIntProps.EWIP_QUC_UP;
+					pros[1] = EWarriorIntProps.EWIP_HP_UP;
+					pros[2] = EWarriorIntProps.EWIP_ATK_UP;
+					pros[3] = EWarriorIntProps.EWIP_MO_UP;
+					pros[4] = EWarriorIntProps.EWIP_STA_UP;
+					pros[5] = EWarriorIntProps.EWIP_CRI_UP;
 					pros[6] = EWarriorIntProps.WARRIOR_INT_PROPERTY_PRICE;
-					pros[7] = EWarriorIntProps.WARRIOR_INT_PROPERTY_PARRY;
+					pros[7] = EWarriorIntProps.EWIP_BLK_UP;
 					pros[8] = EWarriorIntProps.WARRIOR_INT_PROPERTY_PARRY_ADD;
 					pros[9] = EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_ADD_PERCENT;
 					pros[10] = EWarriorIntProps.WARIOR_INT_PROPERTY_PHYSICAL_DAMAGE_ADD_PERCENT;
 					pros[11] = EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_RESIST;
-					pros[12] = EWarriorIntProps.WARRIOR_INT_PROPERTY_LEVEL;
+					pros[12] = EWarriorIntProps.EWIP_LEVEL;
 					ItemBase warriorItem = ConfigInstance.Instance().GetItem(templateId);
 					if (null == warriorItem)
 					{
@@ -4270,7 +4270,7 @@ public class GameSceneController : ISceneController
 						pbWarrior.int_props.Add(prop);
 					}
 					PBWarriorIntProp prop1 = new PBWarriorIntProp();
-					prop1.prop_id = (uint)(int)EWarriorIntProps.WARRIOR_INT_PROPERTY_LEVEL;	
+					prop1.prop_id = (uint)(int)EWarriorIntProps.EWIP_LEVEL;	
 					prop1.value = 1;
 					
 					pbWarrior.int_props.Add(prop1);

@@ -1,7 +1,5 @@
 using UnityEngine;
 using protocol;
-using EmpireSerializer;
-using EmpireSerializer.Protocol;
 using data;
 
 /// <summary>
@@ -130,7 +128,7 @@ public class GemBagItem : IBagItemBase
     private void OnClickCombine(GameObject go)
     {
         // itemInfo is the same boxed uint template id given to Init.
-        uint fragmentNum = HeroData.Instance.GetBagByType(EBagType.EBT_Stone).GetTemplateItemNum((uint)itemInfo);
+        uint fragmentNum = HeroData.Instance.GetBagByType(EBagType.BagType_Gem).GetTemplateItemNum((uint)itemInfo);
         // Fewer than needNum gems owned: only a warning is shown and nothing is sent.
         if (fragmentNum < gemTemplate.needNum)
         {

@@ -154,7 +154,7 @@ public class GetRewardController : IPanelBase
                 // The "hun" marker is turned off first and then on only for soul items and the
                 // listed fragment types, because rows are created from the same prefab.
                 tmpSpriteLink.GetTransform("hun").gameObject.SetActive(false);
-                if (tmpItem.ItemType == (uint)data.EItemType.EItemType_SOUL)
+                if (tmpItem.ItemType == (uint)data.EItemType.SOUL)
                 {
                     tmpSpriteLink.GetTransform("hun").gameObject.SetActive(true);
                     LanguageManager.Instance.SetSpriteTextWithStringId(tmpSpriteLink.GetSpriteText("fragment"), "acupoint.hun");
@@ -163,7 +163,7 @@ public class GetRewardController : IPanelBase
                         tmpItem.ItemType == (uint)data.EItemType.EItemType_QI ||
                         tmpItem.ItemType == (uint)data.EItemType.EItemType_ZHAN ||
                         tmpItem.ItemType == (uint)data.EItemType.EItemType_SHEN ||
-                        tmpItem.ItemType == (uint)data.EItemType.EItemType_EQUIP)
+                        tmpItem.ItemType == (uint)data.EItemType.ITEM_TYPE_EQUIP)
                 {
                     tmpSpriteLink.GetTransform("hun").gameObject.SetActive(true);
                     LanguageManager.Instance.SetSpriteTextWithStringId(tmpSpriteLink.GetSpriteText("fragment"), "static.lack");

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using data;
-using EmpireSerializer;
-using EmpireSerializer.Protocol;
 using protocol;
 
 /// <summary>

@@ -128,7 +128,7 @@ public class HelpPanel : IPanelBase
     }
     void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
     public GameObject FetchBtnGO(int idx)
     {

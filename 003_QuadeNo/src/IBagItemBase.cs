@@ -1,5 +1,4 @@
 using UnityEngine;
-using EmpireSerializer.Protocol;
 using data;
 
 /// <summary>

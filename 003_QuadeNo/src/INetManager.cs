@@ -77,6 +77,11 @@ public abstract class INetManager : MonoBehaviour
         return CSocket.Instance.Send(sMsgName, Data);
     }
 
+    public bool SendData<T>(string sMsgName, T Data, bool save = false)
+    {
+        return SendData(sMsgName, (System.Object)Data, save);
+    }
+
     /// <summary>
     /// 因为无法避免和崩溃冲突，只能每次都Save
     /// </summary>

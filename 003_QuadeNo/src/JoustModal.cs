@@ -35,7 +35,7 @@ public class JoustModal : MonoBehaviour
 			Debug.LogError("All out consumption cant get param!");
 			return;
 		}
-		if (pair.first != (uint)EConsumptionType.GOLD)
+		if (pair.first != (uint)EConsumptionParams.ECP_GOLD)
 		{
 			Debug.LogError("Need param is not gold!!!");
 			return;
@@ -76,7 +76,7 @@ public class JoustModal : MonoBehaviour
 		uint comparePrice = HeroData.Instance.GetFormation().GetPrice();
 		uint otherPrice = info.price;
 		
-		RoleBase myself = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.PRO), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.SEX), HeroData.Instance.HeroLevel));
+		RoleBase myself = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.PROFESSION), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_Sex), HeroData.Instance.HeroLevel));
 		if (myself == null)
 		{
 			Debug.LogError("RoleBase config got failed!");

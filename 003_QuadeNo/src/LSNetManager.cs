@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using protocol;
 using data;
-using helper;
 
 /// <summary>
 /// Handler for the login scene: login, role list and role choice.
@@ -248,7 +247,7 @@ public class LSNetManager : INetManager
 
         // The dialog calls back the method named "ConnectFailded", so the string must match the
         // method name.
-        NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.connectFail.title"), LanguageManager.Instance.GetTextById("static.connectFail.content"), (uint)NativeInterface.NativeDialogue.Dialog_OneButton, gameObject.name, "ConnectFailded", string.Empty, string.Empty);
+        NativeInterface.PopupDialog_Wrapper(LanguageManager.Instance.GetTextById("static.connectFail.title"), LanguageManager.Instance.GetTextById("static.connectFail.content"), NativeInterface.DIALOG_TYPE_OK, gameObject.name, "ConnectFailded", string.Empty, string.Empty);
 
         LoginSceneController.Instance.ResetState();
     }

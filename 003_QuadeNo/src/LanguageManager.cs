@@ -134,7 +134,7 @@ public class LanguageManager : MonoBehaviour {
 		return GetTextWithLang(CurrentLan, stringId);
 	}
 
-	public string GetTextByIdWithArgs(string stringId, object[] args) {
+	public string GetTextByIdWithArgs(string stringId, params object[] args) {
 		string oriString = GetTextById(stringId);
 		if (null == args) {
 			return oriString;
@@ -150,7 +150,7 @@ public class LanguageManager : MonoBehaviour {
 		spriteText.text = content;
 	}
 
-	public void SetSpriteTextWithStringId(UILabel spriteText, string stringId, object[] args) {
+	public void SetSpriteTextWithStringId(UILabel spriteText, string stringId, params object[] args) {
 		if (null == spriteText) {
 			Debug.LogError("Input spriteText is null");
 			return;

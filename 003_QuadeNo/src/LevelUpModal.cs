@@ -144,7 +144,7 @@ public class LevelUpModal : MonoBehaviour {
             UIHelper.SetQualitySpriteByQuality(lootParent.FindChild("Quality").GetComponent<UISprite>(), itemBaseTemplate.Quality);
 
             lootParent.FindChild("Child").gameObject.SetActive(false);
-            if (itemBaseTemplate.ItemType == (uint)EItemType.EIT_Yin)
+            if (itemBaseTemplate.ItemType == (uint)EItemType.SOUL)
             {
                 lootParent.FindChild("Child").gameObject.SetActive(true);
                 LanguageManager.Instance.SetSpriteTextWithStringId(lootParent.FindChild("Child/L01").GetComponent<UILabel>(), "static.hun");

@@ -267,9 +267,8 @@ public class LoginSceneController : ISceneController
 		ShowGO (0, 0, go);
 		
 		//load background music
-		AudioClip src = Resources.Load (Consts.AudioPath + Consts.Audio_Login) as AudioClip;
 		//play back ground music
-		SoundManager.Instance ().PlayMusic (src);
+		SoundManager.Instance ().PlayMusic (Consts.AudioPath + Consts.Audio_Login);
 
 		ArrayList vect = new ArrayList ();
 		vect.Add (960);
@@ -1104,7 +1103,7 @@ public class LoginSceneController : ISceneController
 		selectPlatformUrl += string.Format("login.php?id={0}&password={1}", WWW.EscapeURL (account), WWW.EscapeURL (password));
 		WWW fdata = new WWW (selectPlatformUrl);
 		StoredData.Instance().StoreKeyObjValue(Consts.Store_TestPlatformId, account);
-		StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, string.Empty+(uint)TestPlatformId.TestPlatform);
+		StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, string.Empty+(uint)EPlatform.Test);
 
 		StartCoroutine (WaitForRequest (fdata));
 	}
@@ -1146,7 +1145,7 @@ public class LoginSceneController : ISceneController
 
 				// set login req data
 				System.Collections.Hashtable data = new System.Collections.Hashtable ();
-				data ["Platform"] = (uint)TestPlatformId.TestPlatform;
+				data ["Platform"] = (uint)EPlatform.Test;
 				data ["Id"] = res ["account"].ToString ();
 				data ["Session"] = sessionId;
 				data ["ClientType"] = (uint) Consts.CLIENTTYPE;

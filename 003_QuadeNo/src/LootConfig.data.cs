@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using System.Text;
-using Proto;
 using data;
 using QuadeNo;
 

@@ -10,7 +10,7 @@ public class LuaCalcValue
     public static uint CalcWarriorProp(WrapWarrior w, data.EWarriorIntProps propType, bool isNowStar = false)
     {
 		uint result = 0;
-        uint star = w.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars);
+        uint star = w.warrior.GetIntProp(data.EWarriorIntProps.EWIP_Star);
         // With isNowStar false the stat is computed for the next star, so a warrior at 3 stars is
         // evaluated at 4. This is the preview value for an upgrade; pass true to get the current
         // stat.
@@ -18,7 +18,7 @@ public class LuaCalcValue
         {
             star += 1;
         }
-		result = CalcWarriorProp( w.warrior.templateId, w.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level), propType, star );
+		result = CalcWarriorProp( w.warrior.templateId, w.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL), propType, star );
 		return result;
     }
 
@@ -284,8 +284,7 @@ public class LuaCalcValue
     {
         uint result = 0;
 
-        // The template is read from we.mEquip while stars and stars_exp come from we.equip.
-        ItemBase itemBase = ConfigInstance.Instance().GetItem(we.mEquip.template_id);
+        ItemBase itemBase = ConfigInstance.Instance().GetItem(we.equip.template_id);
         if (itemBase == null) return 0;
 
         System.Collections.Generic.Dictionary<string, float> dic = new System.Collections.Generic.Dictionary<string, float>();
@@ -483,9 +482,9 @@ public class LuaCalcValue
             return result;
         }
 
-        dic["attacker_inner_power"] = warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_InnerPower);
-        dic["attacker_outter_power"] = warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_OutterPower);
-        dic["attacker_agility_power"] = warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_AgilityPower);
+        dic["attacker_inner_power"] = warrior.GetIntProp(data.EWarriorIntProps.EWIP_MO_UP);
+        dic["attacker_outter_power"] = warrior.GetIntProp(data.EWarriorIntProps.EWIP_ATK_UP);
+        dic["attacker_agility_power"] = warrior.GetIntProp(data.EWarriorIntProps.EWIP_QUC_UP);
 
 
         // 根据template_id 获得item
@@ -542,8 +541,8 @@ public class LuaCalcValue
         uint ratio = CalcSkillRatioOnWarrior(warrior, skill, skillLevel);
         // The uint stats are cast to int for the int-keyed map, so values above int.MaxValue
         // become negative.
-        dic["attack"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_AttackMax);
-        dic["defence"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_PhysicResis);
+        dic["attack"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WARRIOR_INTPROP_ATTACK);
+        dic["defence"] = (int)warrior.GetIntProp(data.EWarriorIntProps.Defence);
         dic["attack_ratio"] = (int)ratio;
         dic["hurt_ratio"] = (int)skillBase.hurtRatio;
         dic["attack_num"] = (int)skillBase.randomMaxVal;
@@ -585,7 +584,7 @@ public class LuaCalcValue
         // Only the main prop type (propType1) is priced: the computed value goes under the key
         // matching that type and every other key is set to 0, so the formula always sees all five
         // keys.
-        if (equipBase.propType1 == (uint)data.EWarriorIntProps.WarriorIntProps_OutterPower)
+        if (equipBase.propType1 == (uint)data.EWarriorIntProps.EWIP_ATK_UP)
         {
             dic["WarriorIntProps_OutterPower"] = prop;
         }
@@ -594,7 +593,7 @@ public class LuaCalcValue
             dic["WarriorIntProps_OutterPower"] = 0;
         }
 
-        if (equipBase.propType1 == (uint)data.EWarriorIntProps.WarriorIntProps_InnerPower)
+        if (equipBase.propType1 == (uint)data.EWarriorIntProps.EWIP_MO_UP)
         {
             dic["WarriorIntProps_InnerPower"] = prop;
         }
@@ -603,7 +602,7 @@ public class LuaCalcValue
             dic["WarriorIntProps_InnerPower"] = 0;
         }
 
-        if (equipBase.propType1 == (uint)data.EWarriorIntProps.WarriorIntProps_AgilityPower)
+        if (equipBase.propType1 == (uint)data.EWarriorIntProps.EWIP_QUC_UP)
         {
             dic["WarriorIntProps_AgilityPower"] = prop;
         }
@@ -612,7 +611,7 @@ public class LuaCalcValue
             dic["WarriorIntProps_AgilityPower"] = 0;
         }
 
-        if (equipBase.propType1 == (uint)data.EWarriorIntProps.WarriorIntProps_StaminaPower)
+        if (equipBase.propType1 == (uint)data.EWarriorIntProps.EWIP_STA_UP)
         {
             dic["WarriorIntProps_StaminaPower"] = prop;
         }
@@ -621,7 +620,7 @@ public class LuaCalcValue
             dic["WarriorIntProps_StaminaPower"] = 0;
         }
 
-        if (equipBase.propType1 == (uint)data.EWarriorIntProps.WarriorIntProps_Blood)
+        if (equipBase.propType1 == (uint)data.EWarriorIntProps.EWIP_HP_UP)
         {
             dic["WarriorIntProps_Blood"] = prop;
         }
@@ -677,12 +676,12 @@ public class LuaCalcValue
             return result;
         }
 
-        dic["attack"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_AttackMax);
-        dic["crit"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Crit);
-        dic["defence"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Defence);
-        dic["max_hp"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_MaxHp);
+        dic["attack"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WARRIOR_INTPROP_ATTACK);
+        dic["crit"] = (int)warrior.GetIntProp(data.EWarriorIntProps.EWIP_CRI_UP);
+        dic["defence"] = (int)warrior.GetIntProp(data.EWarriorIntProps.Defence);
+        dic["max_hp"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WARRIOR_INTPROP_HP);
         dic["shove"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Counter);
-        dic["agility"] = (int)warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_AgilityPower);
+        dic["agility"] = (int)warrior.GetIntProp(data.EWarriorIntProps.EWIP_QUC_UP);
         result = LuaScriptWrapper.Instance.CalcUIntValWithFormula("warrior_props.social_status", dic, "value");
         return result;
     }
@@ -808,7 +807,7 @@ public class LuaCalcValue
         System.Collections.Generic.Dictionary<string, float> dic = new System.Collections.Generic.Dictionary<string, float>();
         // The CD and the extra exp both depend on the current hero level as well as the advice
         // type; both read the same formula and differ only in the output field.
-        dic["level"] = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level);
+        dic["level"] = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_LEVEL);
         dic["type"] = type;
 
         result = LuaScriptWrapper.Instance.CalcUIntValWithFormula("expert_advice.get_info_by_type", dic, "cd");
@@ -822,7 +821,7 @@ public class LuaCalcValue
         uint result = 0;
 
         System.Collections.Generic.Dictionary<string, float> dic = new System.Collections.Generic.Dictionary<string, float>();
-        dic["level"] = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level);
+        dic["level"] = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_LEVEL);
         dic["type"] = type;
 
         result = LuaScriptWrapper.Instance.CalcUIntValWithFormula("expert_advice.get_info_by_type", dic, "exp");
@@ -931,14 +930,14 @@ public class LuaCalcValue
             return result; 
         }
 
-        dic["level"] = (int)ww.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level);
+        dic["level"] = (int)ww.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL);
         dic["quality"] = (int)item.Quality;
         
         uint total_up_soul_card = 0;
         uint total_up_dan = 0;
         // Sums the star-upgrade costs for every star already reached: stars 0 to Stars-1. Example:
         // a 3-star card adds the rows for 0, 1 and 2. Missing rows are skipped and add nothing.
-        for(int i=0;i<ww.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars);i++)
+        for(int i=0;i<ww.warrior.GetIntProp(data.EWarriorIntProps.EWIP_Star);i++)
         {
             WarriorUpgradeStarTemplate temp = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetWarriorUpgradeStarConsumByLevelAndQualily( item.Quality, (uint)i );
             if( temp == null )
@@ -964,7 +963,7 @@ public class LuaCalcValue
         {
             // The += needs a soul_stone key in the formula output; without it the indexer throws
             // KeyNotFoundException.
-            result["soul_stone"] += (int)CalcAcupointReturn( ww.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level), item.Quality );
+            result["soul_stone"] += (int)CalcAcupointReturn( ww.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL), item.Quality );
         }
 
         return result;

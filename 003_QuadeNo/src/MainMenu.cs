@@ -259,7 +259,7 @@ public class MainMenu : IPanelBase
 
         // Only the newest world message is fetched. The sender's name arrives asynchronously in
         // GetPlayerBaseInfo.
-        List<MessageData> msgData = ChatDataManager.Instance.SelectMessageDesc(EMessageType.WORLD, 1, 0);
+        List<MessageData> msgData = ChatDataManager.Instance.SelectMessageDesc(EMessageType.EMESSAGETYPE_WORLD, 1, 0);
         if (msgData != null && msgData.Count > 0)
         {
             MessageData chatMsgGot = msgData[0];
@@ -315,7 +315,7 @@ public class MainMenu : IPanelBase
 		string name = string.Empty;
 		// The player's own messages get one color tag and others get another. "[-]" ends the NGUI
 		// color.
-		if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_ID))
+		if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId))
 		{
 			name = "[ff6400]" + Utility.GetStringFromUnicode(info.baseInfo.nick) + "[-]";
 		}
@@ -556,7 +556,7 @@ public class MainMenu : IPanelBase
 
         GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_ERROR);
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_016LVUp)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, go);
         go.gameObject.transform.localPosition = new Vector3(0f, 0f, 10f);
     }
 	
@@ -564,7 +564,7 @@ public class MainMenu : IPanelBase
 	{
 		GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_ERROR);
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_061VIP_LVUp)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, go);
         go.gameObject.transform.localPosition = new Vector3(0f, 0f, 10f);
 	}
 
@@ -578,7 +578,7 @@ public class MainMenu : IPanelBase
         List<GiftTemplate> goldGifts = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType(1);
         if (goldGifts != null)
         {
-            uint level = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.LEVEL);
+            uint level = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL);
             for (int i = 0; i < goldGifts.Count; i++)
             {
                 if (!HeroData.Instance.HasBoughtGiftID(goldGifts[i].giftID))
@@ -589,7 +589,7 @@ public class MainMenu : IPanelBase
                         continue;
                     }
 
-                    if (level >= consume.GetConsumptionParamByType(EConsumptionParams.HERO_LEVEL_REQUIRE))
+                    if (level >= consume.GetConsumptionParamByType(EConsumptionParams.ECP_HERO_LEVEL))
                     {
                         StartShowNewInfo(EN_ShowNewInfo.NewInfo_Store);
                         return true;
@@ -609,8 +609,8 @@ public class MainMenu : IPanelBase
                     continue;
                 }
 
-                if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.VIP_LEVEL) >=
-                    consume.GetConsumptionParamByType(EConsumptionParams.VIP_LEVEL_REQUIRE))
+                if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VipLevel) >=
+                    consume.GetConsumptionParamByType(EConsumptionParams.ECP_VIP_LEVEL))
                 {
                     StartShowNewInfo(EN_ShowNewInfo.NewInfo_Store);
                     return true;
@@ -623,7 +623,7 @@ public class MainMenu : IPanelBase
     public void RefreshFirstRechargeBtn()
     {
         // Once the player has recharged, the first-recharge button is hidden for good.
-        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.IS_RECHARGER) == 1)
+        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_PayFlag) == 1)
         {
             this.spriteLink.GetButton("firstRechargeBtn").gameObject.SetActive(false);
             this.spriteLink.GetButton("firstRechargeBtn").transform.localScale = Vector3.zero;
@@ -657,7 +657,7 @@ public class MainMenu : IPanelBase
     public void OnIconChange()
     {
         uint id = ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.PROFESSION),
-            HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.ZHUANSHENG_LEVEL), HeroData.Instance.HeroLevel);
+            HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_Sex), HeroData.Instance.HeroLevel);
 
         RoleBase config = ConfigInstance.Instance().GetRole(id);
         if (config == null)
@@ -688,7 +688,7 @@ public class MainMenu : IPanelBase
     private void RefreshActionForce()
     {
         UILabel sendingEnergy = this.spriteLink.GetSpriteText("xingdong");
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timeVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.SENDING_ENERGY);
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timeVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
 
         string content = string.Empty;
         // Values above 99 are shown as the literal text "<--99" in front of the maximum.
@@ -707,7 +707,7 @@ public class MainMenu : IPanelBase
     private void RefreshAuthenticAir()
     {
         UILabel authAir = this.spriteLink.GetSpriteText("zhenqi");
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timeVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.AUTHENTIC_AIR);
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timeVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
 
         string content = string.Empty;
         if (timeVar.m_Current > 99)
@@ -766,6 +766,13 @@ public class MainMenu : IPanelBase
         RepositeCommandBtns();
     }
 
+    // Shows the buttons that come and go with the player's state: first recharge and mail.
+    private void RefreshBtn()
+    {
+        RefreshFirstRechargeBtn();
+        CheckMail();
+    }
+
     void OnClickSlaveBtn()
     {
         GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_071NuLi);
@@ -779,7 +786,7 @@ public class MainMenu : IPanelBase
     void OnClickFormationBtn()
     {
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_009ZhenFa)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
     }
 
     void OnClickFBBtn()
@@ -813,7 +820,7 @@ public class MainMenu : IPanelBase
     void OnClickStoreBtn()
     {
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_022ShangCheng)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
     }
 
     void OnClickInnBtn()
@@ -875,7 +882,7 @@ public class MainMenu : IPanelBase
         GameObject obj = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi)) as GameObject;
         ITogglePanelBase iTogglePanel = obj.GetComponent<ITogglePanelBase>();
         iTogglePanel.StartPanelIndex = 1;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, obj);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, obj);
     }
 
     void OnClickWorldChatBtn(GameObject go)
@@ -884,7 +891,7 @@ public class MainMenu : IPanelBase
         GameObject obj = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi)) as GameObject;
         ITogglePanelBase iTogglePanel = obj.GetComponent<ITogglePanelBase>();
         iTogglePanel.StartPanelIndex = 1;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, obj);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, obj);
     }
 
     void OnClickAssistant(GameObject go)
@@ -923,7 +930,7 @@ public class MainMenu : IPanelBase
     void OnClickRechargeBtn(GameObject obj)
     {
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
     }
 
     void OnClickLoginNotice()
@@ -1047,9 +1054,9 @@ public class MainMenu : IPanelBase
         uint consNum = 0;
         if (cons != null)
         {
-            consNum = cons.GetConsumptionParamByType(EConsumptionParams.ARENA_ACTION_NUM);
+            consNum = cons.GetConsumptionParamByType(EConsumptionParams.ECP_ENERGY);
         }
-        uint authenticAir = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.AUTHENTIC_AIR);
+        uint authenticAir = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
         // The badge needs challenge rewards still claimable, enough energy for one challenge, and
         // the panel not yet opened.
         if (HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.CHALLENGE_PRIZE_COUNT) <
@@ -1525,7 +1532,7 @@ public class MainMenu : IPanelBase
     void OnClickGamble(GameObject obj)
     {
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_056DuBo)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
     }
     public void CheckSysIcon(GCSysIconShowAck data)
     {
@@ -1640,7 +1647,7 @@ public class MainMenu : IPanelBase
         string spriteName = btn.transform.Find("Background").GetComponent<UISprite>().spriteName;
 
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani016_NewFunc)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_ANI, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_ANIM, go);
 
         go.transform.Find("Background").GetComponent<UISprite>().spriteName = spriteName;
 

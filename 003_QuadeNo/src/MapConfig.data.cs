@@ -1,9 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using LitJson;
-using System.Data.SqlClient;
 using Mono.Data.Sqlite;
-using Proto;
 using data;
 using QuadeNo;
 

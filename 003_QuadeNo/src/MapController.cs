@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using data;
 using protocol;
-using EmpriseError;
 
 public class MapController : MonoBehaviour, IMessageHander
 {
@@ -400,14 +399,14 @@ public class MapController : MonoBehaviour, IMessageHander
             {
                 DungeonBase dungeon = ConfigInstance.Instance().GetDungeon(npcTemplate.unlockDungeonId);
                 object[] messages = new object[] { dungeon.name};
-                GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.buildingLocked.dungeonId", messages));
+                GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.buildingLocked.dungeonId", messages), string.Empty);
                 level_limit = true;
             }
         }
         else if (nowLevel < npcTemplate.unlockLevel)
         {
             object[] messages = new object[] { npcTemplate.unlockLevel };
-            GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.buildingLocked.level", messages));
+            GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.buildingLocked.level", messages), string.Empty);
             level_limit = true;
         }
 
@@ -488,7 +487,7 @@ public class MapController : MonoBehaviour, IMessageHander
                     gss.id = 3000;
                     gss.int_val = 1;
                     HeroData.Instance.GameSettingChangeValue(gss);
-                    GSNetManager.Instance.SendCGSetGameSettingReq(3000, 1);
+                    GSNetManager.Instance.SendCGSetGameSettingReq(3000, 1, string.Empty);
                 }
                 GameObject newDungeonMapPrefab = UnityEngine.Object.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + "06Map")) as GameObject;
                 NewDungeonMapController ndmc = newDungeonMapPrefab.GetComponent<NewDungeonMapController>();
@@ -721,7 +720,7 @@ public class MapController : MonoBehaviour, IMessageHander
     //other player position logic...key is roleID
     public void ChangeSingleRoleInfo(PBSyncChangeMapCoordinate data)
     {
-        uint heroId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_RoleID);
+        uint heroId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId);
         if (data.role_id == heroId)
         {
             return;

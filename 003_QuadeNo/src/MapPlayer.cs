@@ -43,7 +43,7 @@ public class MapPlayer : MapCharactorBase
 	public override void Init (object param)
 	{
 		playerBaseInfo = param as PlayerBaseInfo;
-		roleConfig = ConfigInstance.Instance().GetRole (  ConfigInstance.Instance().GetRoleImageId((int)playerBaseInfo.baseInfo.job, (int)playerBaseInfo.baseInfo.gender, (int)playerBaseInfo.baseInfo.level)) ;
+		roleConfig = ConfigInstance.Instance().GetRole (  ConfigInstance.Instance().GetRoleImageId((uint)playerBaseInfo.baseInfo.job, (uint)playerBaseInfo.baseInfo.gender, (uint)playerBaseInfo.baseInfo.level)) ;
 		if (roleConfig == null)
 		{
 			Debug.LogError("Roleconfig not got! roleId: " + playerBaseInfo.baseInfo.role_id);
@@ -120,7 +120,7 @@ public class MapPlayer : MapCharactorBase
         {
             // When this GM is the hero's own role id, a stored server name is written into the
             // title label.
-            if ((playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_BOBY_ROLE_ID))
+            if ((playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId))
 					&& !(String.IsNullOrEmpty(PlayerPrefs.GetString("nowServerName"))))
             {
                 titleLabel.text = "" + PlayerPrefs.GetString("nowServerName");
@@ -132,7 +132,7 @@ public class MapPlayer : MapCharactorBase
         }
 
 		// A zero-size collider keeps the hero's own character from being hit by map touches.
-		if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_BOBY_ROLE_ID))
+		if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId))
 		{
 			((BoxCollider)collider).size = Vector3.zero;
 		}

@@ -10,9 +10,9 @@ public class MeetExpertModal : MonoBehaviour {
 
 	void Awake() {
 		spriteLink = this.gameObject.GetComponent<SpriteLink>();
-		imageList[data.EExpertAdviceType.T_EX_ADVICE_OUTWARD] = 2026;
-		imageList[data.EExpertAdviceType.T_EX_ADVICE_INNER] = 2020;
-		imageList[data.EExpertAdviceType.T_EX_ADVICE_PURE] = 2019;
+		imageList[data.EExpertAdviceType.EEAT_ROSE] = 2026;
+		imageList[data.EExpertAdviceType.EEAT_WANIDER] = 2020;
+		imageList[data.EExpertAdviceType.EEAT_LITERARY_SON] = 2019;
 		cdLabel = spriteLink.GetSpriteText("cd");
 	}
 

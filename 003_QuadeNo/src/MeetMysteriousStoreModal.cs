@@ -102,7 +102,7 @@ public class MeetMysteriousStoreModal : MonoBehaviour
         GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP,
             GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_011QiYu);
         AdventurePanel panel = go.GetComponent<AdventurePanel>();
-        panel.SetStartAdventureType((uint)EAdventureType.EAT_MYSTERIOUS_STORE);
+        panel.SetStartAdventureType((uint)EAdventureType.MysteriousStore);
     }
 
     void Update()

@@ -7,6 +7,27 @@ using System;
 [Serializable]
 public class MessageData
 {
+	/// <summary>
+	/// Kinds of system message, the message's sub_type.
+	/// </summary>
+	public enum SubType
+	{
+		MST_NOTICE,
+		MST_GUILD,
+		MST_FRIEND,
+		MST_ROB,
+		MST_MSG,
+		MST_JOUST_ATTACK_WIN,
+		MST_JOUST_ATTACK_LOSE,
+		MST_JOUST_ROB_DEF_LOSE,
+		MST_JOUST_COUNTER_ATTACK_WIN,
+		MST_JOUST_COUNTER_ATTACK_LOSE,
+		MST_SLOT_WIN,
+		MST_SLOT_LOSE,
+		MST_SWORD_WIN,
+		MST_SWORD_LOSE,
+	}
+
 	public GCRecvMessageNtf msg;
 	
 	public uint id;				// 消息id

@@ -79,7 +79,7 @@ public class MessageSubWorld : IPanelBase
 		}
         this.speakerItemId = speakerItem.first;
 
-        this.selfRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID);
+        this.selfRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId);
 
         spriteLink = gameObject.GetComponent<SpriteLink>();
         // Emotion button.
@@ -298,7 +298,7 @@ public class MessageSubWorld : IPanelBase
         MessageData md = GetMessageData(index);
 
         GameObject go = null;
-        bool isOfSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID);
+        bool isOfSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId);
 
         go = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Chat_Res);
         go.name = "wc " + index;
@@ -430,7 +430,7 @@ public class MessageSubWorld : IPanelBase
         SpriteLink link = go.GetComponent<SpriteLink>();
         bool isOfSelf = false;
 
-        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID) == md.playerBaseInfo.baseInfo.role_id)
+        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) == md.playerBaseInfo.baseInfo.role_id)
         {
             isOfSelf = true;
         }

@@ -155,7 +155,7 @@ public class MysteriousStore : IPanelBase
             return;
         }
         spriteLink.GetSpriteText("gold").text = "" + HeroData.Instance.GetRoleGold();
-        spriteLink.GetSpriteText("coin").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_VAR_BIND_COIN);
+        spriteLink.GetSpriteText("coin").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Coin);
         spriteLink.GetSpriteText("hun").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_VAR_WILL);
 
         //刷新刷新所需物品的数量
@@ -179,14 +179,14 @@ public class MysteriousStore : IPanelBase
 
     private void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            GameSceneController.GS_UI_DEPTH.MYSTERIOUSSTORE);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     private void OnClickBackToCity()
     {
-        GameSceneController.Instance.DestroyAllGO(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            GameSceneController.GS_UI_DEPTH.MYSTERIOUSSTORE);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     public override void RefreshSpec()
@@ -577,8 +577,8 @@ public class MysteriousStore : IPanelBase
     {
         if (shopInfoDB !=null && shopInfoDB.end_time <= Utility.GetNowUTC() && nowShopType != (uint)data.ENpcShopType.NPC_SHOP_TYPE_INVALID)
         { 
-            GameSceneController.Instance.DestroyGO(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            GameSceneController.GS_UI_DEPTH.MYSTERIOUSSTORE);
+            GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
             GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
         }
     }

@@ -180,8 +180,8 @@ public class MysteriousStoreBase : IAdventureBase
     {
         GameObject panel = GameObject.Instantiate(ResourceLoader.GetPrefab
             (Consts.GamePrefabPath + Consts.GM_011QiYu_08ShenMiShangRen_Res01)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
-            GameSceneController.GS_UI_DEPTH.MYSTERIOUSSTORE, panel);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, panel);
 
         MysteriousStore store = panel.GetComponent<MysteriousStore>();
         // OnStart requests the shop info with nowShopType, so the type must be set before that

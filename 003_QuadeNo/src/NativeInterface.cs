@@ -1,4 +1,3 @@
-using Entry;
 using System.Timers;
 using System.Runtime.InteropServices;
 using UnityEngine;
@@ -6,7 +5,6 @@ using data;
 
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using battle;
 
 
 /// <summary>
@@ -244,8 +242,8 @@ public class NativeInterface
 
             // Argument order is fixed by the Java method signature: price, bill name, level, VIP,
             // name, server id, then bill number last.
-            object[] _args = { price, billname, HeroData.Instance.HeroLevel, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.VIP),
-                               HeroData.Instance.GetHeroStringProp(data.EWarriorStringProps.NAME), ServerManager.Instance().NowServerInfo.serverID, billno };
+            object[] _args = { price, billname, HeroData.Instance.HeroLevel, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_VipLevel),
+                               HeroData.Instance.GetHeroStringProp(data.EWarriorStringProps.EWSP_Name), ServerManager.Instance().NowServerInfo.serverID, billno };
             jo.Call("PayWithUMI", _args);
         }
     }

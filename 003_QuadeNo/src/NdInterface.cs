@@ -1161,7 +1161,7 @@ public class NdInterface : MonoBehaviour {
         switch (type)
         {
             case (uint)ENChatChannel.Bulliten:
-                string name = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.NAME);
+                string name = HeroData.Instance.HeroName;
                 GSNetManager.Instance.SendCGChangeSignatureReq(name, voiceName, time);
                 break;
             case (uint)ENChatChannel.Private:
@@ -1178,7 +1178,7 @@ public class NdInterface : MonoBehaviour {
                 data["fightType"] = "0";
                 string json = MiniJSON.jsonEncode(data);
                 // For Union, roleId is passed as the target id. The fightType field is always "0".
-                ChatDataManager.Instance.SendMsg(protocol.EMessageType.PERSONAL, roleId, string.Empty, null, null, null, json);
+                ChatDataManager.Instance.SendMsg(protocol.EMessageType.PRIVATE, roleId, string.Empty, null, null, null, json);
                 break;
             default:
                 break;
@@ -1229,7 +1229,7 @@ public class NdInterface : MonoBehaviour {
         string json = MiniJSON.jsonEncode(data);
         // The message goes to the role id from the lookup result, not to the roleId that was
         // passed in.
-        ChatDataManager.Instance.SendMsg(protocol.EMessageType.PERSONAL, info.baseInfo.role_id, string.Empty, null, null, null, json);
+        ChatDataManager.Instance.SendMsg(protocol.EMessageType.PRIVATE, info.baseInfo.role_id, string.Empty, null, null, null, json);
         GameSceneController.Instance.PlaySuccessAnim(LanguageManager.Instance.GetTextById("static.voice.sendSuccess"));
     }
 
@@ -1250,8 +1250,8 @@ public class NdInterface : MonoBehaviour {
         // The recording is first written under a fixed temporary name. Renaming it to the
         // server-given name lets a later download or playback by that name find the local copy.
         // The folder is chosen by the R_GENDER value.
-        string wavPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.R_GENDER) + "/AV/" + Consts.AU_TemporaryFile;
-        string amrPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.R_GENDER) + "/AV/"+ voiceName;
+        string wavPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV/" + Consts.AU_TemporaryFile;
+        string amrPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV/"+ voiceName;
 
         // If no temporary file exists, nothing is moved and the voice message is still sent.
         if(File.Exists(wavPath))
@@ -1274,7 +1274,7 @@ public class NdInterface : MonoBehaviour {
             return;
         }
 
-        string dataPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.R_GENDER) + "/AV";
+        string dataPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
         // CreateDirectory is needed before the first download, because FileMode.Create in
         // WriteAmrFileFromText does not create missing folders.
         if (!Directory.Exists(dataPath))

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Net.Sockets;
 using protocol;
 using data;
-using helper;
 
 /// <summary>
 /// Persistent object that pumps CSocket from Unity's frame loop.

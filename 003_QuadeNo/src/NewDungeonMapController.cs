@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using data;
-using PCAdapter;
 using UnityEngine;
 
 public class NewDungeonMapController : MonoBehaviour
@@ -270,7 +269,7 @@ public class NewDungeonMapController : MonoBehaviour
             return;
         }
         string name = LanguageManager.Instance.GetTextById(dungeonTem.dungeonNameStringId);
-        GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.hardmap.unlock", name));
+        GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.hardmap.unlock", name), string.Empty);
     }
 
     void ControlArowSign()
@@ -352,7 +351,7 @@ public class NewDungeonMapController : MonoBehaviour
         if (isOpen)
         {
             GameObject container = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_018FB);
-            GameSceneController.Instance.ShowGO((int)EPopType.FullScreen, (int)EPopWinID.NewDungeonMap, container);
+            GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, container);
             container.GetComponent<NewSingleDungeonController>().Init(dungeonMainId, nowDungeonType);
             // Remembers the entered map so a later Refresh highlights it.
             lastSelectedDungeonMainId = dungeonMainId;
@@ -372,7 +371,7 @@ public class NewDungeonMapController : MonoBehaviour
                     {
                         return;
                     }
-                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)));
+                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)), string.Empty);
                 }
                 else
                 {
@@ -381,7 +380,7 @@ public class NewDungeonMapController : MonoBehaviour
                     {
                         return;
                     }
-                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplevellimit", lastOpenDungeonTemp.openLevel));
+                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplevellimit", lastOpenDungeonTemp.openLevel), string.Empty);
                 }
             }
             else if (nowDungeonType == (uint)EInstanceType.Difficult)
@@ -397,7 +396,7 @@ public class NewDungeonMapController : MonoBehaviour
                     {
                         return;
                     }
-                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)));
+                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)), string.Empty);
                 }
                 else
                 {
@@ -407,7 +406,7 @@ public class NewDungeonMapController : MonoBehaviour
                     {
                         return;
                     }
-                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)));
+                    GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.maplocked", dungeonTypeName, LanguageManager.Instance.GetTextById(lastOpenDungeonTemp.dungeonNameStringId)), string.Empty);
                 }
             }
         }
@@ -415,7 +414,7 @@ public class NewDungeonMapController : MonoBehaviour
 
     private void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO((int)EPopType.FullScreen, (int)EPopWinID.NewDungeonMap);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
         // Sent when closing the screen, the same request with false.
         GSNetManager.Instance.SendCGSetHideStateReq(false);
     }

@@ -137,9 +137,9 @@ public class NewMessageOnMainUIManager : MonoBehaviour
             msg.functionName = "OnClickCloseMessageGO";
         }
 
-        if (ChatDataManager.Instance.GetNotViewedMsgCount(protocol.EMessageType.Chat_private) > 0)
+        if (ChatDataManager.Instance.GetNotViewedMsgCount(protocol.EMessageType.PRIVATE) > 0)
         {   // 如果世界频道有消息
-            nowShowMessageType = protocol.EMessageType.Chat_private;
+            nowShowMessageType = protocol.EMessageType.PRIVATE;
             gotoPanelIdx = 2;
         }
         else if (ChatDataManager.Instance.GetNotViewedMsgCount(protocol.EMessageType.Email_Recive) > 0)

@@ -56,12 +56,12 @@ public class NewSingleDungeonController : IPanelBase
 
 	private void OnClickBack()
 	{
-		GameSceneController.Instance.DestroyAllGO();
+		GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 	}
 
 	private void OnClickClose()
 	{
-		GameSceneController.Instance.DestroyGO();
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 		if (NewDungeonMapController.Instance != null)
 		{
 			NewDungeonMapController.Instance.RefreshMaps();
@@ -240,7 +240,7 @@ public class NewSingleDungeonController : IPanelBase
 		// map.
 		if (dungeonList.IndexOf(HeroData.Instance.CurrentDungeonId) == 0 && dungeonType == 1)
 		{
-			StoryTalkController.Instance.Init(HeroData.Instance.CurrentDungeonId, isNeedDestroyGS: true);
+			StoryTalkController.Instance.Init(HeroData.Instance.CurrentDungeonId, true);
 		}
 		RefreshStarInfo();
 		RefreshGifts();
@@ -254,7 +254,7 @@ public class NewSingleDungeonController : IPanelBase
 
 	public override void Refresh()
 	{
-		PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timedRoleVarInRolePropertiesTransfer = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ERoleCTNT_POWER);
+		PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timedRoleVarInRolePropertiesTransfer = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
 		// Shown stamina adds the separate dungeon-stamina int var to the timed value, but the
 		// maximum comes only from the timed value.
 		spritelink.GetSpriteText("tili").text = string.Empty + (timedRoleVarInRolePropertiesTransfer.m_Current + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVar_FB_POWER)) + "/" + timedRoleVarInRolePropertiesTransfer.m_Max;
@@ -484,7 +484,7 @@ public class NewSingleDungeonController : IPanelBase
 		}
 		if (HeroData.Instance.HeroLevel < dungeon.limitLv)
 		{
-			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("dungeon.levellimit", dungeon.limitLv));
+			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("dungeon.levellimit", dungeon.limitLv), string.Empty);
 			return;
 		}
 		// Attempts are used up, so the purchase prompt opens instead. Ids below 1000000 count as
@@ -493,11 +493,11 @@ public class NewSingleDungeonController : IPanelBase
 		{
 			if (id < 1000000)
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_NormalDungeonAddTimes, ERemindTipType.FB_Dungeon_AddNormalKillTimes, id);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_DailyKillMonster, ERemindTipType.FB_Dungeon_AddNormalKillTimes, id);
 			}
 			else
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_HardDungeonAddTimes, ERemindTipType.FB_Dungeon_AddHardKillTimes, id);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_TreasureMonster, ERemindTipType.FB_Dungeon_AddHardKillTimes, id);
 			}
 			return;
 		}
@@ -505,12 +505,12 @@ public class NewSingleDungeonController : IPanelBase
 		ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(id2);
 		if (consumption != null)
 		{
-			uint consumptionParamByType = consumption.GetConsumptionParamByType(EConsumptionParams.ECP_FBPOWER_VALUE);
+			uint consumptionParamByType = consumption.GetConsumptionParamByType(EConsumptionParams.ECP_FORCE);
 			// Only the timed stamina value is compared with the cost here, not the sum shown by
 			// Refresh.
-			if (HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.ERoleCTNT_POWER) < consumptionParamByType)
+			if (HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce) < consumptionParamByType)
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Vit, ERemindTipType.FB_Dungeon_Action);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
 				return;
 			}
 		}
@@ -717,7 +717,7 @@ public class NewSingleDungeonController : IPanelBase
 			Transform transform3 = transformArr[num];
 			UIHelper.SetQualitySpriteByQuality(transform3.FindChild("Quality").GetComponent<UISprite>(), 1u);
 			UIHelper.InitRewardParamSprite(transform3.FindChild("Icon").GetComponent<UISprite>(), (EParamAwardType)(int)key2);
-			LanguageManager.Instance.SetSpriteText(transform3.FindChild("name").GetComponent<UILabel>(), Consts.ItemQualityColorStr[EItemQuality.EIQ_Green] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)key2).ToString()) + "[-]");
+			LanguageManager.Instance.SetSpriteText(transform3.FindChild("name").GetComponent<UILabel>(), Consts.ItemQualityColorStr[EItemQuality.EIQ_GREEN] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)key2).ToString()) + "[-]");
 			uint num3 = loot.allPrograms[key2];
 			if (num3 >= 1)
 			{
@@ -763,24 +763,24 @@ public class NewSingleDungeonController : IPanelBase
 		// stamina; the first check that fails shows its own message or purchase prompt.
 		if (HeroData.Instance.GetMonsterStar(monsterId) < 3)
 		{
-			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.mopupstarlimit"));
+			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.mopupstarlimit"), string.Empty);
 			return;
 		}
 		uint vIPLevel = 0u;
 		if (ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.MOPUP, ref vIPLevel) && vIPLevel > ConfigInstance.Instance().GetMyVIPLV())
 		{
-			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.mopupviplvdesc", vIPLevel));
+			GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextByIdWithArgs("static.mopupviplvdesc", vIPLevel), string.Empty);
 			return;
 		}
 		if (HeroData.Instance.GetMonsterKillTimes(monsterId) >= HeroData.Instance.GetMonsterMaxKillTimes(monsterId))
 		{
 			if (monsterId < 1000000)
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_NormalDungeonAddTimes, ERemindTipType.FB_Dungeon_AddNormalKillTimes, monsterId);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_DailyKillMonster, ERemindTipType.FB_Dungeon_AddNormalKillTimes, monsterId);
 			}
 			else
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_HardDungeonAddTimes, ERemindTipType.FB_Dungeon_AddHardKillTimes, monsterId);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_TreasureMonster, ERemindTipType.FB_Dungeon_AddHardKillTimes, monsterId);
 			}
 			return;
 		}
@@ -788,10 +788,10 @@ public class NewSingleDungeonController : IPanelBase
 		ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(id);
 		if (consumption != null)
 		{
-			uint consumptionParamByType = consumption.GetConsumptionParamByType(EConsumptionParams.ECP_FBPOWER_VALUE);
-			if (HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.ERoleCTNT_POWER) < consumptionParamByType)
+			uint consumptionParamByType = consumption.GetConsumptionParamByType(EConsumptionParams.ECP_FORCE);
+			if (HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce) < consumptionParamByType)
 			{
-				FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Vit, ERemindTipType.FB_Dungeon_Action);
+				FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
 				return;
 			}
 		}

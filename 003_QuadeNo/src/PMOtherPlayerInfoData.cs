@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using data;
-using FenmezaModel;
-using FenmezaSerializer;
 using ProtoBuf;
 
 public class SavedPlayerBaseInfoDelegateAndData

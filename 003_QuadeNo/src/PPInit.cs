@@ -3,12 +3,7 @@ using System;
 using System.Collections;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using libNigsweb;
 using protocol;
-using NetConfigData;
-using CorpusData;
-using gamelogic;
-using gameconfig;
 using UnityEngine.UI;
 
 

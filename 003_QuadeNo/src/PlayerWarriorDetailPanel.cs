@@ -44,11 +44,11 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			nowShowItems.Clear();
 			// Without a warrior bag the list stays empty, and the fallback below indexes it at 0,
 			// so the bag must exist when no id was preset.
-			if (info.allInfo.GetBagByType(data.EBagType.EBT_WarriorMsg) != null)
+			if (info.allInfo.GetBagByType(data.EBagType.BagType_WarriorCards) != null)
 			{
 				// Replaces the cleared list with the bag's id list; the elements are boxed uint
 				// warrior ids, which every cast in this class relies on.
-				nowShowItems = info.allInfo.GetItemsListByBagType((uint)data.EBagType.EBT_WarriorMsg);
+				nowShowItems = info.allInfo.GetItemsListByBagType((uint)data.EBagType.BagType_WarriorCards);
                 nowShowItems.Sort(SortWarriorList);
             }
             // Zero means no warrior was chosen before the info was set, so the first id after
@@ -96,11 +96,11 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
             return (int)(wbaseB.Quality - wbaseA.Quality);
         }
 
-        if (wa.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel) != wb.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel))
+        if (wa.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL) != wb.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL))
         {
             // The uint difference is cast to int; for example levels 30 and 12 give 18, so the
             // higher level sorts first.
-            return (int)(wb.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel) - wa.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel));
+            return (int)(wb.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL) - wa.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL));
         }
 
         // Only the disposition of a is checked because, by this point, both warriors share the
@@ -224,7 +224,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			{
 				LanguageManager.Instance.SetSpriteText(uiName,
                         Consts.ItemQualityColorStr[(data.EItemQuality)item.Quality] 
-                        + nowWarrior.warrior.GetStringProp(data.EWarriorStringProps.EHero_Name));
+                        + nowWarrior.warrior.GetStringProp(data.EWarriorStringProps.EWSP_Name));
 			}
 			else
 			{
@@ -237,7 +237,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			UIHelper.SetJiaYiBingDingByQuality(spriteLink.GetPackedSprite("jiayi"), item.Quality);
 						
 			// level
-            spriteLink.GetSpriteText("lv").text = string.Empty + nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel);
+            spriteLink.GetSpriteText("lv").text = string.Empty + nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL);
 
             // trait (equal to characteristic)
             uiName = spriteLink.GetSpriteText("trait");
@@ -255,7 +255,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			// exp
 			uiName = spriteLink.GetSpriteText("exp");
 			UISlider uiExpSlider = spriteLink.GetSlider("exp").GetComponent<UISlider>();
-            uint lvl = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel);
+            uint lvl = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL);
             uint maxLvl = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetMaxLevel();
             // At or above the top level, the label shows the max-level text and the bar is full,
             // since there is no next level cost.
@@ -266,9 +266,9 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
             }
             else
             {
-                uint currentExp = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWarriorExp);
+                uint currentExp = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWIP_EXP);
                 uint expToNextLvl = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig)
-                                    .GetLevelUpExpByLevel(nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel), (data.EItemQuality)item.Quality);
+                                    .GetLevelUpExpByLevel(nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL), (data.EItemQuality)item.Quality);
                 LanguageManager.Instance.SetSpriteText(uiName, string.Format("{0}/{1}", currentExp, expToNextLvl));
 
                 // A cost of zero shows a full bar and avoids dividing by zero; for example 150 of
@@ -294,7 +294,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
                 }
             }
             Transform[] tArr = spriteLink.GetTransformArr("star");
-            uint lvlStar = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWarriorStar);
+            uint lvlStar = nowWarrior.warrior.GetIntProp(data.EWarriorIntProps.EWIP_Star);
             uint lvlSpriteCount = 0;
             // Rounds half-star points up to whole sprites: 5 points gives 3 sprites, and the last
             // one is a half star.

@@ -1,8 +1,4 @@
 using UnityEngine;
-using GCGame;
-using GCGame.Table;
-using Utils;
-using Module.Log;
 
 /// <summary>
 /// Adapts PlayerWarriorDetailPanel to the dynamic grid; each call is passed straight to the panel.

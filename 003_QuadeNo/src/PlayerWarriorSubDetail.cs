@@ -32,24 +32,24 @@ public class PlayerWarriorSubDetail : IPanelBase
 		instance = this;
 		spriteLink = gameObject.GetComponent<SpriteLink>();
 		
-		pos2Prop[0] = data.EWarriorIntProps.EWarrior_MaxHP;
-		pos2Prop[1] = data.EWarriorIntProps.EWarrior_Armor;
-		pos2Prop[2] = data.EWarriorIntProps.EWarrior_Sheld;
-		pos2Prop[3] = data.EWarriorIntProps.EWarrior_Divine_Resist;
-		pos2Prop[4] = data.EWarriorIntProps.EWarrior_Magics_Resist;
-		pos2Prop[5] = data.EWarriorIntProps.EWarrior_Evade_Resist;
-		pos2Prop[6] = data.EWarriorIntProps.EWarrior_Attack;
-		pos2Prop[7] = data.EWarriorIntProps.EWarrior_PenetrationRatio;
+		pos2Prop[0] = data.EWarriorIntProps.WARRIOR_INTPROP_HP;
+		pos2Prop[1] = data.EWarriorIntProps.EWIP_ATK_UP;
+		pos2Prop[2] = data.EWarriorIntProps.EWIP_QUC_UP;
+		pos2Prop[3] = data.EWarriorIntProps.EWIP_MO_UP;
+		pos2Prop[4] = data.EWarriorIntProps.EWIP_STA_UP;
+		pos2Prop[5] = data.EWarriorIntProps.EWIP_HP_UP;
+		pos2Prop[6] = data.EWarriorIntProps.WARRIOR_INTPROP_ATTACK;
+		pos2Prop[7] = data.EWarriorIntProps.WarriorIntProps_WarriorPoint;
 		pos2Prop[8] = data.EWarriorIntProps.EWarrior_DoublingRatio;
 		pos2Prop[9] = data.EWarriorIntProps.EWarrior_MissRatio;
 		pos2Prop[10] = data.EWarriorIntProps.EWarrior_HitRatio;
 		pos2Prop[11] = data.EWarriorIntProps.EWarrior_EvadeRatio;
 		
-		pos2EquipType[0] = data.EEquipType.ET_ARMS;
-		pos2EquipType[1] = data.EEquipType.ET_HARNESS;
-		pos2EquipType[2] = data.EEquipType.ET_ARMOR;
-		pos2EquipType[3] = data.EEquipType.ET_BOOTS;
-		pos2EquipType[4] = data.EEquipType.ET_SADDLE;
+		pos2EquipType[0] = data.EEquipType.ET_WEAPON;
+		pos2EquipType[1] = data.EEquipType.ET_HEAD;
+		pos2EquipType[2] = data.EEquipType.ET_CLOTHES;
+		pos2EquipType[3] = data.EEquipType.ET_NECKLACE;
+		pos2EquipType[4] = data.EEquipType.ET_SHOES;
 	}
 	
 	protected override void OnDestroyCallBack()
@@ -124,7 +124,7 @@ public class PlayerWarriorSubDetail : IPanelBase
 					WrapPBUniqueId pbbase = warriorInfo.warrior.equipSlots[ePos];					
 					// The slot holds only a unique id; the item itself is found in the viewed
 					// player's equipment bag.
-					Bag equipBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(data.EBagType.EBT_Equip);
+					Bag equipBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(data.EBagType.BagType_Equips);
 					WrapEquip equip = equipBag.GetWrapEquip(pbbase);
 					if (equip == null)
 					{
@@ -187,7 +187,7 @@ public class PlayerWarriorSubDetail : IPanelBase
 				WrapPBUniqueId pbbase = warriorInfo.warrior.skillSlots[i];
 				// Skills are found through the viewed player's skill bag, in the same way as
 				// equipment.
-				Bag skillBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(data.EBagType.EBT_Skill);
+				Bag skillBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(data.EBagType.BagType_Skills);
 				WrapSkill skill = skillBag.GetWrapSkill(pbbase);
 				if(skill == null)
 				{

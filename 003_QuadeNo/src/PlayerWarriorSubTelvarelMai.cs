@@ -70,7 +70,7 @@ public class PlayerWarriorSubTelvarelMai : IPanelBase
         uint unlockLevel = LuaCalcValue.GetAcupointUnlockLevel(0);
         // Locked below the first unlock level or when the warrior has no acupoints, and then only
         // the "not reached" view is shown.
-        if (warrior_info.warrior.GetIntProp(data.EWarriorIntProps.EWarriorLevel) < unlockLevel || warrior_info.warrior.acupoints.Count <= 0)
+        if (warrior_info.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL) < unlockLevel || warrior_info.warrior.acupoints.Count <= 0)
         {
             tReached.gameObject.SetActive(false);
             tNotReached.gameObject.SetActive(true);

@@ -225,13 +225,13 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 					{
 							// Percentage stats are stored scaled by PERCENT_BASE. If PERCENT_BASE
 							// is 10000, an effectValue of 1500 shows as "15.00%".
-							case EWarriorIntProps.PROP_PRCT_ATTACK:
-							case EWarriorIntProps.PROP_PRCT_HP:
-							case EWarriorIntProps.PROP_PRCT_ARMOR:
-							case EWarriorIntProps.PROP_PRCT_ASTRICTION:
-							case EWarriorIntProps.PROP_PRCT_FEEZE:
-							case EWarriorIntProps.PROP_MOBILITY:
-							case EWarriorIntProps.PROP_LUCK_VALUE:
+							case EWarriorIntProps.AttackPhyPercentBase:
+							case EWarriorIntProps.AttackMagPercentBase:
+							case EWarriorIntProps.DefendPhyPercentBase:
+							case EWarriorIntProps.DefendMagPercentBase:
+							case EWarriorIntProps.DodgePercentBase:
+							case EWarriorIntProps.AttackPhyPercentExtraJob:
+							case EWarriorIntProps.DefendPhyPercentExtraJob:
 						{
 							string valStr = ((float)warriorTemp.effectValue/Consts.PERCENT_BASE *100).ToString("f2");
 							desc += string.Format("[ff0000]{0}+{1}%[-]", 
@@ -240,10 +240,10 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 						}
 							break;
 							// Flat stats are shown exactly as stored, with no scaling.
-							case EWarriorIntProps.PROP_ATTACK:
-							case EWarriorIntProps.PROP_HP:
-							case EWarriorIntProps.PROP_ARMOR:
-							case EWarriorIntProps.PROP_CIRT:
+							case EWarriorIntProps.AttackPhySinBase:
+							case EWarriorIntProps.AttackMagSinBase:
+							case EWarriorIntProps.DefendPhySinBase:
+							case EWarriorIntProps.DefendMagSinBase:
 						{
 							desc += string.Format("[ff0000]{0}+{1}[-]", 
 												  LanguageManager.Instance.GetTextById(string.Empty + (EWarriorIntProps)warriorTemp.effectType),
@@ -302,13 +302,13 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 			{
 				switch ((EWarriorIntProps)kb.effectPropType)
 				{
-						case EWarriorIntProps.PROP_PRCT_ATTACK:
-						case EWarriorIntProps.PROP_PRCT_HP:
-						case EWarriorIntProps.PROP_PRCT_ARMOR:
-						case EWarriorIntProps.PROP_PRCT_ASTRICTION:
-						case EWarriorIntProps.PROP_PRCT_FEEZE:
-						case EWarriorIntProps.PROP_MOBILITY:
-						case EWarriorIntProps.PROP_LUCK_VALUE:
+						case EWarriorIntProps.AttackPhyPercentBase:
+						case EWarriorIntProps.AttackMagPercentBase:
+						case EWarriorIntProps.DefendPhyPercentBase:
+						case EWarriorIntProps.DefendMagPercentBase:
+						case EWarriorIntProps.DodgePercentBase:
+						case EWarriorIntProps.AttackPhyPercentExtraJob:
+						case EWarriorIntProps.DefendPhyPercentExtraJob:
 					{
 						string valStr = ((float)kb.effectPropVal/Consts.PERCENT_BASE *100).ToString("f2");
 						desc += string.Format("[ff0000]{0}+{1}%[-]", 
@@ -316,10 +316,10 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 											  valStr);
 					}
 						break;
-						case EWarriorIntProps.PROP_ATTACK:
-						case EWarriorIntProps.PROP_HP:
-						case EWarriorIntProps.PROP_ARMOR:
-						case EWarriorIntProps.PROP_CIRT:
+						case EWarriorIntProps.AttackPhySinBase:
+						case EWarriorIntProps.AttackMagSinBase:
+						case EWarriorIntProps.DefendPhySinBase:
+						case EWarriorIntProps.DefendMagSinBase:
 					{
 						desc += string.Format("[ff0000]{0}+{1}[-]", 
 											  LanguageManager.Instance.GetTextById(string.Empty + (EWarriorIntProps)kb.effectPropType),

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using protocol;
 using data;
-using helper;
 
 
 /// <summary>

@@ -87,12 +87,12 @@ public class RechargeController : IPanelBase
 
     void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_POPUP);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     void OnClickVIP(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_POPUP);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
         GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_043VIP);
     }
 
@@ -333,7 +333,7 @@ public class RechargeController : IPanelBase
 
             // The next-level template's m_NeedMoney is compared with the role's NowConsume value,
             // the total spent so far.
-            uint totalConsumeNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERoleIntVars_NowConsume);
+            uint totalConsumeNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_TotalPayValue);
 
             // This uint subtraction wraps to a very large number if the amount already spent is
             // greater than m_NeedMoney.

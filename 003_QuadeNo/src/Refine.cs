@@ -114,13 +114,13 @@ public class Refine : IPanelBase
             case EItemType.SOUL:
                 {
                     allSouls.Clear();
-                    Bag itemBag = HeroData.Instance.GetBagByType(EBagType.ITEM);
+                    Bag itemBag = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems);
                     foreach (uint itemId in itemBag.templateItems.Keys)
                     {
                         //1. 只拿碎片，2，只取星级是3星以上
                         ItemBase itemCfg = ConfigInstance.Instance().GetItem(itemId);
                         // Only soul items are kept; the item bag holds other item types too.
-                        if (itemCfg == null || itemCfg.ItemType != (uint)(EItemType.SOUL) || itemCfg.Quality < (uint)EItemQuality.BLUE)
+                        if (itemCfg == null || itemCfg.ItemType != (uint)(EItemType.SOUL) || itemCfg.Quality < (uint)EItemQuality.EIQ_BLUE)
                             continue;
                         allSouls.Add(itemId);
                     }
@@ -131,7 +131,7 @@ public class Refine : IPanelBase
             case EItemType.WARRIOR:
                 {
                     allWarriors.Clear();
-                    Bag wsBag = HeroData.Instance.GetBagByType(EBagType.WARRIOR);
+                    Bag wsBag = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards);
                     // Heroes do not stack, so each bag hero adds its own entry and the same
                     // template id can appear more than once.
                     foreach (WrapWarrior card in wsBag.warriorCards.Values)
@@ -141,7 +141,7 @@ public class Refine : IPanelBase
                             continue;
                         //2, 只取星级是3星以上
                         ItemBase itemCfg = ConfigInstance.Instance().GetItem(card.warrior.templateId);
-                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.BLUE)
+                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.EIQ_BLUE)
                             continue;
                         allWarriors.Add(card.warrior.templateId);
                     }
@@ -152,7 +152,7 @@ public class Refine : IPanelBase
             case EItemType.EQUIP:
                 {
                     allEquips.Clear();
-                    Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP);
+                    Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
                     foreach (WrapPBUniqueId uniqueId in equipBag.equips.Keys)
                     {
                         WrapEquip wrapEquip = equipBag.equips[uniqueId];
@@ -161,7 +161,7 @@ public class Refine : IPanelBase
                             continue;
                         //2, 只取星级是3星以上
                         ItemBase itemCfg = ConfigInstance.Instance().GetItem(wrapEquip.equip.template_id);
-                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.BLUE)
+                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.EIQ_BLUE)
                             continue;
                         allEquips.Add(uniqueId);
                     }
@@ -172,7 +172,7 @@ public class Refine : IPanelBase
             case EItemType.SKILL:
                 {
                     allSkills.Clear();
-                    Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL);
+                    Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
                     foreach (WrapPBUniqueId uniqueId in skillBag.skills.Keys)
                     {
                         WrapSkill wrapSkill = skillBag.skills[uniqueId];
@@ -181,7 +181,7 @@ public class Refine : IPanelBase
                             continue;
                         //2, 只取星级是3星以上
                         ItemBase itemCfg = ConfigInstance.Instance().GetItem(wrapSkill.skill.template_id);
-                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.BLUE)
+                        if (itemCfg == null || itemCfg.Quality < (uint)EItemQuality.EIQ_BLUE)
                             continue;
                         allSkills.Add(uniqueId);
                     }
@@ -224,8 +224,8 @@ public class Refine : IPanelBase
 
     int SortEquipList(WrapPBUniqueId a, WrapPBUniqueId b)
     {
-        WrapEquip aEquip = HeroData.Instance.GetBagByType(EBagType.EQUIP).GetWrapEquip(a);
-        WrapEquip bEquip = HeroData.Instance.GetBagByType(EBagType.EQUIP).GetWrapEquip(b);
+        WrapEquip aEquip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(a);
+        WrapEquip bEquip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(b);
         ItemBase aBase = ConfigInstance.Instance().GetItem(aEquip.equip.template_id);
         ItemBase bBase = ConfigInstance.Instance().GetItem(bEquip.equip.template_id);
         if (aBase.Quality != bBase.Quality)
@@ -236,8 +236,8 @@ public class Refine : IPanelBase
 
     int SortSkillList(WrapPBUniqueId a, WrapPBUniqueId b)
     {
-        WrapSkill aSkill = HeroData.Instance.GetBagByType(EBagType.SKILL).GetWrapSkill(a);
-        WrapSkill bSkill = HeroData.Instance.GetBagByType(EBagType.SKILL).GetWrapSkill(b);
+        WrapSkill aSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(a);
+        WrapSkill bSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(b);
         ItemBase aBase = ConfigInstance.Instance().GetItem(aSkill.skill.template_id);
         ItemBase bBase = ConfigInstance.Instance().GetItem(bSkill.skill.template_id);
         if (aBase.Quality != bBase.Quality)
@@ -538,14 +538,14 @@ public class Refine : IPanelBase
                     case EItemType.EQUIP:
                         {
                             WrapPBUniqueId uId = (WrapPBUniqueId)selectedItems[i];
-                            WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EQUIP).GetWrapEquip(uId);
+                            WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(uId);
                             itemBase = ConfigInstance.Instance().GetItem(equip.equip.template_id);
                         }
                         break;
                     case EItemType.SKILL:
                         {
                             WrapPBUniqueId uId = (WrapPBUniqueId)selectedItems[i];
-                            WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.SKILL).GetWrapSkill(uId);
+                            WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(uId);
                             itemBase = ConfigInstance.Instance().GetItem(skill.skill.template_id);
                         }
                         break;

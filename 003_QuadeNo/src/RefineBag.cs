@@ -69,13 +69,13 @@ public class RefineBag : MonoBehaviour
 		toggle.data = EItemType.WARRIOR;
 		EventDelegate.Add (toggle.onChange, new EventDelegate.Callback (OnToggleChange));
 		toggle = spriteLink.GetCheckBox ("soul");
-		toggle.data = EItemType.HUNPO;
+		toggle.data = EItemType.SOUL;
 		EventDelegate.Add (toggle.onChange, new EventDelegate.Callback (OnToggleChange));
 		toggle = spriteLink.GetCheckBox("equip");
 		toggle.data = EItemType.EQUIP;
 		EventDelegate.Add(toggle.onChange,new EventDelegate.Callback(OnToggleChange));
 		toggle = spriteLink.GetCheckBox("skill");
-		toggle.data = EItemType.SKILLBOOK;
+		toggle.data = EItemType.SKILL;
 		EventDelegate.Add(toggle.onChange,new EventDelegate.Callback(OnToggleChange));
 
 		// Turns on the radio button that matches the type Refine already has, so the tab shown
@@ -109,13 +109,13 @@ public class RefineBag : MonoBehaviour
 		switch (Refine.Instance.nowRefineType)
 		{
 		case EItemType.EQUIP:
-		case EItemType.SKILLBOOK:
+		case EItemType.SKILL:
 			// The cast with as gives null if Refine returns another list type, and the later
 			// .Count would then throw.
 			allUniqueItems = Refine.Instance.GetItemsListByType(Refine.Instance.nowRefineType) as List<WrapPBUniqueId>;
 			break;
 		case EItemType.WARRIOR:
-		case EItemType.HUNPO:
+		case EItemType.SOUL:
 			allUintItems = Refine.Instance.GetItemsListByType(Refine.Instance.nowRefineType) as List<uint>;
 			break;
 		}
@@ -132,10 +132,10 @@ public class RefineBag : MonoBehaviour
 		switch (Refine.Instance.nowRefineType)
 		{
 		case EItemType.EQUIP:
-		case EItemType.SKILLBOOK:
+		case EItemType.SKILL:
 			return allUniqueItems.Count;
 		case EItemType.WARRIOR:
-		case EItemType.HUNPO:
+		case EItemType.SOUL:
 			return allUintItems.Count;
 		default:
 			return 0;
@@ -182,14 +182,14 @@ public class RefineBag : MonoBehaviour
 				return;
 			}
 			// For heroes the star field holds half-stars: two per full star.
-			level = warrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Level);
+			level = warrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL);
 			WarriorBase sublistWarrior = ConfigInstance.Instance().GetWarriorById(item.SublistID);
 			LanguageManager.Instance.SetSpriteTextWithStringId(lblDesc, ((EWarriorTraits)sublistWarrior.growthTrait).ToString());
 			maxStar = sublistWarrior.maxStar;
 			star = warrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star);
 			LanguageManager.Instance.SetSpriteTextWithStringId(lblType,"bag.warrior.warrior");
 			break;
-		case EItemType.HUNPO:
+		case EItemType.SOUL:
 			if(idx>=allUintItems.Count)
 			{
 				return;
@@ -212,7 +212,7 @@ public class RefineBag : MonoBehaviour
 			{
 				return;
 			}
-			WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EquipBag).GetWrapEquip(allUniqueItems[idx]);
+			WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(allUniqueItems[idx]);
 			if(equip==null)
 			{
 				return;
@@ -236,12 +236,12 @@ public class RefineBag : MonoBehaviour
 			lblDesc.text = string.Empty;
 			LanguageManager.Instance.SetSpriteTextWithStringId(lblType,((EEquipType)equipTemplate.equipType).ToString());
 			break;
-		case EItemType.SKILLBOOK:
+		case EItemType.SKILL:
 			if(idx>=allUniqueItems.Count)
 			{
 				return;
 			}
-			WrapSkill wrapSkill = HeroData.Instance.GetBagByType(EBagType.SkillBag).GetWrapSkill(allUniqueItems[idx]);
+			WrapSkill wrapSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(allUniqueItems[idx]);
 			if(wrapSkill==null)
 			{
 				return;
@@ -395,7 +395,7 @@ public class RefineBag : MonoBehaviour
 		// count to 0 there removes it.
 		if(CheckIfContain(idx))
 		{
-			if(Refine.Instance.nowRefineType == EItemType.HUNPO)
+			if(Refine.Instance.nowRefineType == EItemType.SOUL)
 			{
 				ShowChangeNumModal(idx);
 			}
@@ -412,10 +412,10 @@ public class RefineBag : MonoBehaviour
 			// selected is always allowed.
 			if(nowSelectedItems.Count>=Refine.Instance.MaxSelectNum)
 			{
-				GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextById("refine.maxaddnumlimit"));
+				GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextById("refine.maxaddnumlimit"), string.Empty);
 				return;
 			}
-			if(Refine.Instance.nowRefineType == EItemType.HUNPO)
+			if(Refine.Instance.nowRefineType == EItemType.SOUL)
 			{
 				ShowChangeNumModal(idx);
 			}
@@ -488,16 +488,16 @@ public class RefineBag : MonoBehaviour
 				}
 			}
 			break;
-		case EItemType.HUNPO:
+		case EItemType.SOUL:
 			uint soulId = allUintItems[idx];
 			ItemBase soul_item = ConfigInstance.Instance().GetItem(soulId);
 			soul = LuaCalcValue.CalcSoulReturnNum(soul_item.Quality);
 			break;
 		case EItemType.EQUIP:
-			gold = LuaCalcValue.CalcEquipReturn(HeroData.Instance.GetBagByType(EBagType.EquipBag).GetWrapEquip(allUniqueItems[idx]));
+			gold = LuaCalcValue.CalcEquipReturn(HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(allUniqueItems[idx]));
 			break;
-		case EItemType.SKILLBOOK:
-			gold = LuaCalcValue.CalcSkillReturn(HeroData.Instance.GetBagByType(EBagType.SkillBag).GetWrapSkill(allUniqueItems[idx]));
+		case EItemType.SKILL:
+			gold = LuaCalcValue.CalcSkillReturn(HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(allUniqueItems[idx]));
 			break;
 		}
 		//展示奖励窗口
@@ -817,7 +817,7 @@ public class RefineBag : MonoBehaviour
 						return key;
 					}
 					break;
-				case EItemType.HUNPO:
+				case EItemType.SOUL:
 					PBUIntPair pair = (PBUIntPair)nowSelectedItems[key];
 					if(pair.first==allUintItems[idx])
 					{
@@ -825,7 +825,7 @@ public class RefineBag : MonoBehaviour
 					}
 					break;
 				case EItemType.EQUIP:
-				case EItemType.SKILLBOOK:
+				case EItemType.SKILL:
 					WrapPBUniqueId item = (WrapPBUniqueId)nowSelectedItems[key];
 					if(item.Equals(allUniqueItems[idx]))
 					{

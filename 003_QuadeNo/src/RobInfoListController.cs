@@ -96,7 +96,7 @@ public class RobInfoListController : IPanelBase {
         // invalid so that AddFakeBtnToToggle below can pick the other type if it has flags.
         if ((object)m_Flags == null || m_Flags.Count == 0) { //没有满足当前碎片类型的保留flag
             nowRobType = EItemType.EIT_Invalid;
-            nowRobBagType = EBagType.EBT_Invalid;
+            nowRobBagType = EBagType.BagType_None;
         }
         GameObject go = spriteLink.GetCheckBox("skill").gameObject;
         AddFakeBtnToToggle(EItemType.EIT_Skill, go);
@@ -137,18 +137,18 @@ public class RobInfoListController : IPanelBase {
                 widget.depth = 100;
             }
             else {
-                EBagType robBagType = EBagType.EBT_Invalid;
+                EBagType robBagType = EBagType.BagType_None;
                 if (type == EItemType.EIT_Skill) {
-                    robBagType = EBagType.EBT_SkillFragment;
+                    robBagType = EBagType.BagType_SkillFragment;
                 }
                 else if (type == EItemType.EIT_FormBook) {
-                    robBagType = EBagType.EBT_FormBookFragment;
+                    robBagType = EBagType.BagType_FormBookFragment;
                 }
                 // Only when no type is chosen yet, the first type that has flags becomes current
                 // and its list replaces m_Flags. Its toggle is switched on whether it was just
                 // chosen or already current.
-                if (nowRobBagType == EBagType.EBT_Invalid || nowRobBagType == robBagType) {
-                    if (nowRobBagType == EBagType.EBT_Invalid) {
+                if (nowRobBagType == EBagType.BagType_None || nowRobBagType == robBagType) {
+                    if (nowRobBagType == EBagType.BagType_None) {
                         nowRobBagType = robBagType;
                         nowRobType = type;
                         this.m_Flags = tmpFlag;
@@ -212,8 +212,8 @@ public class RobInfoListController : IPanelBase {
 
     public override void Refresh() {
         base.Refresh();
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timedVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ERTRV_Vitality);
-        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("jinli"), LanguageManager.Instance.GetTextById(ERoleTimedRecoverVars.ERTRV_Vitality.ToString()) + ":" + timedVar.m_Current + "/" + timedVar.m_Max);
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timedVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("jinli"), LanguageManager.Instance.GetTextById(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir.ToString()) + ":" + timedVar.m_Current + "/" + timedVar.m_Max);
     }
 
     public int GetContentCount() {
@@ -483,10 +483,10 @@ public class RobInfoListController : IPanelBase {
     private void CallShowItem(UITweener tween) {
         PBLootReward reward = tween.data as PBLootReward;
         if (reward.skill.Count>0) {
-            WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.EBT_WrapSkill).GetWrapSkill(new WrapPBUniqueId(reward.skill[0].id));
-            GameSceneController.Instance.InitSkillItemSecondaryUI(skill, ENModalType.NewItem);
+            WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(reward.skill[0].id));
+            GameSceneController.Instance.InitSkillItemSecondaryUI(skill, ENModalType.NewItem, false);
         }else if (reward.form_book.Count>0) {
-            WrapFormBook formBook = HeroData.Instance.GetBagByType(EBagType.EBT_WrapFormBook).GetWrapFormBook(new WrapPBUniqueId(reward.form_book[0].id));
+            WrapFormBook formBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(new WrapPBUniqueId(reward.form_book[0].id));
             GameSceneController.Instance.InitFormBookSecondaryUI(formBook, ENModalType.NewItem);
         }
         // The list is rebuilt after the result is shown, because composing used up fragments and

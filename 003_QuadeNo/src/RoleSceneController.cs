@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Emprise;
 
 /// <summary>
 /// Controller for the role scene: shows the role list when the account has several roles,

@@ -300,7 +300,7 @@ public class SaoDangController : MonoBehaviour {
 						Consts.ItemQualityColorStr[(data.EItemQuality)((int)itemBase.Quality)] + itemBase.m_ItemName + "[-]"
 					);
 					itemSl.GetTransform("hun").gameObject.SetActive(false);
-					if (itemBase.ItemType == (uint)data.EItemType.ITEMTYPE_SOUL) {
+					if (itemBase.ItemType == (uint)data.EItemType.SOUL) {
 						itemSl.GetTransform("hun").gameObject.SetActive(true);
 						LanguageManager.Instance.SetSpriteTextWithStringId(
 							itemSl.GetSpriteText("hun"),
@@ -337,14 +337,14 @@ public class SaoDangController : MonoBehaviour {
 						);
 						UIHelper.SetQualitySpriteByQuality(
 							itemSl.GetPackedSprite("quality"),
-							(uint)data.EItemQuality.ITEM_QUALITY_WHITE
+							(uint)data.EItemQuality.EIQ_WHITE
 						);
 						if (reward.param_awards[i].value >= 1) {
 							itemSl.GetSpriteText("num").text = string.Empty + reward.param_awards[i].value;
 						}
 						LanguageManager.Instance.SetSpriteText(
 							itemSl.GetSpriteText("name"),
-							Consts.ItemQualityColorStr[data.EItemQuality.ITEM_QUALITY_WHITE] + LanguageManager.Instance.GetTextById((((data.EParamAwardType)((int)reward.param_awards[i].param_award_type))).ToString()) + "[-]"
+							Consts.ItemQualityColorStr[data.EItemQuality.EIQ_WHITE] + LanguageManager.Instance.GetTextById((((data.EParamAwardType)((int)reward.param_awards[i].param_award_type))).ToString()) + "[-]"
 						);
 						itemSl.GetTransform("hun").gameObject.SetActive(false);
 						SetRewardItemShowEffect(itemGo, rewardIndex);

@@ -38,7 +38,7 @@ public class SaoDangSetController : MonoBehaviour {
 		ConsumptionTemplate ct = (ConfigInstance.Instance().GetConfigByType(
 				ConfigInstance.ConfigIndex.ConfigIdx_Consumption) as ConsumptionConfig).GetConsumptionById(consumptionId);
 		if (ct != null)
-			cost = ct.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_PARAMS_SILVER);
+			cost = ct.GetConsumptionParamByType(data.EConsumptionParams.ECP_COIN);
 	}
 
 	void Start () {
@@ -63,7 +63,7 @@ public class SaoDangSetController : MonoBehaviour {
 		if (db == null) {
 			return;
 		}
-		uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.ROLE_TIMED_RECOVER_VAR_ACTION_POINT).m_Current;
+		uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
 		data.PBDailyTimingRecoverVar dailyRecover = HeroData.Instance.GetDailyTimingRecoverVar(data.ERoleDailyTimingRecoverVars.ROLE_DAILY_TIMING_RECOVER_VAR_ACTION_POINT);
 		if (dailyRecover != null) {
 			action += dailyRecover.val;

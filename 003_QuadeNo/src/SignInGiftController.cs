@@ -302,10 +302,10 @@ public class SignInGiftController : IPanelBase
 			Transform rt = rts[rewardCount];
 			
 			
-			UIHelper.SetQualitySpriteByQuality(rt.FindChild("Quality").GetComponent<UISprite>(), (uint)EItemQuality.ITEM_WHITE);
+			UIHelper.SetQualitySpriteByQuality(rt.FindChild("Quality").GetComponent<UISprite>(), (uint)EItemQuality.EIQ_WHITE);
 			UIHelper.InitRewardParamSprite(rt.FindChild("Icon").GetComponent<UISprite>(), (EParamAwardType)paraTy);
 			LanguageManager.Instance.SetSpriteText(rt.FindChild("name").GetComponent<UILabel>(), 
-				Consts.ItemQualityColorStr[(data.EItemQuality)EItemQuality.ITEM_WHITE] 
+				Consts.ItemQualityColorStr[(data.EItemQuality)EItemQuality.EIQ_WHITE] 
 				+ LanguageManager.Instance.GetTextById(((EParamAwardType)paraTy).ToString())+"[-]");
 			uint num = lb.allPrograms[paraTy];
 			if (num >= 1)
@@ -370,6 +370,6 @@ public class SignInGiftController : IPanelBase
 	
 	private void OnClickClose()
 	{
-		GameSceneController.Instance.DestroyGO((int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, (int)CopyUIManager.WINDOW_NAME.SIGNIN_GIFT_WINDOW);
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
 	}
 }

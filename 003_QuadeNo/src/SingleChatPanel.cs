@@ -3,11 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using GCGame.Table;
-using GCGame;
-using Utils;
 using data;
-using EmpriseSerializer;
 using protocol;
 
 /// <summary>
@@ -373,7 +369,7 @@ public class SingleChatPanel : IPanelBase
             GameSceneController.Instance.ShowAnim(Consts.GamePrefabPath + Consts.GM_054Record_Ani);
             // Voice files live per account under the data path in an "<UID>/AV" folder; playback
             // and cleanup use the same folder.
-            string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.UID) + "/AV";
+            string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
             if (!Directory.Exists(pathAV))
             {
                 Directory.CreateDirectory(pathAV);
@@ -488,7 +484,7 @@ public class SingleChatPanel : IPanelBase
         MessageData msgData = GetMessageData(index);
 
         // Which side a message is drawn on is decided by comparing the sender with the hero's UID.
-        bool isSelf = msgData.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.UID);
+        bool isSelf = msgData.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId);
 
         GameObject chatItem = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao_Res);
         chatItem.name = "spc " + index;
@@ -507,7 +503,7 @@ public class SingleChatPanel : IPanelBase
         uint visiualVipLevel = 0;
         // The VIP tag appears only when the CHAT_VIP_SHOW constant is non-zero and the VIP level
         // is above zero.
-        bool isVipVisiableInChat = (int)ConfigInstance.Instance().GetConstantFloatValue((uint)Constant.ConstName.CHAT_VIP_SHOW) == 0 ? false : true;
+        bool isVipVisiableInChat = (int)ConfigInstance.Instance().GetConstantFloatValue((uint)Client_ConstantsConfig.ContantsName.CHAT_VIP_SHOW) == 0 ? false : true;
         string vipText = string.Empty;
         
         if (isSelf)
@@ -522,8 +518,8 @@ public class SingleChatPanel : IPanelBase
             LanguageManager.Instance.SetSpriteText(nameLabel,
                 Utility.GetStringFromUnicode(HeroData.Instance.HeroName) + vipText + " :");
 
-            role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.JOB),
-                                                                   HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.GENDER),
+            role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.PROFESSION),
+                                                                   HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_Sex),
                                                                    HeroData.Instance.HeroLevel));
 
             icon = HeroData.Instance.HeroIcon;
@@ -599,7 +595,7 @@ public class SingleChatPanel : IPanelBase
             {
                 fightType = uint.Parse(decodedJSON["fightType"].ToString());
             }
-            string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.UID) + "/AV";
+            string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
             if (!Directory.Exists(pathAV))
             {
                 Directory.CreateDirectory(pathAV);
@@ -736,7 +732,7 @@ public class SingleChatPanel : IPanelBase
         }
         isPlaying = true;
         oneLink.GetTransform("anim").GetComponent<UISpriteAnimation>().enabled = true;
-        string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.UID) + "/AV";
+        string pathAV = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
         string takeFilePath = pathAV + "/" + voiceFile;
         if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
         {
@@ -766,7 +762,7 @@ public class SingleChatPanel : IPanelBase
         oneLink.GetTransform("anim").GetComponent<UISpriteAnimation>().enabled = false;
         oneLink.GetTransform("tip").gameObject.SetActive(false);
 
-        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.UID) + "/AV";
+        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId) + "/AV";
         DirectoryInfo di = new DirectoryInfo(amrFilePath);
         FileInfo[] fi = di.GetFiles();
         if (fi.Length != 0)

@@ -15,7 +15,7 @@ public class SkillItem : IBagItemBase
     public override void Init(object info)
     {
         id = info as WrapPBUniqueId;
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BT_Skill).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -131,7 +131,7 @@ public class SkillItem : IBagItemBase
 
     public override void Refresh()
     {
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BT_Skill).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -196,7 +196,7 @@ public class SkillItem : IBagItemBase
 	/// </summary>
 	void OnClickInstall()
 	{
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BT_Skill).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -216,7 +216,7 @@ public class SkillItem : IBagItemBase
 	
 	void OnClickUpgrade()
 	{
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BT_Skill).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -235,7 +235,7 @@ public class SkillItem : IBagItemBase
 	
 	void OnClickItem()
 	{
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BT_Skill).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;

@@ -61,7 +61,7 @@ public class SkillUpgradeController : IPanelBase
     /// </summary>
     public void RefreshData()
     {
-        WrapSkill aData = HeroData.Instance.GetBagByType(EBagType.BT_SKILL_BAG).GetWrapSkill(m_Id);
+        WrapSkill aData = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(m_Id);
         if (aData == null)
         {
             return;
@@ -84,10 +84,10 @@ public class SkillUpgradeController : IPanelBase
 
         // Rebuilding drops all selection flags, because every row gets a fresh SelectedSkillItem.
         selectedItemsList.Clear();
-        List<object> itemsList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BT_SKILL_BAG);
+        List<object> itemsList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Skills);
         for (int i = 0; i < itemsList.Count; i++)
         {
-            aData = HeroData.Instance.GetBagByType(EBagType.BT_SKILL_BAG).GetWrapSkill((WrapPBUniqueId)itemsList[i]);
+            aData = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)itemsList[i]);
             // Skills bound to a card (cardId != 0) are equipped and cannot be fed.
             if (aData.cardId != 0)
             {
@@ -232,7 +232,7 @@ public class SkillUpgradeController : IPanelBase
         // set nowprop
         // print prop.
         string propStr = string.Empty;
-        WrapSkill tmpSkill = HeroData.Instance.GetBagByType(EBagType.BT_SKILL_BAG).GetWrapSkill(m_Id);
+        WrapSkill tmpSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(m_Id);
         // Type 0 shows damage: for an unequipped skill from the skill alone, for an equipped one
         // from its warrior; a missing warrior leaves 0.
         if (sb.skillType == 0)
@@ -481,20 +481,20 @@ public class SkillUpgradeController : IPanelBase
     #region ui event
     private void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, (int)GameSceneController.UI_MODULE_INDEX.UIMI_SKILL_UPGRADE);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     private void OnClickBack()
     {
-        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, (int)GameSceneController.UI_MODULE_INDEX.UIMI_SKILL_UPGRADE);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     private void OnClickCheckItem(GameObject go)
     {
         PBUniqueId pbid = (PBUniqueId)go.GetComponent<UIButtonMessage>().data;
         WrapPBUniqueId wp = new WrapPBUniqueId(pbid);
-        WrapSkill sk = HeroData.Instance.GetBagByType(EBagType.BT_SKILL_BAG).GetWrapSkill(wp);
-        GameSceneController.Instance.InitSkillItemSecondaryUI(sk, ENModalType.Check);
+        WrapSkill sk = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(wp);
+        GameSceneController.Instance.InitSkillItemSecondaryUI(sk, ENModalType.Check, false);
     }
     private void OnClickUpgrade()
     {

@@ -367,8 +367,8 @@ public class SlaverFreeList : IPanelBase
 
         if (nowSlectGO != null)
         {
-            GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CMAP,
-                                                   GameSceneController.ANCHOR_LAYER.GS_UI_ANIM);            
+            GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+                                                   (int)GameSceneController.ANCHOR_LAYER.GS_UI_ANIM);            
         }
 
         // The request carries only the role id and getIdx. The choice stays local and is used only
@@ -578,8 +578,8 @@ public class SlaverFreeList : IPanelBase
 
     private void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CMAP,
-                                               GameSceneController.ANCHOR_LAYER.GS_UI_MEDIUM);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+                                               (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     private void OnClickRefreshList()
@@ -612,13 +612,13 @@ public class SlaverFreeList : IPanelBase
         // The profile view is created on the top layer, above this panel, and gets a player-type
         // hero entry holding the role id.
         GameObject checkGo = GameObject.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_053ChaKanTaRenXinXi)) as GameObject;
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, 
-                                            GameSceneController.ANCHOR_LAYER.GS_UI_TOP, 
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, 
+                                            (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, 
                                             checkGo);
 
         data.PBHero hero = new data.PBHero();
 		hero.type = (uint)data.EHeroType.E_HEROTYPE_PLAYER;
-		hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.role_var_int_role_id);
+		hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId);
 		CheckPlayerInfoController cpic = checkGo.GetComponent<CheckPlayerInfoController>();
         cpic.SetInfo(info, hero);
     }

@@ -42,8 +42,8 @@ public class Sorter
 		WrapPBUniqueId id1 = (WrapPBUniqueId)a;
 		WrapPBUniqueId id2 = (WrapPBUniqueId)b;
 		
-		WrapEquip wequip1 = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(id1);
-		WrapEquip wequip2 = HeroData.Instance.GetBagByType(data.EBagType.EBT_Equip).GetWrapEquip(id2);
+		WrapEquip wequip1 = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(id1);
+		WrapEquip wequip2 = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(id2);
 		
 		ItemBase equip1 = ConfigInstance.Instance().GetItem(wequip1.equip.template_id);
 		ItemBase equip2 = ConfigInstance.Instance().GetItem(wequip2.equip.template_id);
@@ -79,8 +79,8 @@ public class Sorter
 		WrapPBUniqueId id1 = (WrapPBUniqueId)a;
 		WrapPBUniqueId id2 = (WrapPBUniqueId)b;
 		
-		WrapSkill wskill1 = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill(id1);
-		WrapSkill wskill2 = HeroData.Instance.GetBagByType(data.EBagType.EBT_Skill).GetWrapSkill(id2);
+		WrapSkill wskill1 = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id1);
+		WrapSkill wskill2 = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id2);
 		
 		ItemBase skill1 = ConfigInstance.Instance().GetItem(wskill1.skill.template_id);
 		ItemBase skill2 = ConfigInstance.Instance().GetItem(wskill2.skill.template_id);

@@ -38,15 +38,15 @@ public class SoulBagItem : IBagItemBase
 
         // Slot-to-property map that is filled here but never read.
         Dictionary<int, EWarriorIntProps> dict = new Dictionary<int, EWarriorIntProps>();
-        dict[0] = EWarriorIntProps.EWIProps_MinLeftHand;
-        dict[1] = EWarriorIntProps.EWIProps_MinRightHand;
-        dict[2] = EWarriorIntProps.EWIProps_MinHead;
-        dict[3] = EWarriorIntProps.EWIProps_MinShouder;
-        dict[4] = EWarriorIntProps.EWIProps_MinHand;
-        dict[5] = EWarriorIntProps.EWIProps_MinBangle;
-        dict[8] = EWarriorIntProps.EWIProps_MinCloth;
-        dict[11] = EWarriorIntProps.EWIProps_MinLowerbody;
-        dict[12] = EWarriorIntProps.EWIProps_Name;
+        dict[0] = EWarriorIntProps.EWIP_QUC_UP;
+        dict[1] = EWarriorIntProps.EWIP_HP_UP;
+        dict[2] = EWarriorIntProps.EWIP_ATK_UP;
+        dict[3] = EWarriorIntProps.EWIP_MO_UP;
+        dict[4] = EWarriorIntProps.EWIP_STA_UP;
+        dict[5] = EWarriorIntProps.EWIP_CRI_UP;
+        dict[8] = EWarriorIntProps.WARRIOR_INT_PROPERTY_PARRY_ADD;
+        dict[11] = EWarriorIntProps.WARRIOR_INT_PROPERTY_HURT_RESIST;
+        dict[12] = EWarriorIntProps.EWIP_LEVEL;
 		
 		ItemBase piece = ConfigInstance.Instance().GetItem(item.EqualityFlag);
 		if (piece == null)

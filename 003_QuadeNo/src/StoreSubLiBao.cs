@@ -144,7 +144,7 @@ public class StoreSubLiBao : IPanelBase
 		{
 			return 0;
 		}
-		return (int)(consumption.GetConsumptionParamByType(data.EConsumptionParams.params11) - consumption2.GetConsumptionParamByType(data.EConsumptionParams.params11));
+		return (int)(consumption.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_POINT) - consumption2.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_POINT));
 	}
 
 	public int GetContentCount()
@@ -233,7 +233,7 @@ public class StoreSubLiBao : IPanelBase
 			ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(giftTemplate.consumptionID);
 			if (consumption != null)
 			{
-				num2 = consumption.GetConsumptionParamByType(data.EConsumptionParams.params6);
+				num2 = consumption.GetConsumptionParamByType(data.EConsumptionParams.ECP_GOLD);
 			}
 			if (HeroData.Instance.HasBoughtGiftID(giftTemplate.giftID))
 			{
@@ -246,7 +246,7 @@ public class StoreSubLiBao : IPanelBase
 			// This reads consumption without a null check, so a level pack whose consumption id is
 			// missing would throw here. The buy button is enabled only when params11 is at most
 			// the hero's Point.
-			component.GetButton("buy").isEnabled = consumption.GetConsumptionParamByType(data.EConsumptionParams.params11) <= HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Point);
+			component.GetButton("buy").isEnabled = consumption.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_POINT) <= HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Point);
 			component.GetSpriteText("notGoldPrice").text = string.Empty;
 			break;
 		}
@@ -297,8 +297,8 @@ public class StoreSubLiBao : IPanelBase
 		}
 		UISprite packedSprite = component.GetPackedSprite("moneyType01");
 		UISprite packedSprite2 = component.GetPackedSprite("moneyType02");
-		UIHelper.InitConsumeSprite(packedSprite, data.EConsumptionParams.params6, false);
-		UIHelper.InitConsumeSprite(packedSprite2, data.EConsumptionParams.params6, false);
+		UIHelper.InitConsumeSprite(packedSprite, data.EConsumptionParams.ECP_GOLD, false);
+		UIHelper.InitConsumeSprite(packedSprite2, data.EConsumptionParams.ECP_GOLD, false);
 		LanguageManager.Instance.SetSpriteText(component.GetSpriteText("name"), Consts.ItemQualityColorStr[(data.EItemQuality)item.Quality] + item.m_ItemName);
 		LanguageManager.Instance.SetSpriteTextWithStringId(component.GetSpriteText("own"), "store.own", HeroData.Instance.GetItem(item.ItemID));
 		Transform transform = component.GetTransform("primiPrice");
@@ -397,7 +397,7 @@ public class StoreSubLiBao : IPanelBase
 			GameObject obj = Object.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_014LiBaoYuLan)) as GameObject;
 			GameSceneController.Instance.ShowCustomModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, obj);
 			GiftController component = obj.GetComponent<GiftController>();
-			component.SetGiftInfo(itemId, checkOnly: false);
+			component.SetGiftInfo(itemId, false);
 			break;
 		}
 		}

@@ -104,11 +104,11 @@ public class TransferPanel : IPanelBase
 
         // Position i in the before/after label and value arrays shows the stat mapped here. Arrays
         // longer than five entries skip the extra positions.
-        pos2Prop[0] = EWarriorIntProps.EWIP_ATT;
-        pos2Prop[1] = EWarriorIntProps.EWIP_DEF;
-        pos2Prop[2] = EWarriorIntProps.EWIP_HP;
-        pos2Prop[3] = EWarriorIntProps.EWIP_CRIT;
-        pos2Prop[4] = EWarriorIntProps.EWIP_DEX;
+        pos2Prop[0] = EWarriorIntProps.EWIP_ATK_UP;
+        pos2Prop[1] = EWarriorIntProps.EWIP_STA_UP;
+        pos2Prop[2] = EWarriorIntProps.EWIP_HP_UP;
+        pos2Prop[3] = EWarriorIntProps.EWIP_CRI_UP;
+        pos2Prop[4] = EWarriorIntProps.EWIP_QUC_UP;
 
         // Each pill reads its carry-over percentage and consumption id from config constants. The
         // order here is the order of the rows and of the smart selection.
@@ -204,9 +204,9 @@ public class TransferPanel : IPanelBase
         base.OnStart();
         
         //第一次得到的数据
-        if (HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards.ContainsKey(warriorTemplateId))
+        if (HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards.ContainsKey(warriorTemplateId))
         {
-            nowWarrior = HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards[warriorTemplateId];
+            nowWarrior = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards[warriorTemplateId];
         }
 
         // The left side starts empty until a warrior to be swallowed is picked.
@@ -234,7 +234,7 @@ public class TransferPanel : IPanelBase
     {
         base.RefreshSpec();
 
-        List<object> allMyWarriorList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.EBT_WARRIOR);
+        List<object> allMyWarriorList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
 
         swallowedWarriors.Clear();  //重新获取待吞噬对象
 
@@ -352,7 +352,7 @@ public class TransferPanel : IPanelBase
         //确认物品数量是否足够
         needItemId = pair.first;
         // Pill stock is counted in the equipment bag by template id.
-        uint itemNum = HeroData.Instance.GetBagByType(EBagType.EBT_EQUIPMENT).GetTemplateItemNum(needItemId);
+        uint itemNum = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetTemplateItemNum(needItemId);
 
         // When the stock is short, the confirm dialog is shown and the request is not sent. The
         // right button of that dialog opens the store for needItemId.
@@ -393,7 +393,7 @@ public class TransferPanel : IPanelBase
         {
             GameObject panel = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_022ShangCheng);
             var storeBase = panel.GetComponent<ITogglePanelBase>();
-            storeBase.StartPanelIndex = (int)StorePanel.SelectType.SHANGDIAN;
+            storeBase.StartPanelIndex = (int)StorePanel.StorePanelIndex.Store;
             StorePanel note = storeBase as StorePanel;
             note.NeedItemId = needItemId;
         }
@@ -431,9 +431,9 @@ public class TransferPanel : IPanelBase
 
         WrapWarrior willDie = null;
 
-        if (HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards.ContainsKey(swallowedWarriorTemplateId))
+        if (HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards.ContainsKey(swallowedWarriorTemplateId))
         {
-            willDie = HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards[swallowedWarriorTemplateId];
+            willDie = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards[swallowedWarriorTemplateId];
         }
         else
         {
@@ -708,9 +708,9 @@ public class TransferPanel : IPanelBase
 
         WrapWarrior warrior = null;
 
-        if (HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards.ContainsKey(swallowedWarriorTemplateId))
+        if (HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards.ContainsKey(swallowedWarriorTemplateId))
         {
-            warrior = HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR).warriorCards[swallowedWarriorTemplateId];
+            warrior = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).warriorCards[swallowedWarriorTemplateId];
         }
         else
         {

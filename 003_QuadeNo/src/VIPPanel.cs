@@ -87,9 +87,9 @@ public class VIPPanel : IPanelBase {
                 for (int j = 0; j < newFuncs.Count; j++) {
                     VIPControlNewFunction newFunction = newFuncs[j];
                     string tmpStr = string.Empty;
-                    if (newFunction.m_VIPControlType == EVIPControlVarType.eVIPControlVarType_String) {
+                    if (newFunction.m_VIPControlType == EVIPControlVarType.OPEN) {
                         tmpStr = LanguageManager.Instance.GetTextById(newFunction.m_VIPDescStringId);
-                    } else if (newFunction.m_VIPControlType == EVIPControlVarType.eVIPControlVarType_Int) {
+                    } else if (newFunction.m_VIPControlType == EVIPControlVarType.PARAM) {
                         object[] args = new object[]{newFunction.m_VIPParam};
                         tmpStr = LanguageManager.Instance.GetTextByIdWithArgs(newFunction.m_VIPDescStringId, args);
                     }
@@ -165,7 +165,7 @@ public class VIPPanel : IPanelBase {
             nextLv_label.text = "" + nextLv;
 
             VIPLevelTemplate vipTemplate = ConfigInstance.Instance().GetVIPTemplateByLevel(nextLv);
-            uint vipMoney = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.EROLEINTVARS_VIP_MONEY);
+            uint vipMoney = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_TotalPayValue);
 
             // Unsigned subtraction: if accumulated money already exceeds the next level's
             // requirement this wraps to a huge number.
@@ -242,7 +242,7 @@ public class VIPPanel : IPanelBase {
         }
         // The displayed current price is the item-money parameter of the gift's consumption, not a
         // field of the gift itself.
-        uint nowPrice = vipGiftConsumption.GetConsumptionParamByType(EConsumptionParams.ECONSUMPTION_ITEMMONEY);
+        uint nowPrice = vipGiftConsumption.GetConsumptionParamByType(EConsumptionParams.ECP_GOLD);
 
         gosl.GetSpriteText("nowPrice").text = "" + nowPrice;
 

@@ -52,7 +52,7 @@ public class WarriorBagItem : IBagItemBase
 			// Heroes show their own stored name, and others show the template item name. Both get
 			// the quality colour prefix, so a Quality value missing from ItemQualityColorStr
 			// throws.
-			LanguageManager.Instance.SetSpriteText(name, Consts.ItemQualityColorStr[(EItemQuality)itemBase.Quality] + wrapWarrior.warrior.GetStringProp(EWarriorStringProps.HeroName));
+			LanguageManager.Instance.SetSpriteText(name, Consts.ItemQualityColorStr[(EItemQuality)itemBase.Quality] + wrapWarrior.warrior.GetStringProp(EWarriorStringProps.EWSP_Name));
 		}
 		else
 		{
@@ -75,7 +75,7 @@ public class WarriorBagItem : IBagItemBase
 
 		// 等级
 		UILabel level = this.spriteLink.GetSpriteText("level");
-		LanguageManager.Instance.SetSpriteTextWithStringId(level, "lvAppend", wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level));
+		LanguageManager.Instance.SetSpriteTextWithStringId(level, "lvAppend", wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL));
 
 		// 价格
 		UILabel price = this.spriteLink.GetSpriteText("price");
@@ -194,7 +194,7 @@ public class WarriorBagItem : IBagItemBase
 
         // 设置星星
         UnityEngine.Transform[] starsTrans = this.spriteLink.GetTransformArr("star");
-		uint starCount = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Star);
+		uint starCount = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star);
 		uint validStarCount = 0;
 		// Star points become icons rounded up: 4 points give 2 full stars, and 5 give 2 full plus
 		// a half as the third.
@@ -341,7 +341,7 @@ public class WarriorBagItem : IBagItemBase
 		{
 			// A non-hero can only pass power while its level is below the player hero's level;
 			// being equal also blocks it.
-			if(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level) >= HeroData.Instance.HeroLevel)
+			if(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL) >= HeroData.Instance.HeroLevel)
 			{
 				GameSceneController.Instance.ShowModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
 				                                             false,

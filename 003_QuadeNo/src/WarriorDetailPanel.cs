@@ -124,10 +124,10 @@ public class WarriorDetailPanel : ITogglePanelBase
     {
         nowShowItems.Clear();
 
-        BagBase itemBag = HeroData.Instance.GetBagByType(EBagType.Warrior);
+        Bag itemBag = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards);
         if (itemBag != null)
         {
-            nowShowItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.Warrior);
+            nowShowItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
             nowShowItems.Sort(Sorter.SortWarriorList);
         }
 
@@ -181,7 +181,7 @@ public class WarriorDetailPanel : ITogglePanelBase
             UILabel label = spriteLink.GetSpriteText("name");
             if (wrapWarrior.warrior.isHero)
             {
-                LanguageManager.Instance.SetSpriteText(label, Consts.ItemQualityColorStr[(EItemQuality)itemBase.Quality] + wrapWarrior.warrior.GetStringProp(EWarriorStringProps.name));
+                LanguageManager.Instance.SetSpriteText(label, Consts.ItemQualityColorStr[(EItemQuality)itemBase.Quality] + wrapWarrior.warrior.GetStringProp(EWarriorStringProps.EWSP_Name));
             }
             else
             {
@@ -190,7 +190,7 @@ public class WarriorDetailPanel : ITogglePanelBase
 
             UIHelper.SetJiaYiBingDingByQuality(spriteLink.GetPackedSprite("jiayi"), itemBase.Quality);
 
-            spriteLink.GetSpriteText("lv").text = "" + wrapWarrior.warrior.GetIntProp(EWarriorIntProps.level);
+            spriteLink.GetSpriteText("lv").text = "" + wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL);
 
             label = spriteLink.GetSpriteText("trait");
             if (wb.growthTrait == (uint)0)
@@ -204,7 +204,7 @@ public class WarriorDetailPanel : ITogglePanelBase
 
             label = spriteLink.GetSpriteText("exp");
             UISlider slider = spriteLink.GetSlider("exp").GetComponent<UISlider>();
-            uint nowLevel = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.level);
+            uint nowLevel = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL);
             uint maxLevel = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetMaxLevel();
             // At or above the maximum level the bar is pinned full and the numeric text is
             // replaced.
@@ -215,8 +215,8 @@ public class WarriorDetailPanel : ITogglePanelBase
             }
             else
             {                
-                uint levelExpToNextLevel = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.levelExpToNextLevel);
-                uint levelUpExp = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetLevelUpExpByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.level), (EItemQuality)itemBase.Quality);
+                uint levelExpToNextLevel = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
+                uint levelUpExp = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetLevelUpExpByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL), (EItemQuality)itemBase.Quality);
                 LanguageManager.Instance.SetSpriteText(label, string.Format("{0}/{1}", levelExpToNextLevel, levelUpExp));
                 // A zero level-up cost shows a full bar instead of dividing by zero.
                 float val = (levelUpExp == 0) ? 1 : (float)levelExpToNextLevel / (float)levelUpExp;
@@ -240,7 +240,7 @@ public class WarriorDetailPanel : ITogglePanelBase
             }
 
             Transform[] stars = spriteLink.GetTransformArr("star");
-            uint nowStar = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.star);
+            uint nowStar = wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star);
             uint starNumber = 0;
             // The star value counts half stars: two units fill one icon. An odd value rounds up so
             // the last icon can show as a half star, e.g. 5 gives three icons.
@@ -299,13 +299,13 @@ public class WarriorDetailPanel : ITogglePanelBase
             // The upgrade marker needs the function to be unlocked: the player's current dungeon
             // must be past the configured one, a strict comparison, and the warrior must be at or
             // above the configured level.
-            if (btnLevelctr.dungeonId < HeroData.Instance.CurrentDungeonId && btnLevelctr.m_Lev <= NowWarrior.warrior.GetIntProp(EWarriorIntProps.level))
+            if (btnLevelctr.dungeonId < HeroData.Instance.CurrentDungeonId && btnLevelctr.m_Lev <= NowWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL))
             {
                 // The lead warrior uses its own consumption table, where a consumption id of 0
                 // means no further upgrade is listed.
                 if (NowWarrior.warrior.templateId == HeroData.Instance.GetHeroWarrior().warrior.templateId)
                 {
-                    uint leaderUpgradeStarConsum = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetLeaderWarriorUpgradeStarConsumtionIdByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.star));
+                    uint leaderUpgradeStarConsum = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetLeaderWarriorUpgradeStarConsumtionIdByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star));
                     if (leaderUpgradeStarConsum != 0)
                     {
                         if ((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Consumption) as ConsumptionConfig).CanConsum(leaderUpgradeStarConsum))
@@ -316,16 +316,16 @@ public class WarriorDetailPanel : ITogglePanelBase
                 }
                 else
                 {
-                    WarriorUpgradeStarTemplate warriorUpgradeStarTemplate = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetWarriorUpgradeStarConsumByLevelAndQualily(itemBase.Quality, NowWarrior.warrior.GetIntProp(EWarriorIntProps.star));
+                    WarriorUpgradeStarTemplate warriorUpgradeStarTemplate = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetWarriorUpgradeStarConsumByLevelAndQualily(itemBase.Quality, NowWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star));
                     if (warriorUpgradeStarTemplate != null)
                     {
-                        RobInfoBase robInfoBase = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.warrior, itemBase.ItemID);
+                        RobInfoBase robInfoBase = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.SOUL, itemBase.ItemID);
                         if (robInfoBase != null)
                         {
                             // All three costs must be covered: the coin variable, the count of
                             // item 30020 and the warrior's first fragment type. A missing upgrade
                             // row or missing fragment info leaves the marker hidden.
-                            if (warriorUpgradeStarTemplate.coinConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ExpCoin) &&
+                            if (warriorUpgradeStarTemplate.coinConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin) &&
                                 warriorUpgradeStarTemplate.itemConsum <= HeroData.Instance.GetItem(30020u) &&
                                 warriorUpgradeStarTemplate.soulConsum <= HeroData.Instance.GetItem(robInfoBase.fragments[0]))
                             {
@@ -367,7 +367,7 @@ public class WarriorDetailPanel : ITogglePanelBase
     {
         Transform[] stars = spriteLink.GetTransformArr("star");
         WrapWarrior target = NowWarrior;
-        uint star = target.warrior.GetIntProp(EWarriorIntProps.star);
+        uint star = target.warrior.GetIntProp(EWarriorIntProps.EWIP_Star);
         // The same round-up as the star display, so the animation lands on the last lit icon. A
         // star value of 0 gives index 0 and stars[-1] throws, so this must only run once the
         // warrior has at least one star.
@@ -499,11 +499,11 @@ public class WarriorDetailPanel : ITogglePanelBase
 
     void OnClickClose(GameObject obj)
     {
-        GameSceneController.Instance.DestroyGO((int)PanelNavigationType.PanelNavigationType1, (int)PanelNaviType.NaviTypeYingXiong);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void OnClickBackToCity()
     {
-        GameSceneController.Instance.DestroyAllGO((int)PanelNavigationType.PanelNavigationType1, (int)PanelNaviType.NaviTypeYingXiong);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 }

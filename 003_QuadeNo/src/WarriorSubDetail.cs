@@ -47,18 +47,18 @@ public class WarriorSubDetail : IPanelBase{
 		instance = this;
 		spriteLink = gameObject.GetComponent<SpriteLink>();
 
-		pos2Prop[0] = EWarriorIntProps.INTPROP_EMPIRIC;
-		pos2Prop[1] = EWarriorIntProps.INTPROP_STRENGTH;
-		pos2Prop[2] = EWarriorIntProps.INTPROP_AGILITY;
-		pos2Prop[3] = EWarriorIntProps.INTPROP_INTELLIGENCE;
-		pos2Prop[4] = EWarriorIntProps.INTPROP_STAMINA;
-		pos2Prop[5] = EWarriorIntProps.INTPROP_SPIRIT;
-		pos2Prop[6] = EWarriorIntProps.INTPROP_FAME;
-		pos2Prop[7] = EWarriorIntProps.INTPROP_SURPLUSATTRIBUTEPOINT;
-		pos2Prop[8] = EWarriorIntProps.INTPROP_ATTRIBUTEACCURACY;
-		pos2Prop[9] = EWarriorIntProps.INTPROP_AVOID;
-		pos2Prop[10] = EWarriorIntProps.INTPROP_ARMOR;
-		pos2Prop[11] = EWarriorIntProps.INTPROP_Crit;
+		pos2Prop[0] = EWarriorIntProps.WARRIOR_INTPROP_HP;
+		pos2Prop[1] = EWarriorIntProps.EWIP_ATK_UP;
+		pos2Prop[2] = EWarriorIntProps.EWIP_QUC_UP;
+		pos2Prop[3] = EWarriorIntProps.EWIP_MO_UP;
+		pos2Prop[4] = EWarriorIntProps.EWIP_STA_UP;
+		pos2Prop[5] = EWarriorIntProps.EWIP_HP_UP;
+		pos2Prop[6] = EWarriorIntProps.WARRIOR_INTPROP_ATTACK;
+		pos2Prop[7] = EWarriorIntProps.WarriorIntProps_WarriorPoint;
+		pos2Prop[8] = EWarriorIntProps.EWarrior_DoublingRatio;
+		pos2Prop[9] = EWarriorIntProps.EWarrior_MissRatio;
+		pos2Prop[10] = EWarriorIntProps.EWarrior_HitRatio;
+		pos2Prop[11] = EWarriorIntProps.EWarrior_EvadeRatio;
 		pos2EquipType[0] = EEquipType.ET_WEAPON;
 		pos2EquipType[1] = EEquipType.ET_HEAD;
 		pos2EquipType[2] = EEquipType.ET_CLOTHES;
@@ -118,8 +118,8 @@ public class WarriorSubDetail : IPanelBase{
 				{
 					// Only the five base attributes raise a notice. Derived values such as armor
 					// or crit change on screen without one.
-					if(pos2Prop[i] == EWarriorIntProps.INTPROP_STRENGTH || pos2Prop[i] == EWarriorIntProps.INTPROP_AGILITY || pos2Prop[i] == EWarriorIntProps.INTPROP_INTELLIGENCE
-						|| pos2Prop[i] == EWarriorIntProps.INTPROP_STAMINA || pos2Prop[i] == EWarriorIntProps.INTPROP_SPIRIT)
+					if(pos2Prop[i] == EWarriorIntProps.EWIP_ATK_UP || pos2Prop[i] == EWarriorIntProps.EWIP_QUC_UP || pos2Prop[i] == EWarriorIntProps.EWIP_MO_UP
+						|| pos2Prop[i] == EWarriorIntProps.EWIP_STA_UP || pos2Prop[i] == EWarriorIntProps.EWIP_HP_UP)
 					{
 								// 自动 提升某属性点数 
 						additionTipStr = string.Empty;
@@ -215,7 +215,7 @@ public class WarriorSubDetail : IPanelBase{
 							
 					WrapPBUniqueId equipUniqueId = wrapWarrior.warrior.equipSlots[type];
 							
-					Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG);
+					Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 					WrapEquip wrapEquip = equipBag.GetWrapEquip(equipUniqueId);
 					// If the equipped item or its config cannot be found, the rest of this slot's
 					// setup is skipped and an error is logged.
@@ -312,7 +312,7 @@ public class WarriorSubDetail : IPanelBase{
 						
 				WrapPBUniqueId skillUniqueId = wrapWarrior.warrior.skillSlots[i];
 				
-				Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL_BAG);
+				Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 				WrapSkill wrapSkill = skillBag.GetWrapSkill(skillUniqueId);
 				if(wrapSkill == null)
 				{
@@ -334,7 +334,7 @@ public class WarriorSubDetail : IPanelBase{
 
 				nom.gameObject.SetActive(true);
 				LanguageManager.Instance.SetSpriteTextWithStringId(nom.FindChild("L01").GetComponent<UILabel>(), "lvAppend", new object[]{ 
-					wrapSkill.mSkill.level
+					wrapSkill.skill.level
 				});
 						
 				// Only skills that are not gifts get the long-press removal handler. Gift skills
@@ -360,7 +360,7 @@ public class WarriorSubDetail : IPanelBase{
 
 				LevelConfig levelConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Level) as LevelConfig;
 				// The warrior's level decides how many skill slots are open.
-				LevelTemplate levelTemplate = levelConfig.GetLevelTemplateByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.INTPROP_LEVEL));
+				LevelTemplate levelTemplate = levelConfig.GetLevelTemplateByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL));
 						
 				if(lockTrans != null)
 				{
@@ -443,7 +443,7 @@ public class WarriorSubDetail : IPanelBase{
 		WrapPBUniqueId equipUniqueId = wrapWarrior.warrior.equipSlots[type];
 		
 
-		Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG);
+		Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 		WrapEquip wrapEquip = equipBag.GetWrapEquip(equipUniqueId);
 
 		GameSceneController.Instance.InitEquipItemSecondaryUI(wrapEquip, ENModalType.hasWeared, true);
@@ -464,7 +464,7 @@ public class WarriorSubDetail : IPanelBase{
 		}
 		WrapPBUniqueId equipUniqueId = wrapWarrior.warrior.equipSlots[currentUninstallEquipType];
 		
-		Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP_BAG);
+		Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 		WrapEquip wrapEquip = equipBag.GetWrapEquip(equipUniqueId);
 		
 		ItemBase itemconfig = ConfigInstance.Instance().GetItem(wrapEquip.equip.template_id);
@@ -559,7 +559,7 @@ public class WarriorSubDetail : IPanelBase{
 		}
 		WrapPBUniqueId skillUniqueId = wrapWarrior.warrior.skillSlots[pos];
 
-		Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL_BAG);
+		Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 		WrapSkill wrapSkill = skillBag.GetWrapSkill(skillUniqueId);
 		if(wrapSkill == null)
 		{
@@ -583,7 +583,7 @@ public class WarriorSubDetail : IPanelBase{
 		}
 		WrapPBUniqueId skillUniqueId = wrapWarrior.warrior.skillSlots[currentUninstallSkillPos];
 		
-		Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL_BAG);
+		Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 		WrapSkill wrapSkill = skillBag.GetWrapSkill(skillUniqueId);
 		if(wrapSkill == null)
 		{

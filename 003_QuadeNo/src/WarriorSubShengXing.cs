@@ -48,16 +48,16 @@ public class WarriorSubShengXing : IPanelBase
         instance = this;
         spriteLink = gameObject.GetComponent<SpriteLink>();
 
-        pos2Prop[1] = EWarriorIntProps.AttackPhyTotal;
-        pos2Prop[2] = EWarriorIntProps.AttackMagTotal;
+        pos2Prop[1] = EWarriorIntProps.WARRIOR_INTPROP_ATTACK;
+        pos2Prop[2] = EWarriorIntProps.MagicAttack;
 
-        pos2Prop[3] = EWarriorIntProps.DefendPhyTotal;
-        pos2Prop[4] = EWarriorIntProps.DefendMagTotal;
+        pos2Prop[3] = EWarriorIntProps.Defence;
+        pos2Prop[4] = EWarriorIntProps.MagicDefence;
         pos2Prop[5] = EWarriorIntProps.DodgeFinalTotal;
 
-        pos2BaseProp[1] = EWarriorIntProps.AttackPhy;
+        pos2BaseProp[1] = EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT;
         pos2BaseProp[2] = EWarriorIntProps.AttackMag;
-        pos2BaseProp[3] = EWarriorIntProps.DefendPhy;
+        pos2BaseProp[3] = EWarriorIntProps.WARRIOR_INTPROP_BASE_DEF;
         pos2BaseProp[4] = EWarriorIntProps.DefendMag;
         pos2BaseProp[5] = EWarriorIntProps.Dodge;
     }
@@ -139,7 +139,7 @@ public class WarriorSubShengXing : IPanelBase
         ItemBase iBase = null;
         // Constant 143 is the star cap; below it the growth template is needed to preview the next
         // star.
-        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.Star) < ConfigInstance.Instance().SCGetConstantValueById(143))
+        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star) < ConfigInstance.Instance().SCGetConstantValueById(143))
         {
             iBase = ConfigInstance.Instance().GetItem(wWarrior.warrior.templateId);
             if (iBase == null)
@@ -155,7 +155,7 @@ public class WarriorSubShengXing : IPanelBase
             {
                 // Gain per stat is computed by the Lua formula from item quality, hero level and
                 // the stat's growth value.
-                incVal = LuaCalcValue.CalcIncStarProp(iBase.Quality, wWarrior.warrior.GetIntProp(EWarriorIntProps.Lev),
+                incVal = LuaCalcValue.CalcIncStarProp(iBase.Quality, wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL),
                     wbase.GetGrowthPropByWarriorIntType(pos2Prop[pos]));
             }
 
@@ -185,11 +185,11 @@ public class WarriorSubShengXing : IPanelBase
         Transform compose = spriteLink.GetTransform("compose");
         UIButton btn = spriteLink.GetButton("UpgradeBtn");
 
-        uint funcOpenLev = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.EFunctionLevelOpenType_Shengxing).m_Lev;
+        uint funcOpenLev = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.WarriorDetailUpStar).m_Lev;
 
         // Below the feature's unlock level the cost area is hidden and the label shows the
         // required level instead.
-        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.Lev) < funcOpenLev)
+        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_LEVEL) < funcOpenLev)
         {
             compose.gameObject.SetActive(false);
             LanguageManager.Instance.SetSpriteTextWithStringId(maxLabel, "static.shengxinglevellimit", funcOpenLev);
@@ -200,11 +200,11 @@ public class WarriorSubShengXing : IPanelBase
 
         bool upgradable = true;
 
-        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.Star) < ConfigInstance.Instance().SCGetConstantValueById(143))
+        if (wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star) < ConfigInstance.Instance().SCGetConstantValueById(143))
         {
             WarriorUpgradeStarConfig warriorUpgradeStarCfg = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig;
             WarriorUpgradeStarTemplate template = warriorUpgradeStarCfg.GetWarriorUpgradeStarConsumByLevelAndQualily(itemBase.Quality,
-                wWarrior.warrior.GetIntProp(EWarriorIntProps.Star));
+                wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star));
             // Returns without touching the button, so it keeps whatever state the previous refresh
             // left.
             if (template == null)
@@ -218,7 +218,7 @@ public class WarriorSubShengXing : IPanelBase
             // the per-quality template.
             if (wWarrior.warrior.templateId == HeroData.Instance.GetHeroWarrior().warrior.templateId)
             {
-                uint consumId = warriorUpgradeStarCfg.GetLeaderWarriorUpgradeStarConsumtionIdByLevel(wWarrior.warrior.GetIntProp(EWarriorIntProps.Star));
+                uint consumId = warriorUpgradeStarCfg.GetLeaderWarriorUpgradeStarConsumtionIdByLevel(wWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Star));
                 if (consumId != 0)
                 {
                     ConsumptionTemplate consum = ConfigInstance.Instance().GetConsumption(consumId);
@@ -273,7 +273,7 @@ public class WarriorSubShengXing : IPanelBase
 
                 // The soul cost uses the first fragment item of this hero's soul rob entry;
                 // skipped when there is no such entry.
-                RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.Soul, itemBase.ItemID);
+                RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.SOUL, itemBase.ItemID);
                 if (template.soulConsum > 0 && robInfo != null)
                 {
                     bool bFlag = InitItemCost(costNum, robInfo.fragments[0], template.soulConsum);
@@ -286,7 +286,7 @@ public class WarriorSubShengXing : IPanelBase
 
                 if (template.coinConsum > 0)
                 {
-                    bool bFlag = InitPropCost(costNum, EConsumptionParams.Coin, template.coinConsum);
+                    bool bFlag = InitPropCost(costNum, EConsumptionParams.ECP_COIN, template.coinConsum);
                     if (!bFlag)
                     {
                         upgradable = bFlag;

@@ -302,7 +302,7 @@ public class WarriorSubYuanFen : IPanelBase
                 // A skill bond is active when any equipped skill slot holds that skill template.
                 foreach (WrapPBUniqueId id in wWarrior.warrior.skillSlots.Values)
                 {
-                    PBSkill bSkill = HeroData.Instance.GetBagByType(EBagType.SkillBag).GetWrapSkill(id).skill;
+                    PBSkill bSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(id).skill;
                     if (bSkill == null)
                         continue;
                     if (bSkill.template_id == itemBase.ItemID)
@@ -325,7 +325,7 @@ public class WarriorSubYuanFen : IPanelBase
                 // An equip bond is active when any equipped slot holds that item template.
                 foreach (WrapPBUniqueId id in wWarrior.warrior.equipSlots.Values)
                 {
-                    PBEquip equip = HeroData.Instance.GetBagByType(EBagType.EquipBag).GetWrapEquip(id).equip;
+                    PBEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(id).equip;
                     if (equip.template_id == itemBase.ItemID)
                     {
                         bFlag = true;

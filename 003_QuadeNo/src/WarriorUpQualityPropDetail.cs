@@ -17,8 +17,8 @@ public class WarriorUpQualityPropDetail : MonoBehaviour {
     // Use this for initialization
     void Awake() {
         spritelink = gameObject.GetComponent<SpriteLink>();
-        idx2Props[0] = EWarriorIntProps.Hp;
-        idx2Props[1] = EWarriorIntProps.Attack;
+        idx2Props[0] = EWarriorIntProps.WARRIOR_INTPROP_HP;
+        idx2Props[1] = EWarriorIntProps.WARRIOR_INTPROP_ATTACK;
         idx2Props[2] = EWarriorIntProps.Defence;
         idx2Props[3] = EWarriorIntProps.MagicAttack;
         idx2Props[4] = EWarriorIntProps.MagicDefence;

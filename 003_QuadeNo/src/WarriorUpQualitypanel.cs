@@ -28,8 +28,8 @@ public class WarriorUpQualitypanel : MonoBehaviour {
         instance = this;
         sl = gameObject.GetComponent<SpriteLink>();
 
-        idx2Props.Add(EWarriorIntProps.Hp);
-        idx2Props.Add(EWarriorIntProps.Attack);
+        idx2Props.Add(EWarriorIntProps.WARRIOR_INTPROP_HP);
+        idx2Props.Add(EWarriorIntProps.WARRIOR_INTPROP_ATTACK);
         idx2Props.Add(EWarriorIntProps.Defence);
         idx2Props.Add(EWarriorIntProps.MagicAttack);
         idx2Props.Add(EWarriorIntProps.MagicDefence);

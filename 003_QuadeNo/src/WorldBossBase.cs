@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 
-using game.main;
 using data;
 using protocol;
 
@@ -532,7 +531,7 @@ public class WorldBossBase : IAdventureBase
                 var prefab = ResourceLoader.GetPrefab(bonusUrl);
                 var summaryPage = Instantiate(prefab) as GameObject;
 
-                GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL, summaryPage);
+                GameSceneController.Instance.ShowGO(0, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, summaryPage);
     
             }
             isClickAttack = false;
@@ -654,7 +653,7 @@ public class WorldBossBase : IAdventureBase
             var prefab = ResourceLoader.GetPrefab(bonusUrl);
             var summaryPage = Instantiate(prefab) as GameObject;
 
-            GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL, summaryPage);
+            GameSceneController.Instance.ShowGO(0, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, summaryPage);
 
         }
         else

@@ -175,7 +175,7 @@ public class WorldBossRankController : MonoBehaviour
                         SetRankListHurtInfo(hurt_label, data.last_hurt, bossMaxHp);
                         LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), (object)name_label);
                         //如果是自己
-                        if (data.last_hurt_role == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RoleID_Int))
+                        if (data.last_hurt_role == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId))
                         {
                             isInRank = true;
                         }
@@ -189,7 +189,7 @@ public class WorldBossRankController : MonoBehaviour
                         SetRankListHurtInfo(hurt_label, data.hurt_info[i].hurt, bossMaxHp);
                         LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.hurt_info[i].role_id, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), (object)name_label);
                         //如果是自己
-                        if (data.hurt_info[i].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RoleID_Int))
+                        if (data.hurt_info[i].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId))
                         {
                             isInRank = true;
                         }
@@ -235,7 +235,7 @@ public class WorldBossRankController : MonoBehaviour
     /// </summary>
     private void OnClickCloseRankList()
     {
-        GameSceneController.Instance.DestroyGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_PANEL);
+        GameSceneController.Instance.DestroyGO(0, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void Update()

@@ -73,7 +73,7 @@ public class WrestSlotPanel : IPanelBase
         #endregion
 
         #region 角色信息
-        uint myRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_RoleID);//我的角色id
+        uint myRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId);//我的角色id
         Dictionary<uint,uint> retValue = new Dictionary<uint,uint>();//保存当前的位置上的人
         for(int i=0;i<slotData.info.Count;i++)
         {
@@ -552,7 +552,7 @@ public class WrestSlotPanel : IPanelBase
         }
         // Only a notice for my own role makes this slot mine. Any other occupant resets mySlotId
         // to 0.
-        if (data.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.ROLE_INT_RoleID))
+        if (data.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.ERIV_RoleId))
         {
             mySlotId = data.id;
             SetSafeAreaInfo(false);
@@ -573,7 +573,7 @@ public class WrestSlotPanel : IPanelBase
         
         // My own avatar is built from my job, gender and level in the same way as other players'
         // avatars.
-        RoleBase role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WARRIOR_INT_Job), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WARRIOR_INT_Gender), HeroData.Instance.HeroLevel));
+        RoleBase role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.PROFESSION), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.EWIP_Sex), HeroData.Instance.HeroLevel));
         if (null == role)
         {
             return;

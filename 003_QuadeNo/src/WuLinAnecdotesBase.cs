@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using data;
-using StaticDataClass;
 
 /// <summary>
 /// Panel for the daily anecdote: reading it starts a cooldown, after which the coin and mystery
@@ -62,7 +61,7 @@ public class WuLinAnecdotesBase : IAdventureBase
         sleepTime = spriteLink.GetSpriteText("sleepTime");
         stateText = spriteLink.GetSpriteText("state");
         itemIcon01 = spriteLink.GetPackedSprite("icon01");
-        UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.EParamAwardType_DiamondCoin);
+        UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.JINBI);
         itemIcon02 = spriteLink.GetPackedSprite("icon02");
         quality01 = spriteLink.GetPackedSprite("quality01");
         quality02 = spriteLink.GetPackedSprite("quality02");
@@ -212,7 +211,7 @@ public class WuLinAnecdotesBase : IAdventureBase
                 msg.target = this.gameObject;
                 
                 rewardItem01.text = "+" + signTemplate.m_Coin;
-                UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.EParamAwardType_DiamondCoin);
+                UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.JINBI);
                 LanguageManager.Instance.SetSpriteTextWithStringId(rewardItem02, "static.wulinAnecdotes.mysterious");
                 UIHelper.InitSprite(itemIcon02, "Texture02/02Items", "052ShengMi");
                 UIHelper.SetQualitySpriteByQuality(quality02, 2u);

@@ -1,5 +1,3 @@
-using proto;
-using sdata;
 using System;
 
 namespace data

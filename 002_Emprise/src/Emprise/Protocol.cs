@@ -1,9 +1,6 @@
 using System;
 using ProtoBuf;
-using Emprise;
 
-namespace Emprise
-{
 	public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -65,11 +62,8 @@ namespace Emprise
 
 
 	}
-}
 
 
-namespace Emprise
-{
 	public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -215,11 +209,8 @@ namespace Emprise
 
 
 	}
-}
 
 
-namespace Emprise
-{
 	public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -292,4 +283,3 @@ namespace Emprise
 
 		
 	}
-}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace data {
+using data;
     public sealed partial class EmpriseSerializer : TypeModel {
         /// <summary>
         /// This reads template_id (field 1) and num (field 2) as unsigned varints. Fields that are
@@ -79,12 +79,12 @@ namespace data {
             // A zero value is skipped entirely. Reading it back leaves the field at its default of
             // 0, so zero and absent are indistinguishable on the wire.
             if (property_template_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_template_id, dest);
             }
             uint property_num = _sobj.num;
             if (property_num != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_num, dest);
             }
             // Unknown fields captured during an earlier read are written back after the known
@@ -144,22 +144,22 @@ namespace data {
             // Zero fields are omitted. For example, a counter with id 5, current_val 0 and max_val
             // 10 writes only fields 1 and 4.
             if (property_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_id, dest);
             }
             uint property_current_val = _sobj.current_val;
             if (property_current_val != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_current_val, dest);
             }
             uint property_last_recover_timestamp = _sobj.last_recover_timestamp;
             if (property_last_recover_timestamp != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_last_recover_timestamp, dest);
             }
             uint property_max_val = _sobj.max_val;
             if (property_max_val != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_max_val, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)_sobj, dest);
@@ -316,7 +316,7 @@ namespace data {
             // Like every scalar here, goods_id is only written when non-zero. A sale with goods_id
             // 0 round-trips as 0 because the field simply goes missing.
             if (property_goods_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_goods_id, dest);
             }
             var _lref_goods = _sobj.goods;
@@ -330,27 +330,27 @@ namespace data {
             }
             uint property_begin_timestamp = _sobj.begin_timestamp;
             if (property_begin_timestamp != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_begin_timestamp, dest);
             }
             uint property_end_timestamp = _sobj.end_timestamp;
             if (property_end_timestamp != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_end_timestamp, dest);
             }
             uint property_num_limit = _sobj.num_limit;
             if (property_num_limit != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_num_limit, dest);
             }
             uint property_fake_price = _sobj.fake_price;
             if (property_fake_price != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_fake_price, dest);
             }
             uint property_price = _sobj.price;
             if (property_price != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_price, dest);
             }
             List<uint> property_bought_roles = _sobj.bought_roles;
@@ -359,7 +359,7 @@ namespace data {
                 foreach (var _item in var) {
                     // Bought role ids are written unpacked, with a header per value, under field
                     // 100. The reader also accepts the packed form for this field.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(_item, dest);
                 }
             }
@@ -466,7 +466,7 @@ namespace data {
                             while (source.TryReadFieldHeader(num_count));
                         } else {
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 lido_collection.Add(source.ReadUInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -574,7 +574,7 @@ namespace data {
                 foreach (var _item in var) {
                     // Title ids are written one varint per header, never packed. A list holding
                     // the same id twice writes it twice, and the reader keeps both.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(_item, dest);
                 }
             }
@@ -612,7 +612,7 @@ namespace data {
                             while (source.TryReadFieldHeader(num_count));
                         } else {
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 lido_collection.Add(source.ReadUInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -648,12 +648,12 @@ namespace data {
             PBUIntPair _sobj = obj as PBUIntPair;
             uint property_first = _sobj.first;
             if (property_first != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_first, dest);
             }
             uint property_second = _sobj.second;
             if (property_second != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_second, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)_sobj, dest);
@@ -711,17 +711,17 @@ namespace data {
             PBUniqueId _sobj = obj as PBUniqueId;
             uint property_server_id = _sobj.server_id;
             if (property_server_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_server_id, dest);
             }
             uint property_server_init_time = _sobj.server_init_time;
             if (property_server_init_time != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_server_init_time, dest);
             }
             uint property_id = _sobj.id;
             if (property_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_id, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)_sobj, dest);
@@ -787,7 +787,7 @@ namespace data {
             PBUniqueIdPair _sobj = obj as PBUniqueIdPair;
             uint property_type = _sobj.type;
             if (property_type != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_type, dest);
             }
             var _lref_id = _sobj.id;
@@ -865,15 +865,14 @@ namespace data {
             PBUseScapegoatBabyInfo _sobj = obj as PBUseScapegoatBabyInfo;
             uint property_role_id = _sobj.role_id;
             if (property_role_id != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_role_id, dest);
             }
             uint property_last_timestamp = _sobj.last_timestamp;
             if (property_last_timestamp != default(uint)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(property_last_timestamp, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)_sobj, dest);
         }
     }
-}

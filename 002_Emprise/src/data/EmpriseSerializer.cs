@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021
 
-namespace data {
+using data;
     
     
     public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel {
@@ -69,7 +69,7 @@ namespace data {
             // Zero is not written. The reader then leaves hero at its default, so 0 and "absent"
             // cannot be told apart on the wire.
             if ((valueA != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueA, dest);
             }
             System.Collections.Generic.List<global::data.PBFighter> list = objA.fighters;
@@ -118,12 +118,12 @@ namespace data {
             // they appear on the wire the reader keeps them as extension data.
             uint valueB0 = objA.form_book_id;
             if ((valueB0 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueB0, dest);
             }
             uint valueB1 = objA.form_book_level;
             if ((valueB1 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueB1, dest);
             }
             global::data.PBHero valueB2 = objA.master;
@@ -280,7 +280,7 @@ namespace data {
             uint valueA = objA.hero;
             // Zero is omitted, as in the other writers.
             if ((valueA != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueA, dest);
             }
             System.Collections.Generic.List<global::data.PBFighterAllInfo> valueA0 = objA.fighters;
@@ -338,19 +338,19 @@ namespace data {
             }
             uint valueD0 = objA.form_book_id;
             if ((valueD0 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueD0, dest);
             }
             uint valueD1 = objA.form_book_level;
             if ((valueD1 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueD1, dest);
             }
             // role_id reuses field number 20 with a Varint wire type. The reader for this type
             // must keep reading it with ReadUInt32.
             uint valueD2 = objA.role_id;
             if ((valueD2 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueD2, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(objA, dest);
@@ -552,7 +552,7 @@ namespace data {
             // Only true is written. A false result is encoded by leaving out field 100, and the
             // reader then leaves camp1_win at false.
             if ((valueC0 == true)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(valueC0, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(objA, dest);
@@ -672,12 +672,12 @@ namespace data {
             uint valueA = objA.group1;
             // group1 and group2 are omitted when they are 0, so 0 and "absent" decode the same.
             if ((valueA != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueA, dest);
             }
             uint valueA0 = objA.group2;
             if ((valueA0 != 0)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(valueA0, dest);
             }
             // Rounds are written one field-10 entry per element, in list order.
@@ -710,7 +710,7 @@ namespace data {
             bool valueC = objA.camp1_win;
             // Only true is written, as in PBFightProcedure.
             if ((valueC == true)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(valueC, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(objA, dest);
@@ -877,7 +877,7 @@ namespace data {
                     for (
                     ; en1.MoveNext(); ) {
                         uint valueD = en1.Current;
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, dest);
                         global::ProtoBuf.ProtoWriter.WriteUInt32(valueD, dest);
                     }
                 }
@@ -889,6 +889,5 @@ namespace data {
             global::ProtoBuf.ProtoWriter.AppendExtensionData(objA, dest);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021

@@ -86,6 +86,7 @@ namespace QuadeNo
 		protected Dictionary<string, int> columnNameToIndexDict;
 		protected float nowPercent = 0;
 		private System.Threading.Thread thrd;
+		private volatile bool stopRequested = false;
 
 		public float NowPercent{get{return nowPercent;}}
 
@@ -96,6 +97,7 @@ namespace QuadeNo
 		public bool CreateDBTableWithTextAsync(string text)
 		{
 			LoadConfigThread t = new LoadConfigThread(this, text);
+			stopRequested = false;
 			thrd = new System.Threading.Thread(t.run);
 			if(null == thrd)
 			{
@@ -109,7 +111,7 @@ namespace QuadeNo
 		{
 			if(null != thrd)
 			{
-				thrd.Abort();
+				stopRequested = true;
 			}
 		}
 		public virtual bool CreateDBTableWithText(DbAccess db, string text)
@@ -173,6 +175,10 @@ namespace QuadeNo
 
 			for(int i = 1; i < lines.Length; i++)
 			{
+				if(stopRequested)
+				{
+					throw new System.OperationCanceledException("Config import stopped: " + this.configName);
+				}
 				lines[i] = lines[i].Trim();
 				if(string.IsNullOrEmpty(lines[i]))
 				{

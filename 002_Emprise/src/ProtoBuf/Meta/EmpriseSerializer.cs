@@ -1,4 +1,3 @@
-namespace ProtoBuf.Meta {
 
 using System;
 
@@ -1020,4 +1019,3 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 }
 
 #pragma warning restore 1591
-}

@@ -1,0 +1,7 @@
+namespace data
+{
+    [global::ProtoBuf.ProtoContract(Name=@"EFightBasePro")]
+    public enum EFightBasePro
+    {
+    }
+}

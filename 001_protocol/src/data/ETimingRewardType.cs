@@ -1,0 +1,7 @@
+namespace data
+{
+    [global::ProtoBuf.ProtoContract(Name=@"ETimingRewardType")]
+    public enum ETimingRewardType
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace data
+{
+    [global::ProtoBuf.ProtoContract(Name=@"EWarriorTraits")]
+    public enum EWarriorTraits
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CGChangeNameReq")]
+    public class CGChangeNameReq : global::ProtoBuf.IExtensible
+    {
+        public CGChangeNameReq() {}
+
+        private string _name = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,21 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CGGetRechargeResultReq")]
+    public class CGGetRechargeResultReq : global::ProtoBuf.IExtensible
+    {
+        public CGGetRechargeResultReq() {}
+
+        private string _billno = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"billno", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string billno
+        {
+            get { return _billno; }
+            set { _billno = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,30 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CGGetSlaverReq")]
+    public class CGGetSlaverReq : global::ProtoBuf.IExtensible
+    {
+        public CGGetSlaverReq() {}
+
+        private uint _index;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint index
+        {
+            get { return _index; }
+            set { _index = value; }
+        }
+
+        private uint _role_id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"role_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint role_id
+        {
+            get { return _role_id; }
+            set { _role_id = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

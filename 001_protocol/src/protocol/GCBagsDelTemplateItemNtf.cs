@@ -1,0 +1,30 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCBagsDelTemplateItemNtf")]
+    public class GCBagsDelTemplateItemNtf : global::ProtoBuf.IExtensible
+    {
+        public GCBagsDelTemplateItemNtf() {}
+
+        private uint _template_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"template_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint template_id
+        {
+            get { return _template_id; }
+            set { _template_id = value; }
+        }
+
+        private uint _num;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint num
+        {
+            get { return _num; }
+            set { _num = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

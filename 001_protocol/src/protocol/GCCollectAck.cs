@@ -1,0 +1,30 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCCollectAck")]
+    public class GCCollectAck : global::ProtoBuf.IExtensible
+    {
+        public GCCollectAck() {}
+
+        private uint _err_code;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint err_code
+        {
+            get { return _err_code; }
+            set { _err_code = value; }
+        }
+
+        private data.PBLootReward _loot;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"loot", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public data.PBLootReward loot
+        {
+            get { return _loot; }
+            set { _loot = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,30 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCCreateRoleAck")]
+    public class GCCreateRoleAck : global::ProtoBuf.IExtensible
+    {
+        public GCCreateRoleAck() {}
+
+        private uint _err_code;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint err_code
+        {
+            get { return _err_code; }
+            set { _err_code = value; }
+        }
+
+        private uint _role_id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"role_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint role_id
+        {
+            get { return _role_id; }
+            set { _role_id = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,21 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCDailySaleBoughtInfosChangeNtf")]
+    public class GCDailySaleBoughtInfosChangeNtf : global::ProtoBuf.IExtensible
+    {
+        public GCDailySaleBoughtInfosChangeNtf() {}
+
+        private data.PBDailySaleBoughtInfos _infos;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"infos", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public data.PBDailySaleBoughtInfos infos
+        {
+            get { return _infos; }
+            set { _infos = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,21 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCDelFiveElementWarriorNtf")]
+    public class GCDelFiveElementWarriorNtf : global::ProtoBuf.IExtensible
+    {
+        public GCDelFiveElementWarriorNtf() {}
+
+        private uint _template_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"template_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint template_id
+        {
+            get { return _template_id; }
+            set { _template_id = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

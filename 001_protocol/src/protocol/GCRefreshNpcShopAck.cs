@@ -1,0 +1,39 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCRefreshNpcShopAck")]
+    public class GCRefreshNpcShopAck : global::ProtoBuf.IExtensible
+    {
+        public GCRefreshNpcShopAck() {}
+
+        private uint _err_code;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint err_code
+        {
+            get { return _err_code; }
+            set { _err_code = value; }
+        }
+
+        private uint _type;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+
+        private data.PBNpcShopInfoDB _info;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public data.PBNpcShopInfoDB info
+        {
+            get { return _info; }
+            set { _info = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,21 @@
+namespace protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GCRelyOnSetFormationAck")]
+    public class GCRelyOnSetFormationAck : global::ProtoBuf.IExtensible
+    {
+        public GCRelyOnSetFormationAck() {}
+
+        private uint _err_code;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"err_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint err_code
+        {
+            get { return _err_code; }
+            set { _err_code = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Kinds of map.
+/// </summary>
+public enum EMapType
+{
+    CITY,
+}

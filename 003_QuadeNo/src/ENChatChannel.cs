@@ -1,0 +1,9 @@
+/// <summary>
+/// Voice chat channels of the platform SDK.
+/// </summary>
+public enum ENChatChannel
+{
+    Bulliten,
+    Private,
+    Union,
+}

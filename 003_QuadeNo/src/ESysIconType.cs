@@ -1,0 +1,7 @@
+/// <summary>
+/// System icons the server tells whether to show.
+/// </summary>
+public enum ESysIconType
+{
+    ESIT_Mall,
+}

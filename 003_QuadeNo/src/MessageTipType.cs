@@ -1,0 +1,7 @@
+/// <summary>
+/// Kinds of notice shown for a message.
+/// </summary>
+public enum MessageTipType
+{
+    Gold,
+}

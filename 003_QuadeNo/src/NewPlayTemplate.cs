@@ -1,0 +1,7 @@
+/// <summary>
+/// A new way to play that opens at a hero level.
+/// </summary>
+public class NewPlayTemplate
+{
+    public uint level;
+}

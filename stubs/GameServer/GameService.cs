@@ -1,0 +1,433 @@
+// Stand-in for the game server: TCP on 127.0.0.1 in the client's frame, answering each request with its ack for the one test account and its role.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+using data;
+using protocol;
+
+namespace LocalServer
+{
+	/// <summary>
+	/// Frame (both ways): 4-byte big-endian length of what follows, 2-byte big-endian name length,
+	/// the message's full type name in UTF-8, the protobuf body written by EmpriseSerializer.
+	/// Login path: CGLoginReq (web login's session, test platform only) → GCLoginAck;
+	/// CGReloginReq → GCReloginAck; role list, creation and choice; CGSyncTimeReq → GCSyncTimeAck;
+	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid. Any other
+	/// CGxxxReq is answered by its GCxxxAck (the client's request→ack pairs), success, with the
+	/// members of the same name copied from the request; a request with no ack gets no answer.
+	/// </summary>
+	public class GameService
+	{
+		// err_code values
+		public const uint ERR_OK = 0;
+		public const uint ERR_FAILED = 1;		// wrong session, no such role, role exists, ...
+		public const uint ERR_UNPAID = 2;		// the bill is not paid
+		public const uint ERR_NOT_LOGIN = 3;	// request before the login
+
+		// platform number of the test account's web login
+		public const uint TEST_PLATFORM = 1;
+
+		private readonly ServerSettings settings;
+		private readonly Account account;
+		private readonly TcpListener listener;
+		private readonly List<TcpClient> clients = new List<TcpClient>();
+		private readonly Assembly protocolAssembly = typeof(GCLoginAck).Assembly;
+		private Thread thread;
+		private int billCount = 0;
+
+		// request names whose ack does not follow the CGxxxReq → GCxxxAck naming
+		private static readonly Dictionary<string, string> ackNames = new Dictionary<string, string>
+		{
+			{ "protocol.CGEnterInstanceReq", "protocol.GCInstanceMonsterAck" },
+			{ "protocol.CGSeriesInnSummonReq", "protocol.GCSeriesInnsummonAck" },
+		};
+
+		public GameService(ServerSettings settings, Account account)
+		{
+			this.settings = settings;
+			this.account = account;
+			listener = new TcpListener(IPAddress.Loopback, settings.TcpPort);
+		}
+
+		public void Start()
+		{
+			listener.Start();
+			thread = new Thread(Accept);
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
+		public void Stop()
+		{
+			listener.Stop();
+			DropClients();
+		}
+
+		// closes every client connection; the server goes on listening
+		public void DropClients()
+		{
+			lock (clients)
+			{
+				foreach (TcpClient c in clients)
+				{
+					c.Close();
+				}
+				clients.Clear();
+			}
+		}
+
+		private void Accept()
+		{
+			while (true)
+			{
+				TcpClient client;
+				try
+				{
+					client = listener.AcceptTcpClient();
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				lock (clients)
+				{
+					clients.Add(client);
+				}
+				Thread t = new Thread(() => Serve(client));
+				t.IsBackground = true;
+				t.Start();
+			}
+		}
+
+		private class Session
+		{
+			public bool loggedIn;
+			public bool roleChosen;
+		}
+
+		private void Serve(TcpClient client)
+		{
+			Session session = new Session();
+			NetworkStream stream = client.GetStream();
+			EmpriseSerializer serializer = new EmpriseSerializer();
+			try
+			{
+				string name;
+				byte[] body;
+				while (ReadFrame(stream, out name, out body))
+				{
+					Type type = protocolAssembly.GetType(name);
+					if (type == null)
+					{
+						Console.WriteLine("tcp: unknown message " + name);
+						continue;
+					}
+					object req = serializer.Deserialize(new MemoryStream(body), null, type);
+					Console.WriteLine("tcp: <- " + name);
+					foreach (object ack in Answer(session, name, req))
+					{
+						byte[] frame = BuildFrame(ack.GetType().FullName, ack, serializer);
+						stream.Write(frame, 0, frame.Length);
+						Console.WriteLine("tcp: -> " + ack.GetType().FullName);
+					}
+				}
+			}
+			catch (IOException)
+			{
+			}
+			catch (ObjectDisposedException)
+			{
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("tcp: connection failed: " + e);
+			}
+			client.Close();
+			lock (clients)
+			{
+				clients.Remove(client);
+			}
+		}
+
+		// the answers to one request, in the order they are sent
+		private List<object> Answer(Session session, string name, object req)
+		{
+			List<object> answers = new List<object>();
+			switch (name)
+			{
+			case "protocol.CGLoginReq":
+				answers.Add(Login(session, (CGLoginReq)req));
+				return answers;
+			case "protocol.CGReloginReq":
+				answers.Add(Relogin(session, (CGReloginReq)req));
+				return answers;
+			}
+
+			if (!session.loggedIn)
+			{
+				Console.WriteLine("tcp: " + name + " before login");
+				object refused = AckOf(name, req);
+				if (refused != null)
+				{
+					SetErrCode(refused, ERR_NOT_LOGIN);
+					answers.Add(refused);
+				}
+				return answers;
+			}
+
+			switch (name)
+			{
+			case "protocol.CGGetRoleListReq":
+				answers.Add(RoleList());
+				break;
+			case "protocol.CGCreateRoleReq":
+				answers.Add(CreateRole((CGCreateRoleReq)req));
+				break;
+			case "protocol.CGChooseRoleReq":
+				answers.Add(ChooseRole(session, (CGChooseRoleReq)req));
+				break;
+			case "protocol.CGSyncTimeReq":
+				GCSyncTimeAck time = new GCSyncTimeAck();
+				time.server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				time.time_zone = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.UtcNow).TotalHours;
+				answers.Add(time);
+				break;
+			case "protocol.CGLoadRoleDataReq":
+				answers.Add(RoleData(session));
+				break;
+			case "protocol.CGGetRechargeBillnoReq":
+				GCGetRechargeBillnoAck bill = new GCGetRechargeBillnoAck();
+				bill.pay_id = ((CGGetRechargeBillnoReq)req).pay_id;
+				bill.billno = "bill" + Interlocked.Increment(ref billCount);
+				answers.Add(bill);
+				break;
+			default:
+				object ack = AckOf(name, req);
+				if (ack != null)
+				{
+					// no payment is ever made here
+					if (name.EndsWith("BillStatusReq"))
+					{
+						SetErrCode(ack, ERR_UNPAID);
+					}
+					answers.Add(ack);
+				}
+				break;
+			}
+			return answers;
+		}
+
+		private GCLoginAck Login(Session session, CGLoginReq req)
+		{
+			GCLoginAck ack = new GCLoginAck();
+			ack.data = string.Empty;
+			Dictionary<string, JsonElement> info = null;
+			try
+			{
+				info = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(req.info);
+			}
+			catch (Exception)
+			{
+			}
+			// only the test platform signs in here; platform accounts are refused
+			if (info == null || !info.ContainsKey("Platform") || info["Platform"].ToString() != TEST_PLATFORM.ToString()
+				|| !info.ContainsKey("Id") || !info.ContainsKey("Session"))
+			{
+				ack.err_code = ERR_FAILED;
+				return ack;
+			}
+			string relogin = account.GameLogin(info["Id"].ToString(), info["Session"].ToString());
+			if (relogin == null)
+			{
+				ack.err_code = ERR_FAILED;
+				return ack;
+			}
+			session.loggedIn = true;
+			ack.err_code = ERR_OK;
+			ack.relogin_session = relogin;
+			return ack;
+		}
+
+		private GCReloginAck Relogin(Session session, CGReloginReq req)
+		{
+			GCReloginAck ack = new GCReloginAck();
+			string relogin = req.platform == TEST_PLATFORM ? account.Relogin(req.platform_id, req.relogin_session) : null;
+			if (relogin == null)
+			{
+				ack.err_code = ERR_FAILED;
+				return ack;
+			}
+			session.loggedIn = true;
+			ack.err_code = ERR_OK;
+			ack.relogin_session = relogin;
+			return ack;
+		}
+
+		private GCGetRoleListAck RoleList()
+		{
+			GCGetRoleListAck ack = new GCGetRoleListAck();
+			if (account.HasRole)
+			{
+				PBLoginRoleListItemTransfer item = new PBLoginRoleListItemTransfer();
+				item.role_id = account.RoleId;
+				item.nick = account.RoleNick;
+				item.gender = account.RoleGender;
+				item.job = account.RoleJob;
+				item.level = account.RoleLevel;
+				item.icon = string.Empty;
+				ack.valid_roles.Add(item);
+			}
+			return ack;
+		}
+
+		private GCCreateRoleAck CreateRole(CGCreateRoleReq req)
+		{
+			GCCreateRoleAck ack = new GCCreateRoleAck();
+			if (string.IsNullOrEmpty(req.nick) || !account.CreateRole(req.nick, req.gender, req.role))
+			{
+				ack.err_code = ERR_FAILED;
+				return ack;
+			}
+			ack.err_code = ERR_OK;
+			ack.role_id = account.RoleId;
+			return ack;
+		}
+
+		private GCChooseRoleAck ChooseRole(Session session, CGChooseRoleReq req)
+		{
+			GCChooseRoleAck ack = new GCChooseRoleAck();
+			session.roleChosen = account.HasRole && req.role_id == account.RoleId;
+			ack.err_code = session.roleChosen ? ERR_OK : ERR_FAILED;
+			return ack;
+		}
+
+		// the chosen role: its properties, and the timing reward info the client always reads
+		private GCLoadRoleDataAck RoleData(Session session)
+		{
+			GCLoadRoleDataAck ack = new GCLoadRoleDataAck();
+			if (!session.roleChosen)
+			{
+				return ack;
+			}
+			PBRole role = new PBRole();
+			role.properties = new PBRoleProperties();
+			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_PlatformId, account.Id + "|" + TEST_PLATFORM));
+			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_LastServer, settings.ServerId.ToString()));
+			PBIntRoleVar id = new PBIntRoleVar();
+			id.id = (uint)ERoleIntVars.ERIV_RoleId;
+			id.val = account.RoleId;
+			role.properties.int_vars.Add(id);
+			role.timing_reward_info = new PBTimingRewardInfo();
+			ack.role = role;
+			return ack;
+		}
+
+		private static PBStringRoleVar StrVar(ERoleStringVars id, string val)
+		{
+			PBStringRoleVar v = new PBStringRoleVar();
+			v.id = (uint)id;
+			v.val = val;
+			return v;
+		}
+
+		// the ack of a request by the client's naming, with the members of the same name and type
+		// copied from the request; null when the request has no ack
+		private object AckOf(string reqName, object req)
+		{
+			string ackName;
+			if (!ackNames.TryGetValue(reqName, out ackName))
+			{
+				if (!reqName.StartsWith("protocol.CG") || !reqName.EndsWith("Req"))
+				{
+					return null;
+				}
+				ackName = "protocol.GC" + reqName.Substring("protocol.CG".Length, reqName.Length - "protocol.CG".Length - "Req".Length) + "Ack";
+			}
+			Type ackType = protocolAssembly.GetType(ackName);
+			if (ackType == null)
+			{
+				return null;
+			}
+			object ack = Activator.CreateInstance(ackType);
+			foreach (PropertyInfo from in req.GetType().GetProperties())
+			{
+				PropertyInfo to = ackType.GetProperty(from.Name);
+				if (to != null && to.CanWrite && to.PropertyType == from.PropertyType)
+				{
+					to.SetValue(ack, from.GetValue(req));
+				}
+			}
+			return ack;
+		}
+
+		private static void SetErrCode(object ack, uint code)
+		{
+			PropertyInfo err = ack.GetType().GetProperty("err_code");
+			if (err != null && err.PropertyType == typeof(uint))
+			{
+				err.SetValue(ack, code);
+			}
+		}
+
+		private static byte[] BuildFrame(string msgName, object data, EmpriseSerializer serializer)
+		{
+			MemoryStream body = new MemoryStream();
+			serializer.Serialize(body, data);
+			byte[] name = Encoding.UTF8.GetBytes(msgName);
+			int length = 2 + name.Length + (int)body.Length;
+			MemoryStream frame = new MemoryStream(4 + length);
+			frame.WriteByte((byte)(length >> 24));
+			frame.WriteByte((byte)(length >> 16));
+			frame.WriteByte((byte)(length >> 8));
+			frame.WriteByte((byte)length);
+			frame.WriteByte((byte)(name.Length >> 8));
+			frame.WriteByte((byte)name.Length);
+			frame.Write(name, 0, name.Length);
+			body.WriteTo(frame);
+			return frame.ToArray();
+		}
+
+		private static bool ReadFrame(Stream s, out string msgName, out byte[] body)
+		{
+			msgName = null;
+			body = null;
+			byte[] head = new byte[4];
+			if (!ReadAll(s, head, 4))
+			{
+				return false;
+			}
+			int length = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
+			byte[] rest = new byte[length];
+			if (!ReadAll(s, rest, length))
+			{
+				return false;
+			}
+			int nameLength = (rest[0] << 8) | rest[1];
+			msgName = Encoding.UTF8.GetString(rest, 2, nameLength);
+			body = new byte[length - 2 - nameLength];
+			Buffer.BlockCopy(rest, 2 + nameLength, body, 0, body.Length);
+			return true;
+		}
+
+		private static bool ReadAll(Stream s, byte[] buffer, int count)
+		{
+			int read = 0;
+			while (read < count)
+			{
+				int n = s.Read(buffer, read, count - read);
+				if (n <= 0)
+				{
+					return false;
+				}
+				read += n;
+			}
+			return true;
+		}
+	}
+}

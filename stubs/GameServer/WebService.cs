@@ -1,0 +1,150 @@
+// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, and the platform session check (always refused).
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+
+namespace LocalServer
+{
+	/// <summary>
+	/// HTTP on 127.0.0.1. Paths:
+	///   /server?api=serverList|clientVersion|serverState   (the setting ServerUrl of the client)
+	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
+	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
+	///   /uc/check?sessionId=..                             (platform session check: refused)
+	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
+	/// </summary>
+	public class WebService
+	{
+		private readonly ServerSettings settings;
+		private readonly Account account;
+		private readonly HttpListener listener = new HttpListener();
+		private Thread thread;
+
+		public WebService(ServerSettings settings, Account account)
+		{
+			this.settings = settings;
+			this.account = account;
+		}
+
+		private string Root
+		{
+			get { return "http://127.0.0.1:" + settings.HttpPort; }
+		}
+
+		public void Start()
+		{
+			listener.Prefixes.Add(Root + "/");
+			listener.Start();
+			thread = new Thread(Serve);
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
+		public void Stop()
+		{
+			listener.Close();
+		}
+
+		private void Serve()
+		{
+			while (true)
+			{
+				HttpListenerContext context;
+				try
+				{
+					context = listener.GetContext();
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				try
+				{
+					Answer(context);
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine("http: " + context.Request.Url + " failed: " + e.Message);
+					context.Response.StatusCode = 500;
+					context.Response.Close();
+				}
+			}
+		}
+
+		private void Answer(HttpListenerContext context)
+		{
+			string path = context.Request.Url.AbsolutePath;
+			var query = context.Request.QueryString;
+			string api = query["api"];
+			object reply = null;
+
+			if (path == "/server" && api == "serverList")
+			{
+				reply = ServerList();
+			}
+			else if (path == "/server" && api == "clientVersion")
+			{
+				reply = new Dictionary<string, object> { { "ErrCode", "0" }, { "version", settings.ClientVersion }, { "url", "" } };
+			}
+			else if (path == "/server" && api == "serverState")
+			{
+				reply = new Dictionary<string, object> { { "ErrCode", "0" }, { "state", 0 }, { "notice", "" } };
+			}
+			else if (path == "/config" && api == "scriptVersion")
+			{
+				reply = new Dictionary<string, object> { { "ErrCode", "0" }, { "version", settings.ScriptVersion }, { "url", Root + "/config/script." + settings.ScriptVersion + ".zip" } };
+			}
+			else if (path == "/auth/login.php")
+			{
+				string session = account.WebLogin(query["id"], query["password"]);
+				reply = session == null
+					? new Dictionary<string, object> { { "ErrorCode", 0 } }
+					: new Dictionary<string, object> { { "ErrorCode", 1 }, { "SessionId", session }, { "account", account.Id } };
+			}
+			else if (path == "/uc/check")
+			{
+				// platform sign-in is not served here
+				reply = new Dictionary<string, object> { { "code", 0 } };
+			}
+
+			Console.WriteLine("http: " + context.Request.Url.PathAndQuery + (reply == null ? " -> 404" : ""));
+			if (reply == null)
+			{
+				context.Response.StatusCode = 404;
+				context.Response.Close();
+				return;
+			}
+			byte[] body = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply));
+			context.Response.ContentType = "application/json";
+			context.Response.ContentLength64 = body.Length;
+			context.Response.OutputStream.Write(body, 0, body.Length);
+			context.Response.Close();
+		}
+
+		// the one game server, in the keys ServerManager reads
+		private Dictionary<string, object> ServerList()
+		{
+			var server = new Dictionary<string, object>
+			{
+				{ "name", settings.ServerName },
+				{ "serverID", settings.ServerId },
+				{ "serverIP", "127.0.0.1" },
+				{ "serverPort", settings.TcpPort },
+				{ "serverType", 0 },
+				{ "recommended", 1 },
+				{ "clientConfigUrl", Root + "/config?" },
+				{ "webAuthenUrl", Root + "/auth/" },
+				{ "uploadImageUrl", Root + "/image?" },
+				{ "createOrderUrl", Root + "/order/create?" },
+				{ "payOrderUrl", Root + "/order/pay?" },
+				{ "feedbackUrl", Root + "/feedback?" },
+				{ "assetBundleUrl", Root + "/assets/" },
+				{ "clientVoiceUrl", Root },
+			};
+			return new Dictionary<string, object> { { "ErrCode", "0" }, { "serverList", new List<object> { server } } };
+		}
+	}
+}

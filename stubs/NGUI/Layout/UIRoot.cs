@@ -1,0 +1,6 @@
+// Stand-in for NGUI 3's UIRoot: marks the top object of a UI hierarchy.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour
+{
+}
