@@ -63,6 +63,7 @@ public class Client_ConstantsConfig : QuadeNoConfigBase
         LunJian_MaxScore = 38,
         Fight_JumpOver = 100,
         WorldChat_LevelLimit = 101,
+        CHAT_VIP_SHOW = 102,
         Audio_FightIdRange = 201,
         Audio_FightPlayRate,
         Audio_FightComposeSkillPlayRate = 203,

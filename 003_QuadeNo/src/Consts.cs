@@ -8,7 +8,7 @@ public class Consts
 	public const string SCENE_GAME = "Game";							//游戏场景
 
 	// build
-	public const EClientType CLIENTTYPE = EClientType.CT_TEST;			//渠道
+	public const data.EClientType CLIENTTYPE = data.EClientType.ClientType_Test;			//渠道
 	public const string CURRENT_VERSION = "1.0.0";						//编辑器里显示的版本号
 
 	// files under the data path
@@ -166,5 +166,194 @@ public class Consts
 		{ data.EItemQuality.EIQ_BLUE, "[00c0ff]" },
 		{ data.EItemQuality.EIQ_PINK, "[ff40ff]" },
 		{ (data.EItemQuality)4, "[ffd700]" },
+	};
+
+	// prefabs, sprites and items of the game scene
+	public const string Ani002_TiaoShuZi = "Ani002_TiaoShuZi";
+	public const string Ani005_WuGongShengJi = "Ani005_WuGongShengJi";
+	public const string Ani007_KaiBaoXiang = "Ani007_KaiBaoXiang";
+	public const string Ani008_XiangQian = "Ani008_XiangQian";
+	public const string Ani010_WuPinXuanZe = "Ani010_WuPinXuanZe";
+	public const string Ani011_HeCheng = "Ani011_HeCheng";
+	public const string Ani012_FB_XuanZe = "Ani012_FB_XuanZe";
+	public const string Ani015_BuZhen_Ani = "Ani015_BuZhen_Ani";
+	public const string Ani016_NewFunc = "Ani016_NewFunc";
+	public const string Ani017_ZiDongXunLu = "Ani017_ZiDongXunLu";
+	public const string Ani021_FB_JieSuo = "Ani021_FB_JieSuo";
+	public const string AnimName_09DaiJi = "09DaiJi";
+	public const string AnimName_10DaiJi = "10DaiJi";
+	public const string AnimName_11DaiJi = "11DaiJi";
+	public const string BagTypeItemPath = "Atlas/BagTypeItem";
+	public const int CHAT_LEN_DEFAULT = 40;							//聊天输入默认长度
+	public const string CharCutShader2 = "Custom/CharCut2";
+	public static readonly string[] ComposeSkillSignIconSpriteName = { "ComposeSign0", "ComposeSign1", "ComposeSign2", "ComposeSign3", "ComposeSign4", "ComposeSign5", "ComposeSign6" };
+	public const string GM_001BeiBao = "GM_001BeiBao";
+	public const string GM_001BeiBao_DiZi = "GM_001BeiBao_DiZi";
+	public const string GM_001BeiBao_Equip = "GM_001BeiBao_Equip";
+	public const string GM_001BeiBao_EquipFragment = "GM_001BeiBao_EquipFragment";
+	public const string GM_001BeiBao_Gem = "GM_001BeiBao_Gem";
+	public const string GM_001BeiBao_Item = "GM_001BeiBao_Item";
+	public const string GM_001BeiBao_Kong = "GM_001BeiBao_Kong";
+	public const string GM_001BeiBao_Res01_Item_UseMore = "GM_001BeiBao_Res01_Item_UseMore";
+	public const string GM_001BeiBao_Res03_HunPo = "GM_001BeiBao_Res03_HunPo";
+	public const string GM_001BeiBao_Skill = "GM_001BeiBao_Skill";
+	public const string GM_005DiZi_JinMai = "GM_005DiZi_JinMai";
+	public const string GM_005DiZi_JinMai_Other = "GM_005DiZi_JinMai_Other";
+	public const string GM_005DiZi_Other = "GM_005DiZi_Other";
+	public const string GM_005DiZi_PeiYang = "GM_005DiZi_PeiYang";
+	public const string GM_005DiZi_Res = "GM_005DiZi_Res";
+	public const string GM_005DiZi_ShengXin_Ani = "GM_005DiZi_ShengXin_Ani";
+	public const string GM_005DiZi_XinXi = "GM_005DiZi_XinXi";
+	public const string GM_005DiZi_XinXi_Other = "GM_005DiZi_XinXi_Other";
+	public const string GM_005DiZi_YuanFen = "GM_005DiZi_YuanFen";
+	public const string GM_005DiZi_YuanFen_Other = "GM_005DiZi_YuanFen_Other";
+	public const string GM_005DiZi_shengxing = "GM_005DiZi_shengxing";
+	public const string GM_008Modal = "GM_008Modal";
+	public const string GM_009ZhenFaZhenJueShengJi = "GM_009ZhenFaZhenJueShengJi";
+	public const string GM_009ZhenFaZhenJueShengJi_Res = "GM_009ZhenFaZhenJueShengJi_Res";
+	public const string GM_009ZhenFa_01BuZhen = "GM_009ZhenFa_01BuZhen";
+	public const string GM_009ZhenFa_01BuZhen_HuanRen = "GM_009ZhenFa_01BuZhen_HuanRen";
+	public const string GM_009ZhenFa_02ZhenFa = "GM_009ZhenFa_02ZhenFa";
+	public const string GM_009ZhenFa_02ZhenFa_Res = "GM_009ZhenFa_02ZhenFa_Res";
+	public const string GM_009ZhenFa_03LueZhen = "GM_009ZhenFa_03LueZhen";
+	public const string GM_009ZhenFa_04ZhenJue = "GM_009ZhenFa_04ZhenJue";
+	public const string GM_00MainMenu = "GM_00MainMenu";
+	public const string GM_010SheZhi = "GM_010SheZhi";
+	public const string GM_010SheZhi_Res = "GM_010SheZhi_Res";
+	public const string GM_010SheZhi_Res02 = "GM_010SheZhi_Res02";
+	public const string GM_011QiYu_04WuLinYiShiLu_Res = "GM_011QiYu_04WuLinYiShiLu_Res";
+	public const string GM_011QiYu_05ZhanShenShiLian_01 = "GM_011QiYu_05ZhanShenShiLian_01";
+	public const string GM_011QiYu_05ZhanShenShiLian_Res = "GM_011QiYu_05ZhanShenShiLian_Res";
+	public const string GM_011QiYu_05ZhanShenShiLian_Res02 = "GM_011QiYu_05ZhanShenShiLian_Res02";
+	public const string GM_011QiYu_06XueZhanSaoDang = "GM_011QiYu_06XueZhanSaoDang";
+	public const string GM_011QiYu_06XueZhan_01 = "GM_011QiYu_06XueZhan_01";
+	public const string GM_011QiYu_06XueZhan_01_Ani = "GM_011QiYu_06XueZhan_01_Ani";
+	public const string GM_011QiYu_06XueZhan_02 = "GM_011QiYu_06XueZhan_02";
+	public const string GM_011QiYu_06XueZhan_02_Ani = "GM_011QiYu_06XueZhan_02_Ani";
+	public const string GM_011QiYu_06XueZhan_03 = "GM_011QiYu_06XueZhan_03";
+	public const string GM_011QiYu_06XueZhan_PaiHang = "GM_011QiYu_06XueZhan_PaiHang";
+	public const string GM_011QiYu_06XueZhan_PaiHang_Res = "GM_011QiYu_06XueZhan_PaiHang_Res";
+	public const string GM_011QiYu_08ShenMiShangRen_Res01 = "GM_011QiYu_08ShenMiShangRen_Res01";
+	public const string GM_013Equip = "GM_013Equip";
+	public const string GM_013Equip_GemInfo = "GM_013Equip_GemInfo";
+	public const string GM_013Equip_Inlay = "GM_013Equip_Inlay";
+	public const string GM_013Equip_QiangHua = "GM_013Equip_QiangHua";
+	public const string GM_013Equip_Rebuild = "GM_013Equip_Rebuild";
+	public const string GM_013Equip_Rebuild_Res = "GM_013Equip_Rebuild_Res";
+	public const string GM_014LiBaoYuLan = "GM_014LiBaoYuLan";
+	public const string GM_014LiBaoYuLan_Res = "GM_014LiBaoYuLan_Res";
+	public const string GM_015Sword_Detate = "GM_015Sword_Detate";
+	public const string GM_016LVUp = "GM_016LVUp";
+	public const string GM_018FB = "GM_018FB";
+	public const string GM_018FB_StoryTalkLeft = "GM_018FB_StoryTalkLeft";
+	public const string GM_018FB_StoryTalkRight = "GM_018FB_StoryTalkRight";
+	public const string GM_019WuGongShengJi = "GM_019WuGongShengJi";
+	public const string GM_019WuGongShengJi_Res = "GM_019WuGongShengJi_Res";
+	public const string GM_021XiaoXi = "GM_021XiaoXi";
+	public const string GM_021XiaoXi_Chat_Res = "GM_021XiaoXi_Chat_Res";
+	public const string GM_021XiaoXi_Message_Res = "GM_021XiaoXi_Message_Res";
+	public const string GM_021XiaoXi_SiLiao = "GM_021XiaoXi_SiLiao";
+	public const string GM_021XiaoXi_SiLiao_Res = "GM_021XiaoXi_SiLiao_Res";
+	public const string GM_022ShangCheng = "GM_022ShangCheng";
+	public const string GM_022ShangCheng_02ShangCheng = "GM_022ShangCheng_02ShangCheng";
+	public const string GM_022ShangCheng_02ShangCheng_Res = "GM_022ShangCheng_02ShangCheng_Res";
+	public const string GM_022ShangCheng_03LiBao = "GM_022ShangCheng_03LiBao";
+	public const string GM_026XinWanFa = "GM_026XinWanFa";
+	public const string GM_031GeRenShuXin = "GM_031GeRenShuXin";
+	public const string GM_031GeRenShuXing_01ShuXing = "GM_031GeRenShuXing_01ShuXing";
+	public const string GM_031GeRenShuXing_02Title = "GM_031GeRenShuXing_02Title";
+	public const string GM_032Rob = "GM_032Rob";
+	public const string GM_032Rob_ComposeAni = "GM_032Rob_ComposeAni";
+	public const string GM_032Rob_People = "GM_032Rob_People";
+	public const string GM_032Rob_Res = "GM_032Rob_Res";
+	public const string GM_035ConsumeModal = "GM_035ConsumeModal";
+	public const string GM_036ChuanGong = "GM_036ChuanGong";
+	public const string GM_036ChuanGong_Ani = "GM_036ChuanGong_Ani";
+	public const string GM_036ChuanGong_Res_Item = "GM_036ChuanGong_Res_Item";
+	public const string GM_036ChuanGong_Res_Warrior = "GM_036ChuanGong_Res_Warrior";
+	public const string GM_037Mail = "GM_037Mail";
+	public const string GM_038Feedback = "GM_038Feedback";
+	public const string GM_041HaoYou = "GM_041HaoYou";
+	public const string GM_041HaoYou_EnemyRes = "GM_041HaoYou_EnemyRes";
+	public const string GM_041HaoYou_Res = "GM_041HaoYou_Res";
+	public const string GM_043ChongZhi = "GM_043ChongZhi";
+	public const string GM_043VIP = "GM_043VIP";
+	public const string GM_043VIP_Res = "GM_043VIP_Res";
+	public const string GM_046XiuGaiNiCheng = "GM_046XiuGaiNiCheng";
+	public const string GM_047XiuGaiTouXiang = "GM_047XiuGaiTouXiang";
+	public const string GM_048XiaoZhuShou = "GM_048XiaoZhuShou";
+	public const string GM_048XiaoZhuShou_01BangZhu = "GM_048XiaoZhuShou_01BangZhu";
+	public const string GM_048XiaoZhuShou_01BangZhu_BtnRes = "GM_048XiaoZhuShou_01BangZhu_BtnRes";
+	public const string GM_048XiaoZhuShou_01BangZhu_DetailRes = "GM_048XiaoZhuShou_01BangZhu_DetailRes";
+	public const string GM_048XiaoZhuShou_02MeiRi = "GM_048XiaoZhuShou_02MeiRi";
+	public const string GM_048XiaoZhuShou_02MeiRi_Res = "GM_048XiaoZhuShou_02MeiRi_Res";
+	public const string GM_052KuaiJieGouMai = "GM_052KuaiJieGouMai";
+	public const string GM_053ChaKanTaRenXinXi = "GM_053ChaKanTaRenXinXi";
+	public const string GM_056DuBo = "GM_056DuBo";
+	public const string GM_058DaXiaXiangZhu_BuZhen = "GM_058DaXiaXiangZhu_BuZhen";
+	public const string GM_058DaXiaXiangZhu_Res = "GM_058DaXiaXiangZhu_Res";
+	public const string GM_060HuoDeDaoJu = "GM_060HuoDeDaoJu";
+	public const string GM_060HuoDeDaoJu02 = "GM_060HuoDeDaoJu02";
+	public const string GM_060HuoDeDaoJu_Res = "GM_060HuoDeDaoJu_Res";
+	public const string GM_061VIP_LVUp = "GM_061VIP_LVUp";
+	public const string GM_062NPC_DuiHuaKuang = "GM_062NPC_DuiHuaKuang";
+	public const string GM_063KaiFuLibao = "GM_063KaiFuLibao";
+	public const string GM_067GouMai = "GM_067GouMai";
+	public const string GM_071NuLi = "GM_071NuLi";
+	public const string GM_071NuLi_CaiQuan = "GM_071NuLi_CaiQuan";
+	public const string GM_071NuLi_CaiQuan02 = "GM_071NuLi_CaiQuan02";
+	public const string GM_071NuLi_CaiQuan02_Ani = "GM_071NuLi_CaiQuan02_Ani";
+	public const string GM_071NuLi_FreeList = "GM_071NuLi_FreeList";
+	public const string GM_071NuLi_FreeList_Res = "GM_071NuLi_FreeList_Res";
+	public const string GM_073LianHua = "GM_073LianHua";
+	public const string GM_073LianHua01 = "GM_073LianHua01";
+	public const string GM_073LianHua_LianHua = "GM_073LianHua_LianHua";
+	public const string GM_073LianHua_Res = "GM_073LianHua_Res";
+	public const string GM_073LianHua_SoulBag_Res = "GM_073LianHua_SoulBag_Res";
+	public const string GM_57YuanBaoBuZu = "GM_57YuanBaoBuZu";
+	public const string GM_65MapCharactor = "GM_65MapCharactor";
+	public const string GM_65MapCharactor_NPC = "GM_65MapCharactor_NPC";
+	public const string GM_Ani05 = "GM_Ani05";
+	public const string GM_EquipInfo = "GM_EquipInfo";
+	public const string GM_FormBook_Info = "GM_FormBook_Info";
+	public const string GM_ItemInfo = "GM_ItemInfo";
+	public const string GM_NewMessageGO = "GM_NewMessageGO";
+	public const string GM_RewardGO = "GM_RewardGO";
+	public const string GM_SaoDangRes = "GM_SaoDangRes";
+	public const string GM_SkillInfo = "GM_SkillInfo";
+	public const string GM_WarriorUpQualityModal = "GM_WarriorUpQualityModal";
+	public const string GM_WarriorUpQualityPropModal = "GM_WarriorUpQualityPropModal";
+	public const string HalfStar = "HalfStar";
+	// quality frame sprite of an item by its quality
+	public static readonly System.Collections.Generic.Dictionary<data.EItemQuality, string> ItemQualityPrefab = new System.Collections.Generic.Dictionary<data.EItemQuality, string>()
+	{
+		{ data.EItemQuality.EIQ_WHITE, "QualityWhite" },
+		{ data.EItemQuality.EIQ_GREEN, "QualityGreen" },
+		{ data.EItemQuality.EIQ_BLUE, "QualityBlue" },
+		{ data.EItemQuality.EIQ_PINK, "QualityPink" },
+		{ (data.EItemQuality)4, "QualityGold" },
+	};
+	public const string RS_GMAnim = "RS_GMAnim";
+	public const string RechargeAtlasPath = "Atlas/Recharge";
+	public const string RelationIcon_Friend = "RelationFriend";
+	public const string RelationIcon_Stranger = "RelationStranger";
+	public const string Star = "Star";
+	public const string StatusPath = "Status/";
+	public const uint TiLiDan = 3001;								//体力丹
+	public const string UI01_AtlasPath = "Atlas/UI01";
+	public const string UMengPage_System_Config = "System_Config";
+	public const uint ZhenQiDan = 3004;								//真气丹
+	public const uint biggerTiLiDan = 3002;
+	public const uint biggerZhenQiDan = 3005;
+	public const uint biggestTiLiDan = 3003;
+	public const uint biggestZhenQiDan = 3006;
+	// warrior property shown at each place of the formation's property list
+	public static readonly System.Collections.Generic.Dictionary<int, data.EWarriorIntProps> pos2Prop = new System.Collections.Generic.Dictionary<int, data.EWarriorIntProps>()
+	{
+		{ 0, data.EWarriorIntProps.WARRIOR_INTPROP_HP },
+		{ 1, data.EWarriorIntProps.WARRIOR_INTPROP_ATTACK },
+		{ 2, data.EWarriorIntProps.Defence },
+		{ 3, data.EWarriorIntProps.MagicAttack },
+		{ 4, data.EWarriorIntProps.MagicDefence },
 	};
 }

@@ -8,4 +8,6 @@ public enum EAdventureType
     BloodFight,
     MysteriousStore,
     WorldBoss,
+    WrestSlot,
+    BaiJiaYan,
 }

@@ -492,7 +492,6 @@ public partial class FightController : MonoBehaviour
 	private void ShowJoustModal()
 	{
 		GameObject go = (GameObject)Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_JoustModal));
-		go.AddComponent<JoustModal>();
 		GameSceneController.Instance.ShowCustomModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
 	}
 
@@ -505,7 +504,7 @@ public partial class FightController : MonoBehaviour
 		SetFightEndDel(delegate()
 		{
 			GameObject go = (GameObject)Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_MeetExpert));
-			go.AddComponent<MeetExpertModal>().Init(type, leftTime);
+			go.GetComponent<MeetExpertModal>().Init(type, leftTime);
 			GameSceneController.Instance.ShowCustomModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
 		});
 	}
@@ -519,7 +518,7 @@ public partial class FightController : MonoBehaviour
 		SetFightEndDel(delegate()
 		{
 			GameObject go = (GameObject)Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_MeetMysteriousStore));
-			go.AddComponent<MeetMysteriousStoreModal>().Init(ntf);
+			go.GetComponent<MeetMysteriousStoreModal>().Init(ntf);
 			GameSceneController.Instance.ShowCustomModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
 		});
 	}

@@ -562,14 +562,14 @@ public class FormUpgradeController : IPanelBase
 
     void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO((uint)StaticGameObject.GO_CMD.GO_SWD,
-               (uint)StaticGameObject.Swd_CMD.Clear_SceneUI_Dialogs);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+               (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void OnClickBack()
     {
-        GameSceneController.Instance.DestroyGO((uint)StaticGameObject.GO_CMD.GO_SWD,
-               (uint)StaticGameObject.Swd_CMD.Clear_SceneUI_Dialogs);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
+               (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     void OnClickUpgrade()

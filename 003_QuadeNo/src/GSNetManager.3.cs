@@ -387,7 +387,7 @@ public partial class GSNetManager : INetManager
 
         MainMenu.Instance.CheckMail();
 
-        if (Consts.CLIENTTYPE == EClientType.LENOVO) UCInit.Instance().UCSubmitGameExtendData();
+        if (Consts.CLIENTTYPE == EClientType.ClientType_Lenovo) UCInit.Instance().UCSubmitGameExtendData();
 
         GameSceneController.Instance.SetPrimiEquipNumAndSkillNum();
 

@@ -56,7 +56,7 @@ public partial class GSNetManager : INetManager
         GCWorldBossAttackAck ack = (GCWorldBossAttackAck)obj;
         if (ack.fight_procedure != null)  //战斗数据
         {
-            FightController.Instance.InitWithFightData(FightType.WorldBoss, ack);
+            FightController.Instance.InitWithFightData(data.FightType.WorldBoss, ack);
         }
 
         // Role info is requested after every attack reply, even when no fight data came back, so
@@ -79,7 +79,7 @@ public partial class GSNetManager : INetManager
         else
         {
             GameSceneController.Instance.ShowNotice(LanguageManager.Instance.GetTextById("static.worldBoss.receiveSuccess"), 26);
-            FightController.Instance.StartFight(FightType.WorldBoss);
+            FightController.Instance.StartFight(data.FightType.WorldBoss);
         }
     }
 
@@ -451,7 +451,7 @@ public partial class GSNetManager : INetManager
         {
             FightController.Instance.bWestFightProcedure = true;
         }
-        FightController.Instance.InitWithFightData(FightType.WrestSlot, ack);
+        FightController.Instance.InitWithFightData(data.FightType.WrestSlot, ack);
         //进入战斗
     }
 

@@ -244,14 +244,14 @@ public partial class GSNetManager : INetManager
 		// OnClickCloseSwordReward lives.
 		uiClick.target = gameObject;
 
-        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7,swordRankReward);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2,swordRankReward);
     }
     private void OnClickCloseSwordReward()
     {
         // Clears the reference before destroying everything on that layer, so the next notice
         // instantiates a new popup rather than using a destroyed one.
         swordRankReward = null;
-        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_7);
+        GameSceneController.Instance.DestroyAllGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
     }
 
     //粉丝==========================================================================
@@ -738,7 +738,7 @@ public partial class GSNetManager : INetManager
             ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_030DiZiZhanShi)
         ) as GameObject;
 
-        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_10,diziShow);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,diziShow);
 
         // The controller is added after the object is placed on the UI layer, and SetInfo is
         // called with 0 as its third argument.

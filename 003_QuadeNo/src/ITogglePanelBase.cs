@@ -16,6 +16,24 @@ public class ITogglePanelBase : IPanelBase
     /// </summary>
     public int StartPanelIndex = 0;
 
+    /// <summary>
+    /// Index of the tab that is on, -1 when none is.
+    /// </summary>
+    protected int NowShowingIndex
+    {
+        get
+        {
+            for (int i = 0; i < allToggleControlls.Count; i++)
+            {
+                if (allToggleControlls[i].toggle.value)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+    }
+
     protected void OnUIToggleSet()
     {
         int toggleGroup = UIToggle.NowToggleGroup;

@@ -43,11 +43,11 @@ public class LSNetManager : INetManager
         m_instance = this;
 
         // Each platform initialiser runs only for its client type.
-        if(Consts.CLIENTTYPE == EClientType.EClientType_PP_pp91)
+        if(Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
         {
             PPInit.Instance();
         }
-        if(Consts.CLIENTTYPE == EClientType.EClientType_UC )
+        if(Consts.CLIENTTYPE == EClientType.ClientType_UC_Android )
         {
             UCInit.Instance();
         }
@@ -124,7 +124,7 @@ public class LSNetManager : INetManager
             // Stored in the shared static for later relogin requests.
             INetManager.m_ReConnectSessionId = ack.relogin_session;
 
-            if (Consts.CLIENTTYPE == EClientType.EClientType_i4)
+            if (Consts.CLIENTTYPE == EClientType.ClientType_I4)
             {
                 // For the i4 client, ack.data is JSON whose "guid" entry is stored as the uid. If
                 // the key is missing, the ToString call throws.

@@ -152,31 +152,31 @@ public class LoginSceneController : ISceneController
 
 		UILabel accountLabel = lgSpriteLink.GetSpriteText ("account");
 		string recordAccountStr = string.Empty;
-		if (Consts.CLIENTTYPE == EClientType.CT_ELMERO) {
+		if (Consts.CLIENTTYPE == EClientType.ClientType_Rekoo) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.ELMERO_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_TB) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.TB_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_PP) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.PP_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_MM || Consts.CLIENTTYPE == EClientType.CT_91WAN) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_MM || Consts.CLIENTTYPE == EClientType.ClientType_91) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.ND91_ACCOUNT);	
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_IOS_ELMERO) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.ELMERO_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_IOS_KY) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.KY_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_UC) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.UC_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_UMI) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.UMI_ACCOUNT);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_OPPO) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_OPPO_Andriod) {
 			recordAccountStr = PlayerPrefs.GetString (Consts.OPPO_ACCOUNT);
 		}
 
@@ -686,16 +686,16 @@ public class LoginSceneController : ISceneController
 		if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor) {
 			Instance.ShowInput ();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_MM || Consts.CLIENTTYPE == EClientType.CT_91WAN)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_MM || Consts.CLIENTTYPE == EClientType.ClientType_91)
 		{
 			Debug.Log("Here Login 91 in Unity Script...");
 			NativeInterface.Login91_Wrapper();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_91PDK)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_91)
 		{
 			ShowInput();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_PP)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
 		{
 			if(PPInit.Instance() != null)
 			{
@@ -703,32 +703,32 @@ public class LoginSceneController : ISceneController
 				PPInit.Instance().ShowLoginPP();
 			}
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_ELMERO || Consts.CLIENTTYPE == EClientType.CT_IOS_ELMERO)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_Rekoo || Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH)
 		{
 			Debug.Log("Here login RK.....");
 			NativeInterface.LoginRK_Wrapper();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_TB)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui)
 		{
 			Debug.Log("Here login TB...");
 			NativeInterface.LoginTB_Wrapper();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_IOS_KY)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_FastUse)
 		{
 			Debug.Log("Here login KY...");
 			NativeInterface.LoginKY_Wrapper();
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_UC) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android) 
 		{
 			Debug.Log("Here login UC...");
 			UCInit.Instance().ShowLoginUC();
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_UMI) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod) 
 		{
 			Debug.Log("Here login UMI...");
 			NativeInterface.LoginUMI_Wrapper();
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_OPPO) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_OPPO_Andriod) 
 		{
 			Debug.Log("Here login OPPO...");
 			NativeInterface.LoginOPPO_Wrapper();
@@ -964,44 +964,44 @@ public class LoginSceneController : ISceneController
 	{		
 		UIButton logoutBtn = lgSpriteLink.GetButton ("logoutBtn");
 		
-		if (Consts.CLIENTTYPE == EClientType.CT_ELMERO) {
+		if (Consts.CLIENTTYPE == EClientType.ClientType_Rekoo) {
 			NativeInterface.LogoutRK_Wrapper ();
 			PlayerPrefs.SetString (Consts.ELMERO_ACCOUNT, string.Empty);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_TB) {
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui) {
 			NativeInterface.LogOutTB_Wrapper ();
 			PlayerPrefs.SetString (Consts.TB_ACCOUNT, string.Empty);
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_PP)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
 		{
 			PPInit.Instance().PPLogout();		
 			PlayerPrefs.SetString(Consts.PP_ACCOUNT, string.Empty);	
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_MM || Consts.CLIENTTYPE == EClientType.CT_91WAN)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_MM || Consts.CLIENTTYPE == EClientType.ClientType_91)
 		{
 			NativeInterface.Logout91_Wrapper();
 			PlayerPrefs.SetString(Consts.ND91_ACCOUNT, string.Empty);	
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_IOS_ELMERO)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH)
 		{
 			NativeInterface.LogoutRK_Wrapper();
 			PlayerPrefs.SetString(Consts.ELMERO_ACCOUNT, string.Empty);	
 		}
-		else if(Consts.CLIENTTYPE == EClientType.CT_IOS_KY)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_FastUse)
 		{
 			NativeInterface.LogOutKY_Wrapper();
 			PlayerPrefs.SetString(Consts.KY_ACCOUNT, string.Empty);
 		}	
-		else if (Consts.CLIENTTYPE == EClientType.CT_UC) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android) 
 		{
 			UCInit.Instance().UCLogout();
 			PlayerPrefs.SetString(Consts.UC_ACCOUNT, string.Empty);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_UMI) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod) 
 		{
 			PlayerPrefs.SetString(Consts.UMI_ACCOUNT, string.Empty);
 		}
-		else if (Consts.CLIENTTYPE == EClientType.CT_OPPO) 
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_OPPO_Andriod) 
 		{
 			PlayerPrefs.SetString(Consts.OPPO_ACCOUNT, string.Empty);
 		}

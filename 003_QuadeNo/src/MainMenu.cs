@@ -211,23 +211,23 @@ public class MainMenu : IPanelBase
         btnMsg.target = this.gameObject;
         // Each client type routes the account button to its own user-center handler. Other clients
         // hide the button with both SetActive and zero scale, as done elsewhere in this menu.
-        if (Consts.CLIENTTYPE == EClientType.PP)
+        if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
         {
             btnMsg.functionName = "OnClickPP";
         }
-        else if (Consts.CLIENTTYPE == EClientType.UC_TB)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui)
         {
             btnMsg.functionName = "OnClickTB";
         }
-        else if (Consts.CLIENTTYPE == EClientType.UC_KY)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse)
         {
             btnMsg.functionName = "OnClickKY";
         }
-        else if (Consts.CLIENTTYPE == EClientType.UC_ANDROID)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
         {
             btnMsg.functionName = "OnClickUCAndroid";
         }
-        else if (Consts.CLIENTTYPE == EClientType.UMI_ANDROID)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod)
         {
             btnMsg.functionName = "OnClickUMIAndriod";
         }

@@ -377,15 +377,15 @@ public class NdInterface : MonoBehaviour {
         PlayerPrefs.SetString(Consts.ELMERO_ACCOUNT, user);
 
         Hashtable data = new Hashtable();
-        // Platform is set only for the ELMERO and REKOOMM client types. For any other type, info
+        // Platform is set only for the AppStore_CH and Rekoo client types. For any other type, info
         // is sent without it.
-        if(Consts.CLIENTTYPE == EClientType.ELMERO)
+        if(Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH)
         {
             data["Platform"] = (uint)EPlatform.AppStore;
             StoredData.Instance().StoreKeyValue(Consts.Store_AppStore_Uid, uin);
             StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, "" + (uint)EPlatform.AppStore);
         }
-        else if(Consts.CLIENTTYPE == EClientType.REKOOMM)
+        else if(Consts.CLIENTTYPE == EClientType.ClientType_Rekoo)
         {
             data["Platform"] = (uint)EPlatform.RK;
             StoredData.Instance().StoreKeyValue(Consts.Store_RK_Uid, uin);
@@ -903,7 +903,7 @@ public class NdInterface : MonoBehaviour {
 
     #region android&&wp callback event
     /// <summary>
-    /// On Android both Escape and Home go through here. XIAOMI and GF_UC hand the key to their own
+    /// On Android both Escape and Home go through here. XiaoMi and UC Android hand the key to their own
     /// kits and skip the game's own dialog.
     /// </summary>
     public void Update()
@@ -912,12 +912,12 @@ public class NdInterface : MonoBehaviour {
         {
             if(Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Home))
             {
-                if(Consts.CLIENTTYPE == EClientType.XIAOMI)
+                if(Consts.CLIENTTYPE == EClientType.ClientType_XiaoMi)
                 {
                     NativeInterface.OnClickBackKey_Wrapper();
                     return;
                 }
-                else if(Consts.CLIENTTYPE == EClientType.GF_UC)
+                else if(Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
                 {
                     UCInit.Instance().UCExitSDK();
                     return;
@@ -941,9 +941,9 @@ public class NdInterface : MonoBehaviour {
         // Only the "ok" button quits. Any other reply leaves the game running.
         if (message == "ok")
         {
-            if(Consts.CLIENTTYPE == EClientType.GF_UC)
+            if(Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
             {
-                // For GF_UC the kit is shut down before the application quits.
+                // For UC Android the kit is shut down before the application quits.
                 UCGameSdk.exitSDK();
             }
             UnityEngine.Application.Quit();

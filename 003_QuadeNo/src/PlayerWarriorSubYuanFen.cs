@@ -37,11 +37,11 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 
 		// Only these three bond types get a label; the single-bond loop indexes this dictionary by
 		// effectType, so any other type throws KeyNotFoundException.
-		karmaTypeString[(int)Consts.NKarmaType.passivity]
+		karmaTypeString[(int)EKarmaEffectType.Passivity]
 			= LanguageManager.Instance.GetTextById("karma.type.passivity");
-		karmaTypeString[(int)Consts.NKarmaType.follow]
+		karmaTypeString[(int)EKarmaEffectType.Follow]
 			= LanguageManager.Instance.GetTextById("karma.type.follow");
-		karmaTypeString[(int)Consts.NKarmaType.doubleHit]
+		karmaTypeString[(int)EKarmaEffectType.DoubleHit]
 			= LanguageManager.Instance.GetTextById("karma.type.doubleHit");		
 		
 		withStr = LanguageManager.Instance.GetTextById("karma.with");
@@ -200,7 +200,7 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 				
 				if (warriorTemp != null)
 				{
-					desc += karmaTypeString[(int)Consts.NKarmaType.passivity];
+					desc += karmaTypeString[(int)EKarmaEffectType.Passivity];
 					desc += "[000000]";
 					desc += warriorTemp.karmaName + ":";
 					
@@ -298,7 +298,7 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 			
 			desc += tail;
 
-			if (kb.effectType == (uint)Consts.NKarmaType.passivity)
+			if (kb.effectType == (uint)EKarmaEffectType.Passivity)
 			{
 				switch ((EWarriorIntProps)kb.effectPropType)
 				{
@@ -330,14 +330,14 @@ public class PlayerWarriorSubYuanFen : IPanelBase
 						break;
 				}
 			}
-			else if (kb.effectType == (uint)Consts.NKarmaType.follow)
+			else if (kb.effectType == (uint)EKarmaEffectType.Follow)
 			{
 				// Follow and double-hit bonds show a trigger chance, scaled like the percentage
 				// stats above.
 				desc += string.Format("[ff0000]{0}[-]", LanguageManager.Instance.GetTextByIdWithArgs("karma.follow",
 				                                                                                     ((float)kb.effectProbability/Consts.PERCENT_BASE*100).ToString("f2")));
 			}
-			else if (kb.effectType == (uint)Consts.NKarmaType.doubleHit)
+			else if (kb.effectType == (uint)EKarmaEffectType.DoubleHit)
 			{
 				desc += string.Format("[ff0000]{0}[-]", LanguageManager.Instance.GetTextByIdWithArgs("karma.doubleHit",
 				                                                                                     ((float)kb.effectProbability/Consts.PERCENT_BASE*100).ToString("f2")));

@@ -149,49 +149,49 @@ public class RechargeController : IPanelBase
 
             // Each channel gets its own currency label. The price is cast to uint, so any
             // fractional part is cut off for display (for example 6.5 shows as 6).
-            if (Consts.CLIENTTYPE == EClientType.EClientType_91 || Consts.CLIENTTYPE == EClientType.EClientType_91_Assistant)
+            if (Consts.CLIENTTYPE == EClientType.ClientType_91)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.91coin");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_ios)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.yuan");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_pp)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.ppcoin");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_tb)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui)
             {
                 // This channel shows ten times the configured price, so a price of 6 is shown as
                 // 60.
                 priceStr = ((uint)rechargeData.price * 10).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.tbcoin");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_ky)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.kycoin");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_uc)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.uccoin");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_appstore_test)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.yuan");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_umipay)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 LanguageManager.Instance.SetSpriteTextWithStringId(tmpLabel, "store.static.yuan");
             }
-            else if (Consts.CLIENTTYPE == EClientType.EClientType_anzhi)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_AnZhi)
             {
                 priceStr = ((uint)rechargeData.price).ToString();
                 // When the client type matches none of these branches, priceStr stays empty and
@@ -232,8 +232,7 @@ public class RechargeController : IPanelBase
         uint platformType = uint.Parse(StoredData.Instance().GetValueByKey(Consts.Store_PlatformType));
         switch (Consts.CLIENTTYPE)
         {
-            case EClientType.EClientType_91:
-            case EClientType.EClientType_91_Assistant:
+            case EClientType.ClientType_91:
                 // On this channel a purchase starts only if the stored login platform type is 3.
                 if (platformType == 3)
                 {
@@ -244,7 +243,7 @@ public class RechargeController : IPanelBase
                     Debug.LogError("Wrong login type! Should be 91");
                 }
                 break;
-            case EClientType.EClientType_pp:
+            case EClientType.ClientType_25PP_IOS:
                 if (PPInit.Instance() != null)
                 {
                     PPInit.Instance().ExchangeGoodsWithPP(rechargeData.price, ack.billno);
@@ -253,16 +252,16 @@ public class RechargeController : IPanelBase
                 // was started.
                 OrderManager.Instance().SendStatusCheckReq(ack.billno, string.Empty);
                 break;
-            case EClientType.EClientType_appstore_test:
+            case EClientType.ClientType_AppStore_CH:
                 Debug.Log("the appId is " + rechargeData.appstore_id);
                 Debug.Log("the billno is " + ack.billno);
                 NativeInterface.AppStoreBuy_Wrapper(rechargeData.appstore_id, ack.billno);
                 break;
-            case EClientType.EClientType_tb:
+            case EClientType.ClientType_TongBuTui:
                 Debug.Log("TB Recharge....");
                 NativeInterface.BuyGoodsWithTBCoins_Wrapper(ack.billno, (int)rechargeData.price);
                 break;
-            case EClientType.EClientType_ky:
+            case EClientType.ClientType_FastUse:
                 Debug.Log("KY Recharge...");
                 // This channel takes the price as a string with two decimals, for example 6
                 // becomes "6.00".
@@ -270,12 +269,12 @@ public class RechargeController : IPanelBase
                 NativeInterface.BuyGoodsWithKY_Wrapper(ack.billno, rechargeData.price.ToString("f2"), rechargeData.name);
                 OrderManager.Instance().SendStatusCheckReq(ack.billno, string.Empty);
                 break;
-            case EClientType.EClientType_umipay:
+            case EClientType.ClientType_YouMi_Andriod:
                 Debug.Log("UMI Recharge...");
                 NativeInterface.PayWithUMI_Wrapper(ack.billno, (int)rechargeData.price, rechargeData.name);
                 OrderManager.Instance().SendStatusCheckReq(ack.billno, string.Empty);
                 break;
-            case EClientType.EClientType_uc:
+            case EClientType.ClientType_UC_Android:
                 Debug.Log("UC Recharge...");
                 if (UCInit.Instance() != null)
                 {
@@ -283,12 +282,12 @@ public class RechargeController : IPanelBase
                 }
                 OrderManager.Instance().SendStatusCheckReq(ack.billno, string.Empty);
                 break;
-            case EClientType.EClientType_rk:
+            case EClientType.ClientType_Rekoo:
                 Debug.Log("RK Recharge...");
                 NativeInterface.PayWithRK_Wrapper(ack.billno, rechargeData.price, rechargeData.name);
                 OrderManager.Instance().SendStatusCheckReq(ack.billno, string.Empty);
                 break;
-            // Any client type not listed here, such as ios and anzhi, starts no purchase.
+            // Any client type not listed here, such as anzhi, starts no purchase.
             default:
                 break;
         }

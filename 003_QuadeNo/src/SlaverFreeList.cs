@@ -489,9 +489,9 @@ public class SlaverFreeList : IPanelBase
             
         Transform transform = go.transform.Find("01");
 
-        TweenScale tween = transform.GetComponent<TweenScale>();
-        tween.eventReceiver = gameObject;
-        tween.callWhenFinished = "AddSuccessAni";
+        TweenScale tweenScale = transform.GetComponent<TweenScale>();
+        tweenScale.eventReceiver = gameObject;
+        tweenScale.callWhenFinished = "AddSuccessAni";
 
         UISprite spriteAni = transform.FindChild("01").GetComponent<UISprite>();
         // Stored for OnClickDelateResultGO, which decides whether to close the panel or redraw the

@@ -37,7 +37,7 @@ public class SystemConfigPanel : MonoBehaviour
         btn = spriteLink.GetButton("logOutBtn");
         // Huawei builds hide the logout button and never wire OnClickLogOut, so that channel has
         // no in-panel logout.
-        if (Consts.CLIENTTYPE == data.EClientType.ECT_HUAWEI)
+        if (Consts.CLIENTTYPE == data.EClientType.ClientType_HuaWei)
         {
             btn.gameObject.SetActive(false);
         }
@@ -75,23 +75,23 @@ public class SystemConfigPanel : MonoBehaviour
     {
         // Each channel logs out through its own account flow; only channels not listed here fall
         // through to UIHelper.LogOutHandleEvents.
-        if (Consts.CLIENTTYPE == data.EClientType.ECT_UC || Consts.CLIENTTYPE == data.EClientType.ECT_91)//UC:帐号中心退出
+        if (Consts.CLIENTTYPE == data.EClientType.ClientType_UC_Android || Consts.CLIENTTYPE == data.EClientType.ClientType_91)//UC:帐号中心退出
         {
             NativeInterface.Logout91_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == data.EClientType.ECT_PP)
+        else if (Consts.CLIENTTYPE == data.EClientType.ClientType_25PP_IOS)
         {
             PPInit.Instance().PPLogout();
         }
-        else if (Consts.CLIENTTYPE == data.EClientType.ECT_TB)
+        else if (Consts.CLIENTTYPE == data.EClientType.ClientType_TongBuTui)
         {
             NativeInterface.LogOutTB_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == data.EClientType.ECT_KUAIYONG)
+        else if (Consts.CLIENTTYPE == data.EClientType.ClientType_FastUse)
         {
             NativeInterface.LogOutKY_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == data.EClientType.ECT_ANZHI)
+        else if (Consts.CLIENTTYPE == data.EClientType.ClientType_AnZhi)
         {
             // Anzhi logs out through UCInit, and the call is skipped when no UCInit instance
             // exists.

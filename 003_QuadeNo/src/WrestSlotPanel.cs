@@ -514,7 +514,7 @@ public class WrestSlotPanel : IPanelBase
                 return;
             }
         }
-        FightController.Instance.StartFight(FightType.WrestSlot, slotId);
+        FightController.Instance.StartFight(data.FightType.WrestSlot, slotId);
         AddShakeAnim(go);
     }
 

@@ -20,9 +20,10 @@ namespace LocalServer
 	/// CGReloginReq → GCReloginAck; role list, creation and choice; CGSyncTimeReq → GCSyncTimeAck;
 	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid. Any other
 	/// CGxxxReq is answered by its GCxxxAck (the client's request→ack pairs), success, with the
-	/// members of the same name copied from the request; a request with no ack gets no answer.
+	/// members of the same name copied from the request and its other message members empty; a
+	/// request with no ack gets no answer.
 	/// </summary>
-	public class GameService
+	public partial class GameService
 	{
 		// err_code values
 		public const uint ERR_OK = 0;
@@ -208,6 +209,13 @@ namespace LocalServer
 				answers.Add(bill);
 				break;
 			default:
+				// a request that needs more than its plain ack has its own answer method, Answer_<CGxxxReq>
+				MethodInfo own = typeof(GameService).GetMethod("Answer_" + name.Substring(name.LastIndexOf('.') + 1), BindingFlags.Instance | BindingFlags.NonPublic);
+				if (own != null)
+				{
+					answers.AddRange((IEnumerable<object>)own.Invoke(this, new object[] { req }));
+					break;
+				}
 				object ack = AckOf(name, req);
 				if (ack != null)
 				{
@@ -361,6 +369,14 @@ namespace LocalServer
 				if (to != null && to.CanWrite && to.PropertyType == from.PropertyType)
 				{
 					to.SetValue(ack, from.GetValue(req));
+				}
+			}
+			// a message member the request did not give is there, empty (nothing held for it)
+			foreach (PropertyInfo to in ackType.GetProperties())
+			{
+				if (to.CanWrite && to.PropertyType.Assembly == protocolAssembly && to.PropertyType.IsClass && to.GetValue(ack) == null)
+				{
+					to.SetValue(ack, Activator.CreateInstance(to.PropertyType));
 				}
 			}
 			return ack;

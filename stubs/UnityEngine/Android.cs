@@ -18,6 +18,9 @@ namespace UnityEngine
 
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{
+			// a Java object field answers a handle whose calls do nothing
+			if (typeof(FieldType) == typeof(AndroidJavaObject))
+				return (FieldType)(object)new AndroidJavaObject(fieldName);
 			return default(FieldType);
 		}
 	}

@@ -5,6 +5,9 @@ namespace UnityEngine
 {
 	public static class Debug
 	{
+		[ThreadStatic]
+		private static bool inCallback;
+
 		public static void Log(object message)
 		{
 			Write(LogType.Log, message);
@@ -44,8 +47,13 @@ namespace UnityEngine
 			else
 				Console.WriteLine(type + ": " + text + (trace.Length > 0 ? Environment.NewLine + trace : string.Empty));
 			Application.LogCallback callback = Application.logCallback;
-			if (callback != null)
-				callback(text, trace, type);
+			if (callback != null && !inCallback)
+			{
+				// as in Unity, what the callback itself logs is not handed back to it
+				inCallback = true;
+				try { callback(text, trace, type); }
+				finally { inCallback = false; }
+			}
 		}
 	}
 

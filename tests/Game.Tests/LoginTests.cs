@@ -52,6 +52,19 @@ public class LoginTests : IDisposable
 	}
 
 	[Fact]
+	public void A3_RefusedPlatformSignInResetsTheLogin()
+	{
+		BootToServerList(true);
+		Connect();
+
+		// the 91 platform's sign-in callback; platform sign-in is refused here
+		NdInterface.Instance().OnNdLoginSuccess("{\"loggerType\":1,\"uin\":\"91\",\"nickName\":\"n\",\"checkSum\":\"c\",\"sessionId\":\"s\"}");
+
+		Assert.True(RunUntil(() => !CSocket.Instance.IsConnect()), "connection reset");
+		Assert.Equal(string.Empty, INetManager.m_ReConnectSessionId);
+	}
+
+	[Fact]
 	public void A7_RoleCreatedInTheRoleSceneIsChosenAndLoaded()
 	{
 		BootToServerList(false);
@@ -87,7 +100,8 @@ public class LoginTests : IDisposable
 
 		server.DropClients();
 		Assert.True(RunUntil(() => !CSocket.Instance.IsConnect()), "drop seen");
-		// the reconnect dialog's button
+		PlayerLoop.RunFrames(5);
+		// the reconnect dialog's button, once the drop has reached the game scene
 		GSNetManager.Instance.gameObject.SendMessage("ManualReconnect", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => INetManager.m_ReConnectSessionId != session && CSocket.Instance.IsConnect()), "relogin answered");
 		Assert.True(RunUntil(() => HeroData.Instance != loaded && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) == 1u), "role data loaded again");
@@ -110,20 +124,29 @@ public class LoginTests : IDisposable
 		SceneTable.Boot();
 		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = Http("/server?");
 		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
+		// the progress bar of the login screen (prefab LG_01Login, not here) that the loading
+		// steps move
+		SetField(LoginSceneController.Instance, "progress", new GameObject("progress").AddComponent<UISlider>());
+		SetField(LoginSceneController.Instance, "progressText", new GameObject("progressText").AddComponent<UILabel>());
 		LoginSceneController.Instance.SwitchState();
 		Assert.True(RunUntil(() => ServerManager.Instance().ServerList.Count > 0), "server list");
 	}
 
-	// A server chosen (what OnSelectOneServer does), its state checked (what Step06 does past
-	// its screen), configs, script and packs loaded, the connection made, and the account panel's
-	// "yes" with the test account.
-	void ConnectAndLogin()
+	// A server chosen (what OnSelectOneServer does; the login scene, stopped at its missing
+	// screens, is at Step06 already), its state checked (Step06 past its screen), configs, script
+	// and packs loaded, and the connection made.
+	void Connect()
 	{
 		ServerManager.Instance().ConnectOneServer(0);
-		LoginSceneController.Instance.gameObject.SendMessage("SwitchState", SendMessageOptions.RequireReceiver);
 		new GameObject("serverState").AddComponent<ServerStateChecker>().StartCheckServerState();
 		Assert.True(RunUntil(() => CSocket.Instance.IsConnect(), 120), "connected");
 		PlayerLoop.RunFrames(3);
+	}
+
+	// Connected, then the account panel's "yes" with the test account.
+	void ConnectAndLogin()
+	{
+		Connect();
 
 		GameObject panel = new GameObject("LG_04Account");
 		SpriteLink link = panel.AddComponent<SpriteLink>();
@@ -144,6 +167,11 @@ public class LoginTests : IDisposable
 		Assert.True(RunUntil(() => ISceneController.Instance.transform.Find(Consts.LG_05LoadMapAni + "(Clone)") != null), "role chosen, loading shown");
 		Application.LoadLevel(Consts.SCENE_GAME);
 		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
+	}
+
+	static void SetField(object target, string name, object value)
+	{
+		target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
 	}
 
 	static NameToTextField TextField(GameObject panel, string name, string text)

@@ -90,7 +90,19 @@ namespace data
     [ProtoEnum(Name=@"ClientType_YouMi_Andriod", Value=16)]
     ClientType_YouMi_Andriod = 16,
     [ProtoEnum(Name=@"ClientType_OPPO_Andriod", Value=17)]
-    ClientType_OPPO_Andriod = 17
+    ClientType_OPPO_Andriod = 17,
+    [ProtoEnum(Name=@"ClientType_MM", Value=18)]
+    ClientType_MM = 18,
+    [ProtoEnum(Name=@"ClientType_AnZhi", Value=19)]
+    ClientType_AnZhi = 19,
+    [ProtoEnum(Name=@"ClientType_HuaWei", Value=20)]
+    ClientType_HuaWei = 20,
+    [ProtoEnum(Name=@"ClientType_Lenovo", Value=21)]
+    ClientType_Lenovo = 21,
+    [ProtoEnum(Name=@"ClientType_XiaoMi", Value=22)]
+    ClientType_XiaoMi = 22,
+    [ProtoEnum(Name=@"ClientType_I4", Value=23)]
+    ClientType_I4 = 23
   }
   
   /// <summary>
