@@ -651,7 +651,6 @@ public partial class FightController : MonoBehaviour
 		if (_fightType == FightType.Common)
 		{
 			object[] commonArr = (object[])startFightData;
-			StoryTalkController.CreateInstance();
 			StoryTalkController.Instance.Init((uint)commonArr[0], true, ChangeBGMAndStartPlayFightFrames);
 		}
 		else
@@ -914,7 +913,6 @@ public partial class FightController : MonoBehaviour
 		if (_fightType == FightType.Common && talkId > 0 && !reviewNow)
 		{
 			object[] commonArr = (object[])startFightData;
-			StoryTalkController.CreateInstance();
 			StoryTalkController.Instance.Init((uint)commonArr[0], false, OnClickEndFight);
 		}
 		else

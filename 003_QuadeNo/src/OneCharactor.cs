@@ -121,22 +121,14 @@ public class OneCharactor : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays one of the warrior's animations. endDel is called endTime seconds later; with
-	/// backToIdle the warrior then goes back to its idle animation (not after a looping one).
+	/// Plays one of the warrior's animations (a dead warrior stays down). endDel is called
+	/// endTime seconds later; with backToIdle the warrior then goes back to its idle animation
+	/// (not after a looping one).
 	/// </summary>
 	public void PlayAnim(CharactorAnim anim, bool loop, OnAnimEnd endDel = null, bool backToIdle = false, float endTime = 1f)
 	{
-		if (isDead && anim != CharactorAnim.Anim_Dead)
-			return;
-
-		string animName = GetAnimName(anim);
-		if (charAnim != null)
-		{
-			charAnim.CrossFade(animName);
-			AnimationClip clip = charAnim.animation.GetClip(animName);
-			if (clip != null)
-				clip.wrapMode = loop ? WrapMode.Loop : WrapMode.Once;
-		}
+		if (!isDead)
+			PlayClip(GetAnimName(anim), loop);
 
 		CancelInvoke();
 		animEndDel = endDel;
@@ -156,6 +148,17 @@ public class OneCharactor : MonoBehaviour
 		}
 		if (del != null)
 			del();
+	}
+
+	private void PlayClip(string animName, bool loop)
+	{
+		if (charAnim == null)
+			return;
+
+		charAnim.CrossFade(animName);
+		AnimationClip clip = charAnim.animation.GetClip(animName);
+		if (clip != null)
+			clip.wrapMode = loop ? WrapMode.Loop : WrapMode.Once;
 	}
 
 	private string GetAnimName(CharactorAnim anim)
@@ -178,14 +181,15 @@ public class OneCharactor : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A hit landed: a warrior whose hp is gone dies, hides its hp bar and stays down.
+	/// A hit landed: a warrior whose hp is gone dies, hides its hp bar and stays down (the end
+	/// of the hit animation is still called back).
 	/// </summary>
 	public void PlayBeAttacked()
 	{
 		if (isDead || nowHP > 0)
 			return;
 
-		PlayAnim(CharactorAnim.Anim_Dead, false);
+		PlayClip(GetAnimName(CharactorAnim.Anim_Dead), false);
 		isDead = true;
 		ShowHpSlider(false);
 	}

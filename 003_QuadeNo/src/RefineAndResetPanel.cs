@@ -46,8 +46,8 @@ public class RefineAndResetPanel : ITogglePanelBase
 	{
 		GameObject advGo = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_011QiYu);
 		AdventurePanel advPanle = advGo.GetComponent<AdventurePanel>();
-		// Opens the adventure panel on start type 6.
-		advPanle.SetStartAdventureType(6u);
+		// Opens the adventure panel on the mysterious store.
+		advPanle.SetStartAdventureType((uint)EAdventureType.MysteriousStore);
 	}
 	
 	public override void Refresh()

@@ -332,6 +332,14 @@ namespace LocalServer
 			id.val = account.RoleId;
 			role.properties.int_vars.Add(id);
 			role.timing_reward_info = new PBTimingRewardInfo();
+			// what else the role holds is filled by the FillRole_<part> methods of the other pieces
+			foreach (MethodInfo fill in typeof(GameService).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+			{
+				if (fill.Name.StartsWith("FillRole_"))
+				{
+					fill.Invoke(this, new object[] { role });
+				}
+			}
 			ack.role = role;
 			return ack;
 		}

@@ -68,6 +68,8 @@ public class FightTests : IDisposable
 	// is not here): their blank stand-ins get the named parts that the fight code looks up.
 	static void PrepareFightPrefabs()
 	{
+		// the login scene's camera is not here either: what its OnAwake makes after it
+		SoundManager.CreateInstance();
 		// the game scene's camera with its anchor layers, which the screens are shown under
 		if (GameSceneController.Instance.AllCameras.Count == 0)
 		{

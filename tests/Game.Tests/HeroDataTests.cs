@@ -33,6 +33,11 @@ public class HeroDataTests
         PacketPump pump = new GameObject("PacketPump").AddComponent<PacketPump>();
         PlayerLoop.RunFrames(1);
         HeroData.ClearHeroData();
+        // The scene's Start asks for the server time first: until its ack is in, the manager lets
+        // no other message through (PreDealPacket), then only the role data.
+        GCSyncTimeAck sync = new GCSyncTimeAck();
+        sync.server_time = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        Deal(pump, "protocol.GCSyncTimeAck", sync);
         return pump;
     }
 
@@ -101,6 +106,8 @@ public class HeroDataTests
     public void BagNoticesAddAndRemoveAFormBook()
     {
         PacketPump pump = StartGameScene();
+        // the role data ack (no role in it) that opens the scene to every notice
+        Deal(pump, "protocol.GCLoadRoleDataAck", new GCLoadRoleDataAck());
 
         GCBagsAddFormBookNtf add = new GCBagsAddFormBookNtf();
         add.form_book = new PBFormBook();

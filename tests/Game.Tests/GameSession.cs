@@ -1,0 +1,140 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using LocalServer;
+using UnityEngine;
+using Xunit;
+
+// The way the tests run the program: the stand-in servers in process on free ports, the player booted
+// at Entrance, the login steps run below their screens, frames run at the player's pace.
+public class GameSession : IDisposable
+{
+	protected readonly int httpPort = FreePort();
+	protected readonly int tcpPort = FreePort();
+	protected GameServer server;
+
+	public void Dispose()
+	{
+		CSocket.Instance.NetHandler = null;
+		CSocket.Instance.Close(false);
+		CSocket.Instance.Run();
+		PlayerLoop.Reset();
+		server.Stop();
+	}
+
+	// Logged in with the test account's role, in the game scene with the role data loaded.
+	protected void EnterGame()
+	{
+		BootToServerList(true);
+		ConnectAndLogin();
+		EnterGameScene();
+	}
+
+	// Boots the player at Entrance with the server-list address on the test server, and lets the
+	// login scene's steps run until the server list is in.
+	protected void BootToServerList(bool withRole)
+	{
+		ServerSettings settings = new ServerSettings();
+		settings.RoleNick = withRole ? "Tester" : string.Empty;
+		server = new GameServer(settings);
+		server.Start(httpPort, tcpPort);
+
+		// what a fresh start of the player has: no role data, no role list, no session
+		HeroData.ClearHeroData();
+		StoredData.Instance().RoleList = null;
+		INetManager.m_ReConnectSessionId = string.Empty;
+
+		SceneTable.Boot();
+		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = Http("/server?");
+		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
+		// the progress bar of the login screen (prefab LG_01Login, not here) that the loading
+		// steps move
+		SetField(LoginSceneController.Instance, "progress", new GameObject("progress").AddComponent<UISlider>());
+		SetField(LoginSceneController.Instance, "progressText", new GameObject("progressText").AddComponent<UILabel>());
+		LoginSceneController.Instance.SwitchState();
+		Assert.True(RunUntil(() => ServerManager.Instance().ServerList.Count > 0), "server list");
+	}
+
+	// A server chosen (what OnSelectOneServer does; the login scene, stopped at its missing
+	// screens, is at Step06 already), its state checked (Step06 past its screen), configs, script
+	// and packs loaded, and the connection made.
+	protected void Connect()
+	{
+		ServerManager.Instance().ConnectOneServer(0);
+		new GameObject("serverState").AddComponent<ServerStateChecker>().StartCheckServerState();
+		Assert.True(RunUntil(() => CSocket.Instance.IsConnect(), 120), "connected");
+		PlayerLoop.RunFrames(3);
+	}
+
+	// Connected, then the account panel's "yes" with the test account.
+	protected void ConnectAndLogin()
+	{
+		Connect();
+
+		GameObject panel = new GameObject("LG_04Account");
+		SpriteLink link = panel.AddComponent<SpriteLink>();
+		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
+			if (f.FieldType.IsArray)
+				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+		link.textFields = new[] { TextField(panel, "name", "test"), TextField(panel, "password", "test") };
+		GameObject yes = new GameObject("yes");
+		yes.transform.parent = panel.transform;
+		LoginSceneController.Instance.gameObject.SendMessage("SendAccountAndPassword", yes, SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => StoredData.Instance().RoleList != null), "role list");
+	}
+
+	// What the role choice's ack does once its loading screen is up: the game scene.
+	protected void EnterGameScene()
+	{
+		Assert.True(RunUntil(() => ISceneController.Instance.transform.Find(Consts.LG_05LoadMapAni + "(Clone)") != null), "role chosen, loading shown");
+		Application.LoadLevel(Consts.SCENE_GAME);
+		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
+	}
+
+	protected static void SetField(object target, string name, object value)
+	{
+		target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+	}
+
+	static NameToTextField TextField(GameObject panel, string name, string text)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = panel.transform;
+		NameToTextField field = new NameToTextField();
+		field.name = name;
+		field.textField = go.AddComponent<UIInput>();
+		field.textField.text = text;
+		return field;
+	}
+
+	protected string Http(string path)
+	{
+		return "http://127.0.0.1:" + httpPort + path;
+	}
+
+	// Frames at the player's pace (the network and the block timer run on game time) until done.
+	protected static bool RunUntil(Func<bool> done, int seconds = 30)
+	{
+		DateTime end = DateTime.Now.AddSeconds(seconds);
+		while (!done())
+		{
+			if (DateTime.Now > end)
+				return false;
+			PlayerLoop.RunFrame();
+			Thread.Sleep((int)(PlayerLoop.FrameTime * 1000));
+		}
+		return true;
+	}
+
+	static int FreePort()
+	{
+		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+}
