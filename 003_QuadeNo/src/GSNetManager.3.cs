@@ -620,8 +620,7 @@ public partial class GSNetManager : INetManager
     {
         GCEquipSlotsDelEquipNtf ack = (GCEquipSlotsDelEquipNtf)obj;
         WrapEquip wEquip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.id));
-        // These lookups only gate the bag deletion. The warrior's equip slot is not touched in
-        // this method.
+        // The slot to free is found from the equip's template.
         if (wEquip == null)
         {
             return;
@@ -640,6 +639,7 @@ public partial class GSNetManager : INetManager
         WrapWarrior tmpWarrior = HeroData.Instance.GetWarriorById(ack.warrior);
         if (tmpWarrior == null)
             return;
+        tmpWarrior.warrior.UnInstallEquip((EEquipType)aEquipTmp.equipType);
         HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
 
     }

@@ -112,7 +112,10 @@ public class WuLinAnecdotesConfig:QuadeNo.QuadeNoConfigBase
         {
             try
             {
-                allAnecdotesInfos = (Dictionary<uint, uint>)MiniJSON.jsonDecode(playAnecdaoteInfo);
+                foreach (System.Collections.DictionaryEntry entry in (System.Collections.Hashtable)MiniJSON.jsonDecode(playAnecdaoteInfo))
+                {
+                    allAnecdotesInfos[uint.Parse((string)entry.Key)] = (uint)(double)entry.Value;
+                }
             }
             catch (Exception ex)
             {

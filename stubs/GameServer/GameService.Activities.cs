@@ -1,4 +1,4 @@
-// Stand-in for the game server's activities and PvP: the feast's timed reward, the anecdote sign-in and online reward, the blood fight's buffs, and the slaves.
+// Stand-in for the game server's activities and PvP: the feast's timed reward, the anecdote sign-in and online reward, the blood fight's buffs, the slaves, and the items that the store, the arena exchange and the raffles give.
 using System;
 using System.Collections.Generic;
 using data;
@@ -10,23 +10,21 @@ namespace LocalServer
 	{
 		// the role's anecdote sign-in state
 		private readonly PBConsecrate consecrate = NewConsecrate();
-		// the role's slaves and master
-		private readonly PBSlaveDataDB slaveData = new PBSlaveDataDB();
+		// the role's slaves, and the master that holds the test role as a slave (role 2)
+		private readonly PBSlaveDataDB slaveData = NewSlaveData();
 		// the blood fight's buffs chosen in the run
 		private readonly PBBloodFightBuffInfos bloodFightBuffs = new PBBloodFightBuffInfos();
 
-		// the role that holds the test role as a slave, while it does (ServerSettings has no place for one)
-		public void SetSlaveholder(uint roleId, string name)
+		private static PBSlaveDataDB NewSlaveData()
 		{
-			lock (slaveData)
-			{
-				slaveData.slaveholder_roleid = roleId;
-				slaveData.slaveholder_name = name;
-				slaveData.slaveholder_over_time = Now() + 24 * 3600;
-			}
+			PBSlaveDataDB d = new PBSlaveDataDB();
+			d.slaveholder_roleid = 2;
+			d.slaveholder_name = "Master";
+			d.slaveholder_over_time = ActivityClock() + 24 * 3600;
+			return d;
 		}
 
-		private static uint Now()
+		private static uint ActivityClock()
 		{
 			return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		}
@@ -41,10 +39,7 @@ namespace LocalServer
 
 		private void FillRole_Activities(PBRole role)
 		{
-			lock (consecrate)
-			{
-				role.consecrate = consecrate;
-			}
+			role.consecrate = consecrate;
 		}
 
 		// the feast: the meal of that kind is taken now
@@ -55,7 +50,7 @@ namespace LocalServer
 			ntf.infos = new PBTimingRewardInfo();
 			PBSingleTimingRewardInfo info = new PBSingleTimingRewardInfo();
 			info.type = req.type;
-			info.last_reward_timestamp = Now();
+			info.last_reward_timestamp = ActivityClock();
 			ntf.infos.infos.Add(info);
 			yield return ntf;
 		}
@@ -64,12 +59,9 @@ namespace LocalServer
 		private IEnumerable<object> Answer_CGSignInReq(CGSignInReq req)
 		{
 			GCSignInAck ack = (GCSignInAck)AckOf("protocol.CGSignInReq", req);
-			lock (consecrate)
-			{
-				consecrate.consecrate_days++;
-				consecrate.last_consecrate_time = Now();
-				ack.consecrate = consecrate;
-			}
+			consecrate.consecrate_days++;
+			consecrate.last_consecrate_time = ActivityClock();
+			ack.consecrate = consecrate;
 			yield return ack;
 		}
 
@@ -77,12 +69,9 @@ namespace LocalServer
 		private IEnumerable<object> Answer_CGOnlineRewardReq(CGOnlineRewardReq req)
 		{
 			GCOnlineRewardAck ack = (GCOnlineRewardAck)AckOf("protocol.CGOnlineRewardReq", req);
-			lock (consecrate)
-			{
-				consecrate.last_sign_reward_time = Now();
-				consecrate.sign_tmpl_index++;
-				ack.consecrate = consecrate;
-			}
+			consecrate.last_sign_reward_time = ActivityClock();
+			consecrate.sign_tmpl_index++;
+			ack.consecrate = consecrate;
 			yield return ack;
 		}
 
@@ -93,12 +82,9 @@ namespace LocalServer
 			ack.chosen_buff = req.index + 1;
 			yield return ack;
 			GCBloodFightBuffInfosChangeNtf ntf = new GCBloodFightBuffInfosChangeNtf();
-			lock (bloodFightBuffs)
-			{
-				bloodFightBuffs.buffs.Add(ack.chosen_buff);
-				ntf.infos = bloodFightBuffs;
-				yield return ntf;
-			}
+			bloodFightBuffs.buffs.Add(ack.chosen_buff);
+			ntf.infos = bloodFightBuffs;
+			yield return ntf;
 		}
 
 		private IEnumerable<object> Answer_CGSlaveDataReq(CGSlaveDataReq req)
@@ -119,55 +105,46 @@ namespace LocalServer
 			GCGetSlaverAck ack = (GCGetSlaverAck)AckOf("protocol.CGGetSlaverReq", req);
 			ack.result = 1;
 			yield return ack;
-			lock (slaveData)
-			{
-				PBMySlaver slaver = new PBMySlaver();
-				slaver.role_id = req.role_id;
-				slaver.start_cal_income_time = Now();
-				slaver.end_time = Now() + 24 * 3600;
-				slaver.cur_income = 100;
-				slaveData.slavers.Add(slaver);
-				slaveData.today_get_slaver_num++;
-				yield return SlaveDataNtf();
-			}
+			PBMySlaver slaver = new PBMySlaver();
+			slaver.role_id = req.role_id;
+			slaver.start_cal_income_time = ActivityClock();
+			slaver.end_time = ActivityClock() + 24 * 3600;
+			slaver.cur_income = 100;
+			slaveData.slavers.Add(slaver);
+			slaveData.today_get_slaver_num++;
+			yield return SlaveDataNtf();
 		}
 
 		// the slave of that index is whipped
 		private IEnumerable<object> Answer_CGFlogReq(CGFlogReq req)
 		{
 			GCFlogAck ack = (GCFlogAck)AckOf("protocol.CGFlogReq", req);
-			lock (slaveData)
+			if (req.index >= slaveData.slavers.Count)
 			{
-				if (req.index >= slaveData.slavers.Count)
-				{
-					ack.err_code = ERR_FAILED;
-					yield return ack;
-					yield break;
-				}
-				slaveData.slavers[(int)req.index].end_flog_time = Now() + 3600;
+				ack.err_code = ERR_FAILED;
 				yield return ack;
-				yield return SlaveDataNtf();
+				yield break;
 			}
+			slaveData.slavers[(int)req.index].end_flog_time = ActivityClock() + 3600;
+			yield return ack;
+			yield return SlaveDataNtf();
 		}
 
 		// the slaves' income is collected
 		private IEnumerable<object> Answer_CGCollectReq(CGCollectReq req)
 		{
 			GCCollectAck ack = (GCCollectAck)AckOf("protocol.CGCollectReq", req);
-			lock (slaveData)
+			foreach (PBMySlaver slaver in slaveData.slavers)
 			{
-				foreach (PBMySlaver slaver in slaveData.slavers)
-				{
-					PBParamAward coin = new PBParamAward();
-					coin.type = (uint)ERoleIntVars.ERIV_Coin;
-					coin.value = slaver.cur_income;
-					ack.loot.param_awards.Add(coin);
-					slaver.cur_income = 0;
-					slaver.start_cal_income_time = Now();
-				}
-				yield return ack;
-				yield return SlaveDataNtf();
+				PBParamLootAward coin = new PBParamLootAward();
+				coin.param_award_type = (uint)EParamAwardType.PARAM_AWARD_SILVER;
+				coin.value = slaver.cur_income;
+				ack.loot.param_awards.Add(coin);
+				slaver.cur_income = 0;
+				slaver.start_cal_income_time = ActivityClock();
 			}
+			yield return ack;
+			yield return SlaveDataNtf();
 		}
 
 		// the revolt is won: the role is free of its master
@@ -176,14 +153,50 @@ namespace LocalServer
 			GCGainstAck ack = (GCGainstAck)AckOf("protocol.CGGainstReq", req);
 			ack.result = 1;
 			yield return ack;
-			lock (slaveData)
-			{
-				slaveData.slaveholder_roleid = 0;
-				slaveData.slaveholder_name = string.Empty;
-				slaveData.slaveholder_over_time = 0;
-				slaveData.today_gainst_num++;
-				yield return SlaveDataNtf();
-			}
+			slaveData.slaveholder_roleid = 0;
+			slaveData.slaveholder_name = string.Empty;
+			slaveData.slaveholder_over_time = 0;
+			slaveData.today_gainst_num++;
+			yield return SlaveDataNtf();
+		}
+
+		// the items given: the mysterious store's goods, the arena exchange's reward, the weapon
+		// raffle's and the login raffle's prizes (templates of item.txt)
+		private const uint NPC_SHOP_ITEM = 1001;
+		private const uint EXCHANGE_ITEM = 1002;
+		private const uint GAMBLE_ITEM = 1003;
+		private const uint LOGIN_RAFFLE_ITEM = 1004;
+
+		private static GCBagsAddTemplateItemNtf ItemGiven(uint templateId, uint num)
+		{
+			GCBagsAddTemplateItemNtf ntf = new GCBagsAddTemplateItemNtf();
+			ntf.template_id = templateId;
+			ntf.num = num;
+			return ntf;
+		}
+
+		private IEnumerable<object> Answer_CGBuyNpcShopReq(CGBuyNpcShopReq req)
+		{
+			yield return AckOf("protocol.CGBuyNpcShopReq", req);
+			yield return ItemGiven(NPC_SHOP_ITEM, req.num);
+		}
+
+		private IEnumerable<object> Answer_CGSwordExchangeReq(CGSwordExchangeReq req)
+		{
+			yield return AckOf("protocol.CGSwordExchangeReq", req);
+			yield return ItemGiven(EXCHANGE_ITEM, 1);
+		}
+
+		private IEnumerable<object> Answer_CGGambleRaffleGoReq(CGGambleRaffleGoReq req)
+		{
+			yield return AckOf("protocol.CGGambleRaffleGoReq", req);
+			yield return ItemGiven(GAMBLE_ITEM, 1);
+		}
+
+		private IEnumerable<object> Answer_CGGetLoginRaffleLootReq(CGGetLoginRaffleLootReq req)
+		{
+			yield return AckOf("protocol.CGGetLoginRaffleLootReq", req);
+			yield return ItemGiven(LOGIN_RAFFLE_ITEM, 1);
 		}
 	}
 }

@@ -13,6 +13,7 @@ namespace LocalServer
 	///   /server?api=serverList|clientVersion|serverState   (the setting ServerUrl of the client)
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
+	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
 	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
@@ -22,6 +23,7 @@ namespace LocalServer
 		private readonly Account account;
 		private readonly HttpListener listener = new HttpListener();
 		private Thread thread;
+		private readonly List<Dictionary<string, object>> feedback = new List<Dictionary<string, object>>();
 
 		public WebService(ServerSettings settings, Account account)
 		{
@@ -103,6 +105,18 @@ namespace LocalServer
 				reply = session == null
 					? new Dictionary<string, object> { { "ErrorCode", 0 } }
 					: new Dictionary<string, object> { { "ErrorCode", 1 }, { "SessionId", session }, { "account", account.Id } };
+			}
+			else if (path == "/feedback" && (api == "list" || api == "add"))
+			{
+				// the role's feedback lines, kept in memory; nobody answers them here
+				lock (feedback)
+				{
+					if (api == "add")
+					{
+						feedback.Add(new Dictionary<string, object> { { "roleId", query["roleId"] }, { "content", query["content"] ?? string.Empty }, { "reply", string.Empty } });
+					}
+					reply = feedback.FindAll(f => (string)f["roleId"] == query["roleId"]);
+				}
 			}
 			else if (path == "/uc/check")
 			{

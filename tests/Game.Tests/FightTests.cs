@@ -1,61 +1,86 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
-using LocalServer;
+using data;
+using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs E2/E4 (a dungeon stage fought and watched to its result) and E8 (a stage swept), against
-// the stand-in servers started in process on free ports, with a role in the game scene.
+// Jobs E1–E11 (fights and dungeons), against the stand-in servers started in process on free ports,
+// with a role in the game scene. The stand-in server offers one helper before each stage fight and
+// wins every fight for the role in one round. What the server sends on its own during a fight (a
+// player, an expert or the merchant met) is handed to the client's packet dealer as the network would.
 [Collection("Engine")]
-public class FightTests : IDisposable
+public class FightTests : GameSession
 {
 	const uint StageId = 102;			// a normal stage of dungeon.txt with no story talk
 	const uint NormalDungeon = 1;
 
-	readonly int httpPort = FreePort();
-	readonly int tcpPort = FreePort();
-	GameServer server;
-
-	public void Dispose()
+	[Fact]
+	public void E1_TheReachedNormalChapterIsOpenAndKeptAsTheLast()
 	{
-		CSocket.Instance.NetHandler = null;
-		CSocket.Instance.Close(false);
-		CSocket.Instance.Run();
-		PlayerLoop.Reset();
-		server.Stop();
+		EnterGame();
+
+		// the role stands on stage 101 of chapter 1: that normal chapter is open, its hard one
+		// stays shut until the normal chapters go past it
+		Assert.Equal(1u, HeroData.Instance.GetLastDungeonMainId((uint)EInstanceType.Easy));
+		Assert.False(HeroData.Instance.HardDungeonMapOpen(1));
+
+		// what NewDungeonMapController.Refresh sends for a newly reached chapter
+		GSNetManager.Instance.SendCGSetGameSettingReq(3000u, 1, string.Empty);
+		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue(EClientSaveData.LastDungeon) != null), "last chapter kept");
+		Assert.Equal(1u, HeroData.Instance.GameSettingGetValue(EClientSaveData.LastDungeon).int_val);
 	}
 
 	[Fact]
 	public void E2_E4_StageFightIsPlayedToItsResultAndClosed()
 	{
-		EnterGameScene();
+		EnterGame();
 		PrepareFightPrefabs();
 		int ended = 0;
 
-		// what the stage's fight button does (NewSingleDungeonController.OnClickFight)
-		FightController.Instance.StartFight(data.FightType.Common, new object[] { StageId, NormalDungeon });
 		FightController.Instance.SetFightEndDel(delegate() { ++ended; });
 
-		// helpers asked, none: the stage's request, its ack, then the playback round by round
-		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
-		GameObject result = null;
-		Assert.True(RunUntil(() => (result = FindShown(Consts.GM_03FightValuate + "(Clone)")) != null, 60), "played to the result panel");
+		// the stage's fight button, the helpers skipped; the stage's request, its ack, then the
+		// playback round by round to the result panel and its continue button
+		FightStage();
+		GameObject result = PlayedToResult();
 		Assert.Equal(0, ended);
-
-		// the result panel's continue button
-		result.GetComponent<SpriteLink>().GetButton("continue").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Continue(result);
 		Assert.False(FightController.Instance.IsFighting);
 		Assert.Equal(1, ended);
 		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterStar(StageId) == 3), "stars of the won stage");
 	}
 
 	[Fact]
+	public void E3_AHelperInvitedAndPlacedFightsInTheStage()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		FightController.Instance.StartFight(FightType.Common, new object[] { StageId, NormalDungeon });
+		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
+
+		// the offer's invite button: the helper comes to the first free position (1)
+		GameObject invite = new GameObject("invite");
+		invite.AddComponent<UIButtonMessage>().data = new object[] { 1u, 0 };
+		CompanionController.Instance.gameObject.SendMessage("OnClickInvite", invite, SendMessageOptions.RequireReceiver);
+		Transform[] slots = null;
+		Assert.True(RunUntil(() => CompanionFormationController.Instance != null
+			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[1].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
+
+		// the helper dragged to the empty position 2, then the challenge button
+		Transform drop = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allRecvEventTrans")[2];
+		slots[1].gameObject.SendMessage("OnDragDropRelease", drop.gameObject, SendMessageOptions.RequireReceiver);
+		CompanionFormationController.Instance.gameObject.SendMessage("OnClickChallenge", SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
+		PBFightProcedure fight = (PBFightProcedure)typeof(FightController).GetField("_procedure", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FightController.Instance);
+		Assert.Contains(fight.camp1[0].fighters, f => f.template_id == 1004 && f.pos == 2);
+	}
+
+	[Fact]
 	public void E8_SweepGivesTheStageLootToThePlayer()
 	{
-		EnterGameScene();
+		EnterGame();
 		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Coin);
 
 		// what one round of the sweep sends (SaoDangController.SendMop)
@@ -64,12 +89,181 @@ public class FightTests : IDisposable
 		Assert.True(RunUntil(() => HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Coin) > coin), "loot's coin in the role's data");
 	}
 
+	[Fact]
+	public void E5_TheInnerPowerContestResultIsSentAndTheServersWordRemakesTheResult()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+
+		// a fight with an inner-power contest the player stepped in, as a test fight's ack brings it
+		GCTestMonsterFightAck ack = new GCTestMonsterFightAck();
+		ack.procedure = OneBlowFight();
+		ack.procedure.sequences[0].compare_inner_power = new PBCompareInnerPower();
+		ack.procedure.sequences[0].compare_inner_power.intervene = 1;
+		GSNetManager.Instance.DealPacket("protocol.GCTestMonsterFightAck", ack);
+
+		GameObject first = null;
+		Assert.True(RunUntil(() => (first = FindShown(Consts.GM_03FightValuate + "(Clone)")) != null, 60), "played to the result panel");
+		// CGFightInterveneReq went with the result; its ack makes the result panel again
+		Assert.True(RunUntil(() => { GameObject now = FindShown(Consts.GM_03FightValuate + "(Clone)"); return now != null && now != first; }), "result remade");
+	}
+
+	[Fact]
+	public void E6_AVoiceTauntGoesToTheOpponentAsAPrivateMessage()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		// the "sent" animation shown after it
+		GameObject sentAnim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
+		NewLink(sentAnim).dynamicTexts = new[] { Text(sentAnim, "text") };
+		int sent = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2);
+
+		// what the voice upload does once the web took the file (NdInterface.UploadFileCo)
+		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, (uint)ENChatChannel.Private);
+
+		// the opponent's card is asked for, then the message is sent and kept
+		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2) == sent + 1), "taunt sent");
+	}
+
+	[Fact]
+	public void E7_AStarBoxTakenIsKeptInTheRolesData()
+	{
+		EnterGame();
+
+		// NewSingleDungeonController.OnClickGetReward on the first box of chapter 1
+		GSNetManager.Instance.SendCGGetDungeonGiftReq(1, NormalDungeon, 0);
+
+		Assert.True(RunUntil(() => HeroData.Instance.CheckIfBoxHasGot(1, NormalDungeon, 0)), "box taken");
+	}
+
+	[Fact]
+	public void E9_APlayerMetInTheDungeonIsJoustedAfterTheFight()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		PrepareModal(Consts.GM_03Fight_JoustModal, "closeBtn", "allOutBtn", "normalBtn").AddComponent<JoustModal>();
+
+		FightStage();
+		GCAddJoustRoleNtf met = new GCAddJoustRoleNtf();
+		met.role_base = new PBRoleBaseInfo();
+		met.role_base.role_id = 2;
+		met.role_base.nick = "Wanderer";
+		GSNetManager.Instance.DealPacket("protocol.GCAddJoustRoleNtf", met);
+		Assert.Same(met, FightController.Instance.JoustRole);
+
+		// after the fight the joust dialog comes; its normal fight button
+		Continue(PlayedToResult());
+		GameObject shown = FindShown(Consts.GM_03Fight_JoustModal + "(Clone)");
+		Assert.NotNull(shown);
+		shown.SendMessage("OnClickNormalFightBtn", shown, SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => FightController.Instance.IsFighting && FightController.Instance.fightType == FightType.JoustFight), "joust fight taken");
+	}
+
+	[Fact]
+	public void E10_AnExpertMetInAFightGivesItsAdviceExp()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		PrepareModal(Consts.GM_03Fight_MeetExpert, "sure", "close").AddComponent<MeetExpertModal>();
+
+		FightStage();
+		GCExpertAdviceGiftNtf ntf = new GCExpertAdviceGiftNtf();
+		ntf.advice = new PBExpertAdvice();
+		ntf.advice.id = 7;
+		ntf.advice.type = (uint)EExpertAdviceType.EEAT_ROSE;
+		GSNetManager.Instance.DealPacket("protocol.GCExpertAdviceGiftNtf", ntf);
+		Assert.Equal(7u, AdventureDataManager.Instance.GetLastAdviceData().Idx);
+
+		// after the fight the expert's dialog; the advice then claimed on the adventure board
+		// (ExpertAdvice.OnClickNormalBtn)
+		Continue(PlayedToResult());
+		Assert.NotNull(FindShown(Consts.GM_03Fight_MeetExpert + "(Clone)"));
+		uint exp = HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
+		CGExpertAdviceGiftReq req = new CGExpertAdviceGiftReq();
+		req.id = 7;
+		GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", req, false);
+
+		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) > exp), "advice exp got");
+	}
+
+	[Fact]
+	public void E11_TheMerchantMetInAFightIsShownAfterIt()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		PrepareModal(Consts.GM_03Fight_MeetMysteriousStore, "close", "jump").AddComponent<MeetMysteriousStoreModal>();
+
+		FightStage();
+		GCAppearNpcShopNtf ntf = new GCAppearNpcShopNtf();
+		ntf.type = (uint)ENpcShopType.ENST_LOW;
+		GSNetManager.Instance.DealPacket("protocol.GCAppearNpcShopNtf", ntf);
+		Assert.True(FightController.Instance.hasModal);
+
+		Continue(PlayedToResult());
+		Assert.NotNull(FindShown(Consts.GM_03Fight_MeetMysteriousStore + "(Clone)"));
+	}
+
+	// a stage fought with no helper: what the stage's fight button does
+	// (NewSingleDungeonController.OnClickFight), then the helper screen's back button
+	void FightStage()
+	{
+		FightController.Instance.StartFight(FightType.Common, new object[] { StageId, NormalDungeon });
+		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
+		CompanionController.Instance.gameObject.SendMessage("OnClickJump", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
+	}
+
+	// the result panel of the fight being played
+	GameObject PlayedToResult()
+	{
+		GameObject result = null;
+		Assert.True(RunUntil(() => (result = FindShown(Consts.GM_03FightValuate + "(Clone)")) != null, 60), "played to the result panel");
+		return result;
+	}
+
+	// the result panel's continue button
+	static void Continue(GameObject result)
+	{
+		result.GetComponent<SpriteLink>().GetButton("continue").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+	}
+
+	// a won fight of one blow: the hero against a monster
+	static PBFightProcedure OneBlowFight()
+	{
+		PBFightProcedure p = new PBFightProcedure();
+		p.camp1.Add(new PBFightFormation());
+		p.camp1[0].fighters.Add(new PBFighter { template_id = 1001, pos = 0, hp = 100, max_hp = 100 });
+		p.camp2.Add(new PBFightFormation());
+		p.camp2[0].fighters.Add(new PBFighter { template_id = 1003, pos = 4, hp = 100, max_hp = 100 });
+		PBAttackPrimitive blow = new PBAttackPrimitive();
+		blow.attackers.Add(new PBAttacker { camp = 1, pos = 0, major_target_camp = 2, major_target_pos = 4 });
+		blow.defenders.Add(new PBDefender { camp = 2, pos = 4, hurt = 100 });
+		PBRound round = new PBRound();
+		round.attacks.Add(blow);
+		PBFightSequence sequence = new PBFightSequence();
+		sequence.rounds.Add(round);
+		sequence.camp1_win = true;
+		p.sequences.Add(sequence);
+		p.camp1_win = true;
+		return p;
+	}
+
+	// a dialog met in a fight (a prefab not here): its blank stand-in with its buttons
+	static GameObject PrepareModal(string name, params string[] buttons)
+	{
+		GameObject modal = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+		NewLink(modal).buttons = Buttons(modal, buttons);
+		return modal;
+	}
+
 	// The fight screen, its start animation and its result panel are prefabs (engine content that
 	// is not here): their blank stand-ins get the named parts that the fight code looks up.
 	static void PrepareFightPrefabs()
 	{
 		// the login scene's camera is not here either: what its OnAwake makes after it
 		SoundManager.CreateInstance();
+		PoolManager.CreateInstance();
 		// the game scene's camera with its anchor layers, which the screens are shown under
 		if (GameSceneController.Instance.AllCameras.Count == 0)
 		{
@@ -78,6 +272,9 @@ public class FightTests : IDisposable
 			for (int i = 0; i < cam.allAnchors.Length; ++i)
 				cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
 			GameSceneController.Instance.AllCameras.Add(cam);
+			// the blockers behind the dialogs, which the scene makes with its camera
+			SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
+			SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
 		}
 
 		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
@@ -95,9 +292,35 @@ public class FightTests : IDisposable
 		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
 		SpriteLink valuateLink = NewLink(valuate);
 		valuateLink.transforms = Transforms(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars");
+		foreach (string star in new[] { "stars/Xin01", "stars/Xin02", "stars/Xin03" })
+			Node(valuate, star);
 		valuateLink.dynamicTexts = new[] { Text(valuate, "valuate"), Text(valuate, "reward"), Text(valuate, "rewardVal") };
 		valuateLink.buttons = Buttons(valuate, "review", "continue", "voice", "exit");
 		valuateLink.transArr = new[] { new NameTransformArr { name = "rewards", transforms = new Transform[0] }, new NameTransformArr { name = "warriors", transforms = new Transform[0] } };
+
+		// the helper screen (its list, skip and close buttons, page count) and its formation dialog
+		// (nine drop places, nine slots with icon, quality and combo badge)
+		GameObject helpers = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
+		SpriteLink helpersLink = NewLink(helpers);
+		Transform list = Node(helpers, "list");
+		helpersLink.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { gridDyn = list.gameObject.AddComponent<UIGridDyn>(), panel = list.gameObject.AddComponent<UIScrollView>() } } };
+		helpersLink.buttons = Buttons(helpers, "closeBtn", "backBtn");
+		helpersLink.dynamicTexts = new[] { Text(helpers, "page") };
+		helpers.AddComponent<CompanionController>();
+		GameObject place = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu_BuZhen);
+		SpriteLink placeLink = NewLink(place);
+		Transform[] drops = new Transform[9];
+		Transform[] slots = new Transform[9];
+		for (int i = 0; i < 9; ++i)
+		{
+			drops[i] = Node(place, "drop" + i);
+			slots[i] = Node(place, "slot" + i);
+			foreach (string part in new[] { "Icon", "Quality", "compose/text" })
+				Node(place, "slot" + i + "/" + part).gameObject.AddComponent<UISprite>();
+		}
+		placeLink.transArr = new[] { new NameTransformArr { name = "allRecvEventTrans", transforms = drops }, new NameTransformArr { name = "allWarriorTrans", transforms = slots } };
+		placeLink.buttons = Buttons(place, "closebtn", "challenge");
+		place.AddComponent<CompanionFormationController>();
 	}
 
 	static SpriteLink NewLink(GameObject go)
@@ -179,70 +402,5 @@ public class FightTests : IDisposable
 				return found;
 		}
 		return null;
-	}
-
-	// Boot, the test account's web login and game login, its role chosen and loaded in the game
-	// scene (the login path of LoginTests).
-	void EnterGameScene()
-	{
-		ServerSettings settings = new ServerSettings();
-		settings.RoleNick = "Tester";
-		server = new GameServer(settings);
-		server.Start(httpPort, tcpPort);
-		HeroData.ClearHeroData();
-		StoredData.Instance().RoleList = null;
-		INetManager.m_ReConnectSessionId = string.Empty;
-
-		SceneTable.Boot();
-		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = "http://127.0.0.1:" + httpPort + "/server?";
-		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
-		LoginSceneController.Instance.SwitchState();
-		Assert.True(RunUntil(() => ServerManager.Instance().ServerList.Count > 0), "server list");
-
-		ServerManager.Instance().ConnectOneServer(0);
-		LoginSceneController.Instance.gameObject.SendMessage("SwitchState", SendMessageOptions.RequireReceiver);
-		new GameObject("serverState").AddComponent<ServerStateChecker>().StartCheckServerState();
-		Assert.True(RunUntil(() => CSocket.Instance.IsConnect(), 120), "connected");
-		PlayerLoop.RunFrames(3);
-		GameObject panel = new GameObject("LG_04Account");
-		SpriteLink link = NewLink(panel);
-		link.textFields = new[] { Field(panel, "name"), Field(panel, "password") };
-		GameObject yes = new GameObject("yes");
-		yes.transform.parent = panel.transform;
-		LoginSceneController.Instance.gameObject.SendMessage("SendAccountAndPassword", yes, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => ISceneController.Instance.transform.Find(Consts.LG_05LoadMapAni + "(Clone)") != null), "role chosen");
-		Application.LoadLevel(Consts.SCENE_GAME);
-		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
-	}
-
-	static NameToTextField Field(GameObject panel, string name)
-	{
-		NameToTextField field = new NameToTextField { name = name, textField = Node(panel, name).gameObject.AddComponent<UIInput>() };
-		field.textField.text = "test";
-		return field;
-	}
-
-	// Frames at the player's pace (the network and the timers run on game time) until done.
-	static bool RunUntil(Func<bool> done, int seconds = 30)
-	{
-		DateTime end = DateTime.Now.AddSeconds(seconds);
-		while (!done())
-		{
-			if (DateTime.Now > end)
-				return false;
-			PlayerLoop.RunFrame();
-			Thread.Sleep((int)(PlayerLoop.FrameTime * 1000));
-		}
-		return true;
-	}
-
-	static int FreePort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
 	}
 }

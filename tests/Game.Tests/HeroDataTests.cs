@@ -33,12 +33,19 @@ public class HeroDataTests
         PacketPump pump = new GameObject("PacketPump").AddComponent<PacketPump>();
         PlayerLoop.RunFrames(1);
         HeroData.ClearHeroData();
-        // The scene's Start asks for the server time first: until its ack is in, the manager lets
-        // no other message through (PreDealPacket), then only the role data.
+        return pump;
+    }
+
+    // The replies to what the scene's Start asks for, in its order: until the time sync is in, the
+    // manager lets no other message through (PreDealPacket), then only the role data, then all.
+    private static void SyncTimeAndLoadRole(PacketPump pump, PBRole role)
+    {
         GCSyncTimeAck sync = new GCSyncTimeAck();
         sync.server_time = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Deal(pump, "protocol.GCSyncTimeAck", sync);
-        return pump;
+        GCLoadRoleDataAck ack = new GCLoadRoleDataAck();
+        ack.role = role;
+        Deal(pump, "protocol.GCLoadRoleDataAck", ack);
     }
 
     private static void Deal(PacketPump pump, string msgName, object msg)
@@ -77,17 +84,16 @@ public class HeroDataTests
         level.value = 12;
         hero.int_props.Add(level);
 
-        GCLoadRoleDataAck ack = new GCLoadRoleDataAck();
-        ack.role = new PBRole();
-        ack.role.formation_positions = new PBFormation();
-        ack.role.formation_positions.hero = new PBHeroWarriorFormationPosition();
-        ack.role.formation_positions.hero.pos = 2;
-        ack.role.formation_positions.hero.hero = new PBHeroWarrior();
-        ack.role.formation_positions.hero.hero.base_warrior = hero;
-        ack.role.properties = new PBRoleProperties();
-        ack.role.properties.int_vars.Add(IntVar(ERoleIntVars.ERIV_Gold, 500));
-        ack.role.timing_reward_info = new PBTimingRewardInfo();
-        Deal(pump, "protocol.GCLoadRoleDataAck", ack);
+        PBRole role = new PBRole();
+        role.formation_positions = new PBFormation();
+        role.formation_positions.hero = new PBHeroWarriorFormationPosition();
+        role.formation_positions.hero.pos = 2;
+        role.formation_positions.hero.hero = new PBHeroWarrior();
+        role.formation_positions.hero.hero.base_warrior = hero;
+        role.properties = new PBRoleProperties();
+        role.properties.int_vars.Add(IntVar(ERoleIntVars.ERIV_Gold, 500));
+        role.timing_reward_info = new PBTimingRewardInfo();
+        SyncTimeAndLoadRole(pump, role);
 
         Assert.Equal(12u, HeroData.Instance.HeroLevel);
         Assert.Equal(500u, HeroData.Instance.GetRoleGold());
@@ -106,8 +112,7 @@ public class HeroDataTests
     public void BagNoticesAddAndRemoveAFormBook()
     {
         PacketPump pump = StartGameScene();
-        // the role data ack (no role in it) that opens the scene to every notice
-        Deal(pump, "protocol.GCLoadRoleDataAck", new GCLoadRoleDataAck());
+        SyncTimeAndLoadRole(pump, null);
 
         GCBagsAddFormBookNtf add = new GCBagsAddFormBookNtf();
         add.form_book = new PBFormBook();

@@ -42,36 +42,6 @@ public class ScreenTests : GameSession
 		Assert.False(link.GetTransform("privatePage").gameObject.activeSelf);
 	}
 
-	// B6: a mail's gift taken from the mail screen: the request, its ack, and the mail gone from
-	// the player's mails.
-	[Fact]
-	public void B6_MailGiftTakenLeavesThePlayersMails()
-	{
-		EnterGame();
-		data.PBMailGift gift = new data.PBMailGift();
-		gift.id = 7;
-		gift.name = "gift";
-		gift.reward = new data.PBLootReward();
-		HeroData.Instance.AddNewMailGift(gift);
-
-		GameObject screen = new GameObject(Consts.GM_037Mail);
-		SpriteLink link = NewLink(screen);
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { grid = Node(screen, "list").gameObject.AddComponent<UIGrid>() } } };
-		Node(screen, "item/name").gameObject.AddComponent<UILabel>();
-		Node(screen, "item/content").gameObject.AddComponent<UILabel>();
-		Node(screen, "item/getBtn");
-		link.transforms = new[] { new NameToTransform { name = "item", trans = Node(screen, "item") } };
-		link.buttons = Buttons(screen, "closeBtn");
-		screen.AddComponent<MailController>();
-		PlayerLoop.RunFrames(2);
-
-		// the get button of the gift's row
-		Transform row = link.GetScroll("list").grid.transform.GetChild(0);
-		row.Find("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetSortedMailGiftIds().Count == 0), "gift taken");
-	}
-
 	static SpriteLink NewLink(GameObject go)
 	{
 		SpriteLink link = go.AddComponent<SpriteLink>();

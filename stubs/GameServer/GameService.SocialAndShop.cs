@@ -1,0 +1,343 @@
+// Stand-in for the game server's social, chat, shop, gift, daily-target and CD-key services: the other players the role meets, its friends and enemies, the store, and the notices that follow each request.
+using System;
+using System.Collections.Generic;
+using data;
+using protocol;
+
+namespace LocalServer
+{
+	public partial class GameService
+	{
+		// the other players known here: role id → nick, level
+		private static readonly Dictionary<uint, string> otherNicks = new Dictionary<uint, string>
+		{
+			{ 2, "Wanderer" },
+			{ 3, "Follower" },
+			{ 4, "Raider" },
+			{ 5, "Bandit" },
+		};
+
+		// the role's friends: those it respects, its fans (player 3 follows it) and its enemies (player 4 robbed it)
+		private readonly List<uint> respects = new List<uint>();
+		private readonly List<uint> fans = new List<uint> { 3 };
+		private readonly List<PBEnemyInfo> enemies = new List<PBEnemyInfo> { Enemy(4, false) };
+
+		// a private message player 2 left while the role was offline
+		private readonly List<GCRecvMessageNtf> mailbox = new List<GCRecvMessageNtf> { Message(EMessageType.PRIVATE, 2, "hello") };
+
+		// the role's voice signature, whose file the client deletes once replaced
+		private string voiceSignature = string.Empty;
+
+		// today's daily targets by type: type 1 (3 times) done, type 12 not yet
+		private readonly Dictionary<uint, PBDailyTargetUnit> dailyTargets = new Dictionary<uint, PBDailyTargetUnit> { { 1, DailyTarget(1, 3) }, { 12, DailyTarget(12, 0) } };
+
+		// the store's goods: one item 1001 for 10 gold each
+		private const uint STORE_GOODS_ID = 1;
+		private const uint STORE_ITEM = 1001;
+
+		// the one CD-key issued, good once
+		private readonly List<string> cdKeys = new List<string> { "LOCAL-GIFT-1" };
+
+		// times each quick-buy was made today
+		private readonly Dictionary<uint, uint> fastBuys = new Dictionary<uint, uint>();
+
+		private void FillRole_SocialAndShop(PBRole role)
+		{
+			role.friends = new PBFriends();
+			role.friends.respects.AddRange(respects);
+			role.friends.fans.AddRange(fans);
+			role.friends.enemies.AddRange(enemies);
+			role.dailytarget_infos = new PBDailyTargetInfos();
+			role.dailytarget_infos.units.AddRange(dailyTargets.Values);
+			// gold to pay the store and quick-buys with, unless another piece gave some
+			if (!role.properties.int_vars.Exists(v => v.id == (uint)ERoleIntVars.ERIV_Gold))
+			{
+				PBIntRoleVar gold = new PBIntRoleVar();
+				gold.id = (uint)ERoleIntVars.ERIV_Gold;
+				gold.val = 1000;
+				role.properties.int_vars.Add(gold);
+			}
+		}
+
+		private static PBEnemyInfo Enemy(uint roleId, bool locked)
+		{
+			PBEnemyInfo e = new PBEnemyInfo();
+			e.enemy = roleId;
+			e.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			e.locked = locked;
+			return e;
+		}
+
+		private static PBDailyTargetUnit DailyTarget(uint type, uint done)
+		{
+			PBDailyTargetUnit u = new PBDailyTargetUnit();
+			u.type = type;
+			u.done_times = done;
+			return u;
+		}
+
+		private static GCRecvMessageNtf Message(EMessageType type, uint sender, string text)
+		{
+			GCRecvMessageNtf m = new GCRecvMessageNtf();
+			m.type = (uint)type;
+			m.sender = sender;
+			m.target = type == EMessageType.PRIVATE ? 1u : 0u;
+			m.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			m.seq = 1;
+			m.nick = otherNicks[sender];
+			m.message = new PBMessageDB();
+			m.message.message = text;
+			return m;
+		}
+
+		// the messages left for the role since the point the client names
+		private IEnumerable<object> Answer_CGLoadOfflineMessageReq(CGLoadOfflineMessageReq req)
+		{
+			List<object> answers = new List<object>();
+			foreach (GCRecvMessageNtf m in mailbox)
+			{
+				if (m.timestamp > req.timestamp || (m.timestamp == req.timestamp && m.seq > req.seq))
+				{
+					answers.Add(m);
+				}
+			}
+			return answers;
+		}
+
+		// following a player: the role respects them from now on
+		private IEnumerable<object> Answer_CGRespectReq(CGRespectReq req)
+		{
+			object ack = AckOf("protocol.CGRespectReq", req);
+			if (!otherNicks.ContainsKey(req.role_id) || respects.Contains(req.role_id))
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new[] { ack };
+			}
+			respects.Add(req.role_id);
+			GCAddRespectNtf ntf = new GCAddRespectNtf();
+			ntf.role_id = req.role_id;
+			return new[] { ack, ntf };
+		}
+
+		private IEnumerable<object> Answer_CGDespiseReq(CGDespiseReq req)
+		{
+			object ack = AckOf("protocol.CGDespiseReq", req);
+			if (!respects.Remove(req.role_id))
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new[] { ack };
+			}
+			GCDelRespectNtf ntf = new GCDelRespectNtf();
+			ntf.role_id = req.role_id;
+			return new[] { ack, ntf };
+		}
+
+		private IEnumerable<object> Answer_CGAddEnemyReq(CGAddEnemyReq req)
+		{
+			object ack = AckOf("protocol.CGAddEnemyReq", req);
+			if (!otherNicks.ContainsKey(req.role_id))
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new[] { ack };
+			}
+			PBEnemyInfo enemy = Enemy(req.role_id, false);
+			enemies.RemoveAll(e => e.enemy == req.role_id);
+			enemies.Add(enemy);
+			GCAddEnemyNtf ntf = new GCAddEnemyNtf();
+			ntf.enemy = enemy;
+			return new[] { ack, ntf };
+		}
+
+		// locking an enemy, or unlocking a locked one
+		private IEnumerable<object> Answer_CGLockEnemyReq(CGLockEnemyReq req)
+		{
+			object ack = AckOf("protocol.CGLockEnemyReq", req);
+			PBEnemyInfo enemy = enemies.Find(e => e.enemy == req.role_id);
+			if (enemy == null)
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new[] { ack };
+			}
+			enemy.locked = !enemy.locked;
+			GCModEnemyNtf ntf = new GCModEnemyNtf();
+			ntf.enemy = enemy;
+			return new[] { ack, ntf };
+		}
+
+		private IEnumerable<object> Answer_CGDelEnemyReq(CGDelEnemyReq req)
+		{
+			object ack = AckOf("protocol.CGDelEnemyReq", req);
+			if (enemies.RemoveAll(e => e.enemy == req.role_id) == 0)
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new[] { ack };
+			}
+			GCDelEnemyNtf ntf = new GCDelEnemyNtf();
+			ntf.role_id = req.role_id;
+			return new[] { ack, ntf };
+		}
+
+		// another player's card; a role not known here does not exist
+		private IEnumerable<object> Answer_CGGetRoleBaseInfoReq(CGGetRoleBaseInfoReq req)
+		{
+			GCGetRoleBaseInfoAck ack = new GCGetRoleBaseInfoAck();
+			ack.role_base = new PBRoleBaseInfo();
+			ack.role_base.role_id = req.role_id;
+			string nick;
+			if (otherNicks.TryGetValue(req.role_id, out nick))
+			{
+				ack.role_base.existance = true;
+				ack.role_base.nick = nick;
+				ack.role_base.icon = string.Empty;
+				ack.role_base.level = 10;
+			}
+			return new object[] { ack };
+		}
+
+		// another player's full info: their properties, the role id among them
+		private IEnumerable<object> Answer_CGGetRoleInfoReq(CGGetRoleInfoReq req)
+		{
+			GCGetRoleInfoAck ack = (GCGetRoleInfoAck)AckOf("protocol.CGGetRoleInfoReq", req);
+			ack.existance = otherNicks.ContainsKey(req.role_id);
+			if (ack.existance)
+			{
+				PBIntRoleVar id = new PBIntRoleVar();
+				id.id = (uint)ERoleIntVars.ERIV_RoleId;
+				id.val = req.role_id;
+				ack.props.Add(id);
+				// their hero at the front
+				ack.formation.hero = new PBHeroWarriorFormationPosition();
+				ack.formation.hero.hero = new PBHeroWarrior();
+				ack.formation.hero.hero.base_warrior = new PBBaseWarrior();
+				ack.formation.hero.hero.base_warrior.template_id = 1001;
+				ack.formation.hero.pos = 1;
+			}
+			return new object[] { ack };
+		}
+
+		// the voice file of the signature it replaces goes back to the client
+		private IEnumerable<object> Answer_CGChangeSignatureReq(CGChangeSignatureReq req)
+		{
+			GCChangeSignatureAck ack = (GCChangeSignatureAck)AckOf("protocol.CGChangeSignatureReq", req);
+			ack.old_voice_name = voiceSignature;
+			voiceSignature = req.voice_signature ?? string.Empty;
+			return new object[] { ack };
+		}
+
+		private IEnumerable<object> Answer_CGGetStoreConfigReq(CGGetStoreConfigReq req)
+		{
+			GCGetStoreConfigAck ack = new GCGetStoreConfigAck();
+			ack.settings = new PBStoreSettiingsDB();
+			PBStoreSetting goods = new PBStoreSetting();
+			goods.goods_id = STORE_GOODS_ID;
+			goods.goods = ItemLoot(STORE_ITEM, 1);
+			goods.cost_type = (uint)EConsumptionParams.ECP_GOLD;
+			goods.money = 10;
+			ack.settings.settings.Add(goods);
+			return new object[] { ack };
+		}
+
+		// the goods bought go into the bag
+		private IEnumerable<object> Answer_CGBuyReq(CGBuyReq req)
+		{
+			GCBuyAck ack = new GCBuyAck();
+			if (req.order_id != STORE_GOODS_ID || req.num == 0)
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			ack.loot = ItemLoot(STORE_ITEM, req.num);
+			return new object[] { ack, ItemNtf(STORE_ITEM, req.num) };
+		}
+
+		// a quick-buy is counted in today's count of its kind
+		private IEnumerable<object> Answer_CGFastBuyReq(CGFastBuyReq req)
+		{
+			object ack = AckOf("protocol.CGFastBuyReq", req);
+			uint times;
+			fastBuys.TryGetValue(req.fast_buy_type, out times);
+			fastBuys[req.fast_buy_type] = ++times;
+			if (req.fast_buy_type != (uint)EFastBuyType.EBT_Dungeon)
+			{
+				return new[] { ack };
+			}
+			GCSyncPropNtf ntf = new GCSyncPropNtf();
+			ntf.props = new PBRolePropertiesTransfer();
+			PBDailyRoleVar count = new PBDailyRoleVar();
+			count.id = (uint)ERoleDailyVars.ERDV_DungeonForcedanCount;
+			count.val = times;
+			count.last_reset_timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			ntf.props.daily_vars.Add(count);
+			return new[] { ack, ntf };
+		}
+
+		// the reward of a daily target done and not yet rewarded
+		private IEnumerable<object> Answer_CGDailyTargetRewardReq(CGDailyTargetRewardReq req)
+		{
+			GCDailyTargetRewardAck ack = (GCDailyTargetRewardAck)AckOf("protocol.CGDailyTargetRewardReq", req);
+			PBDailyTargetUnit unit;
+			if (!dailyTargets.TryGetValue(req.type, out unit) || unit.rewarded)
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			unit.rewarded = true;
+			GCDailyTargetNtf ntf = new GCDailyTargetNtf();
+			ntf.unit = unit;
+			return new object[] { ack, ntf };
+		}
+
+		private IEnumerable<object> Answer_CGGetCdKeyGiftReq(CGGetCdKeyGiftReq req)
+		{
+			GCGetCdKeyGiftAck ack = new GCGetCdKeyGiftAck();
+			if (!cdKeys.Remove(req.cd_key ?? string.Empty))
+			{
+				ack.err_code = ERR_FAILED;
+				ack.reward = new PBLootReward();
+				return new object[] { ack };
+			}
+			ack.reward = ItemLoot(STORE_ITEM, 1);
+			return new object[] { ack, ItemNtf(STORE_ITEM, 1) };
+		}
+
+		// the one recharge option; paying it goes through a platform, which never pays here
+		private IEnumerable<object> Answer_CGGetRechargeOptionListReq(CGGetRechargeOptionListReq req)
+		{
+			GCGetRechargeOptionListAck ack = new GCGetRechargeOptionListAck();
+			PBRechargeSetting option = new PBRechargeSetting();
+			option.pay_id = 1;
+			option.price = 6;
+			option.gold = 60;
+			option.name = "recharge.1";
+			option.appstore_id = string.Empty;
+			ack.recharge_option_list.Add(option);
+			return new object[] { ack };
+		}
+
+		// no bill is ever paid, so there is no result to give
+		private IEnumerable<object> Answer_CGGetRechargeResultReq(CGGetRechargeResultReq req)
+		{
+			object ack = AckOf("protocol.CGGetRechargeResultReq", req);
+			SetErrCode(ack, ERR_UNPAID);
+			return new[] { ack };
+		}
+
+		private static PBLootReward ItemLoot(uint templateId, uint num)
+		{
+			PBLootReward loot = new PBLootReward();
+			PBTemplateItemLootAward item = new PBTemplateItemLootAward();
+			item.template_id = templateId;
+			item.num = num;
+			loot.template_awards.Add(item);
+			return loot;
+		}
+
+		private static GCBagsAddTemplateItemNtf ItemNtf(uint templateId, uint num)
+		{
+			GCBagsAddTemplateItemNtf ntf = new GCBagsAddTemplateItemNtf();
+			ntf.template_id = templateId;
+			ntf.num = num;
+			return ntf;
+		}
+	}
+}

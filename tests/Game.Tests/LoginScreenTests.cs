@@ -1,0 +1,81 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Jobs A4–A5: what the login screen's own buttons do, below the screen (its prefab LG_01Login is
+// not here, so each test gives the controller the widgets its button reads).
+[Collection("Engine")]
+public class LoginScreenTests : GameSession
+{
+	[Fact]
+	public void A4_LogOutForgetsThePlatformAccountAndGoesBackToLogin()
+	{
+		BootToServerList(true);
+		Connect();
+		LoginSceneController screen = LoginSceneController.Instance;
+		UIButton logoutBtn = new GameObject("logoutBtn").AddComponent<UIButton>();
+		Link().buttons = new[] { new NameToButton { name = "logoutBtn", btn = logoutBtn } };
+
+		// the log-out button: hidden once pressed, with the log-out text shown
+		screen.gameObject.SendMessage("OnClickLogOutBtn", logoutBtn.gameObject, SendMessageOptions.RequireReceiver);
+		Assert.False(logoutBtn.gameObject.activeSelf);
+		Assert.NotNull(screen.transform.Find("ErrorGO"));
+
+		// the platform's own log-out (or account switch), as its SDK calls back
+		PlayerPrefs.SetString(Consts.ND91_ACCOUNT, "nick");
+		NdInterface.Instance().OnNdLogout(string.Empty);
+
+		Assert.Equal(string.Empty, PlayerPrefs.GetString(Consts.ND91_ACCOUNT));
+		Assert.True(RunUntil(() => !CSocket.Instance.IsConnect() && LoginSceneController.Instance != null && LoginSceneController.Instance != screen), "login scene again");
+	}
+
+	[Fact]
+	public void A5_MoviePlaysOnceThenOnReplayAndTheCreditsScrollOpensAndCloses()
+	{
+		PlayerPrefs.SetInt("cgPlay.key", -1);
+		BootToServerList(true);
+		// the scene's camera with its anchors (scene content, not here), then the scene's awake
+		CameraAnchorInfo cam = new CameraAnchorInfo();
+		cam.camera = new GameObject("Camera").AddComponent<UICamera>();
+		cam.camera.gameObject.AddComponent<Camera>();
+		cam.allAnchors = new UIAnchor[3];
+		for (int i = 0; i < cam.allAnchors.Length; i++)
+			cam.allAnchors[i] = new GameObject("anchor" + i).AddComponent<UIAnchor>();
+		LoginSceneController.Instance.AllCameras.Add(cam);
+		LoginSceneController.Instance.OnAwake();
+		Assert.Equal(1, PlayerPrefs.GetInt("cgPlay.key", -1));
+		LoginSceneController.Instance.gameObject.SendMessage("OnClickReplayBtn", SendMessageOptions.RequireReceiver);
+
+		// the credits, read as the screen's start reads them
+		ThankListConfig cfg = new ThankListConfig("thankslist");
+		Assert.True(cfg.LoadConfigFromText((Resources.Load("thankslist", typeof(TextAsset)) as TextAsset).text));
+		Assert.Equal(32u, cfg.GetCredits()[0].fontSize);
+
+		// the thank button: the scroll (two columns) opens and moves up, then closes
+		Transform list = new GameObject("thankslist").transform;
+		list.localScale = Vector3.zero;
+		for (int k = 1; k < 3; k++)
+			new GameObject("list" + k).transform.parent = list;
+		Link().transforms = new[] { new NameToTransform { name = "thankslist", trans = list } };
+		LoginSceneController.Instance.gameObject.SendMessage("OnClickThankBtn", SendMessageOptions.RequireReceiver);
+		Assert.Equal(Vector3.one, list.localScale);
+		Assert.True(list.FindChild("list2").GetComponent<TweenPosition>().to.y > 0);
+
+		LoginSceneController.Instance.gameObject.SendMessage("OnClickThankBtn", SendMessageOptions.RequireReceiver);
+		PlayerLoop.RunFrames(1);
+		Assert.Equal(Vector3.zero, list.localScale);
+		Assert.Null(list.FindChild("list1").GetComponent<TweenPosition>());
+	}
+
+	// The login screen's SpriteLink, with no widgets yet.
+	static SpriteLink Link()
+	{
+		SpriteLink link = new GameObject("LG_01Login").AddComponent<SpriteLink>();
+		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
+			if (f.FieldType.IsArray)
+				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+		SetField(LoginSceneController.Instance, "lgSpriteLink", link);
+		return link;
+	}
+}
