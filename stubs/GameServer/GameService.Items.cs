@@ -53,6 +53,10 @@ namespace LocalServer
 			templateItems[ITEM_RENAME_CARD] = 1;
 			templateItems[ITEM_ICON_CARD] = 1;
 			templateItems[ITEM_SOUL] = 10;
+			foreach (uint fragment in ROBBED_FRAGMENTS)
+			{
+				templateItems[fragment] = 1;
+			}
 		}
 
 		private PBUniqueId NewId()
@@ -412,6 +416,14 @@ namespace LocalServer
 		{
 			MakeItems();
 			GCFragmentComposeAck ack = (GCFragmentComposeAck)AckOf("protocol.CGFragmentComposeReq", req);
+			if (req.type == (uint)EItemType.EIT_Skill)
+			{
+				foreach (object answer in ComposeRobbedSkill(req, ack))
+				{
+					yield return answer;
+				}
+				yield break;
+			}
 			object del = req.equality_id == ITEM_EQUIP && req.type == (uint)EItemType.ITEM_TYPE_EQUIP ? DelItem(ITEM_EQUIP_FRAGMENT, 5) : null;
 			if (del == null)
 			{
@@ -541,7 +553,7 @@ namespace LocalServer
 				yield return ntf;
 			}
 			PBParamLootAward coin = new PBParamLootAward();
-			coin.param_award_type = (uint)ERoleIntVars.ERIV_Coin;
+			coin.param_award_type = (uint)EParamAwardType.JINBI;
 			coin.value = GAIN_COIN;
 			ack.oLootReward.param_awards.Add(coin);
 			yield return ack;

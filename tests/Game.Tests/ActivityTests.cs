@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using data;
 using protocol;
 using UnityEngine;
@@ -10,25 +8,8 @@ using Xunit;
 // prefabs that are not here, so each test sends what the screen's button sends and reads the state
 // that the acks change; a PvP challenge is followed up to its fight data being taken, not played.
 [Collection("Engine")]
-public class ActivityTests : GameSession, IDisposable
+public class ActivityTests : GameSession
 {
-	public new void Dispose()
-	{
-		base.Dispose();
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-	}
-
-	// the bag manager the login scene makes, and the main menu (prefab GM_00MainMenu, not here: a
-	// hidden one whose prefab wiring has not run) that the bag notices refresh
-	void EnterGameWithMenu()
-	{
-		EnterGame();
-		BagManager.CreateInstance();
-		GameObject menu = new GameObject("GM_00MainMenu");
-		menu.SetActive(false);
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-	}
-
 	static void Send(string name, object req)
 	{
 		GSNetManager.Instance.SendData(name, req, false);

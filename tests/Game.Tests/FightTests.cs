@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 using data;
 using protocol;
@@ -264,18 +263,7 @@ public class FightTests : GameSession
 		// the login scene's camera is not here either: what its OnAwake makes after it
 		SoundManager.CreateInstance();
 		PoolManager.CreateInstance();
-		// the game scene's camera with its anchor layers, which the screens are shown under
-		if (GameSceneController.Instance.AllCameras.Count == 0)
-		{
-			CameraAnchorInfo cam = new CameraAnchorInfo();
-			cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-			for (int i = 0; i < cam.allAnchors.Length; ++i)
-				cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
-			GameSceneController.Instance.AllCameras.Add(cam);
-			// the blockers behind the dialogs, which the scene makes with its camera
-			SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
-			SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
-		}
+		AddGameSceneCamera();
 
 		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
 		SpriteLink link = NewLink(fight);
@@ -323,49 +311,11 @@ public class FightTests : GameSession
 		place.AddComponent<CompanionFormationController>();
 	}
 
-	static SpriteLink NewLink(GameObject go)
-	{
-		SpriteLink link = go.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-		return link;
-	}
-
-	// the child at a/b/c, made when missing
-	static Transform Node(GameObject root, string path)
-	{
-		Transform t = root.transform;
-		foreach (string name in path.Split('/'))
-		{
-			Transform child = t.Find(name);
-			if (child == null)
-			{
-				child = new GameObject(name).transform;
-				child.parent = t;
-			}
-			t = child;
-		}
-		return t;
-	}
-
 	static NameToTransform[] Transforms(GameObject root, params string[] paths)
 	{
 		NameToTransform[] all = new NameToTransform[paths.Length];
 		for (int i = 0; i < paths.Length; ++i)
 			all[i] = new NameToTransform { name = paths[i].Substring(paths[i].LastIndexOf('/') + 1), trans = Node(root, paths[i]) };
-		return all;
-	}
-
-	static NameToButton[] Buttons(GameObject root, params string[] names)
-	{
-		NameToButton[] all = new NameToButton[names.Length];
-		for (int i = 0; i < names.Length; ++i)
-		{
-			Transform t = Node(root, names[i]);
-			t.gameObject.AddComponent<BoxCollider>();
-			all[i] = new NameToButton { name = names[i], btn = t.gameObject.AddComponent<UIButton>() };
-		}
 		return all;
 	}
 

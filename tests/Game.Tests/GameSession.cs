@@ -22,6 +22,7 @@ public class GameSession : IDisposable
 		CSocket.Instance.Run();
 		PlayerLoop.Reset();
 		server.Stop();
+		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 
 	// Logged in with the test account's role, in the game scene with the role data loaded.
@@ -30,6 +31,36 @@ public class GameSession : IDisposable
 		BootToServerList(true);
 		ConnectAndLogin();
 		EnterGameScene();
+	}
+
+	// In the game with what the scenes' content (not here) would have made: the login scene's sound
+	// manager and bag manager, a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run)
+	// that the bag notices refresh, and the game scene's camera with its anchor layers and dialog
+	// blockers.
+	protected void EnterGameWithMenu()
+	{
+		EnterGame();
+		SoundManager.CreateInstance();
+		BagManager.CreateInstance();
+		GameObject menu = new GameObject("GM_00MainMenu");
+		menu.SetActive(false);
+		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
+		AddGameSceneCamera();
+	}
+
+	// The game scene's camera with its anchor layers, which the screens are shown under, and the
+	// blockers behind the dialogs, which the scene makes with its camera.
+	protected static void AddGameSceneCamera()
+	{
+		if (GameSceneController.Instance.AllCameras.Count > 0)
+			return;
+		CameraAnchorInfo cam = new CameraAnchorInfo();
+		cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
+		for (int i = 0; i < cam.allAnchors.Length; ++i)
+			cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
+		GameSceneController.Instance.AllCameras.Add(cam);
+		SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
+		SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the
@@ -74,10 +105,7 @@ public class GameSession : IDisposable
 		Connect();
 
 		GameObject panel = new GameObject("LG_04Account");
-		SpriteLink link = panel.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+		SpriteLink link = NewLink(panel);
 		link.textFields = new[] { TextField(panel, "name", "test"), TextField(panel, "password", "test") };
 		GameObject yes = new GameObject("yes");
 		yes.transform.parent = panel.transform;
@@ -97,6 +125,46 @@ public class GameSession : IDisposable
 	protected static void SetField(object target, string name, object value)
 	{
 		target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+	}
+
+	// a screen's widget links (SpriteLink), all empty
+	protected static SpriteLink NewLink(GameObject go)
+	{
+		SpriteLink link = go.AddComponent<SpriteLink>();
+		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
+			if (f.FieldType.IsArray)
+				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+		return link;
+	}
+
+	// the child at a/b/c, made when missing
+	protected static Transform Node(GameObject root, string path)
+	{
+		Transform t = root.transform;
+		foreach (string name in path.Split('/'))
+		{
+			Transform child = t.Find(name);
+			if (child == null)
+			{
+				child = new GameObject(name).transform;
+				child.parent = t;
+			}
+			t = child;
+		}
+		return t;
+	}
+
+	// the named children as buttons (with the collider a button needs)
+	protected static NameToButton[] Buttons(GameObject root, params string[] names)
+	{
+		NameToButton[] all = new NameToButton[names.Length];
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Transform t = Node(root, names[i]);
+			t.gameObject.AddComponent<BoxCollider>();
+			all[i] = new NameToButton { name = names[i], btn = t.gameObject.AddComponent<UIButton>() };
+		}
+		return all;
 	}
 
 	static NameToTextField TextField(GameObject panel, string name, string text)

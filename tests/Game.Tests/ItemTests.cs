@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -12,34 +11,8 @@ using Xunit;
 // Screens are prefabs that are not here, so each test does below its screen what its button does
 // and reads the state that the acks and notices change.
 [Collection("Engine")]
-public class ItemTests : GameSession, IDisposable
+public class ItemTests : GameSession
 {
-	public new void Dispose()
-	{
-		base.Dispose();
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-	}
-
-	// In the game, with the role data loaded: the bag manager the login scene makes, the game
-	// scene's camera with its anchor layers and dialog blockers, and the main menu (prefab
-	// GM_00MainMenu, not here: a hidden one whose prefab wiring has not run) that the bag notices
-	// refresh.
-	void EnterGameWithMenu()
-	{
-		EnterGame();
-		BagManager.CreateInstance();
-		CameraAnchorInfo cam = new CameraAnchorInfo();
-		cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-		for (int i = 0; i < cam.allAnchors.Length; ++i)
-			cam.allAnchors[i] = new GameObject("anchor" + i).AddComponent<UIAnchor>();
-		GameSceneController.Instance.AllCameras.Add(cam);
-		SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
-		SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
-		GameObject menu = new GameObject("GM_00MainMenu");
-		menu.SetActive(false);
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-	}
-
 	static Bag BagOf(EBagType type)
 	{
 		return HeroData.Instance.GetBagByType(type);
@@ -336,8 +309,7 @@ public class ItemTests : GameSession, IDisposable
 		req.item_ids.Add(new PBUIntPair { first = GameService.ITEM_SOUL, second = HeroData.Instance.GetItem(GameService.ITEM_SOUL) });
 		GSNetManager.Instance.SendData("protocol.CGLianHuaReq", req, false);
 
-		Assert.True(RunUntil(() => EquipOf(id) == null), "equip refined");
-		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_SOUL));
+		Assert.True(RunUntil(() => EquipOf(id) == null && HeroData.Instance.GetItem(GameService.ITEM_SOUL) == 0), "equip and souls refined");
 	}
 
 	[Fact]

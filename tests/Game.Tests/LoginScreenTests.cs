@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -71,10 +69,7 @@ public class LoginScreenTests : GameSession
 	// The login screen's SpriteLink, with no widgets yet.
 	static SpriteLink Link()
 	{
-		SpriteLink link = new GameObject("LG_01Login").AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+		SpriteLink link = NewLink(new GameObject("LG_01Login"));
 		SetField(LoginSceneController.Instance, "lgSpriteLink", link);
 		return link;
 	}

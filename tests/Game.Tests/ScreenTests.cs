@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using LocalServer;
+using data;
 using UnityEngine;
 using Xunit;
 
@@ -42,41 +46,277 @@ public class ScreenTests : GameSession
 		Assert.False(link.GetTransform("privatePage").gameObject.activeSelf);
 	}
 
-	static SpriteLink NewLink(GameObject go)
+	// F5: the damage ranking screen asks for the ranking at start and lists each player's damage
+	// in order, hiding the rows past it and the "your rank" line when the player is in the list.
+	[Fact]
+	public void F5_WorldBossRankListsTheDamage()
 	{
-		SpriteLink link = go.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-		return link;
-	}
-
-	// the child at a/b/c, made when missing
-	static Transform Node(GameObject root, string path)
-	{
-		Transform t = root.transform;
-		foreach (string name in path.Split('/'))
+		EnterGameWithMenu();
+		GameObject screen = new GameObject(Consts.GM_011QiYu_05ZhanShenShiLian_Res);
+		string[] rows = new string[11];
+		for (int i = 0; i < rows.Length; ++i)
 		{
-			Transform child = t.Find(name);
-			if (child == null)
-			{
-				child = new GameObject(name).transform;
-				child.parent = t;
-			}
-			t = child;
+			rows[i] = string.Format("list{0:00}", i);
+			Widgets(Node(screen, rows[i]).gameObject, "last", "rank", "rankIcon", "name", "hurt", "get", "reward");
 		}
-		return t;
+		SpriteLink link = Widgets(screen, Concat(new[] { "name", "state", "myHurt", "myHurtRate", "rankInfo", "rewardInfo", "rewardNum", "personal", "closeBtn", "okBtn" }, rows));
+		screen.AddComponent<WorldBossRankController>();
+
+		Assert.True(RunUntil(() => link.GetSpriteText("myHurt").text == GameService.BOSS_MY_HURT.ToString()), "ranking in");
+		Assert.Equal("1", Node(screen, "list00/rank").GetComponent<UILabel>().text);
+		Assert.Equal("2", Node(screen, "list01/rank").GetComponent<UILabel>().text);
+		Assert.False(Node(screen, "list02").gameObject.activeSelf);
+		Assert.False(link.GetSpriteText("rankInfo").gameObject.activeSelf);
 	}
 
-	static NameToButton[] Buttons(GameObject root, params string[] names)
+	// F6: the doll's dialog offers the doll; once the server takes it, the dialog shows it used
+	// and its button is off.
+	[Fact]
+	public void F6_SubstituteDollIsUsed()
 	{
-		NameToButton[] all = new NameToButton[names.Length];
+		EnterGameWithMenu();
+		GameObject anim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
+		if (anim.GetComponent<SpriteLink>() == null)
+			Widgets(anim, "text");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_05ZhanShenShiLian_Res02), "close", "btn", "vip", "cost");
+		// the adventure board with its world boss page shown
+		GameObject board = new GameObject(Consts.GM_011QiYu);
+		SpriteLink boardLink = Widgets(board, "item", "closeBtn", EAdventureType.WorldBoss.ToString());
+		boardLink.scrollLists = new[] { Scroll(board, "list", true) };
+		AdventurePanel adventures = board.AddComponent<AdventurePanel>();
+		GameObject page = boardLink.GetTransform(EAdventureType.WorldBoss.ToString()).gameObject;
+		Widgets(page, "noStart", "startedTran", "lastHurt", "start", "bossName", "lastTime", "final", "award", "challengeLastTime", "playerNum", "bossHP", "noKill", "image", "rank", "challenge", "hp", "substitute");
+		WorldBossBase boss = page.AddComponent<WorldBossBase>();
+		SetField(adventures, "nowAdventurePanelGO", page);
+		PlayerLoop.RunFrames(2);
+
+		Call(boss, "OnClickSubstituteBtn");
+		SpriteLink dialog = ((GameObject)Field(boss, "substituteObj")).GetComponent<SpriteLink>();
+		Assert.Equal(LanguageManager.Instance.GetTextById("static.worldBoss.use"), dialog.GetSpriteText("btn").text);
+		Call(boss, "OnClickSubStiteteBtn");
+
+		Assert.True(RunUntil(() => !dialog.GetButton("btn").isEnabled), "doll taken");
+		Assert.Equal(LanguageManager.Instance.GetTextById("static.worldBoss.hasused"), dialog.GetSpriteText("btn").text);
+	}
+
+	// F8: the rank screen asks for the three boards at start, shows the four-warrior board, and
+	// a tab shows its own board in place of it.
+	[Fact]
+	public void F8_BloodFightRankShowsEachBoard()
+	{
+		EnterGameWithMenu();
+		PoolManager.CreateInstance();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_06XueZhan_PaiHang_Res), "name", "lv", "vip", "point", "star", "rank", "check", "bg");
+		GameObject screen = new GameObject(Consts.GM_011QiYu_06XueZhan_PaiHang);
+		SpriteLink link = Widgets(screen, "close");
+		ScrollList list = Scroll(screen, "list", true).scroll;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
+		link.radioBtns = Toggles(screen, "four", "five", "six");
+		BloodFightRankList ranks = screen.AddComponent<BloodFightRankList>();
+
+		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FourCards), "four board shown");
+		PlayerLoop.RunFrames(10);
+		link.GetCheckBox("five").value = true;
+
+		Assert.Equal(1, ranks.GetRankListCount());
+		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FiveCards), "five board shown");
+	}
+
+	// F9: the sweep asks for the next floor's fight by itself; a lost fight is logged and turns
+	// the start button into the close button.
+	[Fact]
+	public void F9_BloodFightSweepLogsTheLostFight()
+	{
+		EnterGameWithMenu();
+		// a run on its first floor, as the role's blood fight state has it
+		HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_BLOODFIGHT_BASEID, 1);
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_SaoDangRes), "text", "point", "dropText", "dropItem");
+		GameObject screen = new GameObject(Consts.GM_SaoDang);
+		SpriteLink link = Widgets(screen, "closebtn", "start");
+		ScrollList list = Scroll(screen, "list", false).scroll;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
+		screen.AddComponent<BloodFightSaoDangController>();
+
+		// the stand-in server's plain answer: the fight is not won
+		Assert.True(RunUntil(() => list.grid.transform.childCount == 1), "fight logged");
+		SpriteLink row = list.grid.transform.GetChild(0).GetComponent<SpriteLink>();
+		Assert.Equal(LanguageManager.Instance.GetTextById("static.bloodFight.saodangInfo.fail"), row.GetSpriteText("text").text);
+		Assert.Equal("OnClickClose", link.GetButton("start").GetComponent<UIButtonMessage>().functionName);
+	}
+
+	// B2: the hero reaching an NPC opens its dialog with its words; the dialog's enter button opens
+	// the NPC's function (NPC 1: open-panel 1, the store) as the main screen.
+	[Fact]
+	public void B2_NpcDialogEntersItsFunction()
+	{
+		EnterGameWithMenu();
+		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
+		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
+		NPCTemplate npc = ConfigInstance.Instance().GetNpcTemplateById(1);
+
+		// where the walk that MoveToNPC starts ends
+		MapController.Instance.GetType().GetMethod("OnReachNPC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MapController.Instance, new object[] { npc });
+		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
+		Assert.Equal(npc.tipText, dialog.GetSpriteText("tip").text);
+		UIButtonMessage enter = dialog.GetButton("enter").GetComponent<UIButtonMessage>();
+		Assert.Equal("OnClickEnterUI", enter.functionName);
+		enter.target.SendMessage(enter.functionName, enter.gameObject, SendMessageOptions.RequireReceiver);
+
+		List<GameObject> screens = (List<GameObject>)Field(GameSceneController.Instance, "panelUIChildren");
+		Assert.StartsWith((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_OpenPanel) as OpenPanelConfig).GetOpenPanelTempalteById(npc.openPanelId).path, screens[screens.Count - 1].name);
+	}
+
+	// F15: the fragment screen opened on a robbed fragment lists its treasure with every fragment
+	// held; compose takes the fragments for the treasure, and the screen flies them to it.
+	[Fact]
+	public void F15_TreasureIsComposedFromRobbedFragments()
+	{
+		EnterGameWithMenu();
+		PoolManager.CreateInstance();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_032Rob_Res), "icon", "bg", "qualitybg", "itemName", "notfull", "main");
+		GameObject screen = new GameObject(Consts.GM_032Rob);
+		Transform[] slots = new Transform[6];
+		for (int i = 0; i < slots.Length; ++i)
+		{
+			slots[i] = Node(screen, "slot" + i);
+			Widgets(slots[i].gameObject, "item", "item/Icon", "item/GameObject/Num", "LB", "bg");
+		}
+		SpriteLink link = Widgets(screen, "closeBtn", "Composite", "item", "jinli", "time", "composeBtn", "main", "main/Ani", "main/Icon", "main/name", "main/quality");
+		link.transArr = new[] { new NameTransformArr { name = "slots", transforms = slots } };
+		link.radioBtns = Toggles(screen, "skill", "formbook", "word");
+		link.scrollLists = new[] { Scroll(screen, "flags", true) };
+		RobInfoListController rob = screen.AddComponent<RobInfoListController>();
+		// what GameSceneController.OnClickGoToRob does with the screen shown
+		rob.Init(GameService.ROBBED_FRAGMENTS[0]);
+		PlayerLoop.RunFrames(3);
+
+		UIButton compose = link.GetButton("Composite");
+		Assert.True(compose.isEnabled);
+		rob.GetType().GetMethod("OnClickComposite", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rob, new object[] { compose.gameObject });
+
+		Assert.True(RunUntil(() => screen.GetComponentsInChildren<TweenPosition>(true).Any(t => t.data is PBLootReward)), "fragments fly to the treasure");
+		foreach (uint fragment in GameService.ROBBED_FRAGMENTS)
+			Assert.Equal(0u, HeroData.Instance.GetBagByType(EBagType.BagType_SkillFragment).GetTemplateItemNum(fragment));
+	}
+
+	// the main menu's named parts (prefab GM_00MainMenu)
+	static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
+
+	// B4: the main menu shows the hero's level, gold and energy and the mail badge with the count
+	// of gift mails, and its command button folds the bar and unfolds it again.
+	[Fact]
+	public void B4_MainHudShowsTheStatsAndFoldsItsBar()
+	{
+		EnterGame();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		SpriteLink link = Widgets(menu, MenuParts);
+		UILabel mails = Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		MainMenu main = menu.AddComponent<MainMenu>();
+		PlayerLoop.RunFrames(2);
+
+		Assert.Equal(HeroData.Instance.HeroLevel.ToString(), link.GetSpriteText("lv").text);
+		Assert.Equal(HeroData.Instance.GetRoleGold().ToString(), link.GetSpriteText("gold").text);
+		PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
+		Assert.Equal(energy.m_Current + "/" + energy.m_Max, link.GetSpriteText("xingdong").text);
+		Assert.True(link.GetTransform("mail").gameObject.activeSelf);
+		Assert.Equal(HeroData.Instance.GetSortedMailGiftIds().Count.ToString(), mails.text);
+
+		Call(main, "OnClickCommand");
+		Assert.False(main.nowIsOpen);
+		Assert.True(RunUntil(() => !(bool)Field(main, "isCommandLineActing")), "folded");
+		Call(main, "OnClickCommand");
+		Assert.True(main.nowIsOpen);
+	}
+
+	// I9: the user centre is the platform's own screen; with the test channel there is none, and
+	// the menu hides its button.
+	[Fact]
+	public void I9_TestChannelHidesTheUserCentreButton()
+	{
+		EnterGame();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		SpriteLink link = Widgets(menu, MenuParts);
+		menu.AddComponent<MainMenu>();
+
+		GameObject account = link.GetButton("accountBtn").gameObject;
+		Assert.Equal(data.EClientType.ClientType_Test, Consts.CLIENTTYPE);
+		Assert.False(account.activeSelf);
+		Assert.Equal(Vector3.zero, account.transform.localScale);
+	}
+
+	// for each name a part holding the label, sprite and button that the screen may ask for by it
+	static SpriteLink Widgets(GameObject root, params string[] names)
+	{
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.dynamicTexts = new NameToSpriteText[names.Length];
+		link.sprites = new NameToSprite[names.Length];
+		link.transforms = new NameToTransform[names.Length];
+		link.buttons = Buttons(root, names);
 		for (int i = 0; i < names.Length; ++i)
 		{
 			Transform t = Node(root, names[i]);
-			t.gameObject.AddComponent<BoxCollider>();
-			all[i] = new NameToButton { name = names[i], btn = t.gameObject.AddComponent<UIButton>() };
+			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
+			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
+			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
 		}
+		return link;
+	}
+
+	static NameToRadioButton[] Toggles(GameObject root, params string[] names)
+	{
+		NameToRadioButton[] all = new NameToRadioButton[names.Length];
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Node(root, names[i]).gameObject.AddComponent<BoxCollider>();
+			all[i] = new NameToRadioButton { name = names[i], radioBtn = Node(root, names[i]).gameObject.AddComponent<UIToggle>() };
+		}
+		return all;
+	}
+
+	static NameToScrollList Scroll(GameObject root, string name, bool dynamic)
+	{
+		GameObject go = Node(root, name).gameObject;
+		ScrollList scroll = new ScrollList { panel = go.AddComponent<UIScrollView>() };
+		go.AddComponent<UIPanel>();
+		if (dynamic)
+			scroll.gridDyn = go.AddComponent<UIGridDyn>();
+		else
+			scroll.grid = go.AddComponent<UIGrid>();
+		return new NameToScrollList { name = name, scroll = scroll };
+	}
+
+	static string RowName(ScrollList list)
+	{
+		GameObject row = list.gridDyn.GetGOByIndex(0);
+		return row == null ? null : row.GetComponent<SpriteLink>().GetSpriteText("name").text;
+	}
+
+	static object Field(object target, string name)
+	{
+		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+	}
+
+	// the screen of that prefab shown on that layer of the game scene
+	static GameObject Shown(GameSceneController.ANCHOR_LAYER layer, string prefab)
+	{
+		int idx = (int)typeof(GameSceneController).GetMethod("GetAnchorIdx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(GameSceneController.Instance, new object[] { layer });
+		foreach (Transform t in GameSceneController.Instance.AllCameras[0].allAnchors[idx].GetComponentsInChildren<Transform>(true))
+			if (t.name.StartsWith(prefab))
+				return t.gameObject;
+		return null;
+	}
+
+	static void Call(object target, string method)
+	{
+		target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, null);
+	}
+
+	static T[] Concat<T>(T[] a, T[] b)
+	{
+		T[] all = new T[a.Length + b.Length];
+		a.CopyTo(all, 0);
+		b.CopyTo(all, a.Length);
 		return all;
 	}
 }

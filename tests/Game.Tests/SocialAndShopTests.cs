@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -12,59 +11,16 @@ using Xunit;
 // screens against the stand-in server. The screens' prefabs are not here: a button's method runs on
 // its panel made without the prefab (no Awake), with the values the prefab's row would carry.
 [Collection("Engine")]
-public class SocialAndShopTests : GameSession, IDisposable
+public class SocialAndShopTests : GameSession
 {
-	public new void Dispose()
-	{
-		base.Dispose();
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-	}
-
-	// In the game with what the screens that are not here would have made: the login scene's sound
-	// manager, the bag manager, a hidden main menu (prefab GM_00MainMenu), the game scene's camera
-	// with its anchor layers and dialog blockers, and the success animation (prefab Ani001_ChengGong)
-	// with its label.
+	// In the game with what the screens that are not here would have made (EnterGameWithMenu), and
+	// the success animation (prefab Ani001_ChengGong) with its label.
 	void Enter()
 	{
-		EnterGame();
-		SoundManager.CreateInstance();
-		BagManager.CreateInstance();
-		GameObject menu = new GameObject("GM_00MainMenu");
-		menu.SetActive(false);
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-		if (GameSceneController.Instance.AllCameras.Count == 0)
-		{
-			CameraAnchorInfo cam = new CameraAnchorInfo();
-			cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-			for (int i = 0; i < cam.allAnchors.Length; ++i)
-				cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
-			GameSceneController.Instance.AllCameras.Add(cam);
-			SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
-			SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
-		}
+		EnterGameWithMenu();
 		GameObject anim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
 		if (anim.GetComponent<SpriteLink>() == null)
 			NewLink(anim).dynamicTexts = new[] { new NameToSpriteText { name = "text", text = Node(anim, "text").gameObject.AddComponent<UILabel>() } };
-	}
-
-	static SpriteLink NewLink(GameObject go)
-	{
-		SpriteLink link = go.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-		return link;
-	}
-
-	static Transform Node(GameObject root, string name)
-	{
-		Transform t = root.transform.Find(name);
-		if (t == null)
-		{
-			t = new GameObject(name).transform;
-			t.parent = root.transform;
-		}
-		return t;
 	}
 
 	static uint MyId

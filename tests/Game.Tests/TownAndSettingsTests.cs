@@ -52,7 +52,7 @@ public class TownAndSettingsTests : GameSession
 	{
 		EnterGame();
 		GameObject panel = new GameObject("GM_065DengLuGongGao");
-		SpriteLink link = Link(panel);
+		SpriteLink link = NewLink(panel);
 		GameObject row = Child(panel, "activity");
 		Child(row, "title").AddComponent<UILabel>();
 		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = new[] { row.transform } } };
@@ -72,7 +72,7 @@ public class TownAndSettingsTests : GameSession
 		EnterGame();
 		Assert.NotNull(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
 		GameObject panel = new GameObject("GM_037Mail");
-		SpriteLink link = Link(panel);
+		SpriteLink link = NewLink(panel);
 		ScrollList list = new ScrollList();
 		list.grid = Child(panel, "list").AddComponent<UIGrid>();
 		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
@@ -151,16 +151,6 @@ public class TownAndSettingsTests : GameSession
 	static object Field(object target, string name)
 	{
 		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	// the widget links of a panel's prefab, all empty
-	static SpriteLink Link(GameObject panel)
-	{
-		SpriteLink link = panel.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-		return link;
 	}
 
 	static GameObject Child(GameObject parent, string name)

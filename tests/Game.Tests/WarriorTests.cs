@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using data;
 using protocol;
 using UnityEngine;
@@ -201,7 +199,7 @@ public class WarriorTests : GameSession
 		// the inn's screen (its prefab is not here): a blank stand-in with the buttons it wires
 		GameObject go = new GameObject("inn");
 		SpriteLink link = NewLink(go);
-		link.buttons = new[] { Button(go, "closeBtn"), Button(go, "free2"), Button(go, "pay2"), Button(go, "series2"), Button(go, "free3"), Button(go, "pay3"), Button(go, "series3") };
+		link.buttons = Buttons(go, "closeBtn", "free2", "pay2", "series2", "free3", "pay3", "series3");
 		go.AddComponent<InnPanel>();
 		UIButton free = link.GetButton("free2");
 		Assert.True(RunUntil(() => free.GetComponent<UIButtonMessage>() != null), "buttons wired");
@@ -220,34 +218,18 @@ public class WarriorTests : GameSession
 	{
 		GameObject go = new GameObject("GM_009ZhenFa_02ZhenFa");
 		SpriteLink link = NewLink(go);
-		link.buttons = new[] { Button(go, "use"), Button(go, "upgrade") };
+		link.buttons = Buttons(go, "use", "upgrade");
 		ScrollList scroll = new ScrollList();
 		scroll.gridDyn = Node(go, "booklist").gameObject.AddComponent<UIGridDyn>();
 		link.scrollLists = new[] { new NameToScrollList { name = "booklist", scroll = scroll } };
 		return go.AddComponent<FormSubFormBook>();
 	}
 
-	// In the game with what the scenes' content makes (not here): the bag manager of the login
-	// scene, a hidden main menu (prefab GM_00MainMenu) that the bag notices refresh, the game
-	// scene's camera with its anchor layers and the blockers of its module layers, and the warrior
+	// In the game with what the scenes' content makes (not here: EnterGameWithMenu), and the warrior
 	// show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up.
 	void EnterGameWithScreens()
 	{
-		EnterGame();
-		BagManager.CreateInstance();
-		GameObject menu = new GameObject("GM_00MainMenu");
-		menu.SetActive(false);
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-		SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalCollider"));
-		SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Collider"));
-		if (GameSceneController.Instance.AllCameras.Count == 0)
-		{
-			CameraAnchorInfo cam = new CameraAnchorInfo();
-			cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-			for (int i = 0; i < cam.allAnchors.Length; ++i)
-				cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
-			GameSceneController.Instance.AllCameras.Add(cam);
-		}
+		EnterGameWithMenu();
 		GameObject show = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_030DiZiZhanShi);
 		SpriteLink link = NewLink(show);
 		link.dynamicTexts = new[] { new NameToSpriteText { name = "name", text = Node(show, "name").gameObject.AddComponent<UILabel>() } };
@@ -265,32 +247,5 @@ public class WarriorTests : GameSession
 				return found;
 		}
 		return null;
-	}
-
-	static SpriteLink NewLink(GameObject go)
-	{
-		SpriteLink link = go.AddComponent<SpriteLink>();
-		foreach (FieldInfo f in typeof(SpriteLink).GetFields())
-			if (f.FieldType.IsArray)
-				f.SetValue(link, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-		return link;
-	}
-
-	static NameToButton Button(GameObject root, string name)
-	{
-		Transform t = Node(root, name);
-		t.gameObject.AddComponent<BoxCollider>();
-		return new NameToButton { name = name, btn = t.gameObject.AddComponent<UIButton>() };
-	}
-
-	static Transform Node(GameObject root, string name)
-	{
-		Transform t = root.transform.Find(name);
-		if (t == null)
-		{
-			t = new GameObject(name).transform;
-			t.parent = root.transform;
-		}
-		return t;
 	}
 }

@@ -1,0 +1,81 @@
+// Stand-in for the game server's rank boards (the world boss damage ranking, the blood fight's three rank boards) and the robbed skill fragments and their compose.
+using System.Collections.Generic;
+using data;
+using protocol;
+
+namespace LocalServer
+{
+	public partial class GameService
+	{
+		// the robbed fragments of the skill ITEM_SKILL (item type EIT_Skill, flag ITEM_SKILL), one of each held
+		public static readonly uint[] ROBBED_FRAGMENTS = { 3201, 3202, 3203 };
+
+		private void FillRole_Screens(PBRole role)
+		{
+			role.rob_infos = new PBRobInfos();
+			foreach (uint fragment in ROBBED_FRAGMENTS)
+			{
+				PBUIntPair robbed = new PBUIntPair();
+				robbed.first = fragment;
+				robbed.second = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				role.rob_infos.infos.Add(robbed);
+			}
+		}
+
+		// F15: one of each robbed fragment makes the skill
+		private IEnumerable<object> ComposeRobbedSkill(CGFragmentComposeReq req, GCFragmentComposeAck ack)
+		{
+			foreach (uint fragment in ROBBED_FRAGMENTS)
+			{
+				uint had;
+				if (req.equality_id != ITEM_SKILL || !templateItems.TryGetValue(fragment, out had) || had == 0)
+				{
+					yield return Failed(ack);
+					yield break;
+				}
+			}
+			foreach (uint fragment in ROBBED_FRAGMENTS)
+			{
+				yield return DelItem(fragment, 1);
+			}
+			GCBagsAddSkillNtf add = new GCBagsAddSkillNtf();
+			add.skill = NewSkill(ITEM_SKILL);
+			yield return add;
+			ack.reward.skill.Add(add.skill);
+			yield return ack;
+		}
+
+		// the damage ranking: the test role first, player 2 after it
+		public const uint BOSS_MY_HURT = 500;
+		public const uint BOSS_OTHER_HURT = 300;
+
+		private IEnumerable<object> Answer_CGWorldBossAttakInfosReq(CGWorldBossAttakInfosReq req)
+		{
+			GCWorldBossAttakInfosAck ack = (GCWorldBossAttakInfosAck)AckOf("protocol.CGWorldBossAttakInfosReq", req);
+			ack.hurt_info.Add(BossHurt(account.RoleId, BOSS_MY_HURT));
+			ack.hurt_info.Add(BossHurt(2, BOSS_OTHER_HURT));
+			ack.my_hurt = BOSS_MY_HURT;
+			yield return ack;
+		}
+
+		private static PBWorldBossRoleHurt BossHurt(uint roleId, uint hurt)
+		{
+			PBWorldBossRoleHurt h = new PBWorldBossRoleHurt();
+			h.role_id = roleId;
+			h.hurt = hurt;
+			return h;
+		}
+
+		// each blood fight board holds one player, named after the board's type
+		private IEnumerable<object> Answer_CGGetBloodFightRankReq(CGGetBloodFightRankReq req)
+		{
+			GCGetBloodFightRankAck ack = (GCGetBloodFightRankAck)AckOf("protocol.CGGetBloodFightRankReq", req);
+			PBBloodFightRankItem item = new PBBloodFightRankItem();
+			item.role_id = 10 + req.type;
+			item.nick = "Board" + req.type;
+			item.level = 10;
+			ack.rank.Add(item);
+			yield return ack;
+		}
+	}
+}
