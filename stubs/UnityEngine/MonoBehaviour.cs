@@ -24,12 +24,7 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time)
 		{
-			invokes.Add(new InvokeTimer(methodName, Time.time + time, -1f));
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			invokes.Add(new InvokeTimer(methodName, Time.time + time, repeatRate));
+			invokes.Add(new InvokeTimer(methodName, Time.time + time));
 		}
 
 		public void CancelInvoke()
@@ -41,14 +36,12 @@ namespace UnityEngine
 	internal sealed class InvokeTimer
 	{
 		internal readonly string method;
-		internal float due;
-		internal readonly float repeat;
+		internal readonly float due;
 
-		internal InvokeTimer(string method, float due, float repeat)
+		internal InvokeTimer(string method, float due)
 		{
 			this.method = method;
 			this.due = due;
-			this.repeat = repeat;
 		}
 	}
 }

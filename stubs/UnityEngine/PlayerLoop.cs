@@ -305,10 +305,7 @@ namespace UnityEngine
 				{
 					if (timer.due > Time.time || !mb.invokes.Contains(timer))
 						continue;
-					if (timer.repeat > 0f)
-						timer.due += timer.repeat;
-					else
-						mb.invokes.Remove(timer);
+					mb.invokes.Remove(timer);
 					if (Messages.Has(mb, timer.method))
 						Messages.Call(mb, timer.method, null);
 					else
