@@ -3,5 +3,6 @@
 /// </summary>
 public enum EClientSaveData
 {
+    HelpModule = 1000,
     LastDungeon = 3000,
 }

@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
+using data;
 
 /// <summary>
 /// Runs the guide: a module starts when its condition happens, its steps move on as their
-/// conditions happen, and the module in progress is saved so a broken guide can continue.
+/// conditions happen, and the module in progress is saved on the server (game setting
+/// HelpModule: the module id, and the step as text) so a broken guide can continue after the
+/// role data is loaded again.
 /// </summary>
 public class HelpManager
 {
-    private const string STORED_MODULE_KEY = "HelpStoredModule";
-
-    private const string STORED_STEP_KEY = "HelpStoredStep";
-
     /// <summary>
     /// Guide modules start only once the role data allowed it.
     /// </summary>
@@ -119,6 +117,7 @@ public class HelpManager
         nowModule = null;
         nowStepIndex = 0;
         DeleteHelpModuleWithClientSaveData();
+        GSNetManager.Instance.SendCGDelGameSettingReq((uint)EClientSaveData.HelpModule);
     }
 
     /// <summary>
@@ -145,23 +144,25 @@ public class HelpManager
     }
 
     /// <summary>
-    /// Reads the module and step saved on this device.
+    /// Takes the module and step saved on the server from the role's game settings.
     /// </summary>
     public void SetStoredModuleAndStep()
     {
-        storedModuleId = (uint)PlayerPrefs.GetInt(STORED_MODULE_KEY, 0);
-        storedStepIndex = PlayerPrefs.GetInt(STORED_STEP_KEY, 0);
+        PBGameSetting setting = HeroData.Instance.GameSettingGetValue(EClientSaveData.HelpModule);
+        if (setting != null)
+        {
+            storedModuleId = setting.int_val;
+            int.TryParse(setting.str_val, out storedStepIndex);
+        }
     }
 
     /// <summary>
-    /// Forgets the module and step saved on this device.
+    /// Forgets the module and step that the client holds.
     /// </summary>
     public void DeleteHelpModuleWithClientSaveData()
     {
         storedModuleId = 0;
         storedStepIndex = 0;
-        PlayerPrefs.SetInt(STORED_MODULE_KEY, 0);
-        PlayerPrefs.SetInt(STORED_STEP_KEY, 0);
     }
 
     private void StartModule(HelpModule module, int stepIndex)
@@ -173,10 +174,7 @@ public class HelpManager
 
     private void SaveNowModuleAndStep()
     {
-        storedModuleId = nowModule.id;
-        storedStepIndex = nowStepIndex;
-        PlayerPrefs.SetInt(STORED_MODULE_KEY, (int)storedModuleId);
-        PlayerPrefs.SetInt(STORED_STEP_KEY, storedStepIndex);
+        GSNetManager.Instance.SendCGSetGameSettingReq((uint)EClientSaveData.HelpModule, nowModule.id, nowStepIndex.ToString());
     }
 
     private static bool IsStepMet(HelpStep step, HelpStepTriggerCondition cond)

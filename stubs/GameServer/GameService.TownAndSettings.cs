@@ -17,8 +17,16 @@ namespace LocalServer
 		public const uint MAIL_GIFT_ID = 7001;
 		private readonly List<uint> mailGiftIds = new List<uint> { MAIL_GIFT_ID };
 
+		// the game settings the client saves here, by id
+		private readonly Dictionary<uint, PBGameSetting> gameSettings = new Dictionary<uint, PBGameSetting>();
+
 		private void FillRole_TownAndSettings(PBRole role)
 		{
+			role.game_setting = new PBGameSettings();
+			lock (gameSettings)
+			{
+				role.game_setting.settings.AddRange(gameSettings.Values);
+			}
 			role.mail_gifts = new PBMailGifts();
 			lock (mailGiftIds)
 			{
@@ -73,10 +81,31 @@ namespace LocalServer
 		private IEnumerable<object> Answer_CGSetGameSettingReq(CGSetGameSettingReq req)
 		{
 			yield return AckOf("protocol.CGSetGameSettingReq", req);
+			PBGameSetting setting = new PBGameSetting();
+			setting.id = req.id;
+			setting.int_val = req.int_val;
+			setting.str_val = req.str_val;
+			lock (gameSettings)
+			{
+				gameSettings[req.id] = setting;
+			}
 			GCGameSettingChangeNtf ntf = new GCGameSettingChangeNtf();
 			ntf.id = req.id;
 			ntf.int_val = req.int_val;
 			ntf.str_val = req.str_val;
+			yield return ntf;
+		}
+
+		// a game setting is dropped: the ack, then the delete notice
+		private IEnumerable<object> Answer_CGDelGameSettingReq(CGDelGameSettingReq req)
+		{
+			yield return AckOf("protocol.CGDelGameSettingReq", req);
+			lock (gameSettings)
+			{
+				gameSettings.Remove(req.id);
+			}
+			GCDelGameSettingNtf ntf = new GCDelGameSettingNtf();
+			ntf.id = req.id;
 			yield return ntf;
 		}
 	}

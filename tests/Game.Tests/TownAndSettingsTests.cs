@@ -123,19 +123,60 @@ public class TownAndSettingsTests : GameSession
 	}
 
 	[Fact]
-	public void I7_GuideResetSettingClearsTheGuideSavedOnTheDevice()
+	public void I7_GuideInProgressIsKeptOnTheServerUntilItsLastStep()
 	{
 		EnterGame();
-		// a guide broken off on this device
-		PlayerPrefs.SetInt("HelpStoredModule", 3);
-		HelpManager.Instance().SetStoredModuleAndStep();
-		Assert.True(HelpManager.Instance().HasBrokenHelp());
+		// a guide module (the guide's modules are content not in the commit): it starts when the
+		// companion screen first opens, then waits for a screen shown and a screen closed
+		HelpModule module = new HelpModule();
+		module.id = 7;
+		module.moduleCond = new HelpModuleTriggerCondition();
+		module.moduleCond.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
+		module.moduleCond.condValue = EUIPanelTypeForHelp.XiangZhu;
+		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
+		{
+			HelpStep step = new HelpStep();
+			step.nextStepCond = new HelpStepTriggerCondition();
+			step.nextStepCond.condType = type;
+			module.steps.Add(step);
+		}
+		StartHelpManagerWith(module);
+		// what CompanionController sends when it opens
+		HelpModuleTriggerCondition opened = new HelpModuleTriggerCondition();
+		opened.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
+		opened.condValue = EUIPanelTypeForHelp.XiangZhu;
+		Assert.True(HelpManager.Instance().OnModuleTrigger(opened));
+		Assert.True(RunUntil(() => SavedGuide() != null && SavedGuide().int_val == module.id), "guide saved");
 
-		GSNetManager.Instance.SendCGSetGameSettingReq(1000, 1, string.Empty);
+		// the player started again: the role data brings the guide back, and the map continues it
+		StartHelpManagerWith(module);
+		GSNetManager.Instance.SendCGLoadRoleDataReq();
+		Assert.True(RunUntil(() => HelpManager.Instance().HasBrokenHelp()), "broken guide found");
+		HelpManager.Instance().ContinueStoredHelp();
+		Assert.Same(module, HelpManager.Instance().GetNowModule());
 
-		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue((EClientSaveData)1000) != null), "setting stored");
-		Assert.False(HelpManager.Instance().HasBrokenHelp());
-		Assert.Equal(0, PlayerPrefs.GetInt("HelpStoredModule"));
+		// its steps, as GameSceneController reports a screen shown and closed
+		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
+		{
+			HelpStepTriggerCondition cond = new HelpStepTriggerCondition();
+			cond.condType = type;
+			HelpManager.Instance().OnFinishStepTrigger(cond);
+			HelpManager.Instance().OnStepTrigger(cond);
+		}
+		Assert.False(HelpManager.Instance().IsInHelp());
+		Assert.True(RunUntil(() => SavedGuide() == null), "saved guide dropped");
+	}
+
+	static PBGameSetting SavedGuide()
+	{
+		return HeroData.Instance.GameSettingGetValue(EClientSaveData.HelpModule);
+	}
+
+	// a new start of the player's guide, with the one module
+	static void StartHelpManagerWith(HelpModule module)
+	{
+		typeof(HelpManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		((List<HelpModule>)Field(HelpManager.Instance(), "allModules")).Add(module);
 	}
 
 	static Dictionary<uint, Vector3> Positions()
