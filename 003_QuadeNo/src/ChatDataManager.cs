@@ -93,11 +93,17 @@ public class ChatDataManager
     }
 
     /// <summary>
-    /// Stores a message got from the server (or one this client sent) and counts it as not
-    /// looked at unless this client sent it.
+    /// Stores a message got from the server (or one this client sent), counts it as not looked
+    /// at unless this client sent it, and passes it to the open screen of its kind. The server's
+    /// echo of a message sent here is dropped: SendMsg kept its own copy.
     /// </summary>
     public void ProccessRecvMessage(GCRecvMessageNtf msg, bool isSelf)
     {
+        if (!isSelf && msg.sender == MyRoleId)
+        {
+            return;
+        }
+
         MessageData md = new MessageData();
         md.msg = msg;
         md.id = nextId++;
@@ -119,9 +125,25 @@ public class ChatDataManager
             notViewedCounts.TryGetValue(msg.type, out count);
             notViewedCounts[msg.type] = count + 1;
 
-            uint other = GetOtherRole(msg);
-            notViewedPrivateCounts.TryGetValue(other, out count);
-            notViewedPrivateCounts[other] = count + 1;
+            if (type == EMessageType.PRIVATE)
+            {
+                uint other = GetOtherRole(msg);
+                notViewedPrivateCounts.TryGetValue(other, out count);
+                notViewedPrivateCounts[other] = count + 1;
+            }
+        }
+
+        if (type == EMessageType.PRIVATE && SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == GetOtherRole(msg))
+        {
+            SingleChatPanel.Instance.OnRecvMessage(md, isSelf);
+        }
+        else if (type == EMessageType.EMESSAGETYPE_WORLD && MessageSubWorld.Instance != null)
+        {
+            MessageSubWorld.Instance.OnRecvMessage(md, isSelf);
+        }
+        else if ((int)type == MessagePanel.MSGSYS_INDEX && MessageSubSystem.Instance != null)
+        {
+            MessageSubSystem.Instance.OnRecvMessage(md);
         }
     }
 
@@ -210,9 +232,10 @@ public class ChatDataManager
 
     public bool HasNotViewedMsg()
     {
-        foreach (int count in notViewedCounts.Values)
+        // World lines don't count: the new-message banner names only the other kinds.
+        foreach (KeyValuePair<uint, int> pair in notViewedCounts)
         {
-            if (count > 0)
+            if (pair.Key != (uint)EMessageType.EMESSAGETYPE_WORLD && pair.Value > 0)
             {
                 return true;
             }
@@ -286,6 +309,8 @@ public class ChatDataManager
         sent.timestamp = LocalServerTimeManager.Instance.GetNowTime();
         sent.message = new PBMessageDB();
         sent.message.message = text;
+        sent.message.add_info = addInfo;
+        sent.vip = ConfigInstance.Instance().GetMyVIPLV();
         sent.nick = HeroData.Instance.HeroName;
         ProccessRecvMessage(sent, true);
     }

@@ -383,6 +383,14 @@ public partial class FightController : MonoBehaviour
 			return;
 		}
 
+		// Sword arena, rob, test and world boss fights come without StartFight: nothing of the
+		// fight started before (its dungeon, talks, all-out joust) is theirs.
+		if (fightType == FightType.SwordArena || fightType == FightType.Rob || fightType == FightType.Test || fightType == FightType.WorldBoss)
+		{
+			startFightData = null;
+			_beginTalkId = _winTalkId = _loseTalkId = 0;
+			allOutInJoust = false;
+		}
 		_fightType = fightType;
 		primiFightData = obj;
 		primiProcedure = procedure;
@@ -745,10 +753,13 @@ public partial class FightController : MonoBehaviour
 			// A combo: its charge is spent, the scene darkens and the heroes of the combo show.
 			PBAttacker first = nowAttackPrimitive.attackers[0];
 			UseComposeSkill(first.camp == 1, nowAttackPrimitive.compose_skill_id);
-			ControlSceneBg(true, 1f, true);
-			OneCharactor c = GetCharactor(first.camp, first.pos);
-			GameObject heroAnim = UIHelper.AddChild(c.statusAnchorBack, ResourceLoader.GetPrefab(Consts.SkillPrefabPath + Consts.RS_ComposeHeroAnim));
-			heroAnim.name = "CSHEROANIM";
+			ControlSceneBg(true, 1f, false);
+			foreach (PBAttacker at in nowAttackPrimitive.attackers)
+			{
+				OneCharactor c = GetCharactor(at.camp, at.pos);
+				GameObject heroAnim = UIHelper.AddChild(c.statusAnchorBack, ResourceLoader.GetPrefab(Consts.SkillPrefabPath + Consts.RS_ComposeHeroAnim));
+				heroAnim.name = "CSHEROANIM";
+			}
 			AfterHeroAnim();
 		}
 		else
@@ -782,8 +793,8 @@ public partial class FightController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Dims the field (dark) while a combo plays, with the hp bars of the warriors hidden
-	/// (withFighters); alpha is the background's.
+	/// Dims the field (dark) while a combo plays; withFighters also hides (dark) or shows the
+	/// warriors' hp bars; alpha is the background's.
 	/// </summary>
 	private void ControlSceneBg(bool dark, float alpha, bool withFighters)
 	{

@@ -20,7 +20,9 @@ public class GambleLuckyDraw : IPanelBase
     }
 
     /// <summary>
-    /// A draw was sent and its answer has not come yet; no other draw or refresh is sent meanwhile.
+    /// Not set by a draw: the screen is blocked from a draw's request to its answer (BlockManager),
+    /// and a failed draw's answer does not reach the panel. Cleared by a draw's answer and a failed
+    /// refresh.
     /// </summary>
     public bool IsChanging = false;
 
@@ -143,7 +145,6 @@ public class GambleLuckyDraw : IPanelBase
         {
             return;
         }
-        IsChanging = true;
         GSNetManager.Instance.SendCGGambleRaffleGoReq(pos);
     }
 

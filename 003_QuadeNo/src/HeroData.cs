@@ -885,12 +885,18 @@ public class HeroData : PlayerInfoBase
     }
 
     /// <summary>
-    /// The flags (the treasures the fragments make) of the robbed fragments of one item type.
+    /// The flags (the treasures the fragments make) of the fragments of one item type that the
+    /// player holds or was robbed of.
     /// </summary>
     public List<uint> GetAllRobFlagByRobType(EItemType type)
     {
         List<uint> retVal = new List<uint>();
-        foreach (uint templateId in robTimeStamps.Keys)
+        List<uint> templateIds = new List<uint>(robTimeStamps.Keys);
+        foreach (Bag bag in bags.Values)
+        {
+            templateIds.AddRange(bag.templateItems.Keys);
+        }
+        foreach (uint templateId in templateIds)
         {
             ItemBase item = ConfigInstance.Instance().GetItem(templateId);
             if (item != null && item.ItemType == (uint)type && !retVal.Contains(item.EqualityFlag))

@@ -96,15 +96,15 @@ public abstract class ISceneController : MonoBehaviour
 		box.size = new Vector3(Screen.width, Screen.height, 1);
 	}
 
-	// Plays an animation on go; when it ends, callBack is sent to receiver with the tween.
-	// ANIM_POSITION moves go to the height given in param.
+	// Plays an animation on go; when it ends, callBack is sent to this scene controller with the
+	// tween, whose data is receiver. ANIM_POSITION moves go to the height given in param.
 	public void AttachAnim(ANIM_TYPE type, GameObject go, string callBack, GameObject receiver, object param = null)
 	{
 		UITweener tween = null;
 		switch (type)
 		{
 		case ANIM_TYPE.ANIM_NO_ANIM:
-			receiver.SendMessage(callBack, SendMessageOptions.DontRequireReceiver);
+			gameObject.SendMessage(callBack, SendMessageOptions.DontRequireReceiver);
 			return;
 		case ANIM_TYPE.ANIM_POSITION:
 			TweenPosition tp = go.AddComponent<TweenPosition>();
@@ -126,8 +126,9 @@ public abstract class ISceneController : MonoBehaviour
 			break;
 		}
 		tween.duration = animTime;
-		tween.eventReceiver = receiver;
+		tween.eventReceiver = gameObject;
 		tween.callWhenFinished = callBack;
+		tween.data = receiver;
 	}
 
 	// Stops the animations still on go.

@@ -12,7 +12,9 @@ public class ItemConfig : QuadeNoConfigBase
 {
     private static readonly string[] COLUMNS = { "ID", "物品类型", "品质", "子表ID", "名称", "图集", "图标", "特效", "说明",
         "等同标志", "合成数量", "出售掉落", "下一品质ID" };
+    // The two item types of boxes (a box item's sub-table id is its box id).
     private const uint ITEM_TYPE_BOX = 100;
+    private const uint ITEM_TYPE_BOX2 = 106;
     private Dictionary<uint, ItemBase> allItems = new Dictionary<uint, ItemBase>();
     // Warrior template id -> the template of the next quality, 0 at the top.
     private Dictionary<uint, uint> nextWarriorIds = new Dictionary<uint, uint>();
@@ -76,7 +78,7 @@ public class ItemConfig : QuadeNoConfigBase
         LoadAllItems();
         foreach (ItemBase item in allItems.Values)
         {
-            if (item.ItemType == ITEM_TYPE_BOX && item.SublistID == id)
+            if ((item.ItemType == ITEM_TYPE_BOX || item.ItemType == ITEM_TYPE_BOX2) && item.SublistID == id)
             {
                 return item.ItemID;
             }

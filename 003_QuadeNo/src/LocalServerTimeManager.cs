@@ -53,9 +53,13 @@ public class LocalServerTimeManager
         return (uint)(DeviceNow() + delta);
     }
 
+    /// <summary>
+    /// Hours between the server's zone and the clock of ConvertIntDateTime, which the configs' times
+    /// of day are moved by: none, as that clock is the server's own.
+    /// </summary>
     public int GetZoneValue()
     {
-        return timeZone;
+        return 0;
     }
 
     /// <summary>
@@ -69,10 +73,11 @@ public class LocalServerTimeManager
     }
 
     /// <summary>
-    /// A time in seconds since 1970 as a UTC date and time.
+    /// A time in seconds since 1970 as a date and time in the server's time zone, the zone of the
+    /// configs' times of day.
     /// </summary>
     public static DateTime ConvertIntDateTime(uint time)
     {
-        return UnixEpoch.AddSeconds(time);
+        return UnixEpoch.AddSeconds(time + (long)Instance.timeZone * 3600);
     }
 }

@@ -78,16 +78,28 @@ public class LunJianPanel : IPanelBase
             msg.target = gameObject;
             msg.functionName = "OnClickChallenger";
             msg.data = item.hero;
+            msg = UIButtonMessage.AttachUIButtonMessageForGO(rows[i].FindChild("challengeBtn").gameObject);
+            msg.target = gameObject;
+            msg.functionName = "OnClickChallenge";
+            msg.data = item.hero;
         }
     }
 
     /// <summary>
-    /// Shows the challenger's team; the challenge itself is sent from there.
+    /// Shows the challenger's team (to look at only: that dialog keeps its challenge button hidden).
     /// </summary>
     private void OnClickChallenger(GameObject go)
     {
         PBHero hero = (PBHero)go.GetComponent<UIButtonMessage>().data;
         LocalCacheInfoController.Instance.GetAllPlayerInfo(hero, OnRecvAllInfo, hero);
+    }
+
+    /// <summary>
+    /// The row's challenge button: the fight with the challenger.
+    /// </summary>
+    private void OnClickChallenge(GameObject go)
+    {
+        GSNetManager.Instance.SendCGSwordArenaChallengeReq((PBHero)go.GetComponent<UIButtonMessage>().data);
     }
 
     private void OnRecvAllInfo(PlayerAllInfo info, object obj)

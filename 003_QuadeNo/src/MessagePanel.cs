@@ -75,6 +75,9 @@ public class MessagePanel : ITogglePanelBase
 
     private void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        // A new-message notice opens the screen right on the chat anchor, the main menu on the main
+        // UI (under its root); it is closed where it is.
+        GameSceneController.ANCHOR_LAYER anchor = transform.parent.GetComponent<UIAnchor>() != null ? GameSceneController.ANCHOR_LAYER.GS_UI_CHAT : GameSceneController.ANCHOR_LAYER.GS_UI_MAIN;
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)anchor);
     }
 }

@@ -48,6 +48,7 @@ public class ServerStateChecker : MonoBehaviour
 				Debug.LogWarning("Server " + StoredData.Instance().NowServerId + " is closed.");
 				ISceneController.Instance.ShowErrorGO(ret["notice"].ToString(), string.Empty);
 				LoginSceneController.Instance.ResetStateToInitState();
+				LoginSceneController.Instance.DealWithNowStateOnReset();
 				yield break;
 			}
 		}

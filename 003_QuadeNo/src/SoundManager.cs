@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the background music and the sound effects, and keeps music and sound turned on or off.
+/// Plays the background music and the sound effects, muted while the player's setting
+/// (SystemConfigSave) has them off.
 /// </summary>
 public class SoundManager : MonoBehaviour
 {
@@ -10,10 +11,6 @@ public class SoundManager : MonoBehaviour
     private AudioSource musicSource;
 
     private AudioSource effectSource;
-
-    private bool isMusicOn = true;
-
-    private bool isSoundOn = true;
 
     public static SoundManager Instance()
     {
@@ -40,7 +37,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public float EffectVolume
     {
-        get { return isSoundOn ? 1f : 0f; }
+        get { return SystemConfigSave.Instance().IsSoundOn ? 1f : 0f; }
     }
 
     /// <summary>
@@ -56,7 +53,7 @@ public class SoundManager : MonoBehaviour
         }
 
         musicSource.clip = clip;
-        musicSource.mute = !isMusicOn;
+        musicSource.mute = !SystemConfigSave.Instance().IsMusicOn;
         musicSource.Play();
     }
 
@@ -86,7 +83,7 @@ public class SoundManager : MonoBehaviour
         }
 
         effectSource.clip = clip;
-        effectSource.mute = !isSoundOn;
+        effectSource.mute = !SystemConfigSave.Instance().IsSoundOn;
         effectSource.Play();
     }
 
@@ -97,25 +94,21 @@ public class SoundManager : MonoBehaviour
 
     public void TurnOffMusic()
     {
-        isMusicOn = false;
         musicSource.mute = true;
     }
 
     public void TurnOnMusic()
     {
-        isMusicOn = true;
         musicSource.mute = false;
     }
 
     public void TurnOffSound()
     {
-        isSoundOn = false;
         effectSource.mute = true;
     }
 
     public void TurnOnSound()
     {
-        isSoundOn = true;
         effectSource.mute = false;
     }
 

@@ -36,8 +36,8 @@ public class UIGridDyn : MonoBehaviour
 
     private UIScrollView scrollView;
     private UIPanel panel;
-    // Clip offset at which firstLine was at the start of the view.
-    private Vector2 baseOffset;
+    // Clip offset at which line 0 is at the start of the view.
+    private Vector2 origin;
 
     private bool IsHorizontal
     {
@@ -90,6 +90,10 @@ public class UIGridDyn : MonoBehaviour
     {
         scrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
         panel = NGUITools.FindInParents<UIPanel>(gameObject);
+        if (panel != null)
+        {
+            origin = panel.clipOffset;
+        }
     }
 
     void Update()
@@ -224,20 +228,21 @@ public class UIGridDyn : MonoBehaviour
         {
             firstLine = firstLine / PageLines * PageLines;
         }
-        if (panel != null)
+        if (panel != null && scrollView != null && LineInSight() != firstLine)
         {
-            // The view as it is now shows firstLine at its start.
+            // The view is moved to show firstLine at its start.
             Vector2 offset = panel.clipOffset;
             float moved = firstLine * LineSize;
-            baseOffset = IsHorizontal ? new Vector2(offset.x - moved, offset.y) : new Vector2(offset.x, offset.y + moved);
+            Vector2 to = IsHorizontal ? new Vector2(origin.x + moved, offset.y) : new Vector2(offset.x, origin.y - moved);
+            scrollView.MoveRelative(new Vector3(offset.x - to.x, offset.y - to.y, 0f));
         }
     }
 
-    // The first line in sight, from how far the view has moved from baseOffset.
+    // The first line in sight, from how far the view has moved from origin.
     private int LineInSight()
     {
         Vector2 offset = panel.clipOffset;
-        float moved = IsHorizontal ? offset.x - baseOffset.x : baseOffset.y - offset.y;
+        float moved = IsHorizontal ? offset.x - origin.x : origin.y - offset.y;
         int line = (int)System.Math.Floor(moved / LineSize);
         if (pageMove)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the game server's activities and PvP: the feast's timed reward, the anecdote sign-in and online reward, the blood fight's buffs, the slaves, and the items that the store, the arena exchange and the raffles give.
+// Stand-in for the game server's activities and PvP: the feast's timed reward, the anecdote sign-in and online reward, the blood fight's buffs, the sword arena's challengers, the slaves, and the items that the store, the arena exchange and the raffles give.
 using System;
 using System.Collections.Generic;
 using data;
@@ -85,6 +85,19 @@ namespace LocalServer
 			bloodFightBuffs.buffs.Add(ack.chosen_buff);
 			ntf.infos = bloodFightBuffs;
 			yield return ntf;
+		}
+
+		// the sword arena's challengers: one player (role 5), rank 1
+		private IEnumerable<object> Answer_CGGetSwordArenaChallengeListReq(CGGetSwordArenaChallengeListReq req)
+		{
+			GCGetSwordArenaChallengeListAck ack = (GCGetSwordArenaChallengeListAck)AckOf("protocol.CGGetSwordArenaChallengeListReq", req);
+			PBSwordArenaChallengeListItem rival = new PBSwordArenaChallengeListItem();
+			rival.rank = 1;
+			rival.hero = new PBHero();
+			rival.hero.id = 5;
+			rival.hero.type = 1;
+			ack.challenge_list.Add(rival);
+			yield return ack;
 		}
 
 		private IEnumerable<object> Answer_CGSlaveDataReq(CGSlaveDataReq req)

@@ -31,6 +31,16 @@ public class ActivityTests : GameSession
 
 		Assert.True(RunUntil(() => HeroData.Instance.GetRoleTimingReward((ETimingRewardType)BaiJiaYanBase.TIMING_ID) != null), "meal stamped");
 		Assert.False(BaiJiaYanBase.CanEat());
+
+		// a server in UTC+8 at 12:30 there (04:30 UTC) by its time sync, the last meal taken at
+		// 11:30: the 12:00 meal is due
+		GCSyncTimeAck sync = new GCSyncTimeAck();
+		sync.server_time = 1704861000;
+		sync.time_zone = 8;
+		GSNetManager.Instance.DealPacket("protocol.GCSyncTimeAck", sync);
+		HeroData.Instance.GetRoleTimingReward((ETimingRewardType)BaiJiaYanBase.TIMING_ID).last_reward_timestamp = sync.server_time - 3600;
+
+		Assert.True(BaiJiaYanBase.CanEat());
 	}
 
 	[Fact]
@@ -110,12 +120,20 @@ public class ActivityTests : GameSession
 	public void F12_SwordArenaChallengeTakesItsFight()
 	{
 		EnterGame();
-		PBHero rival = new PBHero();
-		rival.id = 5;
-		rival.type = 1;
+		// the arena screen (its prefab is not here) with one challenger row
+		GameObject screen = new GameObject("LunJian");
+		SpriteLink link = NewLink(screen);
+		link.buttons = Buttons(screen, "closeBtn", "rewardBtn");
+		string[] texts = { "myRank", "highest", "nextRank", "nextGold", "refreshTime" };
+		link.dynamicTexts = System.Array.ConvertAll(texts, t => new NameToSpriteText { name = t, text = Node(screen, t).gameObject.AddComponent<UILabel>() });
+		link.transArr = new[] { new NameTransformArr { name = "challenger", transforms = new[] { Node(screen, "row0") } } };
+		Node(screen, "row0/rank").gameObject.AddComponent<UILabel>();
+		Node(screen, "row0/challengeBtn");
+		screen.AddComponent<LunJianPanel>();
+		Assert.True(RunUntil(() => Node(screen, "row0/rank").GetComponent<UILabel>().text == "1"), "challenger listed");
 
-		// the opponent card's challenge button
-		GSNetManager.Instance.SendCGSwordArenaChallengeReq(rival);
+		// the challenger row's challenge button
+		Node(screen, "row0/challengeBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 
 		Assert.True(RunUntil(() => Fighting(FightType.SwordArena)), "arena fight taken");
 	}

@@ -94,6 +94,10 @@ public class FightTests : GameSession
 		EnterGame();
 		PrepareFightPrefabs();
 
+		// what an all-out joust before leaves: a test fight comes without StartFight and has no
+		// joust power-up
+		SetField(FightController.Instance, "allOutInJoust", true);
+
 		// a fight with an inner-power contest the player stepped in, as a test fight's ack brings it
 		GCTestMonsterFightAck ack = new GCTestMonsterFightAck();
 		ack.procedure = OneBlowFight();
@@ -108,6 +112,43 @@ public class FightTests : GameSession
 	}
 
 	[Fact]
+	public void E4_AComboOfTwoShowsBothHeroesWithTheHpBarsKept()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		// the combo's hero animation (a prefab not here): shown a while, its hero at 01/01 with
+		// the tweens the combo starts
+		GameObject heroAnim = ResourceLoader.GetPrefab(Consts.SkillPrefabPath + Consts.RS_ComposeHeroAnim);
+		heroAnim.AddComponent<HideDestroyGameObject>().hideTime = 0.5f;
+		GameObject hero = Node(heroAnim, "01/01").gameObject;
+		hero.AddComponent<TweenAlpha>().tweenName = "ta";
+		hero.AddComponent<TweenScale>();
+		hero.AddComponent<TweenAlpha>().tweenName = "animEnd";
+
+		// a test fight whose one blow is a combo of the hero and a second warrior
+		GCTestMonsterFightAck ack = new GCTestMonsterFightAck();
+		ack.procedure = OneBlowFight();
+		ack.procedure.camp1[0].fighters.Add(new PBFighter { template_id = 1004, pos = 1, hp = 100, max_hp = 100 });
+		PBAttackPrimitive combo = ack.procedure.sequences[0].rounds[0].attacks[0];
+		combo.compose_skill_id = 1;
+		combo.attackers.Add(new PBAttacker { camp = 1, pos = 1, major_target_camp = 2, major_target_pos = 4 });
+		GSNetManager.Instance.DealPacket("protocol.GCTestMonsterFightAck", ack);
+
+		// each warrior of the combo shows its hero, its hp bar still shown
+		Assert.True(RunUntil(() =>
+		{
+			OneFighter left = (OneFighter)typeof(FightController).GetField("leftNowFighter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FightController.Instance);
+			if (left == null || left.fightCharactors.Count < 2)
+				return false;
+			foreach (OneCharactor c in left.fightCharactors.Values)
+				if (c.statusAnchorBack.transform.Find("CSHEROANIM") == null || !c.transform.Find("hp").gameObject.activeSelf)
+					return false;
+			return true;
+		}, 60), "both heroes of the combo shown, hp bars kept");
+		PlayedToResult();
+	}
+
+	[Fact]
 	public void E6_AVoiceTauntGoesToTheOpponentAsAPrivateMessage()
 	{
 		EnterGame();
@@ -117,8 +158,9 @@ public class FightTests : GameSession
 		NewLink(sentAnim).dynamicTexts = new[] { Text(sentAnim, "text") };
 		int sent = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2);
 
-		// what the voice upload does once the web took the file (NdInterface.UploadFileCo)
-		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, (uint)ENChatChannel.Private);
+		// what the voice upload does once the web took the file (NdInterface.UploadFileCo), with the
+		// type the taunt records with (FightController.3)
+		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, 2);
 
 		// the opponent's card is asked for, then the message is sent and kept
 		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2) == sent + 1), "taunt sent");

@@ -21,7 +21,8 @@ public class GameSession : IDisposable
 		CSocket.Instance.Close(false);
 		CSocket.Instance.Run();
 		PlayerLoop.Reset();
-		server.Stop();
+		if (server != null)
+			server.Stop();
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 

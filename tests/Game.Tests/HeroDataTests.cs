@@ -143,8 +143,8 @@ public class HeroDataTests
 
         uint now = LocalServerTimeManager.Instance.GetNowTime();
         Assert.InRange(now, serverTime, serverTime + 2);
-        Assert.Equal(8, LocalServerTimeManager.Instance.GetZoneValue());
-        // Midnight in the server's zone (UTC+8) is 16:00 UTC of the day before.
-        Assert.Equal(16, LocalServerTimeManager.ConvertIntDateTime(LocalServerTimeManager.Instance.GetZeroStamp(now)).Hour);
+        // The server's clock reads its own zone (UTC+8), where its midnight is 00:00.
+        Assert.Equal(System.DateTimeOffset.FromUnixTimeSeconds(serverTime).UtcDateTime.AddHours(8).Hour, LocalServerTimeManager.ConvertIntDateTime(serverTime).Hour);
+        Assert.Equal(0, LocalServerTimeManager.ConvertIntDateTime(LocalServerTimeManager.Instance.GetZeroStamp(now)).Hour);
     }
 }

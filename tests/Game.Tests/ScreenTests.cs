@@ -292,6 +292,53 @@ public class ScreenTests : GameSession
 		return row == null ? null : row.GetComponent<SpriteLink>().GetSpriteText("name").text;
 	}
 
+	// B2 and every screen after it: a second screen slides the first away; closing it once the
+	// slide has ended brings the first back when the closing animation ends.
+	[Fact]
+	public void B2_ClosedScreenBringsBackTheOneUnderIt()
+	{
+		EnterGameWithMenu();
+		GameObject first = new GameObject("first");
+		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, first);
+		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, new GameObject("second"));
+		Assert.False(first.activeSelf);
+		PlayerLoop.RunFrames(15);
+
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+
+		Assert.True(RunUntil(() => first.activeSelf), "first screen back");
+		Assert.True(GameSceneController.Instance.CheckIfOpenMainUI());
+	}
+
+	// C2: the warrior detail pages from the warrior chosen: a list scrolled elsewhere moves its view
+	// to that warrior's line and keeps its cells there.
+	[Fact]
+	public void C2_GridViewMovesToTheChosenCell()
+	{
+		GameObject view = new GameObject("scroll");
+		view.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, 0f, 100f, 200f);
+		UIScrollView scroll = view.AddComponent<UIScrollView>();
+		scroll.movement = UIScrollView.Movement.Vertical;
+		UIGridDyn grid = Node(view, "grid").gameObject.AddComponent<UIGridDyn>();
+		grid.SetContentProvider(new Cells());
+		scroll.MoveRelative(new Vector3(0f, 500f, 0f));
+
+		grid.ClearAndInitFromIndex(8);
+		PlayerLoop.RunFrames(1);
+
+		Assert.Equal(-800f, view.GetComponent<UIPanel>().clipOffset.y);
+		Assert.NotNull(grid.GetGOByIndex(8));
+	}
+
+	// twenty plain cells
+	class Cells : IUIGridDynContentProvider
+	{
+		public override GameObject FetchGameObject(int index) { return new GameObject("cell" + index); }
+		public override int GetContentCount() { return 20; }
+		public override void InitGameObject(int index) { }
+		public override void ReleaseGameObject(int index, GameObject go) { UnityEngine.Object.Destroy(go); }
+	}
+
 	static object Field(object target, string name)
 	{
 		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);

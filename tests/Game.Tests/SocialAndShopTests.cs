@@ -81,6 +81,9 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.HasEnemy(5)), "attacker 5 is an enemy");
 	}
 
+	// the chat with player 2 is open (its list empty): the line sent and player 2's answer are
+	// added to it, the server's echo of the line is not kept again; then a voice line (the chat's
+	// recorder sends channel 3)
 	[Fact]
 	public void G3_PrivateLineGoesToTheChosenPlayer()
 	{
@@ -91,12 +94,43 @@ public class SocialAndShopTests : GameSession
 		SingleChatPanel chat = Panel<SingleChatPanel>();
 		SetField(chat, "roleInfo", other);
 		SetField(chat, "inputField", Input("hi badword"));
+		System.Collections.Generic.List<MessageData> shown = new System.Collections.Generic.List<MessageData>();
+		SetField(chat, "memoryStoredList", shown);
+		UIGridDyn grid = new GameObject("list").AddComponent<UIGridDyn>();
+		grid.SetContentProvider(new NoRows());
+		SetField(chat, "chatList", new ScrollList { gridDyn = grid });
+		FieldInfo open = typeof(SingleChatPanel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+		open.SetValue(null, chat);
+		int kept = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2);
+		try
+		{
+			Click(chat, "OnClickPrivateSend", new object[] { null });
 
-		Click(chat, "OnClickPrivateSend", new object[] { null });
+			GCRecvMessageNtf sent = ChatDataManager.Instance.SelectMessageDesc(EMessageType.PRIVATE, 1, 2)[0].msg;
+			Assert.Equal("hi **", sent.message.message);
+			Assert.Equal(2u, sent.target);
+			GCRecvMessageNtf answer = new GCRecvMessageNtf { type = (uint)EMessageType.PRIVATE, sender = 2, target = MyId, message = new PBMessageDB { message = "yo" } };
+			GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", sent);
+			GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", answer);
+			Assert.Equal(kept + 2, ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2));
+			Assert.Equal(new[] { sent, answer }, shown.ConvertAll(md => md.msg));
+		}
+		finally
+		{
+			open.SetValue(null, null);
+		}
 
-		GCRecvMessageNtf sent = ChatDataManager.Instance.SelectMessageDesc(EMessageType.PRIVATE, 1, 2)[0].msg;
-		Assert.Equal("hi **", sent.message.message);
-		Assert.Equal(2u, sent.target);
+		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, 3);
+
+		Assert.Contains("voice.amr", ChatDataManager.Instance.SelectMessageDesc(EMessageType.PRIVATE, 1, 2)[0].msg.message.add_info);
+	}
+
+	class NoRows : IUIGridDynContentProvider
+	{
+		public override GameObject FetchGameObject(int index) { return null; }
+		public override int GetContentCount() { return 0; }
+		public override void InitGameObject(int index) { }
+		public override void ReleaseGameObject(int index, GameObject go) { }
 	}
 
 	// the alert on the main screen reads these counts (its own GameObject needs its prefab)
@@ -108,11 +142,18 @@ public class SocialAndShopTests : GameSession
 		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
 		Assert.True(RunUntil(() => ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE) > 0), "player 2's offline line");
 		Assert.True(ChatDataManager.Instance.HasNotViewedMsg());
+		// player 2 also says a world line, player 5 a private one
+		GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", new GCRecvMessageNtf { type = (uint)EMessageType.EMESSAGETYPE_WORLD, sender = 2, message = new PBMessageDB { message = "all" } });
+		GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", new GCRecvMessageNtf { type = (uint)EMessageType.PRIVATE, sender = 5, target = MyId, message = new PBMessageDB { message = "hey" } });
 
 		// what opening the private chat with player 2 does
 		ChatDataManager.Instance.ResetNotViewedPrivateChat(2);
 
+		Assert.Equal(1, ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE));
+		ChatDataManager.Instance.ResetNotViewedPrivateChat(5);
 		Assert.Equal(0, ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE));
+		// the unread world line alone shows no new-message banner
+		Assert.False(ChatDataManager.Instance.HasNotViewedMsg());
 	}
 
 	[Fact]

@@ -188,8 +188,8 @@ public class WarriorTests : GameSession
 		req.swallow_formbook.Add(((WrapPBUniqueId)books[1]).m_uniqueId);
 		GSNetManager.Instance.SendData("protocol.CGUpgradeFormBookReq", req, false);
 
-		Assert.True(RunUntil(() => bag.formBooks.Count == 1), "fed book gone");
-		Assert.Equal(2u, bag.GetWrapFormBook((WrapPBUniqueId)books[0]).formBook.level);
+		// the fed book's delete notice comes before the update of the one fed
+		Assert.True(RunUntil(() => bag.formBooks.Count == 1 && bag.GetWrapFormBook((WrapPBUniqueId)books[0]).formBook.level == 2), "fed book gone, the other risen");
 	}
 
 	[Fact]

@@ -76,6 +76,15 @@ public class UIScrollView : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Moves the content by relative; the clip area moves the other way, so it stays where it is on screen.
+	/// </summary>
+	public void MoveRelative(Vector3 relative)
+	{
+		Vector2 old = panel.clipOffset;
+		MoveClipTo(new Vector2(old.x - relative.x, old.y - relative.y));
+	}
+
+	/// <summary>
 	/// Moves the content so that the clip area sits at offset; the panel's transform moves the other way,
 	/// so the clip area stays where it is on screen.
 	/// </summary>
