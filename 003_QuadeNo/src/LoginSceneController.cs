@@ -691,7 +691,7 @@ public class LoginSceneController : ISceneController
 			Debug.Log("Here Login 91 in Unity Script...");
 			NativeInterface.Login91_Wrapper();
 		}
-		else if(Consts.CLIENTTYPE == EClientType.ClientType_91)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_91Android)
 		{
 			ShowInput();
 		}

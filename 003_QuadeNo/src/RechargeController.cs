@@ -85,14 +85,21 @@ public class RechargeController : IPanelBase
         instance = null;
     }
 
+    // The main menu opens the screen right on the module anchor, the other screens on the main UI
+    // (under its root): it is closed where it is.
+    int ShownLayer()
+    {
+        return (int)(transform.parent.GetComponent<UIAnchor>() != null ? GameSceneController.ANCHOR_LAYER.GS_UI_MODULE : GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+    }
+
     void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, ShownLayer());
     }
 
     void OnClickVIP(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, ShownLayer());
         GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_043VIP);
     }
 

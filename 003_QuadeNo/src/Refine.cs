@@ -114,12 +114,12 @@ public class Refine : IPanelBase
             case EItemType.SOUL:
                 {
                     allSouls.Clear();
-                    Bag itemBag = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems);
+                    Bag itemBag = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorSouls);
                     foreach (uint itemId in itemBag.templateItems.Keys)
                     {
                         //1. 只拿碎片，2，只取星级是3星以上
                         ItemBase itemCfg = ConfigInstance.Instance().GetItem(itemId);
-                        // Only soul items are kept; the item bag holds other item types too.
+                        // Only soul items are kept.
                         if (itemCfg == null || itemCfg.ItemType != (uint)(EItemType.SOUL) || itemCfg.Quality < (uint)EItemQuality.EIQ_BLUE)
                             continue;
                         allSouls.Add(itemId);

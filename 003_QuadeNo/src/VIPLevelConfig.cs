@@ -82,7 +82,7 @@ public class VIPLevelConfig : QuadeNo.QuadeNoConfigBase
 
     public uint GetMyVIPLV()
     {
-        return GetVIPLevelByRechargeNum( HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VipLevel) );
+        return GetVIPLevelByRechargeNum( HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_TotalPayValue) );
     }
 
     public VIPLevelTemplate GetVIPLevelTemplateByLevel(uint vipLevel)
