@@ -20,9 +20,8 @@ public class GambleLuckyDraw : IPanelBase
     }
 
     /// <summary>
-    /// Not set by a draw: the screen is blocked from a draw's request to its answer (BlockManager),
-    /// and a failed draw's answer does not reach the panel. Cleared by a draw's answer and a failed
-    /// refresh.
+    /// Cleared by a failed refresh's answer (GSNetManager.6). A draw needs no flag: the screen is
+    /// blocked from its request to its answer (BlockManager).
     /// </summary>
     public bool IsChanging = false;
 
@@ -136,7 +135,7 @@ public class GambleLuckyDraw : IPanelBase
 
     private void OnClickPos(GameObject go)
     {
-        if (raffleInfo == null || IsChanging || IsRefreshing)
+        if (raffleInfo == null || IsRefreshing)
         {
             return;
         }
@@ -150,7 +149,7 @@ public class GambleLuckyDraw : IPanelBase
 
     private void OnClickRefresh(GameObject go)
     {
-        if (IsChanging || IsRefreshing)
+        if (IsRefreshing)
         {
             return;
         }
@@ -174,7 +173,6 @@ public class GambleLuckyDraw : IPanelBase
     /// </summary>
     public void OnRecvGambleRaffleGoAck(GCGambleRaffleGoAck ack)
     {
-        IsChanging = false;
         if (raffleInfo == null)
         {
             return;
