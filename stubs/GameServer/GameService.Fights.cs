@@ -1,6 +1,7 @@
 // Stand-in for the game server's dungeons and fights: a stage's fight (a short fight procedure built from the role's formation and the stage's monster), its stars and loot, the sweep, the helper lent for a stage fight, the star boxes, the joust with the player met in a dungeon and the expert's advice.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using data;
 using protocol;
 
@@ -10,8 +11,8 @@ namespace LocalServer
 	{
 		// the silver a won stage fight or a sweep round gives
 		public const uint STAGE_SILVER = 100;
-		// the hp every fighter of the short fights has
-		public const uint FIGHTER_HP = 1000;
+		// the rounds a fight lasts at most; a fight that no side wins in them is camp2's
+		public const int MAX_ROUNDS = 30;
 		// the first stage of the normal dungeon, where the role stands
 		public const uint FIRST_STAGE = 101;
 		// the other player met in the dungeons (one of GameService.SocialAndShop's), and the warrior it fights with
@@ -24,10 +25,11 @@ namespace LocalServer
 		public const uint HELPER_ID = 1;
 		public const uint HELPER_WARRIOR = 1004;
 
-		// the stars won per stage, the star boxes taken and the role's coin
+		// the stars won per stage and the star boxes taken
 		private readonly Dictionary<uint, uint> stageStars = new Dictionary<uint, uint>();
 		private readonly List<uint> starBoxes = new List<uint>();
-		private uint roleCoin;
+		// the attack of each fighter built here
+		private readonly Dictionary<PBFighter, uint> fighterAttack = new Dictionary<PBFighter, uint>();
 		// the helper invited for the next stage fight, and the fight position it stands at
 		private PBRelyOnCard helper;
 		private uint helperPos;
@@ -50,28 +52,38 @@ namespace LocalServer
 				}
 				role.instances.normal_instance.rewarded_gift.AddRange(starBoxes);
 			}
-			PBIntRoleVar coin = role.properties.int_vars.Find(v => v.id == (uint)ERoleIntVars.ERIV_Coin);
-			if (coin == null)
-			{
-				coin = new PBIntRoleVar();
-				coin.id = (uint)ERoleIntVars.ERIV_Coin;
-				coin.val = roleCoin;
-				role.properties.int_vars.Add(coin);
-			}
-			roleCoin = coin.val;
 		}
 
-		// one fighter of a formation, with full hp
-		private static PBFighter Fighter(uint templateId, uint pos, string nick, uint level)
+		// one fighter of a formation at full hp. Its hp and attack grow with its level from its warrior's
+		// rows (item.txt → warrior.txt → warriorprops.txt, blood and outer power) by the formula
+		// fight_base_prop; a template with no warrior row stands with no hp.
+		private PBFighter Fighter(uint templateId, uint pos, string nick, uint level)
 		{
 			PBFighter f = new PBFighter();
 			f.template_id = templateId;
 			f.pos = pos;
 			f.nick = nick;
 			f.level = level;
-			f.max_hp = FIGHTER_HP;
-			f.hp = FIGHTER_HP;
+			Dictionary<string, string> warrior = Tables.Row("warrior", Tables.U(Tables.Row("item", templateId), "子表ID"));
+			Dictionary<string, string> props = Tables.Row("warriorprops", Tables.U(warrior, "数值表ID"));
+			f.max_hp = BaseProp(props, "气血", warrior, "气血成长", level);
+			f.hp = f.max_hp;
+			fighterAttack[f] = BaseProp(props, "外功", warrior, "外功成长", level);
 			return f;
+		}
+
+		private static uint BaseProp(Dictionary<string, string> props, string column, Dictionary<string, string> warrior, string growthColumn, uint level)
+		{
+			string growth;
+			if (props == null || warrior == null || !warrior.TryGetValue(growthColumn, out growth))
+			{
+				return 0;
+			}
+			Dictionary<string, double> args = new Dictionary<string, double>();
+			args["value"] = Tables.U(props, column);
+			args["growth"] = double.Parse(growth, System.Globalization.CultureInfo.InvariantCulture);
+			args["level"] = level;
+			return (uint)Tables.Formula("fight_base_prop", args)["value"];
 		}
 
 		// the role's formation: its hero and the warriors at their fight positions
@@ -151,7 +163,7 @@ namespace LocalServer
 		}
 
 		// a formation of one monster in the middle of the grid
-		private static PBFightFormation MonsterFormation(uint templateId)
+		private PBFightFormation MonsterFormation(uint templateId)
 		{
 			PBFightFormation formation = new PBFightFormation();
 			formation.hero = templateId;
@@ -160,7 +172,7 @@ namespace LocalServer
 		}
 
 		// another player's formation: its warrior in the middle of the grid, with the player as master
-		private static PBFightFormation OtherRoleFormation(uint roleId, uint warrior)
+		private PBFightFormation OtherRoleFormation(uint roleId, uint warrior)
 		{
 			string nick;
 			otherNicks.TryGetValue(roleId, out nick);
@@ -172,43 +184,68 @@ namespace LocalServer
 			return formation;
 		}
 
-		// a fight camp1 wins: one sequence of one round in which each fighter of camp1 strikes the
-		// first fighter of camp2 once, the last blow taking what hp it has left
-		private static PBFightProcedure FightProcedure(PBFightFormation camp1, PBFightFormation camp2)
+		// the fight of the two sides. Round after round each living fighter, camp1's first and each side
+		// by its positions, strikes the living enemy of the lowest position for its attack; the side left
+		// standing wins, and a fight that lasts MAX_ROUNDS is camp2's.
+		private PBFightProcedure FightProcedure(PBFightFormation camp1, PBFightFormation camp2)
 		{
 			PBFightProcedure procedure = new PBFightProcedure();
 			procedure.camp1.Add(camp1);
 			procedure.camp2.Add(camp2);
 			PBFightSequence sequence = new PBFightSequence();
-			sequence.group1 = 0;
-			sequence.group2 = 0;
-			sequence.camp1_win = true;
-			PBRound round = new PBRound();
-			PBFighter target = camp2.fighters[0];
-			uint left = target.hp;
-			for (int i = 0; i < camp1.fighters.Count; i++)
+			Dictionary<PBFighter, uint> hp = new Dictionary<PBFighter, uint>();
+			foreach (PBFighter f in camp1.fighters.Concat(camp2.fighters))
 			{
-				uint hurt = i == camp1.fighters.Count - 1 ? left : left / 2;
-				left -= hurt;
-				PBAttackPrimitive attack = new PBAttackPrimitive();
-				PBAttacker attacker = new PBAttacker();
-				attacker.camp = 1;
-				attacker.pos = camp1.fighters[i].pos;
-				attacker.skill = 0;
-				attacker.major_target_camp = 2;
-				attacker.major_target_pos = target.pos;
-				attack.attackers.Add(attacker);
-				PBDefender defender = new PBDefender();
-				defender.camp = 2;
-				defender.pos = target.pos;
-				defender.hurt = hurt;
-				attack.defenders.Add(defender);
-				round.attacks.Add(attack);
+				hp[f] = f.hp;
 			}
-			sequence.rounds.Add(round);
+			for (int r = 0; r < MAX_ROUNDS && Standing(camp1, hp) != null && Standing(camp2, hp) != null; r++)
+			{
+				PBRound round = new PBRound();
+				foreach (PBFightFormation side in new[] { camp1, camp2 })
+				{
+					PBFightFormation other = side == camp1 ? camp2 : camp1;
+					foreach (PBFighter f in side.fighters.OrderBy(x => x.pos))
+					{
+						PBFighter target = Standing(other, hp);
+						if (hp[f] == 0 || target == null)
+						{
+							continue;
+						}
+						uint attack;
+						fighterAttack.TryGetValue(f, out attack);
+						uint hurt = Math.Min(attack, hp[target]);
+						hp[target] -= hurt;
+						PBAttackPrimitive primitive = new PBAttackPrimitive();
+						PBAttacker attacker = new PBAttacker();
+						attacker.camp = side == camp1 ? 1u : 2u;
+						attacker.pos = f.pos;
+						attacker.major_target_camp = side == camp1 ? 2u : 1u;
+						attacker.major_target_pos = target.pos;
+						primitive.attackers.Add(attacker);
+						PBDefender defender = new PBDefender();
+						defender.camp = attacker.major_target_camp;
+						defender.pos = target.pos;
+						defender.hurt = hurt;
+						primitive.defenders.Add(defender);
+						round.attacks.Add(primitive);
+					}
+				}
+				sequence.rounds.Add(round);
+			}
+			foreach (PBFighter f in hp.Keys)
+			{
+				fighterAttack.Remove(f);
+			}
+			sequence.camp1_win = Standing(camp2, hp) == null && Standing(camp1, hp) != null;
 			procedure.sequences.Add(sequence);
-			procedure.camp1_win = true;
+			procedure.camp1_win = sequence.camp1_win;
 			return procedure;
+		}
+
+		// the living fighter of the lowest position of a side; null when all have fallen
+		private static PBFighter Standing(PBFightFormation side, Dictionary<PBFighter, uint> hp)
+		{
+			return side.fighters.Where(f => hp[f] > 0).OrderBy(f => f.pos).FirstOrDefault();
 		}
 
 		private static PBLootReward SilverReward(uint silver)
@@ -224,17 +261,7 @@ namespace LocalServer
 		// the role's coin raised by the loot, sent as a property change
 		private GCSyncPropNtf AddCoin(uint silver)
 		{
-			GCSyncPropNtf ntf = new GCSyncPropNtf();
-			ntf.props = new PBRolePropertiesTransfer();
-			PBIntRoleVar coin = new PBIntRoleVar();
-			coin.id = (uint)ERoleIntVars.ERIV_Coin;
-			lock (stageStars)
-			{
-				roleCoin += silver;
-				coin.val = roleCoin;
-			}
-			ntf.props.int_vars.Add(coin);
-			return ntf;
+			return SetRoleInt(ERoleIntVars.ERIV_Coin, RoleInt(ERoleIntVars.ERIV_Coin) + silver);
 		}
 
 		// a stage fought: the fight (won, 3 stars), then the stars and the loot

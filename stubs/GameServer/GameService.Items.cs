@@ -53,6 +53,8 @@ namespace LocalServer
 			templateItems[ITEM_RENAME_CARD] = 1;
 			templateItems[ITEM_ICON_CARD] = 1;
 			templateItems[ITEM_SOUL] = 10;
+			templateItems[1102] = 30;
+			templateItems[1104] = 10;
 			foreach (uint fragment in ROBBED_FRAGMENTS)
 			{
 				templateItems[fragment] = 1;

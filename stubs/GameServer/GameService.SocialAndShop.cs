@@ -49,14 +49,6 @@ namespace LocalServer
 			role.friends.enemies.AddRange(enemies);
 			role.dailytarget_infos = new PBDailyTargetInfos();
 			role.dailytarget_infos.units.AddRange(dailyTargets.Values);
-			// gold to pay the store and quick-buys with, unless another piece gave some
-			if (!role.properties.int_vars.Exists(v => v.id == (uint)ERoleIntVars.ERIV_Gold))
-			{
-				PBIntRoleVar gold = new PBIntRoleVar();
-				gold.id = (uint)ERoleIntVars.ERIV_Gold;
-				gold.val = 1000;
-				role.properties.int_vars.Add(gold);
-			}
 		}
 
 		private static PBEnemyInfo Enemy(uint roleId, bool locked)

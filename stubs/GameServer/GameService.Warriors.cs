@@ -15,8 +15,7 @@ namespace LocalServer
 		// warrior cards by template id, and the fight position of those that fight
 		private readonly Dictionary<uint, PBCardWarrior> cards = new Dictionary<uint, PBCardWarrior>();
 		private readonly Dictionary<uint, uint> fightPos = new Dictionary<uint, uint>();
-		// souls held (template id -> count) and the warrior each one recruits
-		private readonly Dictionary<uint, uint> souls = new Dictionary<uint, uint>();
+		// the warrior each soul recruits (the souls held are template items)
 		private readonly Dictionary<uint, uint> soulWarrior = new Dictionary<uint, uint> { { 1102, 1002 }, { 1104, 1004 } };
 		private readonly List<PBFormBook> formBooks = new List<PBFormBook>();
 		private readonly PBInnInfos innInfos = new PBInnInfos();
@@ -42,8 +41,6 @@ namespace LocalServer
 			cards[1003].base_warrior = NewWarrior(1003, 3);
 			cards[1004] = new PBCardWarrior();
 			cards[1004].base_warrior = NewWarrior(1004, 1);
-			souls[1102] = 30;
-			souls[1104] = 10;
 			for (uint i = 1; i <= 2; i++)
 			{
 				PBFormBook book = new PBFormBook();
@@ -157,13 +154,6 @@ namespace LocalServer
 					role.bags.cards.Add(card.Value);
 				}
 			}
-			foreach (KeyValuePair<uint, uint> soul in souls)
-			{
-				PBTemplateItem item = new PBTemplateItem();
-				item.template_id = soul.Key;
-				item.num = soul.Value;
-				role.bags.template_items.Add(item);
-			}
 			role.bags.form_book.AddRange(formBooks);
 			if (role.formation_positions == null)
 			{
@@ -187,7 +177,7 @@ namespace LocalServer
 		{
 			uint warrior;
 			uint num;
-			if (!soulWarrior.TryGetValue(req.template_id, out warrior) || !souls.TryGetValue(req.template_id, out num) || WarriorOf(warrior) != null)
+			if (!soulWarrior.TryGetValue(req.template_id, out warrior) || !templateItems.TryGetValue(req.template_id, out num) || WarriorOf(warrior) != null)
 			{
 				yield return Refused("protocol.CGSoulRecuitReq", req);
 				yield break;
@@ -195,11 +185,7 @@ namespace LocalServer
 			GCSoulRecuitAck ack = new GCSoulRecuitAck();
 			ack.warrior_id = warrior;
 			yield return ack;
-			souls.Remove(req.template_id);
-			GCBagsDelTemplateItemNtf del = new GCBagsDelTemplateItemNtf();
-			del.template_id = req.template_id;
-			del.num = num;
-			yield return del;
+			yield return DelItem(req.template_id, num);
 			PBCardWarrior card = new PBCardWarrior();
 			card.base_warrior = NewWarrior(warrior, 1);
 			cards[warrior] = card;
@@ -494,13 +480,7 @@ namespace LocalServer
 			soul.template_id = 1104;
 			soul.num = 1;
 			reward.template_awards.Add(soul);
-			uint num;
-			souls.TryGetValue(soul.template_id, out num);
-			souls[soul.template_id] = num + soul.num;
-			GCBagsAddTemplateItemNtf add = new GCBagsAddTemplateItemNtf();
-			add.template_id = soul.template_id;
-			add.num = soul.num;
-			yield return add;
+			yield return AddItem(soul.template_id, soul.num);
 		}
 	}
 }

@@ -131,7 +131,13 @@ namespace LocalServer
 					}
 					object req = serializer.Deserialize(new MemoryStream(body), null, type);
 					Console.WriteLine("tcp: <- " + name);
-					foreach (object ack in Answer(session, name, req))
+					// one request at a time works on the role
+					List<object> answers;
+					lock (account)
+					{
+						answers = Answer(session, name, req);
+					}
+					foreach (object ack in answers)
 					{
 						byte[] frame = BuildFrame(ack.GetType().FullName, ack, serializer);
 						stream.Write(frame, 0, frame.Length);
