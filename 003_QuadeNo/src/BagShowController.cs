@@ -194,6 +194,7 @@ public class BagShowController : IPanelBase
             // The tab key is stored on the toggle so OnClickOneRadioBtn can read it back through
             // UIToggle.current.data.
             radioBtn.data = i;
+            radioBtn.startsActive = false;
             if (i == currentIndex)              //起始的选中状态
             {
                 radioBtn.startsActive = true;

@@ -338,8 +338,8 @@ public class EquipRebuild : IPanelBase
 	public void RefreshProvider(uint returnCoin)
 	{
 
-		InitAfterStrengthenProp(returnCoin);
 		RefreshSwallowInfo();
+		InitAfterStrengthenProp(returnCoin);
 		GetSwallowEquips();
 		scroll.gridDyn.ResetContentProvider();
 		LanguageManager.Instance.SetSpriteTextWithStringId(NGUITools.GetComponentInChildren<UILabel>(spriteLink.GetButton("rebuild").gameObject), "static.sure");

@@ -17,7 +17,7 @@ namespace LocalServer
 
 		// role (RoleId 0: none yet)
 		public uint RoleId { get; private set; }
-		public string RoleNick { get; private set; }
+		public string RoleNick { get; set; }
 		public uint RoleGender { get; private set; }
 		public uint RoleJob { get; private set; }
 		public uint RoleLevel { get; private set; }

@@ -1,4 +1,8 @@
-// Stand-in for the game server's items and equipment: the bags, using items and boxes, wearing and strengthening equipment, gems, skills, refining, the black marketeer, the rename and avatar cards.
+// Stand-in for the game server's items and equipment: the bags; boxes opened by their loot rows (with their keys); equipment
+// and skills put on any warrior of the role, the piece in the slot released first; strengthening, rebuilding, gems, sale,
+// fragments, skill upgrades and refining worked out by the shipped tables and formulas; the black marketeer's chain; the
+// rename and avatar cards.
+using System;
 using System.Collections.Generic;
 using data;
 using protocol;
@@ -7,34 +11,44 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// template ids of the item table (003_QuadeNo/Resources/config/item.txt) the role holds
-		public const uint ITEM_CARD = 1005;			// a warrior card that wears the equipment and skills
-		public const uint ITEM_EQUIP = 2001;		// a weapon
-		public const uint ITEM_EQUIP_FRAGMENT = 2101;	// its fragment (5 make one)
-		public const uint ITEM_SKILL = 3001;
-		public const uint ITEM_GEM = 4001;			// level 1 gem (3 make the level 2 one)
-		public const uint ITEM_GEM_NEXT = 4002;
+		// template ids of the item table (003_QuadeNo/Resources/config/item.txt) that the role starts with
+		public const uint ITEM_EQUIP = 2001;			// a weapon, two held
+		public const uint ITEM_CLOTHES = 2002;		// blue clothes
+		public const uint ITEM_EQUIP_FRAGMENT = 2101;
+		public const uint ITEM_SKILL = 3001;			// two held
+		public const uint ITEM_GEM = 4001;
 		public const uint ITEM_BOX = 5001;
 		public const uint ITEM_BOX_KEY = 5002;
-		public const uint ITEM_GIFT_BOX = 5007;		// a box with no key
+		public const uint ITEM_GIFT_BOX = 5007;			// a box with no key
 		public const uint ITEM_RENAME_CARD = 5004;
 		public const uint ITEM_ICON_CARD = 5005;
 		public const uint ITEM_SOUL = 1101;
 
-		// what the stand-in gives back: a box's content, a coin amount for a sale or a rebuild
-		public const uint BOX_REWARD = ITEM_GEM;
-		public const uint GAIN_COIN = 100;
+		// the server constants that name the consumption rows of the rename and the avatar change, and the
+		// most items used at once
+		private const uint RENAME_COST = 2304;
+		private const uint ICON_COST = 2305;
+		private const uint MAX_USE = 12;
+		// what a refined warrior's star pills and training potential come back as
+		private const uint ITEM_STAR_PILL = 30020;
+		private const uint ITEM_DEVELOP_PILL = 30004;
+		// the star-up table's columns by warrior quality (丙 2, 乙 3, 甲 4)
+		private static readonly string[] starUpColumns = { null, null, "丙级", "乙级", "甲级" };
 
-		// the role's equipment, skills and template items, and where each equip and skill is worn
+		// the role's equipment and skills (worn ones too), template items, and the warrior wearing each piece
 		private readonly Dictionary<uint, PBEquip> equips = new Dictionary<uint, PBEquip>();
 		private readonly Dictionary<uint, PBSkill> skills = new Dictionary<uint, PBSkill>();
 		private readonly Dictionary<uint, uint> templateItems = new Dictionary<uint, uint>();
 		private readonly Dictionary<uint, uint> wornBy = new Dictionary<uint, uint>();
 		private uint nextItemId = 900;
 		private bool itemsMade;
+		// the role's avatar picture, and the one uploaded that waits for its check
+		private string roleIcon = string.Empty;
+		private string pendingIcon;
 
 		private void MakeItems()
 		{
+			MakeWarriors();
 			if (itemsMade)
 			{
 				return;
@@ -42,7 +56,7 @@ namespace LocalServer
 			itemsMade = true;
 			NewEquip(ITEM_EQUIP);
 			NewEquip(ITEM_EQUIP);
-			NewEquip(2002);
+			NewEquip(ITEM_CLOTHES);
 			NewSkill(ITEM_SKILL);
 			NewSkill(ITEM_SKILL);
 			templateItems[ITEM_GEM] = 6;
@@ -91,6 +105,7 @@ namespace LocalServer
 			return s;
 		}
 
+		// the bags hold what no warrior wears; the worn pieces go with their warriors' slots
 		private void FillRole_Items(PBRole role)
 		{
 			MakeItems();
@@ -98,13 +113,6 @@ namespace LocalServer
 			{
 				role.bags = new PBBags();
 			}
-			PBCardWarrior card = new PBCardWarrior();
-			card.base_warrior = new PBBaseWarrior();
-			card.base_warrior.template_id = ITEM_CARD;
-			card.base_warrior.equip_slots = new PBEquipsSlots();
-			card.base_warrior.skill_slots = new PBSkillSlots();
-			card.base_warrior.skill_slots.size = 2;
-			role.bags.cards.Add(card);
 			foreach (PBEquip e in equips.Values)
 			{
 				if (!wornBy.ContainsKey(e.id.id))
@@ -126,13 +134,12 @@ namespace LocalServer
 				t.num = item.Value;
 				role.bags.template_items.Add(t);
 			}
+			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_Icon, roleIcon));
 		}
 
 		private object AddItem(uint templateId, uint num)
 		{
-			uint had;
-			templateItems.TryGetValue(templateId, out had);
-			templateItems[templateId] = had + num;
+			templateItems[templateId] = Held(templateId) + num;
 			GCBagsAddTemplateItemNtf ntf = new GCBagsAddTemplateItemNtf();
 			ntf.template_id = templateId;
 			ntf.num = num;
@@ -142,8 +149,8 @@ namespace LocalServer
 		// null when the role has fewer than num
 		private object DelItem(uint templateId, uint num)
 		{
-			uint had;
-			if (!templateItems.TryGetValue(templateId, out had) || had < num || num == 0)
+			uint had = Held(templateId);
+			if (had < num || num == 0)
 			{
 				return null;
 			}
@@ -154,34 +161,165 @@ namespace LocalServer
 			return ntf;
 		}
 
+		private uint Held(uint templateId)
+		{
+			uint had;
+			templateItems.TryGetValue(templateId, out had);
+			return had;
+		}
+
 		private static object Failed(object ack)
 		{
 			SetErrCode(ack, ERR_FAILED);
 			return ack;
 		}
 
-		private static PBLootReward ItemReward(uint templateId, uint num)
+		private static object[] Refuse(object ack)
 		{
-			PBLootReward reward = new PBLootReward();
-			PBTemplateItemLootAward award = new PBTemplateItemLootAward();
-			award.template_id = templateId;
-			award.num = num;
-			reward.template_awards.Add(award);
-			return reward;
+			return new object[] { Failed(ack) };
+		}
+
+		private static Dictionary<string, string> ItemRow(uint templateId)
+		{
+			return Tables.Row("item", templateId);
+		}
+
+		private static uint Quality(uint templateId)
+		{
+			return Tables.U(ItemRow(templateId), "品质");
+		}
+
+		// the row of the equipment table, and the slot type, of an equipment template; 0 when it is none
+		private static uint EquipType(uint templateId)
+		{
+			Dictionary<string, string> item = ItemRow(templateId);
+			return Tables.U(item, "物品类型") == (uint)EItemType.EQUIP ? Tables.U(Tables.Row("equip", Tables.U(item, "子表ID")), "装备类型") : 0;
+		}
+
+		// the gem table's row of a gem template; null when it is none
+		private static Dictionary<string, string> GemRow(uint templateId)
+		{
+			Dictionary<string, string> item = ItemRow(templateId);
+			return Tables.U(item, "物品类型") == (uint)EItemType.EIT_Gem ? Tables.Row("gem", Tables.U(item, "子表ID")) : null;
+		}
+
+		private static uint ServerConstant(uint id)
+		{
+			return Tables.U(Tables.Row("serverconstants", id), "值");
+		}
+
+		// a formula's output for named inputs given in pairs: ("level", 1, "quality", 2)
+		private static uint Calc(string formula, string output, params object[] args)
+		{
+			Dictionary<string, double> inputs = new Dictionary<string, double>();
+			for (int i = 0; i < args.Length; i += 2)
+			{
+				inputs[(string)args[i]] = Convert.ToDouble(args[i + 1]);
+			}
+			return (uint)Tables.Formula(formula, inputs)[output];
+		}
+
+		private PBEquip AnyEquip(PBUniqueId id)
+		{
+			PBEquip e;
+			return id != null && equips.TryGetValue(id.id, out e) ? e : null;
 		}
 
 		private PBEquip BagEquip(PBUniqueId id)
 		{
-			PBEquip e;
-			return id != null && equips.TryGetValue(id.id, out e) && !wornBy.ContainsKey(id.id) ? e : null;
+			PBEquip e = AnyEquip(id);
+			return e != null && !wornBy.ContainsKey(e.id.id) ? e : null;
 		}
 
-		private object DelEquip(PBEquip e)
+		private PBSkill AnySkill(PBUniqueId id)
+		{
+			PBSkill s;
+			return id != null && skills.TryGetValue(id.id, out s) ? s : null;
+		}
+
+		private PBSkill BagSkill(PBUniqueId id)
+		{
+			PBSkill s = AnySkill(id);
+			return s != null && !wornBy.ContainsKey(s.id.id) ? s : null;
+		}
+
+		private static PBEquipsSlots EquipSlots(PBBaseWarrior w)
+		{
+			if (w.equip_slots == null)
+			{
+				w.equip_slots = new PBEquipsSlots();
+			}
+			return w.equip_slots;
+		}
+
+		private static PBSkillSlots SkillSlots(PBBaseWarrior w)
+		{
+			if (w.skill_slots == null)
+			{
+				w.skill_slots = new PBSkillSlots();
+			}
+			return w.skill_slots;
+		}
+
+		// a worn equip back to the bag (nothing when it is in the bag): the slot's notice, then the bag's
+		private void TakeOffEquip(PBEquip e, List<object> notices)
+		{
+			uint warrior;
+			if (!wornBy.TryGetValue(e.id.id, out warrior))
+			{
+				return;
+			}
+			wornBy.Remove(e.id.id);
+			EquipSlots(WarriorOf(warrior)).slots.RemoveAll(s => s.equip == e);
+			GCEquipSlotsDelEquipNtf del = new GCEquipSlotsDelEquipNtf();
+			del.warrior = warrior;
+			del.id = e.id;
+			notices.Add(del);
+			GCBagsAddEquipNtf add = new GCBagsAddEquipNtf();
+			add.equip = e;
+			notices.Add(add);
+		}
+
+		private void TakeOffSkill(PBSkill s, List<object> notices)
+		{
+			uint warrior;
+			if (!wornBy.TryGetValue(s.id.id, out warrior))
+			{
+				return;
+			}
+			wornBy.Remove(s.id.id);
+			SkillSlots(WarriorOf(warrior)).slots.RemoveAll(slot => slot.skill == s);
+			GCSkillSlotsDelSkillNtf del = new GCSkillSlotsDelSkillNtf();
+			del.warrior = warrior;
+			del.id = s.id;
+			notices.Add(del);
+			GCBagsAddSkillNtf add = new GCBagsAddSkillNtf();
+			add.skill = s;
+			notices.Add(add);
+		}
+
+		// an equip of the bag gone; the gems in its sockets come back to the bag
+		private void EquipGone(PBEquip e, List<object> notices)
 		{
 			equips.Remove(e.id.id);
+			foreach (uint gem in e.holes)
+			{
+				if (gem != 0)
+				{
+					notices.Add(AddItem(gem, 1));
+				}
+			}
 			GCBagsDelEquipNtf ntf = new GCBagsDelEquipNtf();
 			ntf.id = e.id;
-			return ntf;
+			notices.Add(ntf);
+		}
+
+		private void SkillGone(PBSkill s, List<object> notices)
+		{
+			skills.Remove(s.id.id);
+			GCBagsDelSkillNtf ntf = new GCBagsDelSkillNtf();
+			ntf.id = s.id;
+			notices.Add(ntf);
 		}
 
 		private static object UpdateEquip(PBEquip e)
@@ -191,440 +329,635 @@ namespace LocalServer
 			return ntf;
 		}
 
-		// D2/D3: the items are used up (a box's key with it); a box gives its content
+		// D2/D3: a box (or the key of one) opens it with its key: both are used up, and the box's loot row is
+		// rolled once for each; nothing else is used this way
 		private IEnumerable<object> Answer_CGUseItemReq(CGUseItemReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUseItemReq", req);
-			object del = DelItem(req.template_id, req.num);
-			if (del == null)
+			uint box = req.template_id;
+			Dictionary<string, string> boxRow = null;
+			uint type = Tables.U(ItemRow(box), "物品类型");
+			if (type == 100 || type == 106)
 			{
-				yield return Failed(ack);
-				yield break;
+				boxRow = Tables.Row("box", Tables.U(ItemRow(box), "子表ID"));
 			}
-			yield return del;
-			object key = req.template_id == ITEM_BOX ? DelItem(ITEM_BOX_KEY, req.num) : null;
-			if (key != null)
+			else if (type == 101)
 			{
-				yield return key;
+				// the box whose key it is, and the item of that box
+				boxRow = Tables.Rows("box").Find(r => Tables.U(r, "钥匙ID") == req.template_id);
+				Dictionary<string, string> boxItem = Tables.Rows("item").Find(r => (Tables.U(r, "物品类型") == 100 || Tables.U(r, "物品类型") == 106)
+					&& boxRow != null && Tables.U(r, "子表ID") == Tables.U(boxRow, "ID"));
+				box = Tables.U(boxItem, "ID");
 			}
-			if (req.template_id == ITEM_BOX || req.template_id == ITEM_GIFT_BOX)
+			uint key = Tables.U(boxRow, "钥匙ID");
+			uint loot = Tables.U(boxRow, "掉落表ID");
+			if (boxRow == null || Tables.Row("loot", loot) == null || req.num == 0 || req.num > ServerConstant(MAX_USE)
+				|| Held(box) < req.num || (key != 0 && Held(key) < req.num))
 			{
-				yield return AddItem(BOX_REWARD, req.num);
-				GCOpenTreasureBoxNtf box = new GCOpenTreasureBoxNtf();
-				box.rewards = ItemReward(BOX_REWARD, req.num);
-				yield return box;
+				return Refuse(ack);
 			}
-			yield return ack;
+			answers.Add(DelItem(box, req.num));
+			if (key != 0)
+			{
+				answers.Add(DelItem(key, req.num));
+			}
+			GCOpenTreasureBoxNtf open = new GCOpenTreasureBoxNtf();
+			open.rewards = new PBLootReward();
+			for (uint i = 0; i < req.num; i++)
+			{
+				PBLootReward reward = Loot(loot, answers);
+				open.rewards.param_awards.AddRange(reward.param_awards);
+				open.rewards.template_awards.AddRange(reward.template_awards);
+				open.rewards.equips.AddRange(reward.equips);
+				open.rewards.skill.AddRange(reward.skill);
+				open.rewards.warrior_cards.AddRange(reward.warrior_cards);
+			}
+			answers.Add(open);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D5: the equip leaves the bag for the warrior's slot
+		// D5: an equip onto a warrior of the role, in the slot of its type; the piece in that slot goes back
+		// to the bag first, and one that another warrior wears leaves that warrior
 		private IEnumerable<object> Answer_CGInstallEquipReq(CGInstallEquipReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGInstallEquipReq", req);
-			PBEquip e = BagEquip(req.id);
-			if (e == null || req.warrior != ITEM_CARD)
+			PBBaseWarrior w = WarriorOf(req.warrior);
+			PBEquip e = AnyEquip(req.id);
+			uint type = e == null ? 0 : EquipType(e.template_id);
+			uint wearer;
+			if (w == null || type == 0 || (wornBy.TryGetValue(e.id.id, out wearer) && wearer == req.warrior))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
+			TakeOffEquip(e, answers);
+			PBEquipSlot old = EquipSlots(w).slots.Find(s => s.type == type);
+			if (old != null)
+			{
+				TakeOffEquip(old.equip, answers);
+			}
+			PBEquipSlot slot = new PBEquipSlot();
+			slot.type = type;
+			slot.equip = e;
+			w.equip_slots.slots.Add(slot);
 			wornBy[e.id.id] = req.warrior;
 			GCBagsDelEquipNtf del = new GCBagsDelEquipNtf();
 			del.id = e.id;
-			yield return del;
+			answers.Add(del);
 			GCEquipSlotsAddEquipNtf add = new GCEquipSlotsAddEquipNtf();
 			add.warrior = req.warrior;
 			add.equip = e;
-			yield return add;
-			yield return ack;
+			answers.Add(add);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D6: the worn equip goes back to the bag
+		// D6: the equip the warrior wears goes back to the bag
 		private IEnumerable<object> Answer_CGUninstallEquipReq(CGUninstallEquipReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUninstallEquipReq", req);
+			PBEquip e = AnyEquip(req.id);
 			uint warrior;
-			if (req.id == null || !wornBy.TryGetValue(req.id.id, out warrior) || warrior != req.warrior)
+			if (e == null || !wornBy.TryGetValue(e.id.id, out warrior) || warrior != req.warrior)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			wornBy.Remove(req.id.id);
-			GCEquipSlotsDelEquipNtf del = new GCEquipSlotsDelEquipNtf();
-			del.warrior = req.warrior;
-			del.id = req.id;
-			yield return del;
-			GCBagsAddEquipNtf add = new GCBagsAddEquipNtf();
-			add.equip = equips[req.id.id];
-			yield return add;
-			yield return ack;
+			TakeOffEquip(e, answers);
+			answers.Add(ack);
+			return answers;
 		}
 
-		private PBEquip AnyEquip(PBUniqueId id)
+		// D7: levels up for the coin that the formula asks at each level, up to the cap (the hero's level and
+		// the equip's max level) or while the coin lasts; the levels gained
+		private uint Strengthen(PBEquip e, uint times, List<object> notices)
 		{
-			PBEquip e;
-			return id != null && equips.TryGetValue(id.id, out e) ? e : null;
+			uint quality = Quality(e.template_id);
+			uint cap = Math.Min(Has(EConsumptionParams.ECP_HERO_LEVEL), Calc("equip.max_level", "max_level", "quality", quality));
+			uint coin = 0;
+			uint done = 0;
+			for (; done < times && e.level + done < cap; done++)
+			{
+				uint next = Calc("equip.up_grade_consumption", "coin", "quality", quality, "level", e.level + done);
+				if (Has(EConsumptionParams.ECP_COIN) < coin + next)
+				{
+					break;
+				}
+				coin += next;
+			}
+			if (done > 0)
+			{
+				PayParam(EConsumptionParams.ECP_COIN, coin, notices);
+				e.level += done;
+				e.cost += coin;
+			}
+			return done;
 		}
 
-		// D7: one level up
 		private IEnumerable<object> Answer_CGUpgradeEquipReq(CGUpgradeEquipReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUpgradeEquipReq", req);
 			PBEquip e = AnyEquip(req.id);
-			if (e == null)
+			if (e == null || Strengthen(e, 1, answers) == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			e.level++;
-			yield return UpdateEquip(e);
-			yield return ack;
+			answers.Add(UpdateEquip(e));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D7 one-key: several levels up
+		// D7 one-key, for the VIP level that the VIP table opens it at: as many levels as the cap and the coin allow
 		private IEnumerable<object> Answer_CGFastUpgradeEquipReq(CGFastUpgradeEquipReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGFastUpgradeEquipReq", req);
 			PBEquip e = AnyEquip(req.id);
-			if (e == null)
+			uint vip = Tables.U(Tables.Row("vipcontrol", (uint)EVIPControlType.EVIPC_OneKey_StrenthenEqip), "VIPLevel");
+			if (e == null || Has(EConsumptionParams.ECP_VIP_LEVEL) < vip || Strengthen(e, uint.MaxValue, answers) == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			e.level += 5;
-			yield return UpdateEquip(e);
-			yield return ack;
+			answers.Add(UpdateEquip(e));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D8: the fed equipment is gone, its exp goes to the rebuilt one, coins come back
+		// D8: the fed equipment of the bag is gone; its star exp (swallow formula) raises the stars half a star
+		// at a time while it covers each step's demand, the rest kept; the coin spent strengthening the fed
+		// pieces comes back by the swallow-coin formula
 		private IEnumerable<object> Answer_CGEquipSwallowReq(CGEquipSwallowReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			GCEquipSwallowAck ack = (GCEquipSwallowAck)AckOf("protocol.CGEquipSwallowReq", req);
 			PBEquip e = AnyEquip(req.id);
-			if (e == null || req.swallow_equips.Count == 0)
-			{
-				yield return Failed(ack);
-				yield break;
-			}
+			uint quality = e == null ? 0 : Quality(e.template_id);
+			uint maxStars = e == null ? 0 : 2 * Tables.U(Tables.Row("equip", Tables.U(ItemRow(e.template_id), "子表ID")), "最大星级");
+			List<PBEquip> fed = new List<PBEquip>();
 			foreach (PBUniqueId id in req.swallow_equips)
 			{
-				PBEquip fed = BagEquip(id);
-				if (fed != null && fed != e)
+				PBEquip f = BagEquip(id);
+				if (f == null || f == e || fed.Contains(f))
 				{
-					e.stars_exp += fed.level;
-					yield return DelEquip(fed);
+					return Refuse(ack);
 				}
+				fed.Add(f);
 			}
-			yield return UpdateEquip(e);
-			ack.gain_coin = GAIN_COIN;
-			yield return ack;
+			if (e == null || fed.Count == 0 || e.stars >= maxStars)
+			{
+				return Refuse(ack);
+			}
+			uint exp = e.stars_exp;
+			foreach (PBEquip f in fed)
+			{
+				exp += Calc("equip.equip_get_add_star_exp", "exp", "stars", f.stars, "stars_exp", f.stars_exp, "quality", Quality(f.template_id));
+				ack.gain_coin += Calc("equip.swallow_gain_coin", "coin", "cost", f.cost);
+				EquipGone(f, answers);
+			}
+			for (uint need; e.stars < maxStars && exp >= (need = Calc("equip.equip_add_star_demand_exp", "demand_exp", "stars", e.stars, "quality", quality)); e.stars++)
+			{
+				exp -= need;
+			}
+			e.stars_exp = exp;
+			answers.Add(UpdateEquip(e));
+			if (ack.gain_coin > 0)
+			{
+				answers.Add(SetRoleInt(ERoleIntVars.ERIV_Coin, RoleInt(ERoleIntVars.ERIV_Coin) + ack.gain_coin));
+			}
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D9: the gem leaves the bag for the socket
+		// whether a gem (by its kind, the item's equality flag) fits a socket: a kind that the formula gives
+		// for the equipment's type, other than the kind in the other socket
+		private static bool GemFits(PBEquip e, uint index, uint gem)
+		{
+			Dictionary<string, double> kinds = Tables.Formula("equip.equip_type_gem_id", new Dictionary<string, double> { { "type", EquipType(e.template_id) } });
+			uint kind = Tables.U(ItemRow(gem), "等同标志");
+			uint other = e.holes.Count > 1 ? e.holes[index == 0 ? 1 : 0] : 0;
+			return GemRow(gem) != null && (kinds["id1"] == kind || kinds["id2"] == kind) && (other == 0 || Tables.U(ItemRow(other), "等同标志") != kind);
+		}
+
+		// D9: a gem of the bag into a socket; a gem already there comes back to the bag
 		private IEnumerable<object> Answer_CGGemInlayReq(CGGemInlayReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGGemInlayReq", req);
 			PBEquip e = AnyEquip(req.id);
-			object del = e != null && req.index < e.holes.Count && e.holes[(int)req.index] == 0 ? DelItem(req.gem_id, 1) : null;
-			if (del == null)
+			if (e == null || req.index >= e.holes.Count || Held(req.gem_id) == 0 || !GemFits(e, req.index, req.gem_id))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
+			if (e.holes[(int)req.index] != 0)
+			{
+				answers.Add(AddItem(e.holes[(int)req.index], 1));
+			}
+			answers.Add(DelItem(req.gem_id, 1));
 			e.holes[(int)req.index] = req.gem_id;
-			yield return del;
-			yield return UpdateEquip(e);
-			yield return ack;
+			answers.Add(UpdateEquip(e));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D9: the gem goes back to the bag
+		// D9: the socket's gem goes back to the bag
 		private IEnumerable<object> Answer_CGGemUnInlayReq(CGGemUnInlayReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGGemUnInlayReq", req);
 			PBEquip e = AnyEquip(req.id);
 			if (e == null || req.index >= e.holes.Count || e.holes[(int)req.index] == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			uint gem = e.holes[(int)req.index];
+			answers.Add(AddItem(e.holes[(int)req.index], 1));
 			e.holes[(int)req.index] = 0;
-			yield return AddItem(gem, 1);
-			yield return UpdateEquip(e);
-			yield return ack;
+			answers.Add(UpdateEquip(e));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D10: the socket's gem and two more of the bag make the next level
+		// D10: the socket's gem and its upgrade count less one of the same gem from the bag make the gem table's
+		// next gem, for its upgrade price in coin
 		private IEnumerable<object> Answer_CGGemInEquipSyntheticReq(CGGemInEquipSyntheticReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGGemInEquipSyntheticReq", req);
 			PBEquip e = AnyEquip(req.id);
-			object del = e != null && req.index < e.holes.Count && e.holes[(int)req.index] == ITEM_GEM ? DelItem(ITEM_GEM, 2) : null;
-			if (del == null)
+			uint gem = e != null && req.index < e.holes.Count ? e.holes[(int)req.index] : 0;
+			Dictionary<string, string> row = GemRow(gem);
+			uint next = Tables.U(row, "升级宝石ID");
+			uint need = Tables.U(row, "升级数量");
+			if (next == 0 || need == 0 || Held(gem) < need - 1 || !PayParam(EConsumptionParams.ECP_COIN, Tables.U(row, "升级价格"), answers))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			e.holes[(int)req.index] = ITEM_GEM_NEXT;
-			yield return del;
-			yield return UpdateEquip(e);
-			yield return ack;
+			if (need > 1)
+			{
+				answers.Add(DelItem(gem, need - 1));
+			}
+			e.holes[(int)req.index] = next;
+			answers.Add(UpdateEquip(e));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D11: whole batches of three gems make the next level
+		// D11: the bag's gems in whole batches of the upgrade count make the next gem, each batch for its price
 		private IEnumerable<object> Answer_CGGemSyntheticReq(CGGemSyntheticReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGGemSyntheticReq", req);
-			uint had;
-			templateItems.TryGetValue(ITEM_GEM, out had);
-			object del = req.item_id == ITEM_GEM ? DelItem(ITEM_GEM, had / 3 * 3) : null;
-			if (del == null)
+			Dictionary<string, string> row = GemRow(req.item_id);
+			uint next = Tables.U(row, "升级宝石ID");
+			uint need = Tables.U(row, "升级数量");
+			uint batches = need == 0 ? 0 : Held(req.item_id) / need;
+			if (next == 0 || batches == 0 || !PayParam(EConsumptionParams.ECP_COIN, batches * Tables.U(row, "升级价格"), answers))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			yield return del;
-			yield return AddItem(ITEM_GEM_NEXT, had / 3);
-			yield return ack;
+			answers.Add(DelItem(req.item_id, batches * need));
+			answers.Add(AddItem(next, batches));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D12: the equip is sold for coins (its ack is named GCSelltemAck)
+		// D12: an equip of the bag sold for the item's sale value and the coin its strengthening gives back (the
+		// price the client shows); its ack is named GCSelltemAck
 		private IEnumerable<object> Answer_CGSellItemReq(CGSellItemReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			GCSelltemAck ack = new GCSelltemAck();
 			PBEquip e = BagEquip(req.id);
-			if (e == null)
+			uint value = e == null ? 0 : Tables.U(ItemRow(e.template_id), "出售掉落");
+			if (value == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			yield return DelEquip(e);
-			ack.coin = GAIN_COIN;
-			yield return ack;
+			ack.coin = value + Calc("equip.swallow_gain_coin", "coin", "cost", e.cost);
+			EquipGone(e, answers);
+			answers.Add(SetRoleInt(ERoleIntVars.ERIV_Coin, RoleInt(ERoleIntVars.ERIV_Coin) + ack.coin));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D13: five fragments make the equip
+		// D13: the compose count of a fragment of the kind (item type and equality flag) makes the equipment
+		// that the flag names
 		private IEnumerable<object> Answer_CGFragmentComposeReq(CGFragmentComposeReq req)
 		{
 			MakeItems();
 			GCFragmentComposeAck ack = (GCFragmentComposeAck)AckOf("protocol.CGFragmentComposeReq", req);
 			if (req.type == (uint)EItemType.EIT_Skill)
 			{
-				foreach (object answer in ComposeRobbedSkill(req, ack))
-				{
-					yield return answer;
-				}
-				yield break;
+				return ComposeRobbedSkill(req, ack);
 			}
-			object del = req.equality_id == ITEM_EQUIP && req.type == (uint)EItemType.ITEM_TYPE_EQUIP ? DelItem(ITEM_EQUIP_FRAGMENT, 5) : null;
-			if (del == null)
+			List<object> answers = new List<object>();
+			Dictionary<string, string> fragment = Tables.Rows("item").Find(r => Tables.U(r, "物品类型") == req.type && Tables.U(r, "等同标志") == req.equality_id
+				&& Tables.U(r, "合成数量") > 0 && Held(Tables.U(r, "ID")) >= Tables.U(r, "合成数量"));
+			if (fragment == null || req.type != (uint)EItemType.ITEM_TYPE_EQUIP || EquipType(req.equality_id) == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			yield return del;
-			PBEquip e = NewEquip(ITEM_EQUIP);
-			GCBagsAddEquipNtf add = new GCBagsAddEquipNtf();
-			add.equip = e;
-			yield return add;
-			ack.reward.equips.Add(e);
-			yield return ack;
+			answers.Add(DelItem(Tables.U(fragment, "ID"), Tables.U(fragment, "合成数量")));
+			Give(req.equality_id, 1, ack.reward, answers);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D15: the skill leaves the bag for the warrior's slot
+		// D15: a skill into a warrior's open slot (the level table's count of open slots for its level), not
+		// when it wears the same skill; the skill in that slot goes back to the bag first, and one that another
+		// warrior wears leaves that warrior
 		private IEnumerable<object> Answer_CGInstallSkillReq(CGInstallSkillReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGInstallSkillReq", req);
-			PBSkill s;
-			if (req.id == null || !skills.TryGetValue(req.id.id, out s) || wornBy.ContainsKey(req.id.id) || req.warrior != ITEM_CARD)
+			PBBaseWarrior w = WarriorOf(req.warrior);
+			PBSkill s = AnySkill(req.id);
+			if (w == null || s == null || req.pos >= Tables.U(Tables.Row("level", GetProp(w, EWarriorIntProps.EWIP_LEVEL)), "技能槽开放数目")
+				|| SkillSlots(w).slots.Exists(slot => slot.skill.template_id == s.template_id))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
+			TakeOffSkill(s, answers);
+			PBSkillSlot old = w.skill_slots.slots.Find(slot => slot.pos == req.pos);
+			if (old != null)
+			{
+				TakeOffSkill(old.skill, answers);
+			}
+			PBSkillSlot added = new PBSkillSlot();
+			added.pos = req.pos;
+			added.skill = s;
+			w.skill_slots.slots.Add(added);
 			wornBy[s.id.id] = req.warrior;
 			GCBagsDelSkillNtf del = new GCBagsDelSkillNtf();
 			del.id = s.id;
-			yield return del;
+			answers.Add(del);
 			GCSkillSlotsAddSkillNtf add = new GCSkillSlotsAddSkillNtf();
 			add.warrior = req.warrior;
 			add.pos = req.pos;
 			add.skill = s;
-			yield return add;
-			yield return ack;
+			answers.Add(add);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D15: the worn skill goes back to the bag
+		// D15: the skill the warrior wears goes back to the bag
 		private IEnumerable<object> Answer_CGUninstallSkillReq(CGUninstallSkillReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUninstallSkillReq", req);
+			PBSkill s = AnySkill(req.id);
 			uint warrior;
-			if (req.id == null || !wornBy.TryGetValue(req.id.id, out warrior) || warrior != req.warrior)
+			if (s == null || !wornBy.TryGetValue(s.id.id, out warrior) || warrior != req.warrior)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			wornBy.Remove(req.id.id);
-			GCSkillSlotsDelSkillNtf del = new GCSkillSlotsDelSkillNtf();
-			del.warrior = req.warrior;
-			del.id = req.id;
-			yield return del;
-			GCBagsAddSkillNtf add = new GCBagsAddSkillNtf();
-			add.skill = skills[req.id.id];
-			yield return add;
-			yield return ack;
+			TakeOffSkill(s, answers);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D16: the fed skills are gone, the upgraded one gains their levels
+		// D16: the fed skills of the bag are gone; their swallow exp raises the skill a level at a time while it
+		// covers each level's exp, up to the item's max level, the rest kept
 		private IEnumerable<object> Answer_CGUpgradeSkillReq(CGUpgradeSkillReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUpgradeSkillReq", req);
-			PBSkill s;
-			if (req.id == null || !skills.TryGetValue(req.id.id, out s) || req.swallow_skills.Count == 0)
-			{
-				yield return Failed(ack);
-				yield break;
-			}
+			PBSkill s = AnySkill(req.id);
+			uint quality = s == null ? 0 : Quality(s.template_id);
+			List<PBSkill> fed = new List<PBSkill>();
 			foreach (PBUniqueId id in req.swallow_skills)
 			{
-				PBSkill fed;
-				if (id.id != s.id.id && skills.TryGetValue(id.id, out fed) && !wornBy.ContainsKey(id.id))
+				PBSkill f = BagSkill(id);
+				if (f == null || f == s || fed.Contains(f))
 				{
-					skills.Remove(id.id);
-					s.level += fed.level;
-					GCBagsDelSkillNtf del = new GCBagsDelSkillNtf();
-					del.id = id;
-					yield return del;
+					return Refuse(ack);
 				}
+				fed.Add(f);
+			}
+			uint max = Calc("item.max_level", "level", "item_quality", quality);
+			if (s == null || fed.Count == 0 || s.level >= max)
+			{
+				return Refuse(ack);
+			}
+			foreach (PBSkill f in fed)
+			{
+				s.exp += Calc("item.swallow_exp", "exp", "item_quality", Quality(f.template_id), "item_level", f.level);
+				SkillGone(f, answers);
+			}
+			for (uint need; s.level < max && s.exp >= (need = Calc("item.level_up_exp", "exp", "item_quality", quality, "level", s.level)); s.level++)
+			{
+				s.exp -= need;
 			}
 			GCUpdateSkillNtf update = new GCUpdateSkillNtf();
 			update.skill = s;
-			yield return update;
-			yield return ack;
+			answers.Add(update);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D17: what is refined is gone; coins come back
+		// D17: what is refined is gone, and the refine formulas' returns are given: equipment and skills of the
+		// bag (money; equipment also the coin its strengthening gives back), souls (soul stones each), warrior
+		// cards neither fighting nor the hero (money, soul stones, star and training pills; their pieces go back
+		// to the bag first)
 		private IEnumerable<object> Answer_CGLianHuaReq(CGLianHuaReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			GCLianHuaAck ack = (GCLianHuaAck)AckOf("protocol.CGLianHuaReq", req);
-			List<object> gone = new List<object>();
+			uint money = 0, soulStones = 0, starPills = 0, developPills = 0;
+			List<PBEquip> equipsGone = new List<PBEquip>();
+			List<PBSkill> skillsGone = new List<PBSkill>();
+			Dictionary<uint, uint> soulsGone = new Dictionary<uint, uint>();
+			List<uint> cardsGone = new List<uint>();
 			foreach (PBUniqueIdPair p in req.ids)
 			{
 				PBEquip e = p.type == (uint)EItemType.EQUIP ? BagEquip(p.id) : null;
-				PBSkill s;
-				if (e != null)
+				PBSkill s = p.type == (uint)EItemType.SKILL ? BagSkill(p.id) : null;
+				if (e != null && !equipsGone.Contains(e))
 				{
-					gone.Add(DelEquip(e));
+					equipsGone.Add(e);
+					money += Calc("lianhua.equip_ret", "money", "quality", Quality(e.template_id), "star_level", e.stars) + Calc("equip.swallow_gain_coin", "coin", "cost", e.cost);
 				}
-				else if (p.type == (uint)EItemType.SKILL && p.id != null && skills.TryGetValue(p.id.id, out s) && !wornBy.ContainsKey(p.id.id))
+				else if (s != null && !skillsGone.Contains(s))
 				{
-					skills.Remove(p.id.id);
-					GCBagsDelSkillNtf del = new GCBagsDelSkillNtf();
-					del.id = p.id;
-					gone.Add(del);
+					skillsGone.Add(s);
+					money += Calc("lianhua.skill_ret", "money", "quality", Quality(s.template_id), "star_level", s.level);
+				}
+				else
+				{
+					return Refuse(ack);
 				}
 			}
 			foreach (PBUIntPair p in req.item_ids)
 			{
-				object del = DelItem(p.first, p.second);
-				if (del != null)
+				uint type = Tables.U(ItemRow(p.first), "物品类型");
+				uint quality = Quality(p.first);
+				uint souls;
+				soulsGone.TryGetValue(p.first, out souls);
+				if (type == (uint)EItemType.SOUL && p.second > 0 && Held(p.first) >= souls + p.second)
 				{
-					gone.Add(del);
+					soulsGone[p.first] = souls + p.second;
+					soulStones += Calc("lianhua.card_soul_ret", "value", "quality", quality) * p.second;
+				}
+				else if (type == (uint)EItemType.WARRIOR && p.second == 1 && cards.ContainsKey(p.first) && !fightPos.ContainsKey(p.first) && !cardsGone.Contains(p.first))
+				{
+					cardsGone.Add(p.first);
+					PBBaseWarrior w = cards[p.first].base_warrior;
+					uint level = GetProp(w, EWarriorIntProps.EWIP_LEVEL);
+					uint upSouls = 0, upPills = 0;
+					for (uint star = 0; star < GetProp(w, EWarriorIntProps.EWIP_Star) && quality < starUpColumns.Length && starUpColumns[quality] != null; star++)
+					{
+						upSouls += Tables.U(Tables.Row("warriorupgradestar", star), starUpColumns[quality] + "魂魄数目");
+						upPills += Tables.U(Tables.Row("warriorupgradestar", star), starUpColumns[quality] + "升星丹数目");
+					}
+					Dictionary<string, double> back = Tables.Formula("lianhua.card_ret", new Dictionary<string, double> { { "level", level }, { "quality", quality },
+						{ "up_soul_card", upSouls }, { "up_dan", upPills }, { "left_potential", GetProp(w, EWarriorIntProps.WarriorIntProps_WarriorPoint) } });
+					money += (uint)back["money"];
+					starPills += (uint)back["up_dan"];
+					developPills += (uint)back["develop_dan"];
+					soulStones += (uint)back["soul_stone"] + (uint)(w.meridians == null ? 0 : w.meridians.acupoints.Count)
+						* Calc("lianhua.acupoint_ret", "value", "acupoint_level", level, "quality", quality);
+				}
+				else
+				{
+					return Refuse(ack);
 				}
 			}
-			if (gone.Count == 0)
+			if (equipsGone.Count + skillsGone.Count + soulsGone.Count + cardsGone.Count == 0)
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			foreach (object ntf in gone)
+			equipsGone.ForEach(e => EquipGone(e, answers));
+			skillsGone.ForEach(s => SkillGone(s, answers));
+			foreach (KeyValuePair<uint, uint> souls in soulsGone)
 			{
-				yield return ntf;
+				answers.Add(DelItem(souls.Key, souls.Value));
 			}
-			PBParamLootAward coin = new PBParamLootAward();
-			coin.param_award_type = (uint)EParamAwardType.JINBI;
-			coin.value = GAIN_COIN;
-			ack.oLootReward.param_awards.Add(coin);
-			yield return ack;
+			foreach (uint card in cardsGone)
+			{
+				PBBaseWarrior w = cards[card].base_warrior;
+				EquipSlots(w).slots.ConvertAll(slot => slot.equip).ForEach(e => TakeOffEquip(e, answers));
+				SkillSlots(w).slots.ConvertAll(slot => slot.skill).ForEach(s => TakeOffSkill(s, answers));
+				cards.Remove(card);
+				GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
+				del.id = card;
+				answers.Add(del);
+			}
+			if (money > 0)
+			{
+				GiveParam(EParamAwardType.JINBI, money, ack.oLootReward, answers);
+			}
+			if (soulStones > 0)
+			{
+				GiveParam(EParamAwardType.HUNSHI, soulStones, ack.oLootReward, answers);
+			}
+			if (starPills > 0)
+			{
+				Give(ITEM_STAR_PILL, starPills, ack.oLootReward, answers);
+			}
+			if (developPills > 0)
+			{
+				Give(ITEM_DEVELOP_PILL, developPills, ack.oLootReward, answers);
+			}
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D18: the black marketeer's exchange 1 takes a box key and gives two gems; the role's
-		// last exchange id moves on
+		// D18: the black marketeer's next exchange of the chain (the exchange table's next id after the role's
+		// last one): its consumption row is paid, its loot row rolled, and the role's last exchange moves on (the
+		// exchange id, and the magic trader var that redraws the open panel)
 		private IEnumerable<object> Answer_CGExchangeReq(CGExchangeReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			GCExchangeAck ack = (GCExchangeAck)AckOf("protocol.CGExchangeReq", req);
-			object del = req.id == 1 ? DelItem(ITEM_BOX_KEY, 1) : null;
-			if (del == null)
+			uint done = RoleInt(ERoleIntVars.ERoleIntVars_ExchangeId);
+			uint next = uint.MaxValue;
+			foreach (Dictionary<string, string> row in Tables.Rows("exchange"))
 			{
-				yield return Failed(ack);
-				yield break;
+				if (Tables.U(row, "ID") > done)
+				{
+					next = Math.Min(next, Tables.U(row, "ID"));
+				}
 			}
-			yield return del;
-			yield return AddItem(ITEM_GEM, 2);
-			GCSyncPropNtf sync = new GCSyncPropNtf();
-			sync.props = new PBRolePropertiesTransfer();
-			PBIntRoleVar done = new PBIntRoleVar();
-			done.id = (uint)ERoleIntVars.ERoleIntVars_ExchangeId;
-			done.val = req.id;
-			sync.props.int_vars.Add(done);
-			yield return sync;
-			ack.reward = ItemReward(ITEM_GEM, 2);
-			yield return ack;
+			Dictionary<string, string> exchange = Tables.Row("exchange", req.id);
+			if (req.id != next || Tables.Row("loot", Tables.U(exchange, "掉落ID")) == null || !Pay(Tables.U(exchange, "消耗ID"), 1, answers))
+			{
+				return Refuse(ack);
+			}
+			ack.reward = Loot(Tables.U(exchange, "掉落ID"), answers);
+			answers.Add(SetRoleInt(ERoleIntVars.ERoleIntVars_ExchangeId, req.id));
+			answers.Add(SetRoleInt(ERoleIntVars.ERIV_MagicTrader, req.id));
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D19: the rename card is used up
+		// D19: the rename card (the consumption row that the server constant names) is used up and the role
+		// keeps the new nick, the hero's name with it
 		private IEnumerable<object> Answer_CGChangeNameReq(CGChangeNameReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGChangeNameReq", req);
-			object del = string.IsNullOrEmpty(req.name) ? null : DelItem(ITEM_RENAME_CARD, 1);
-			if (del == null)
+			if (string.IsNullOrEmpty(req.name) || req.name == account.RoleNick || !Pay(ServerConstant(RENAME_COST), 1, answers))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			yield return del;
-			yield return ack;
+			account.RoleNick = req.name;
+			hero.base_warrior.string_props.RemoveAll(p => p.prop_id == (uint)EWarriorStringProps.EWSP_Name);
+			PBWarriorStringProp name = new PBWarriorStringProp();
+			name.prop_id = (uint)EWarriorStringProps.EWSP_Name;
+			name.value = req.name;
+			hero.base_warrior.string_props.Add(name);
+			answers.Add(ack);
+			return answers;
 		}
 
-		// D20: the avatar card is used up; the new picture waits for its check, which passes at once
-		private string pendingIcon;
-
+		// D20: the avatar card (the consumption row that the server constant names) is used up; the uploaded
+		// picture waits for its check
 		private IEnumerable<object> Answer_CGChangeIconReq(CGChangeIconReq req)
 		{
 			MakeItems();
+			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGChangeIconReq", req);
-			object del = string.IsNullOrEmpty(req.icon_url) ? null : DelItem(ITEM_ICON_CARD, 1);
-			if (del == null)
+			if (string.IsNullOrEmpty(req.icon_url) || !Pay(ServerConstant(ICON_COST), 1, answers))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
 			pendingIcon = req.icon_url;
-			yield return del;
-			yield return ack;
+			answers.Add(ack);
+			return answers;
 		}
 
+		// the check passes at once: the waiting picture becomes the role's, and nothing waits any more
 		private IEnumerable<object> Answer_CGChangeIconStatusReq(CGChangeIconStatusReq req)
 		{
 			GCChangeIconStatusAck ack = new GCChangeIconStatusAck();
-			ack.suc = pendingIcon != null;
-			ack.icon_url = pendingIcon ?? string.Empty;
-			yield return ack;
+			if (pendingIcon == null)
+			{
+				return Refuse(ack);
+			}
+			roleIcon = pendingIcon;
+			pendingIcon = null;
+			ack.suc = true;
+			ack.icon_url = roleIcon;
+			return new object[] { ack };
 		}
 	}
 }

@@ -1,6 +1,7 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, and the platform session check (always refused).
+// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, the avatar pictures, and the platform session check (always refused).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -14,8 +15,9 @@ namespace LocalServer
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
+	///   /image?api=upload_icon&amp;roleId=..|download_icon&amp;filename=..   (uploadImageUrl of the list: avatar pictures)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
-	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
+	/// Every answer but a downloaded picture is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
 	{
@@ -24,6 +26,7 @@ namespace LocalServer
 		private readonly HttpListener listener = new HttpListener();
 		private Thread thread;
 		private readonly List<Dictionary<string, object>> feedback = new List<Dictionary<string, object>>();
+		private readonly Dictionary<string, byte[]> images = new Dictionary<string, byte[]>();
 
 		public WebService(ServerSettings settings, Account account)
 		{
@@ -118,6 +121,14 @@ namespace LocalServer
 					reply = feedback.FindAll(f => (string)f["roleId"] == query["roleId"]);
 				}
 			}
+			else if (path == "/image" && api == "upload_icon")
+			{
+				reply = UploadImage(context.Request, query["roleId"]);
+			}
+			else if (path == "/image" && api == "download_icon" && DownloadImage(context, query["filename"]))
+			{
+				return;
+			}
 			else if (path == "/uc/check")
 			{
 				// platform sign-in is not served here
@@ -136,6 +147,47 @@ namespace LocalServer
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
+		}
+
+		// an avatar picture uploaded: the form's file kept in memory under a new name, which is answered
+		private Dictionary<string, object> UploadImage(HttpListenerRequest request, string roleId)
+		{
+			MemoryStream body = new MemoryStream();
+			request.InputStream.CopyTo(body);
+			// the form's one part: its bytes start after the part's blank line and end before the boundary
+			string form = Encoding.Latin1.GetString(body.ToArray());
+			string type = request.ContentType ?? string.Empty;
+			string boundary = "\r\n--" + type.Substring(type.IndexOf("boundary=") + "boundary=".Length).Trim('"');
+			int start = form.IndexOf("\r\n\r\n") + 4;
+			int end = start < 4 ? -1 : form.IndexOf(boundary, start);
+			if (end < 0)
+			{
+				return null;
+			}
+			lock (images)
+			{
+				string name = "icon_" + roleId + "_" + images.Count + ".png";
+				images[name] = Encoding.Latin1.GetBytes(form.Substring(start, end - start));
+				return new Dictionary<string, object> { { "ErrCode", 0 }, { "iconname", name } };
+			}
+		}
+
+		// an uploaded picture's bytes; false when there is none of that name
+		private bool DownloadImage(HttpListenerContext context, string name)
+		{
+			byte[] image;
+			lock (images)
+			{
+				if (name == null || !images.TryGetValue(name, out image))
+				{
+					return false;
+				}
+			}
+			context.Response.ContentType = "image/png";
+			context.Response.ContentLength64 = image.Length;
+			context.Response.OutputStream.Write(image, 0, image.Length);
+			context.Response.Close();
+			return true;
 		}
 
 		// the one game server, in the keys ServerManager reads

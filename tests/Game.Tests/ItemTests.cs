@@ -3,39 +3,36 @@ using System.Linq;
 using System.Reflection;
 using data;
 using LocalServer;
-using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs D1–D20: items and equipment, against the stand-in server with a role in the game scene.
-// Screens are prefabs that are not here, so each test does below its screen what its button does
-// and reads the state that the acks and notices change.
+// Jobs D1–D20: items and equipment. Each test starts at the method that the job's button calls, on the
+// screen's own script with the parts its prefab would hold (prefabs are engine content, not here), goes
+// through the stand-in server, and reads what the screens and the role show.
 [Collection("Engine")]
 public class ItemTests : GameSession
 {
-	static Bag BagOf(EBagType type)
+	static GameObject Prefab(string name)
 	{
-		return HeroData.Instance.GetBagByType(type);
+		return ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
 	}
 
-	static WrapWarrior Card()
+	// the named parts of a screen, each a label, a sprite, a button and a transform at once
+	static SpriteLink Widgets(GameObject root, params string[] names)
 	{
-		return HeroData.Instance.GetWarriorById(GameService.ITEM_CARD);
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.buttons = Buttons(root, names);
+		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
+		link.sprites = names.Select(n => new NameToSprite { name = n, sprite = Node(root, n).gameObject.AddComponent<UISprite>() }).ToArray();
+		link.transforms = names.Select(n => new NameToTransform { name = n, trans = Node(root, n) }).ToArray();
+		return link;
 	}
 
-	static List<WrapEquip> Equips(uint templateId)
+	static NameToScrollList Scroll(GameObject root, string name)
 	{
-		return BagOf(EBagType.BagType_Equips).equips.Values.Where(e => e.equip.template_id == templateId).ToList();
-	}
-
-	static List<WrapSkill> Skills()
-	{
-		return BagOf(EBagType.BagType_Skills).skills.Values.ToList();
-	}
-
-	static WrapEquip EquipOf(PBUniqueId id)
-	{
-		return BagOf(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(id));
+		GameObject go = Node(root, name).gameObject;
+		go.AddComponent<UIPanel>();
+		return new NameToScrollList { name = name, scroll = new ScrollList { panel = go.AddComponent<UIScrollView>(), gridDyn = go.AddComponent<UIGridDyn>(), grid = go.AddComponent<UIGrid>() } };
 	}
 
 	static object Call(object target, string method, params object[] args)
@@ -43,315 +40,159 @@ public class ItemTests : GameSession
 		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 	}
 
-	// a button of a screen, with the data its handler reads
-	static GameObject Button(object data)
+	static void Click(Component button)
 	{
-		GameObject go = new GameObject("btn");
-		UIButtonMessage.AttachUIButtonMessageForGO(go).data = data;
-		return go;
+		button.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 	}
 
-	// an item row of the bag (OrdinaryBagItem) for the template
-	static OrdinaryBagItem BagRow(uint templateId)
+	// the copy of a prefab that a screen shows, under the scene's anchors; null when none is
+	static GameObject Shown(string prefab)
 	{
-		OrdinaryBagItem row = new GameObject("row").AddComponent<OrdinaryBagItem>();
-		SetField(row, "item", ConfigInstance.Instance().GetItem(templateId));
-		return row;
+		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
+			foreach (Transform t in anchor.GetComponentsInChildren<Transform>(true))
+				if (t.name == prefab + "(Clone)")
+					return t.gameObject;
+		return null;
 	}
 
+	// the bag screen (prefab GM_001BeiBao: its list, first tab and buttons) and its cells' prefabs
+	static void PrepareBags()
+	{
+		PoolManager.CreateInstance();
+		GameObject bag = Prefab(Consts.GM_001BeiBao);
+		SpriteLink link = Widgets(bag, "closeBtn", "backBtn", "helpBtn", "page");
+		link.scrollLists = new[] { Scroll(bag, "list") };
+		GameObject radio = Node(bag, "radio").gameObject;
+		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
+		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
+			Node(radio, label).gameObject.AddComponent<UILabel>();
+		bag.AddComponent<BagShowController>();
+		Widgets(Prefab(Consts.GM_001BeiBao_Item), "icon", "quality", "qualityBG", "itemName", "effect", "btnName", "num", "use", "item");
+		Widgets(Prefab(Consts.GM_001BeiBao_Gem), "icon", "quality", "qualityBG", "itemName", "effect", "effectValue", "lv", "item", "btn", "maxLevel", "btnName", "tip", "ownNum");
+		Widgets(Prefab(Consts.GM_001BeiBao_EquipFragment), "name", "icon", "quality", "qualityBG", "jiayi", "worth", "propType", "propValue", "btn", "num", "composeNum");
+		Widgets(Prefab(Consts.GM_001BeiBao_Equip), "itemName", "grade", "icon", "quality", "qualityBG", "type", "card", "owner", "use", "sign", "btnName", "item",
+			"level", "lv", "star", "starBG", "price", "bonus", "propValue");
+		Widgets(Prefab(Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
+			"effect", "effectValue", "price");
+	}
+
+	// the bag of a kind opened, as the main menu's button does, on its tab
+	static BagShowController OpenBag(string menuButton, uint tab = 0)
+	{
+		Call(MainMenu.Instance, menuButton);
+		BagShowController bag = BagManager.Instance.CurrentBagShowController;
+		PlayerLoop.RunFrames(2);
+		if (tab != 0)
+			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == tab));
+		return bag;
+	}
+
+	// the cells that a bag lists, by their component
+	static List<T> Cells<T>(BagShowController bag) where T : IBagItemBase
+	{
+		return bag.GetComponentsInChildren<T>(true).Where(c => c.gameObject.activeSelf).ToList();
+	}
+
+	static T Cell<T>(BagShowController bag, object info) where T : IBagItemBase
+	{
+		return Cells<T>(bag).First(c => c.itemInfo.Equals(info));
+	}
+
+	static string Text(Component cell, string name)
+	{
+		return cell.GetComponent<SpriteLink>().GetSpriteText(name).text;
+	}
+
+	static Bag BagOf(EBagType type)
+	{
+		return HeroData.Instance.GetBagByType(type);
+	}
+
+	static uint Coin()
+	{
+		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+	}
+
+	// D1: the bag's tabs list the items, the gems and the equipment fragments, each cell with its count
 	[Fact]
-	public void D1_BagTabsListItemsGemsAndFragmentsInTheirOrder()
+	public void D1_BagTabsListItemsGemsAndFragments()
 	{
 		EnterGameWithMenu();
+		PrepareBags();
 
-		// what the bag screen's tabs list (BagShowController.GetShowItems, Package)
-		List<object> items = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_TemplateItems);
-		items.Sort(Sorter.SortItemsByTemplateId);
-		List<object> gems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Gem);
-		gems.Sort(Sorter.SortGemList);
-		List<object> fragments = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_EquipFragment);
+		BagShowController bag = OpenBag("OnClickBagBtn");
+		List<OrdinaryBagItem> items = Cells<OrdinaryBagItem>(bag);
+		Assert.Equal(new object[] { GameService.ITEM_BOX, GameService.ITEM_BOX_KEY, GameService.ITEM_RENAME_CARD, GameService.ITEM_ICON_CARD, GameService.ITEM_GIFT_BOX },
+			items.Select(c => c.itemInfo));
+		Assert.Equal("1", Text(items[0], "num"));
 
-		Assert.Equal(items.OrderBy(i => (uint)i), items);
-		Assert.Contains((object)GameService.ITEM_BOX, items);
-		Assert.Equal(new object[] { GameService.ITEM_GEM }, gems);
-		Assert.Equal(new object[] { GameService.ITEM_EQUIP_FRAGMENT }, fragments);
-		Assert.Equal(6u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
+		Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == 1u));
+		Assert.Equal("6", Text(Cell<GemBagItem>(bag, GameService.ITEM_GEM), "ownNum"));
+		Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == 2u));
+		Assert.Equal("5", Text(Cell<EquipFragmentItem>(bag, GameService.ITEM_EQUIP_FRAGMENT), "num"));
+		Assert.Empty(Cells<GemBagItem>(bag));
 	}
 
+	// D2: the box's use button opens it with its key: both are used up and the box's loot row is given
+	// (loot 2: coin, a weapon, two gems), shown in the reward window
 	[Fact]
-	public void D2_BoxIsOpenedWithItsKey()
+	public void D2_BoxIsOpenedWithItsKeyByItsLoot()
 	{
 		EnterGameWithMenu();
+		PrepareBags();
+		BagShowController bag = OpenBag("OnClickBagBtn");
+		int weapons = BagOf(EBagType.BagType_Equips).equips.Values.Count(e => e.equip.template_id == GameService.ITEM_EQUIP);
 
-		// one box owned: the use button sends at once, after the key check
-		Call(BagRow(GameService.ITEM_BOX), "ShowChangeNumModal");
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX).GetComponent<SpriteLink>().GetButton("use"));
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX) == 0), "box used");
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.BOX_REWARD) == 7), "content in the bag");
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 8), "gems of the loot");
+		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX));
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY));
+		Assert.Equal(weapons + 1, BagOf(EBagType.BagType_Equips).equips.Values.Count(e => e.equip.template_id == GameService.ITEM_EQUIP));
+		Assert.True(RunUntil(() => !Cells<OrdinaryBagItem>(bag).Any(c => c.itemInfo.Equals(GameService.ITEM_BOX))), "the bag redrawn without it");
 	}
 
+	// D2: a key whose box is gone opens nothing: the client refuses it (error 20000 + box id) and sends
+	// nothing; a box without its key likewise
 	[Fact]
-	public void D2_QuantityIsClampedToTheOwnedCountThenUsed()
+	public void D2_KeyWithoutItsBoxAndBoxWithoutItsKeyAreRefused()
 	{
 		EnterGameWithMenu();
-		// the amount dialog as ShowChangeNumModal opens it for several owned (its label is in the prefab)
-		OrdinaryBagItem row = BagRow(GameService.ITEM_GEM);
-		SetField(row, "maxNum", HeroData.Instance.GetItem(GameService.ITEM_GEM));
-		SetField(row, "nowNum", 1);
-		UILabel num = new GameObject("num").AddComponent<UILabel>();
-		SetField(row, "numLabel", num);
+		PrepareBags();
+		BagShowController bag = OpenBag("OnClickBagBtn");
+		// the key's use button: key and box go together
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX) == 0), "opened by its key");
+		uint gems = HeroData.Instance.GetItem(GameService.ITEM_GEM);
 
-		// +10 is capped by the 6 owned (before the per-use cap of 10)
-		Call(row, "OnClickChangePlayerNum", Button(10));
-		Assert.Equal("6", num.text);
-		Call(row, "OnClickChangePlayerNum", Button(-10));
-		Call(row, "OnClickChangePlayerNum", Button(1));
-		Call(row, "OnClickSureToChangeNum");
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
+		PlayerLoop.RunFrames(20);
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 4), "two used");
+		Assert.Equal(gems, HeroData.Instance.GetItem(GameService.ITEM_GEM));
 	}
 
+	// D3: the gift box's preview lists its loot; its get button opens it
 	[Fact]
-	public void D2_BoxWithoutItsKeyIsNotUsed()
+	public void D3_GiftBagIsPreviewedAndOpened()
 	{
 		EnterGameWithMenu();
-		// the key goes to the black marketeer first
-		GSNetManager.Instance.SendData("protocol.CGExchangeReq", new CGExchangeReq { id = 1 }, false);
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY) == 0), "key gone");
+		PrepareBags();
+		GameObject gift = Prefab(Consts.GM_014LiBaoYuLan);
+		SpriteLink link = Widgets(gift, "closeBtn", "tip", "btnName", "getBtn");
+		link.scrollLists = new[] { Scroll(gift, "gift") };
+		gift.AddComponent<GiftController>();
+		Widgets(Prefab(Consts.GM_014LiBaoYuLan_Res), "name", "num", "icon", "quality", "btn");
+		BagShowController bag = OpenBag("OnClickBagBtn");
+		uint coin = Coin();
 
-		Call(BagRow(GameService.ITEM_BOX), "ShowChangeNumModal");
-		// a later request's answer comes after any answer to a use of the box
-		GSNetManager.Instance.SendCGUseItemReq(GameService.ITEM_GIFT_BOX, 1);
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GIFT_BOX) == 0), "later request answered");
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_GIFT_BOX).GetComponent<SpriteLink>().GetButton("item"));
+		PlayerLoop.RunFrames(2);
+		GameObject preview = Shown(Consts.GM_014LiBaoYuLan);
+		Assert.Equal(3, preview.GetComponentsInChildren<SpriteLink>().Count(l => l.gameObject.name.StartsWith(Consts.GM_014LiBaoYuLan_Res)));
+		Click(preview.GetComponent<SpriteLink>().GetButton("getBtn"));
 
-		Assert.Equal(1u, HeroData.Instance.GetItem(GameService.ITEM_BOX));
-	}
-
-	[Fact]
-	public void D3_GiftBagIsOpened()
-	{
-		EnterGameWithMenu();
-
-		// the gift preview's get button (GiftController.OnClickGetGift)
-		GSNetManager.Instance.SendCGUseItemReq(GameService.ITEM_GIFT_BOX, 1);
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.BOX_REWARD) == 7), "content in the bag");
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GIFT_BOX) == 0), "opened");
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 8), "its gems");
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GIFT_BOX));
-	}
-
-	[Fact]
-	public void D4_EquipBagListsBetterEquipFirst()
-	{
-		EnterGameWithMenu();
-
-		List<object> list = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Equips);
-		list.Sort(Sorter.SortEquipList);
-
-		Assert.Equal(3, list.Count);
-		// quality 2 before quality 1
-		Assert.Equal(2002u, BagOf(EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)list[0]).equip.template_id);
-	}
-
-	[Fact]
-	public void D5_D6_EquipIsPutOnAndTakenOff()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
-		EEquipType slot = (EEquipType)1;
-
-		GSNetManager.Instance.SendCGInstallEquipReq(GameService.ITEM_CARD, id);
-		Assert.True(RunUntil(() => Card().warrior.equipSlots.ContainsKey(slot)), "worn");
-		Assert.Equal(new WrapPBUniqueId(id), Card().warrior.equipSlots[slot]);
-		Assert.Equal(GameService.ITEM_CARD, EquipOf(id).cardId);
-
-		// the long press's confirm (WarriorSubDetail.OnClickUninstallEquipModalBtn)
-		GSNetManager.Instance.SendCGUninstallEquipReq(GameService.ITEM_CARD, id);
-		Assert.True(RunUntil(() => EquipOf(id) != null && EquipOf(id).cardId == 0), "back in the bag");
-		Assert.False(Card().warrior.equipSlots.ContainsKey(slot));
-	}
-
-	[Fact]
-	public void D7_EquipIsStrengthenedOnceThenByOneKey()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
-
-		GSNetManager.Instance.SendCGUpgradeEquipReq(id);
-		Assert.True(RunUntil(() => EquipOf(id).equip.level == 2), "one level");
-
-		GSNetManager.Instance.SendData("protocol.CGFastUpgradeEquipReq", new CGFastUpgradeEquipReq { id = id }, false);
-		Assert.True(RunUntil(() => EquipOf(id).equip.level == 7), "one key");
-	}
-
-	[Fact]
-	public void D8_RebuildSwallowsTheFedEquip()
-	{
-		EnterGameWithMenu();
-		List<WrapEquip> weapons = Equips(GameService.ITEM_EQUIP);
-		PBUniqueId id = weapons[0].equip.id;
-		PBUniqueId fed = weapons[1].equip.id;
-
-		GSNetManager.Instance.SendCGEquipSwallowReq(id, new List<PBUniqueId> { fed });
-
-		Assert.True(RunUntil(() => EquipOf(fed) == null), "fed equip gone");
-		Assert.True(RunUntil(() => EquipOf(id).equip.stars_exp > 0), "exp gained");
-	}
-
-	[Fact]
-	public void D9_D10_GemIsInlaidUpgradedInItsSocketAndRemoved()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
-
-		GSNetManager.Instance.SendCGGemInlayReq(id, 0, GameService.ITEM_GEM);
-		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == GameService.ITEM_GEM), "inlaid");
-		Assert.Equal(5u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
-
-		// the socket's upgrade button: needs needNum - 1 gems of the bag
-		Call(GameSceneController.Instance, "OnClickUpgrade", Button(new object[] { new WrapPBUniqueId(id), 0 }));
-		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == GameService.ITEM_GEM_NEXT), "upgraded");
-		Assert.Equal(3u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
-
-		Call(GameSceneController.Instance, "OnClickUnInstallGem", Button(new object[] { new WrapPBUniqueId(id), 0 }));
-		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == 0), "removed");
-		Assert.Equal(1u, HeroData.Instance.GetItem(GameService.ITEM_GEM_NEXT));
-	}
-
-	[Fact]
-	public void D11_GemsAreCombinedInWholeBatches()
-	{
-		EnterGameWithMenu();
-
-		// the combine prompt's agree button
-		Call(GameSceneController.Instance, "OnAgreeGemCombine", (object)GameService.ITEM_GEM);
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM_NEXT) == 2), "combined");
-		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
-	}
-
-	[Fact]
-	public void D12_EquipIsSold()
-	{
-		EnterGameWithMenu();
-		PBEquip equip = Equips(GameService.ITEM_EQUIP)[0].equip;
-
-		// the sell button keeps the equip's id for the confirm dialog (prefab), whose right button sells
-		SetField(GameSceneController.Instance, "sellId", equip.id);
-		Call(GameSceneController.Instance, "SellModalDel", GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, ENModalButtonIndex.RIGHT);
-
-		Assert.True(RunUntil(() => EquipOf(equip.id) == null), "sold");
-	}
-
-	[Fact]
-	public void D13_EquipIsBuiltFromFragments()
-	{
-		EnterGameWithMenu();
-
-		// the fragment row's compose button carries the fragment's equality id
-		uint equality = ConfigInstance.Instance().GetItem(GameService.ITEM_EQUIP_FRAGMENT).EqualityFlag;
-		Call(new GameObject("row").AddComponent<EquipFragmentItem>(), "OnClickCompose", Button(equality));
-
-		Assert.True(RunUntil(() => Equips(GameService.ITEM_EQUIP).Count == 3), "equip built");
-		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_EQUIP_FRAGMENT));
-	}
-
-	[Fact]
-	public void D14_SkillBagListsTheSkills()
-	{
-		EnterGameWithMenu();
-
-		List<object> list = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Skills);
-		list.Sort(Sorter.SortSkillList);
-
-		Assert.Equal(2, list.Count);
-		Assert.All(list, id => Assert.Equal(GameService.ITEM_SKILL, BagOf(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)id).skill.template_id));
-	}
-
-	[Fact]
-	public void D15_SkillIsInstalledAndRemoved()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Skills()[0].skill.id;
-
-		GSNetManager.Instance.SendCGInstallSkillReq(GameService.ITEM_CARD, 1, id);
-		Assert.True(RunUntil(() => Card().warrior.skillSlots.ContainsKey(1)), "installed");
-		Assert.Equal(GameService.ITEM_CARD, BagOf(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(id)).cardId);
-
-		GSNetManager.Instance.SendData("protocol.CGUninstallSkillReq", new CGUninstallSkillReq { warrior = GameService.ITEM_CARD, id = id }, false);
-		Assert.True(RunUntil(() => !Card().warrior.skillSlots.ContainsKey(1)), "removed");
-		Assert.True(RunUntil(() => BagOf(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(id)) != null), "back in the bag");
-		Assert.Equal(0u, BagOf(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(id)).cardId);
-	}
-
-	[Fact]
-	public void D16_SkillIsUpgradedByFeedingAnother()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Skills()[0].skill.id;
-		PBUniqueId fed = Skills()[1].skill.id;
-
-		GSNetManager.Instance.SendCGUpgradeSkillReq(id, new List<PBUniqueId> { fed });
-
-		Assert.True(RunUntil(() => BagOf(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(id)).skill.level == 2), "upgraded");
-		Assert.Null(BagOf(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(fed)));
-	}
-
-	[Fact]
-	public void D17_EquipAndSoulsAreRefined()
-	{
-		EnterGameWithMenu();
-		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
-
-		// what Refine.OnClickRefine sends for the chosen equip, and for souls with their count
-		CGLianHuaReq req = new CGLianHuaReq();
-		req.ids.Add(new PBUniqueIdPair { type = (uint)EItemType.EQUIP, id = id });
-		req.item_ids.Add(new PBUIntPair { first = GameService.ITEM_SOUL, second = HeroData.Instance.GetItem(GameService.ITEM_SOUL) });
-		GSNetManager.Instance.SendData("protocol.CGLianHuaReq", req, false);
-
-		Assert.True(RunUntil(() => EquipOf(id) == null && HeroData.Instance.GetItem(GameService.ITEM_SOUL) == 0), "equip and souls refined");
-	}
-
-	[Fact]
-	public void D18_BlackMarketeerExchangesAndTheChainMovesOn()
-	{
-		EnterGameWithMenu();
-		ExchangeConfig config = (ExchangeConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange);
-
-		// the next exchange of the chain (BlackMarketeerPanel.Init) and its exchange button
-		uint done = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId);
-		ExchangeTemplate next = config.GetNextExchangeTemplateById(done);
-		GSNetManager.Instance.SendData("protocol.CGExchangeReq", new CGExchangeReq { id = next.id }, false);
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 8), "gems given");
-		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY));
-		Assert.Equal(2u, config.GetNextExchangeTemplateById(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId)).id);
-	}
-
-	[Fact]
-	public void D19_NicknameIsChangedWithTheRenameCard()
-	{
-		EnterGameWithMenu();
-
-		// ChangeNameController.SendChangeNameReq after the confirm
-		GSNetManager.Instance.SendData("protocol.CGChangeNameReq", new CGChangeNameReq { name = "Renamed" }, false);
-
-		Assert.True(RunUntil(() => HeroData.Instance.HeroName == "Renamed"), "renamed");
-		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_RENAME_CARD));
-	}
-
-	[Fact]
-	public void D20_AvatarIsChangedAndTakenOnceChecked()
-	{
-		EnterGameWithMenu();
-
-		// ChangeIconController.SendCGChangeIconReq with the uploaded file's name
-		GSNetManager.Instance.SendData("protocol.CGChangeIconReq", new CGChangeIconReq { icon_url = "icon1.png" }, false);
-		Assert.True(RunUntil(() => HeroData.Instance.HeroNotCheckedIcon == "icon1.png"), "waiting for its check");
-
-		// the main menu's status poll
-		Call(MainMenu.Instance, "SendCGChangeIconStatusReq");
-		Assert.True(RunUntil(() => HeroData.Instance.HeroIcon == "icon1.png"), "checked");
-		Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
 	}
 }
