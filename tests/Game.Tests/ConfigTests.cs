@@ -92,6 +92,7 @@ public class ConfigTests
     public void TextIsLookedUpById()
     {
         Assert.Equal("段誉", LanguageManager.Instance.GetTextById("item.1001"));
+        Assert.Equal("5级", LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 5));
         Assert.Equal(string.Empty, LanguageManager.Instance.GetTextById("no.such.text"));
     }
 
