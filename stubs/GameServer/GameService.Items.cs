@@ -16,6 +16,7 @@ namespace LocalServer
 		public const uint ITEM_CLOTHES = 2002;		// blue clothes
 		public const uint ITEM_EQUIP_FRAGMENT = 2101;
 		public const uint ITEM_SKILL = 3001;			// two held
+		public const uint ITEM_SKILL_BLUE = 3002;
 		public const uint ITEM_GEM = 4001;
 		public const uint ITEM_BOX = 5001;
 		public const uint ITEM_BOX_KEY = 5002;
@@ -59,6 +60,7 @@ namespace LocalServer
 			NewEquip(ITEM_CLOTHES);
 			NewSkill(ITEM_SKILL);
 			NewSkill(ITEM_SKILL);
+			NewSkill(ITEM_SKILL_BLUE);
 			templateItems[ITEM_GEM] = 6;
 			templateItems[ITEM_EQUIP_FRAGMENT] = 5;
 			templateItems[ITEM_BOX] = 1;

@@ -113,6 +113,110 @@ public class ItemTests : GameSession
 		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 	}
 
+	static WrapEquip EquipOf(PBUniqueId id)
+	{
+		return BagOf(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(id));
+	}
+
+	static List<WrapEquip> Equips(uint templateId)
+	{
+		return BagOf(EBagType.BagType_Equips).equips.Values.Where(e => e.equip.template_id == templateId).ToList();
+	}
+
+	// slots of a screen: transforms named name0, name1 .. each with its parts (a label and a sprite each)
+	static NameTransformArr Slots(GameObject root, string name, int count, params string[] parts)
+	{
+		Transform[] slots = new Transform[count];
+		for (int i = 0; i < count; ++i)
+		{
+			slots[i] = Node(root, name + i);
+			slots[i].gameObject.AddComponent<BoxCollider>();
+			slots[i].gameObject.AddComponent<UIButton>();
+			foreach (string part in parts)
+			{
+				Node(slots[i].gameObject, part).gameObject.AddComponent<UILabel>();
+				Node(slots[i].gameObject, part).gameObject.AddComponent<UISprite>();
+			}
+		}
+		return new NameTransformArr { name = name, transforms = slots };
+	}
+
+	// an animation prefab that hides itself (the reward and success animations), with its label
+	static void Animation(string name)
+	{
+		GameObject anim = Prefab(name);
+		anim.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		Node(anim, "Label").gameObject.AddComponent<UILabel>().gameObject.AddComponent<TweenScale>();
+	}
+
+	// the dialogs that the jobs open: the two-button dialog, the reward window, the animations
+	static void PrepareDialogs()
+	{
+		Widgets(Modal(), "desc", "title", "leftLabel", "rightLabel", "closeBtn", "leftBtn", "rightBtn");
+		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu);
+		Widgets(rewards, "btn", "okBtn").transArr = new[] { Slots(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child/L01") };
+		Animation(Consts.Ani011_HeCheng);
+		Node(Prefab(Consts.GM_RewardGO), "Label").gameObject.AddComponent<UILabel>();
+	}
+
+	// the two-button dialog's prefab (the one of the language, as the dialog loads it), and the copy shown
+	static GameObject Modal()
+	{
+		return (GameObject)LanguageManager.Instance.ResourceLoad(Consts.GamePrefabPath + Consts.GM_008Modal);
+	}
+
+	static SpriteLink ShownModal()
+	{
+		return Shown(Modal().name).GetComponent<SpriteLink>();
+	}
+
+	// the confirm button of the two-button dialog that is open
+	static void Confirm()
+	{
+		Click(ShownModal().GetButton("rightBtn"));
+	}
+
+	// the equipment screen (prefab GM_013Equip) and its strengthen, rebuild and inlay tabs
+	static void PrepareEquipScreen()
+	{
+		GameObject screen = Prefab(Consts.GM_013Equip);
+		SpriteLink link = Widgets(screen, "closeBtn", "backBtn", "mygold", "goldTran");
+		link.radioBtns = new[] { "strengthen", "rebuild", "inlay" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(screen, "tabs/" + n).gameObject.AddComponent<UIToggle>() }).ToArray();
+		screen.AddComponent<EquipStrengthenPanel>();
+		GameObject strengthen = Prefab(Consts.GM_013Equip_QiangHua);
+		Widgets(strengthen, "strengthenBtn", "oneKeyStrengthenBtn", "maxlv", "itemName", "quality", "icon", "bgquality", "qualitybg", "type", "starBG", "explain",
+			"primi", "proptype", "growth", "star", "gemprop1", "gemprop2", "prop", "lv", "propvalue", "strengthenvalue", "primilv", "strengthenlv", "cost", "gold");
+		strengthen.AddComponent<EquipStrengthen>();
+		GameObject rebuild = Prefab(Consts.GM_013Equip_Rebuild);
+		SpriteLink rebuildLink = Widgets(rebuild, "selectequip", "quality", "primitype", "strengthentype", "rebuild", "totaltype", "lv", "primivalue", "strengthenvalue",
+			"totalvalue", "afterprimivalue", "afterstrengthenvalue", "aftertotalvalue", "returnCoin", "returnvalue", "star", "addstar", "exp");
+		rebuildLink.scrollLists = new[] { Scroll(rebuild, "equiplist") };
+		rebuildLink.sliders = new[] { new NameToSlider { name = "exp", slider = Node(rebuild, "exp").gameObject.AddComponent<UISlider>() } };
+		rebuild.AddComponent<EquipRebuild>();
+		GameObject row = Prefab(Consts.GM_013Equip_Rebuild_Res);
+		Widgets(row, "itemName", "lv", "prop", "icon", "bg", "quality", "mark").transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] } };
+		GameObject inlay = Prefab(Consts.GM_013Equip_Inlay);
+		Widgets(inlay, "itemName", "quality", "icon", "bgquality", "type", "qualitybg", "starBG", "explain", "primi", "lv", "star", "growth", "gemprop1", "gemprop2", "prop", "hole00", "hole01");
+		foreach (string hole in new[] { "hole00", "hole01" })
+		{
+			Widgets(Node(inlay, hole).gameObject, "tip", "item", "icon", "bg", "name", "lv", "effect");
+			Node(inlay, hole + "/Item");
+		}
+		inlay.AddComponent<EquipInlay>();
+	}
+
+	// the equipment screen opened for a piece by its cell's strengthen button in the equipment bag, on a tab
+	static SpriteLink OpenEquipScreen(BagShowController bag, PBUniqueId id, string tab)
+	{
+		Click(Cells<EquipItem>(bag).First(c => c.itemInfo.Equals(new WrapPBUniqueId(id))).GetComponent<SpriteLink>().GetButton("use"));
+		PlayerLoop.RunFrames(2);
+		SpriteLink shown = EquipStrengthenPanel.Instance.GetComponent<SpriteLink>();
+		Click(shown.GetCheckBox(tab));
+		PlayerLoop.RunFrames(2);
+		return EquipStrengthenPanel.Instance.GetComponentsInChildren<SpriteLink>().First(l => l.gameObject.name.StartsWith(tab == "strengthen" ? Consts.GM_013Equip_QiangHua
+			: tab == "rebuild" ? Consts.GM_013Equip_Rebuild : Consts.GM_013Equip_Inlay));
+	}
+
 	// D1: the bag's tabs list the items, the gems and the equipment fragments, each cell with its count
 	[Fact]
 	public void D1_BagTabsListItemsGemsAndFragments()
@@ -194,5 +298,174 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GIFT_BOX) == 0), "opened");
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 8), "its gems");
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GIFT_BOX));
+	}
+
+	// D4: the equipment bag lists each piece with its level, the better quality first
+	[Fact]
+	public void D4_EquipmentBagListsThePieces()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+
+		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+
+		List<EquipItem> cells = Cells<EquipItem>(bag);
+		Assert.Equal(3, cells.Count);
+		Assert.Equal(GameService.ITEM_CLOTHES, BagOf(EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)cells[0].itemInfo).equip.template_id);
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 1), Text(cells[1], "lv"));
+	}
+
+	// D7: the strengthen button raises the piece one level for the coin that the formula asks at its level
+	// and quality (100 x level x (quality + 1)), shown on the screen; one-key needs the VIP level of the VIP
+	// table and is refused below it
+	[Fact]
+	public void D7_EquipIsStrengthenedForItsCoinAndOneKeyWantsVip()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		PrepareEquipScreen();
+		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
+		SpriteLink screen = OpenEquipScreen(bag, id, "strengthen");
+		uint coin = Coin();
+		Assert.Equal("200", screen.GetSpriteText("cost").text);
+
+		Click(screen.GetButton("strengthenBtn"));
+
+		Assert.True(RunUntil(() => EquipOf(id).equip.level == 2), "one level up");
+		Assert.True(RunUntil(() => Coin() == coin - 200), "its coin paid");
+		Assert.Equal("400", screen.GetSpriteText("cost").text);
+		Assert.Equal(200u, EquipOf(id).equip.cost);
+
+		Click(screen.GetButton("oneKeyStrengthenBtn"));
+		PlayerLoop.RunFrames(20);
+		Assert.Equal(2u, EquipOf(id).equip.level);
+		Assert.Contains(LanguageManager.Instance.GetTextByIdWithArgs("static.onekeyviplimit", 2), GameSceneController.Instance.transform.Find("ErrorGO").GetComponent<UILabel>().text);
+	}
+
+	// D8: two pieces fed to the weapon: their swallow exp (50 x (quality + 1) each: 100 + 150) covers the
+	// first half star's demand (100 x 1 x 2 = 200) with 50 left; the coin spent strengthening the fed
+	// weapon comes back by half and is shown
+	[Fact]
+	public void D8_RebuildGainsStarsByTheSwallowExpAndGivesTheCoinBack()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		PrepareEquipScreen();
+		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
+		PBUniqueId fed = Equips(GameService.ITEM_EQUIP)[1].equip.id;
+		Click(OpenEquipScreen(bag, fed, "strengthen").GetButton("strengthenBtn"));
+		Assert.True(RunUntil(() => EquipOf(fed).equip.cost == 200), "the fed weapon strengthened");
+		PlayerLoop.RunFrames(10);
+		Click(EquipStrengthenPanel.Instance.GetComponent<SpriteLink>().GetButton("closeBtn"));
+		PlayerLoop.RunFrames(10);
+		SpriteLink screen = OpenEquipScreen(bag, id, "rebuild");
+		uint coin = Coin();
+
+		foreach (SpriteLink row in screen.GetComponentsInChildren<SpriteLink>().Where(l => l.gameObject.name.StartsWith(Consts.GM_013Equip_Rebuild_Res)))
+			Click(row);
+		Assert.Equal("50/400", screen.GetSpriteText("exp").text);
+		Click(screen.GetButton("rebuild"));
+
+		Assert.True(RunUntil(() => EquipOf(fed) == null && EquipOf(id).equip.stars == 1), "fed, half a star");
+		Assert.Equal(50u, EquipOf(id).equip.stars_exp);
+		Assert.Empty(Equips(GameService.ITEM_CLOTHES));
+		Assert.True(RunUntil(() => Coin() == coin + 100), "the coin back");
+		Assert.Equal("100", screen.GetSpriteText("returnvalue").text);
+		Assert.True(screen.GetTransform("returnCoin").gameObject.activeSelf);
+	}
+
+	// D12: the sell button of a piece's detail asks with the price it shows (the item's sale value and half
+	// the coin spent strengthening it), and the confirm sells it for that price
+	[Fact]
+	public void D12_EquipIsSoldForThePriceShown()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		Widgets(Prefab(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
+			"strengthen", "type", "newSign", "price", "star", "starBG", "grade", "icon", "quality", "qualityBG");
+		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		WrapEquip weapon = Equips(GameService.ITEM_EQUIP)[0];
+		uint price = LuaCalcValue.GetSellEquipPrice(weapon.equip);
+		uint coin = Coin();
+
+		Click(Cell<EquipItem>(bag, new WrapPBUniqueId(weapon.equip.id)).GetComponent<SpriteLink>().GetButton("item"));
+		Click(Shown(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.sellEquip.desc", price), ShownModal().GetSpriteText("desc").text);
+		Confirm();
+
+		Assert.True(RunUntil(() => EquipOf(weapon.equip.id) == null), "sold");
+		Assert.True(RunUntil(() => Coin() == coin + price), "for its price");
+		Assert.True(RunUntil(() => Cells<EquipItem>(bag).Count == 2), "the bag redrawn");
+	}
+
+	// D13: the compose button of the fragment cell makes the weapon from the fragment's compose count
+	[Fact]
+	public void D13_EquipIsBuiltFromItsFragments()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		BagShowController bag = OpenBag("OnClickBagBtn", 2);
+		int weapons = Equips(GameService.ITEM_EQUIP).Count;
+
+		Click(Cell<EquipFragmentItem>(bag, GameService.ITEM_EQUIP_FRAGMENT).GetComponent<SpriteLink>().GetButton("btn"));
+
+		Assert.True(RunUntil(() => Equips(GameService.ITEM_EQUIP).Count == weapons + 1), "built");
+		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_EQUIP_FRAGMENT));
+		Assert.True(RunUntil(() => Cells<EquipFragmentItem>(bag).Count == 0), "the bag redrawn");
+	}
+
+	// D14: the skill bag lists each skill with its level
+	[Fact]
+	public void D14_SkillBagListsTheSkills()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+
+		BagShowController bag = OpenBag("OnClickSkillBagBtn");
+
+		List<SkillItem> cells = Cells<SkillItem>(bag);
+		Assert.Equal(3, cells.Count);
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", "1"), Text(cells[0], "lv"));
+	}
+
+	// D16: the upgrade screen of a skill feeds the two others: their swallow exp (50 x (quality + 1) x
+	// level: 100 + 150) passes the first level's exp (100 x 1 x 2 = 200) with 50 left of the next 400
+	[Fact]
+	public void D16_SkillIsUpgradedByTheExpOfTheSkillsFed()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		GameObject screen = Prefab(Consts.GM_019WuGongShengJi);
+		SpriteLink link = Widgets(screen, "skillName", "closeBtn", "backBtn", "okBtn", "cancelBtn", "mycoin", "mygold", "tipTrans", "lv", "nowProp", "nextProp", "cost",
+			"nowPercent", "destLevel", "afterEffect", "xinxi");
+		link.scrollLists = new[] { Scroll(screen, "skillList") };
+		link.sliders = new[] { new NameToSlider { name = "nowExp", slider = Node(screen, "nowExp").gameObject.AddComponent<UISlider>() } };
+		screen.AddComponent<SkillUpgradeController>();
+		GameObject row = Prefab(Consts.GM_019WuGongShengJi_Res);
+		Widgets(row, "skillName", "skillLv", "skillExp", "icon", "quality", "item").radioBtns = new[] { new NameToRadioButton { name = "select", radioBtn = Node(row, "select").gameObject.AddComponent<UIToggle>() } };
+		Prefab(Consts.Ani005_WuGongShengJi).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		BagShowController bag = OpenBag("OnClickSkillBagBtn");
+		// the first cell of a green skill (the better skills are listed first)
+		SkillItem cell = Cells<SkillItem>(bag)[1];
+
+		Click(cell.GetComponent<SpriteLink>().GetButton("use"));
+		PlayerLoop.RunFrames(2);
+		SpriteLink shown = SkillUpgradeController.Instance.GetComponent<SpriteLink>();
+		foreach (UIToggle select in SkillUpgradeController.Instance.GetComponentsInChildren<UIToggle>())
+			Click(select);
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 2), shown.GetSpriteText("destLevel").text);
+		Click(shown.GetButton("okBtn"));
+
+		Assert.True(RunUntil(() => shown.GetSpriteText("lv").text == "2"), "upgraded and redrawn");
+		Assert.Equal("50/400", shown.GetSpriteText("nowPercent").text);
+		PBSkill upgraded = BagOf(EBagType.BagType_Skills).skills.Values.Single().skill;
+		Assert.Equal(GameService.ITEM_SKILL, upgraded.template_id);
+		Assert.Equal(50u, upgraded.exp);
 	}
 }
