@@ -67,7 +67,7 @@ namespace LocalServer
 			templateItems[ITEM_BOX_KEY] = 1;
 			templateItems[ITEM_GIFT_BOX] = 1;
 			templateItems[ITEM_RENAME_CARD] = 1;
-			templateItems[ITEM_ICON_CARD] = 1;
+			templateItems[ITEM_ICON_CARD] = 2;
 			templateItems[ITEM_SOUL] = 10;
 			templateItems[1102] = 30;
 			templateItems[1104] = 10;

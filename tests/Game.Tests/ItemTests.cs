@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using data;
@@ -467,5 +468,167 @@ public class ItemTests : GameSession
 		PBSkill upgraded = BagOf(EBagType.BagType_Skills).skills.Values.Single().skill;
 		Assert.Equal(GameService.ITEM_SKILL, upgraded.template_id);
 		Assert.Equal(50u, upgraded.exp);
+	}
+
+	// the refine screen (prefab GM_073LianHua and its refine part GM_073LianHua_LianHua), opened from the
+	// main menu
+	static SpriteLink OpenRefine()
+	{
+		GameObject panel = Prefab(Consts.GM_073LianHua);
+		Widgets(panel, "closeBtn", "store");
+		panel.AddComponent<RefineAndResetPanel>();
+		GameObject refine = Prefab(Consts.GM_073LianHua_LianHua);
+		Widgets(refine, "addCard", "addsoul", "addequip", "addskill", "refine").transArr = new[] { Slots(refine, "items", 5, "Icon", "quality", "name", "num", "Hun", "nothing") };
+		refine.AddComponent<Refine>();
+		Call(MainMenu.Instance, "OnClickLianHua");
+		PlayerLoop.RunFrames(3);
+		return Refine.Instance.GetComponent<SpriteLink>();
+	}
+
+	static uint Gold()
+	{
+		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold);
+	}
+
+	// D17: the refine screen's equipment button fills the slots with the blue pieces of the bag (the
+	// clothes); refined, they give the money of the refine formula (200 x (quality + 1) x (stars + 1) = 600),
+	// shown in the reward window, and the slots are emptied
+	[Fact]
+	public void D17_EquipmentIsRefinedIntoMoney()
+	{
+		EnterGameWithMenu();
+		PrepareDialogs();
+		SpriteLink screen = OpenRefine();
+		uint gold = Gold();
+
+		Click(screen.GetButton("addequip"));
+		Assert.Contains(ConfigInstance.Instance().GetItem(GameService.ITEM_CLOTHES).m_ItemName, screen.GetTransformArr("items")[0].FindChild("name").GetComponent<UILabel>().text);
+		Click(screen.GetButton("refine"));
+
+		Assert.True(RunUntil(() => Gold() == gold + 600), "its money");
+		Assert.Empty(Equips(GameService.ITEM_CLOTHES));
+		Assert.Equal("600", Shown(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
+		Assert.True(screen.GetTransformArr("items")[0].FindChild("nothing").gameObject.activeSelf);
+	}
+
+	// D17: souls and warrior cards are refined too: the blue souls (30 + 10) give the soul stones of the
+	// formula (2 x (quality + 1) = 6 each), the bag's blue cards the money of theirs (100 x level x
+	// (quality + 1): 1200 + 300)
+	[Fact]
+	public void D17_SoulsAndWarriorsAreRefinedToo()
+	{
+		EnterGameWithMenu();
+		PrepareDialogs();
+		SpriteLink screen = OpenRefine();
+		uint gold = Gold();
+
+		Click(screen.GetButton("addsoul"));
+		Click(screen.GetButton("refine"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 0 && HeroData.Instance.GetItem(1104) == 0), "souls refined");
+		Assert.Equal("240", Shown(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
+		Assert.Equal(10u, HeroData.Instance.GetItem(GameService.ITEM_SOUL));
+
+		Click(screen.GetButton("addCard"));
+		Click(screen.GetButton("refine"));
+		Assert.True(RunUntil(() => Gold() == gold + 1500), "cards refined");
+		Assert.Null(HeroData.Instance.GetWarriorById(1003));
+		Assert.Null(HeroData.Instance.GetWarriorById(1004));
+	}
+
+	// D18: the black marketeer's screen offers the chain's next exchange (exchange 1: the box key for loot
+	// row 2: 50 gold, a weapon, two gems); its button trades it, and the screen moves on to exchange 2
+	[Fact]
+	public void D18_BlackMarketeerExchangesAlongTheChain()
+	{
+		EnterGameWithMenu();
+		PrepareDialogs();
+		GameObject screen = new GameObject("GM_BlackMarketeer");
+		SpriteLink link = Widgets(screen, "closeBtn", "exchange", "desc", "item1", "item2");
+		foreach (string item in new[] { "item1", "item2" })
+		{
+			Node(screen, item).gameObject.AddComponent<UIButtonMessage>();
+			foreach (string part in new[] { "Icon/Icon", "Icon/Quality", "Name", "Sprite" })
+			{
+				Node(screen, item + "/" + part).gameObject.AddComponent<UILabel>();
+				Node(screen, item + "/" + part).gameObject.AddComponent<UISprite>();
+			}
+		}
+		screen.AddComponent<BlackMarketeerPanel>();
+		PlayerLoop.RunFrames(2);
+		UILabel wanted = link.GetTransform("item1").FindChild("Name").GetComponent<UILabel>();
+		Assert.Equal(ConfigInstance.Instance().GetItem(GameService.ITEM_BOX_KEY).m_ItemName, wanted.text);
+		int weapons = Equips(GameService.ITEM_EQUIP).Count;
+		uint gold = Gold();
+
+		Click(link.GetButton("exchange"));
+
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_GEM) == 8), "its gems");
+		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY));
+		Assert.Equal(weapons + 1, Equips(GameService.ITEM_EQUIP).Count);
+		Assert.Equal(gold + 50, Gold());
+		Assert.Equal(1u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId));
+		Assert.True(RunUntil(() => wanted.text == ConfigInstance.Instance().GetItem(GameService.ITEM_EQUIP_FRAGMENT).m_ItemName), "the next exchange offered");
+	}
+
+	// D19: the rename card's use button opens the rename screen; the nick the role has is refused (the card
+	// kept), a new one is confirmed and kept, the card used up
+	[Fact]
+	public void D19_NickIsChangedWithTheRenameCard()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		GameObject panel = Prefab(Consts.GM_046XiuGaiNiCheng);
+		Widgets(panel, "closeBtn", "desc", "nowNick", "useBtn").textFields = new[] { new NameToTextField { name = "newNick", textField = Node(panel, "newNick").gameObject.AddComponent<UIInput>() } };
+		panel.AddComponent<ChangeNameController>();
+		BagShowController bag = OpenBag("OnClickBagBtn");
+
+		foreach (string nick in new[] { "Tester", "Renamed" })
+		{
+			Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_RENAME_CARD).GetComponent<SpriteLink>().GetButton("use"));
+			SpriteLink shown = ChangeNameController.Instance.GetComponent<SpriteLink>();
+			shown.GetTextField("newNick").value = nick;
+			Click(shown.GetButton("useBtn"));
+			if (Shown(Modal().name) != null)
+				Confirm();
+			PlayerLoop.RunFrames(20);
+			Assert.Equal(nick == "Tester" ? 1u : 0u, HeroData.Instance.GetItem(GameService.ITEM_RENAME_CARD));
+		}
+
+		Assert.True(RunUntil(() => HeroData.Instance.HeroName == "Renamed"), "renamed");
+	}
+
+	// D20: the avatar card's use button opens the avatar screen; the picked photo is uploaded to the web
+	// side and the name it answers is sent; the main menu's poll takes the picture once checked, and the
+	// screen shows it, downloaded
+	[Fact]
+	public void D20_AvatarIsUploadedCheckedAndShown()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		GameObject panel = Prefab(Consts.GM_047XiuGaiTouXiang);
+		Widgets(panel, "closeBtn", "desc", "image", "useBtn", "selectBtn");
+		panel.AddComponent<ChangeIconController>();
+		BagShowController bag = OpenBag("OnClickBagBtn");
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_ICON_CARD).GetComponent<SpriteLink>().GetButton("use"));
+		ChangeIconController screen = ChangeIconController.Instance;
+
+		// the native picker writes the photo where the screen reads it, then calls the screen back
+		File.WriteAllBytes(Utility.GetDataPath() + "icon_custom.png", new byte[] { 0x89, 0x50, 0x4E, 0x47, 13, 10, 26, 10, 0, 0, 0, 13, 0x49, 0x48, 0x44, 0x52, 0, 0, 0, 1, 0, 0, 0, 1, 8, 6, 0, 0, 0 });
+		screen.OnPhotoPicked("1");
+		Click(screen.GetComponent<SpriteLink>().GetButton("useBtn"));
+
+		Assert.True(RunUntil(() => HeroData.Instance.HeroNotCheckedIcon != string.Empty), "uploaded, waiting for its check");
+		string icon = HeroData.Instance.HeroNotCheckedIcon;
+		Assert.Equal(1u, HeroData.Instance.GetItem(GameService.ITEM_ICON_CARD));
+		// the main menu's poll, every 10 s while a picture waits
+		Call(MainMenu.Instance, "SendCGChangeIconStatusReq");
+		Assert.True(RunUntil(() => HeroData.Instance.HeroIcon == icon), "checked");
+		Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
+
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_ICON_CARD).GetComponent<SpriteLink>().GetButton("use"));
+		UISprite image = ChangeIconController.Instance.GetComponent<SpriteLink>().GetPackedSprite("image");
+		Assert.True(RunUntil(() => image.spriteName != null && image.spriteName.EndsWith(".png")), "the picture downloaded");
 	}
 }
