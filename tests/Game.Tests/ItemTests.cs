@@ -450,7 +450,6 @@ public class ItemTests : GameSession
 		screen.AddComponent<SkillUpgradeController>();
 		GameObject row = Prefab(Consts.GM_019WuGongShengJi_Res);
 		Widgets(row, "skillName", "skillLv", "skillExp", "icon", "quality", "item").radioBtns = new[] { new NameToRadioButton { name = "select", radioBtn = Node(row, "select").gameObject.AddComponent<UIToggle>() } };
-		Prefab(Consts.Ani005_WuGongShengJi).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
 		BagShowController bag = OpenBag("OnClickSkillBagBtn");
 		// the first cell of a green skill (the better skills are listed first)
 		SkillItem cell = Cells<SkillItem>(bag)[1];
@@ -630,5 +629,184 @@ public class ItemTests : GameSession
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_ICON_CARD).GetComponent<SpriteLink>().GetButton("use"));
 		UISprite image = ChangeIconController.Instance.GetComponent<SpriteLink>().GetPackedSprite("image");
 		Assert.True(RunUntil(() => image.spriteName != null && image.spriteName.EndsWith(".png")), "the picture downloaded");
+	}
+
+	// the warrior detail screen (prefab GM_005DiZi) of a warrior, on its first tab: the warrior's props,
+	// equipment and skill slots (prefab GM_005DiZi_XinXi, with WarriorSubDetail)
+	static SpriteLink OpenWarriorDetail(uint warrior)
+	{
+		PoolManager.CreateInstance();
+		Widgets(Prefab(Consts.GM_005DiZi_Res), "image");
+		GameObject tab = Prefab(Consts.GM_005DiZi_XinXi);
+		NewLink(tab).transArr = new[] { Slots(tab, "prop", 12, "Label01", "Label02"), Slots(tab, "equip", 5, "Icon", "Quality", "Nom/L01", "Name/Label01", "Tip", "Jia"),
+			Slots(tab, "skill", 2, "Icon", "Quality", "Nom/L01", "Name/Label01", "Tip", "Jia", "Lock/Label01") };
+		tab.AddComponent<WarriorSubDetail>();
+		GameObject screen = new GameObject(Consts.GM_005DiZi);
+		SpriteLink link = Widgets(screen, "closeBtn", "backBtn", "name", "jiayi", "lv", "trait", "exp", "state", "combineIcon", "upstar");
+		link.scrollLists = new[] { Scroll(screen, "warrior") };
+		link.radioBtns = new[] { "prop", "relation", "peiyang", "jingmai", "shengxing" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(screen, "tabs/" + n).gameObject.AddComponent<UIToggle>() }).ToArray();
+		link.sliders = new[] { new NameToSlider { name = "exp", slider = Node(screen, "exp").gameObject.AddComponent<UISlider>() } };
+		link.transArr = new[] { new NameTransformArr { name = "starBG", transforms = new Transform[0] }, new NameTransformArr { name = "star", transforms = new Transform[0] } };
+		screen.AddComponent<WarriorDetailPanel>().WarriorTemplateId = warrior;
+		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, screen);
+		PlayerLoop.RunFrames(3);
+		// what the warrior list's page change does (the first warrior's page is shown without one here)
+		WarriorDetailPanel.Instance.RefreshSubPanel();
+		return WarriorSubDetail.Instance.GetComponent<SpriteLink>();
+	}
+
+	// the slot's name label on the warrior's page
+	static string SlotName(SpriteLink page, string slots, int index)
+	{
+		return page.GetTransformArr(slots)[index].FindChild("Name/Label01").GetComponent<UILabel>().text;
+	}
+
+	static void LongPress(Transform button)
+	{
+		button.gameObject.SendMessage("OnPress", true, SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => Shown(Modal().name) != null, 5), "long pressed");
+		button.gameObject.SendMessage("OnPress", false, SendMessageOptions.RequireReceiver);
+	}
+
+	// the install bag that a button opened, with its cells drawn
+	static BagShowController InstallBag()
+	{
+		PlayerLoop.RunFrames(2);
+		return BagManager.Instance.CurrentBagShowController;
+	}
+
+	// D5/D6: the hero's empty weapon slot opens the install bag of weapons, whose button puts one on; the
+	// worn weapon's detail changes it for the other (the first back to the bag); a long press takes it off
+	[Fact]
+	public void D5_D6_EquipmentIsPutOnChangedAndTakenOff()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		Widgets(Prefab(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
+			"strengthen", "type", "newSign", "price", "star", "starBG", "grade", "icon", "quality", "qualityBG");
+		uint hero = HeroData.Instance.GetHeroWarrior().warrior.templateId;
+		SpriteLink page = OpenWarriorDetail(hero);
+		Transform weaponSlot = page.GetTransformArr("equip")[0];
+		string weaponName = ConfigInstance.Instance().GetItem(GameService.ITEM_EQUIP).m_ItemName;
+
+		Click(weaponSlot);
+		BagShowController bag = InstallBag();
+		Assert.Equal(2, Cells<EquipItem>(bag).Count);
+		PBUniqueId first = ((WrapPBUniqueId)Cells<EquipItem>(bag)[0].itemInfo).m_uniqueId;
+		Click(Cells<EquipItem>(bag)[0].GetComponent<SpriteLink>().GetButton("use"));
+		Assert.True(RunUntil(() => SlotName(page, "equip", 0).StartsWith(weaponName)), "worn, shown in its slot");
+		Assert.Equal(hero, EquipOf(first).cardId);
+
+		Click(weaponSlot);
+		Click(Shown(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
+		bag = InstallBag();
+		Assert.Single(Cells<EquipItem>(bag));
+		PBUniqueId second = ((WrapPBUniqueId)Cells<EquipItem>(bag)[0].itemInfo).m_uniqueId;
+		Click(Cells<EquipItem>(bag)[0].GetComponent<SpriteLink>().GetButton("use"));
+		Assert.True(RunUntil(() => EquipOf(second).cardId == hero), "changed");
+		Assert.Equal(0u, EquipOf(first).cardId);
+		Assert.Equal(new WrapPBUniqueId(second), HeroData.Instance.GetWarriorById(hero).warrior.equipSlots[EEquipType.ET_WEAPON]);
+
+		LongPress(weaponSlot);
+		Confirm();
+		Assert.True(RunUntil(() => EquipOf(second).cardId == 0), "taken off");
+		Assert.False(HeroData.Instance.GetWarriorById(hero).warrior.equipSlots.ContainsKey(EEquipType.ET_WEAPON));
+		Assert.True(RunUntil(() => SlotName(page, "equip", 0) == string.Empty), "the slot redrawn");
+	}
+
+	// D15: a card's open skill slot opens the install bag of skills, whose button puts one on; the worn
+	// skill's detail changes it for another (the first back to the bag); a long press takes it off
+	[Fact]
+	public void D15_SkillIsInstalledChangedAndRemoved()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		Widgets(Prefab(Consts.GM_SkillInfo), "closeBtn", "leftBtn", "rightBtn", "bluePower", "costPower", "effect", "explain", "itemName", "lv", "redPower", "type",
+			"icon", "quality", "qualityBG", "qualityLeftTop", "newSign", "price", "left", "right", "red");
+		const uint card = 1003;
+		SpriteLink page = OpenWarriorDetail(card);
+		Transform slot = page.GetTransformArr("skill")[0];
+
+		Click(slot);
+		BagShowController bag = InstallBag();
+		Assert.Equal(3, Cells<SkillItem>(bag).Count);
+		Click(Cells<SkillItem>(bag)[0].GetComponent<SpriteLink>().GetButton("use"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(card).warrior.skillSlots.ContainsKey(0)), "installed");
+		WrapPBUniqueId first = HeroData.Instance.GetWarriorById(card).warrior.skillSlots[0];
+		Assert.True(RunUntil(() => SlotName(page, "skill", 0) != string.Empty), "shown in its slot");
+
+		Click(slot);
+		Click(Shown(Consts.GM_SkillInfo).GetComponent<SpriteLink>().GetButton("rightBtn"));
+		bag = InstallBag();
+		SkillItem other = Cells<SkillItem>(bag)[0];
+		Click(other.GetComponent<SpriteLink>().GetButton("use"));
+		Assert.True(RunUntil(() => !HeroData.Instance.GetWarriorById(card).warrior.skillSlots[0].Equals(first)), "changed");
+		Assert.Equal(0u, BagOf(EBagType.BagType_Skills).GetWrapSkill(first).cardId);
+
+		LongPress(slot);
+		Confirm();
+		Assert.True(RunUntil(() => !HeroData.Instance.GetWarriorById(card).warrior.skillSlots.ContainsKey(0)), "removed");
+		Assert.True(BagOf(EBagType.BagType_Skills).skills.Values.All(s => s.cardId == 0));
+	}
+
+	// D9/D10: the inlay tab's empty socket opens the install bag of the gems that fit the weapon (kinds 2
+	// and 3 by the formula), whose button sets one in; the socket's gem detail upgrades it to the gem
+	// table's next gem with two more from the bag and its price; a long press takes it out
+	[Fact]
+	public void D9_D10_GemIsInlaidUpgradedInItsSocketAndRemoved()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		PrepareEquipScreen();
+		Widgets(Prefab(Consts.GM_013Equip_GemInfo), "closeBtn", "left", "right", "effect", "explain", "itemName", "lv", "icon", "bg", "qualityBg");
+		Prefab(Consts.Ani008_XiangQian).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
+		SpriteLink page = OpenEquipScreen(bag, id, "inlay");
+		Transform socket = page.GetTransform("hole00");
+		uint coin = Coin();
+
+		Click(socket);
+		BagShowController gems = InstallBag();
+		Click(Cell<GemBagItem>(gems, GameService.ITEM_GEM).GetComponent<SpriteLink>().GetButton("btn"));
+		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == GameService.ITEM_GEM), "inlaid");
+		Assert.Equal(5u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
+		Assert.Equal(ConfigInstance.Instance().GetItem(GameService.ITEM_GEM).m_ItemName, socket.GetComponent<SpriteLink>().GetSpriteText("name").text);
+
+		Click(socket);
+		Click(Shown(Consts.GM_013Equip_GemInfo).GetComponent<SpriteLink>().GetButton("right"));
+		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == 4002), "upgraded");
+		Assert.Equal(3u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
+		Assert.True(RunUntil(() => Coin() == coin - 1000), "its price paid");
+		Assert.True(RunUntil(() => socket.GetComponent<SpriteLink>().GetSpriteText("lv").text == "LV2"), "the socket redrawn");
+
+		LongPress(socket);
+		Confirm();
+		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == 0), "taken out");
+		Assert.Equal(1u, HeroData.Instance.GetItem(4002));
+	}
+
+	// D11: the gem cell's combine button asks, with the whole batches (6 gems of 3: 2); confirmed, they
+	// make two of the next gem for the price of two upgrades
+	[Fact]
+	public void D11_GemsAreCombinedInWholeBatches()
+	{
+		EnterGameWithMenu();
+		PrepareBags();
+		PrepareDialogs();
+		GameObject prompt = Prefab(Consts.GM_035ConsumeModal);
+		Widgets(prompt, "title", "desc", "time", "okBtn", "cancelBtn", "closeBtn").radioBtns = new[] { new NameToRadioButton { name = "checkbox", radioBtn = Node(prompt, "checkbox").gameObject.AddComponent<UIToggle>() } };
+		BagShowController bag = OpenBag("OnClickBagBtn", 1);
+		uint coin = Coin();
+
+		Click(Cell<GemBagItem>(bag, GameService.ITEM_GEM).GetComponent<SpriteLink>().GetButton("btn"));
+		Click(Shown(Consts.GM_035ConsumeModal).GetComponent<SpriteLink>().GetButton("okBtn"));
+
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(4002) == 2), "combined");
+		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
+		Assert.True(RunUntil(() => Coin() == coin - 2000), "two upgrades paid");
 	}
 }
