@@ -3,5 +3,6 @@
 /// </summary>
 public enum ESysIconType
 {
-    ESIT_Mall,
+    // the gamble icon of the main menu (MainMenu.CheckSysIcon knows it by 1)
+    ESIT_Mall = 1,
 }

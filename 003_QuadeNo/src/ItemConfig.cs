@@ -125,11 +125,11 @@ public class ItemConfig : QuadeNoConfigBase
                 item.ItemType = U(reader, "物品类型");
                 item.Quality = U(reader, "品质");
                 item.SublistID = U(reader, "子表ID");
-                item.m_ItemName = S(reader, "名称");
+                item.m_ItemName = LanguageManager.Instance.GetTextById(S(reader, "名称"));
                 item.m_AtlasPath = S(reader, "图集");
                 item.m_SpriteName = S(reader, "图标");
-                item.effect = S(reader, "特效");
-                item.explain = S(reader, "说明");
+                item.effect = LanguageManager.Instance.GetTextById(S(reader, "特效"));
+                item.explain = LanguageManager.Instance.GetTextById(S(reader, "说明"));
                 item.EqualityFlag = U(reader, "等同标志");
                 item.composeNum = U(reader, "合成数量");
                 item.sellLoot = U(reader, "出售掉落");

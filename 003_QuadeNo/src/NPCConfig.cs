@@ -63,7 +63,7 @@ public class NPCConfig : QuadeNoConfigBase
                 NPCTemplate t = new NPCTemplate();
                 t.id = U(reader, "ID");
                 t.npcType = U(reader, "类型");
-                t.showName = S(reader, "名称");
+                t.showName = LanguageManager.Instance.GetTextById(S(reader, "名称"));
                 t.showResourceName = S(reader, "形象资源");
                 t.npcImage = U(reader, "战斗形象ID");
                 t.iconSpriteName = S(reader, "图标");
@@ -73,7 +73,7 @@ public class NPCConfig : QuadeNoConfigBase
                 t.openPanelId = U(reader, "打开界面ID");
                 t.unlockLevel = U(reader, "开放等级");
                 t.unlockDungeonId = U(reader, "开放副本ID");
-                t.tipText = S(reader, "提示");
+                t.tipText = LanguageManager.Instance.GetTextById(S(reader, "提示"));
                 foreach (object sound in (ArrayList)MiniJSON.jsonDecode(S(reader, "声音")))
                 {
                     t.soundResourceNameList.Add(sound.ToString());

@@ -154,7 +154,7 @@ public class SkillUpgradeController : IPanelBase
     protected override void OnStart()
     {
         UILabel skillname = spriteLink.GetSpriteText("skillName");
-        LanguageManager.Instance.SetSpriteTextWithStringId(skillname, itemTemplate.m_ItemName);
+        LanguageManager.Instance.SetSpriteText(skillname, itemTemplate.m_ItemName);
 
         UIButtonMessage btnMsg = null;
         btnMsg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("closeBtn").gameObject);

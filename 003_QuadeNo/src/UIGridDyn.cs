@@ -120,10 +120,15 @@ public class UIGridDyn : MonoBehaviour
     }
 
     /// <summary>
-    /// Gives every cell back and builds them again, from the line that initType names.
+    /// Gives every cell back and builds them again, from the line that initType names. With no
+    /// provider yet there is nothing to build.
     /// </summary>
     public void ResetContentProvider()
     {
+        if (provider == null)
+        {
+            return;
+        }
         ReleaseAll();
         count = provider.GetContentCount();
         int line = 0;
@@ -140,6 +145,10 @@ public class UIGridDyn : MonoBehaviour
     /// </summary>
     public void ClearAndInitFromIndex(int index)
     {
+        if (provider == null)
+        {
+            return;
+        }
         ReleaseAll();
         count = provider.GetContentCount();
         StartAtLine(index / maxPerLine);
@@ -147,13 +156,12 @@ public class UIGridDyn : MonoBehaviour
     }
 
     /// <summary>
-    /// Counts again and fills the cells again from the first line.
+    /// Gives every cell back and builds them again from the first line (the kind of each row may
+    /// have changed).
     /// </summary>
     public void Refresh()
     {
-        count = provider.GetContentCount();
-        StartAtLine(0);
-        ShowLines(true);
+        ClearAndInitFromIndex(0);
     }
 
     public void ReInitAllShowedItems()
@@ -167,6 +175,10 @@ public class UIGridDyn : MonoBehaviour
     /// </summary>
     public void ReInitAllShowedItems(int toEnd)
     {
+        if (provider == null)
+        {
+            return;
+        }
         count = provider.GetContentCount();
         StartAtLine(toEnd == 1 ? MaxFirstLine : firstLine);
         ShowLines(true);
@@ -252,7 +264,8 @@ public class UIGridDyn : MonoBehaviour
     }
 
     // Keeps cells for the page in sight and the next one: gives back the others, fetches the
-    // missing ones, and fills the new ones (all of them with initAll).
+    // missing ones, and fills the new ones (all of them with initAll). A cell that the provider
+    // has none for (null) stays out of the grid.
     private void ShowLines(bool initAll)
     {
         int first = firstLine * maxPerLine;
@@ -274,6 +287,10 @@ public class UIGridDyn : MonoBehaviour
             if (!showed.ContainsKey(index))
             {
                 GameObject go = provider.FetchGameObject(index);
+                if (go == null)
+                {
+                    continue;
+                }
                 NGUITools.AddGO2Parent(gameObject, go);
                 showed[index] = go;
                 showedType[index] = provider.GetItemTypeByIndex(index);

@@ -106,6 +106,7 @@ public class UIHelper
         msg.target = target;
         msg.functionName = func;
         msg.data = data;
+        btn.data = data;
     }
 
     /// <summary>
@@ -125,11 +126,15 @@ public class UIHelper
     }
 
     /// <summary>
-    /// Leaves the game server and starts again at the login scene.
+    /// Leaves the game server and starts again at the login scene. The scene's net manager stops
+    /// being the socket's handler first, so the close is not taken for a drop to reconnect from and
+    /// its disconnect is dropped here; the login scene's manager takes the socket in its Awake.
     /// </summary>
     public static void LogOutHandleEvents()
     {
+        CSocket.Instance.NetHandler = null;
         CSocket.Instance.Close(false);
+        CSocket.Instance.Run();
         Application.LoadLevel(Consts.SCENE_LOGIN);
     }
 }

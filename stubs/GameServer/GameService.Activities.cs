@@ -179,6 +179,7 @@ namespace LocalServer
 		private const uint EXCHANGE_ITEM = 1002;
 		private const uint GAMBLE_ITEM = 1003;
 		private const uint LOGIN_RAFFLE_ITEM = 1004;
+		private const uint SYS_ICON_GAMBLE = 1;
 
 		private static GCBagsAddTemplateItemNtf ItemGiven(uint templateId, uint num)
 		{
@@ -204,6 +205,16 @@ namespace LocalServer
 		{
 			yield return AckOf("protocol.CGGambleRaffleGoReq", req);
 			yield return ItemGiven(GAMBLE_ITEM, 1);
+		}
+
+		// the system icon asked about: the gamble's (1) is shown, as its raffle is run here; any other
+		// is not run here and stays hidden (type 0)
+		private IEnumerable<object> Answer_CGSysIconShowReq(CGSysIconShowReq req)
+		{
+			GCSysIconShowAck ack = new GCSysIconShowAck();
+			ack.id = req.id;
+			ack.type = req.id == SYS_ICON_GAMBLE ? 1u : 0u;
+			yield return ack;
 		}
 
 		private IEnumerable<object> Answer_CGGetLoginRaffleLootReq(CGGetLoginRaffleLootReq req)

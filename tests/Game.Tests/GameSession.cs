@@ -79,6 +79,12 @@ public class GameSession : IDisposable
 		INetManager.m_ReConnectSessionId = string.Empty;
 
 		SceneTable.Boot();
+		ToServerList();
+	}
+
+	// In the login scene: lets its steps run until the server list is in.
+	protected void ToServerList()
+	{
 		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = Http("/server?");
 		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
 		// the progress bar of the login screen (prefab LG_01Login, not here) that the loading

@@ -157,7 +157,7 @@ public class ScreenTests : GameSession
 		// where the walk that MoveToNPC starts ends
 		MapController.Instance.GetType().GetMethod("OnReachNPC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MapController.Instance, new object[] { npc });
 		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
-		Assert.Equal(npc.tipText, dialog.GetSpriteText("tip").text);
+		Assert.Equal(LanguageManager.Instance.GetTextById("npc.1.tip"), dialog.GetSpriteText("tip").text);
 		UIButtonMessage enter = dialog.GetButton("enter").GetComponent<UIButtonMessage>();
 		Assert.Equal("OnClickEnterUI", enter.functionName);
 		enter.target.SendMessage(enter.functionName, enter.gameObject, SendMessageOptions.RequireReceiver);
@@ -227,6 +227,74 @@ public class ScreenTests : GameSession
 		Assert.True(RunUntil(() => !(bool)Field(main, "isCommandLineActing")), "folded");
 		Call(main, "OnClickCommand");
 		Assert.True(main.nowIsOpen);
+	}
+
+	// B4: the gamble icon follows the server's answer on each role load (here the one after a
+	// reconnect, the menu having been shown with it hidden).
+	[Fact]
+	public void B4_GambleIconFollowsTheServerOnRoleLoad()
+	{
+		EnterGame();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		SpriteLink link = Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		MainMenu main = menu.AddComponent<MainMenu>();
+		PlayerLoop.RunFrames(2);
+		main.HideBtns();
+
+		server.DropClients();
+		Assert.True(RunUntil(() => !CSocket.Instance.IsConnect()), "drop seen");
+		PlayerLoop.RunFrames(5);
+		GSNetManager.Instance.gameObject.SendMessage("ManualReconnect", SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => link.GetTransform("gamble").gameObject.activeSelf), "gamble shown");
+	}
+
+	// D1: a bag row pressed shows the item's card with its name from the texts; the card's close
+	// button closes it.
+	[Fact]
+	public void D1_BagRowShowsTheItemCardThenClosesIt()
+	{
+		EnterGameWithMenu();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_ItemInfo), "newSign", "icon", "quality", "qualityBG", "itemName", "num", "explain", "effect", "closeBtn", "useBtn");
+		OrdinaryBagItem row = new GameObject("row").AddComponent<OrdinaryBagItem>();
+		ItemBase box = ConfigInstance.Instance().GetItem(GameService.ITEM_BOX);
+		SetField(row, "item", box);
+
+		row.gameObject.SendMessage("OnClickOneItem", row.gameObject, SendMessageOptions.RequireReceiver);
+
+		SpriteLink card = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_ItemInfo).GetComponent<SpriteLink>();
+		Assert.Equal(Consts.ItemQualityColorStr[(EItemQuality)box.Quality] + LanguageManager.Instance.GetTextById("item." + GameService.ITEM_BOX) + "[-]", card.GetSpriteText("itemName").text);
+		card.GetButton("closeBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_ItemInfo) == null), "card closed");
+	}
+
+	// I6: the help screen (settings' help button) lists the topics with the first one open on its
+	// entries; a topic pressed shows its own entries.
+	[Fact]
+	public void I6_HelpScreenShowsEachTopicsEntries()
+	{
+		EnterGameWithMenu();
+		PoolManager.CreateInstance();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu_BtnRes), "Label", "Child/Sprite");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu_DetailRes), "title", "detail");
+		GameObject screen = new GameObject(Consts.GM_048XiaoZhuShou_01BangZhu);
+		SpriteLink link = Widgets(screen, "closeBtn", "title");
+		ScrollList topics = Scroll(screen, "btns", true).scroll;
+		ScrollList entries = Scroll(screen, "details", true).scroll;
+		link.scrollLists = new[] { new NameToScrollList { name = "btns", scroll = topics }, new NameToScrollList { name = "details", scroll = entries } };
+		screen.AddComponent<HelpPanel>();
+		PlayerLoop.RunFrames(2);
+
+		Assert.Equal(LanguageManager.Instance.GetTextById("help.1.2.title"), EntryTitle(entries, 1));
+		screen.SendMessage("OnClickCreateContent", topics.gridDyn.GetGOByIndex(1), SendMessageOptions.RequireReceiver);
+		Assert.Equal(LanguageManager.Instance.GetTextById("help.2.1.title"), EntryTitle(entries, 0));
+		Assert.Null(entries.gridDyn.GetGOByIndex(1));
+	}
+
+	static string EntryTitle(ScrollList list, int index)
+	{
+		return list.gridDyn.GetGOByIndex(index).transform.FindChild("title").GetComponent<UILabel>().text;
 	}
 
 	// I9: the user centre is the platform's own screen; with the test channel there is none, and

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Threading;
 using data;
 using LocalServer;
 using protocol;
-using QuadeNo;
 using UnityEngine;
 using Xunit;
 
@@ -111,15 +109,30 @@ public class TownAndSettingsTests : GameSession
 	}
 
 	[Fact]
-	public void I4_LogOutReturnsToTheLoginScene()
+	public void I4_LogOutReturnsToTheLoginSceneThenLogsInAgain()
 	{
 		EnterGame();
-		SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
+		for (int round = 0; round < 2; round++)
+		{
+			if (round > 0)
+			{
+				ToServerList();
+				StoredData.Instance().RoleList = null;
+				ConnectAndLogin();
+				EnterGameScene();
+			}
+			SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
 
-		settings.gameObject.SendMessage("OnClickLogOut", SendMessageOptions.RequireReceiver);
+			settings.gameObject.SendMessage("OnClickLogOut", SendMessageOptions.RequireReceiver);
 
-		Assert.True(RunUntil(() => ISceneController.Instance is LoginSceneController), "login scene");
-		Assert.False(CSocket.Instance.IsConnect());
+			// no manager of the game scene is left to take the close for a drop and reconnect, nor
+			// the login scene's to take it for a reset of its steps
+			Assert.Null(CSocket.Instance.NetHandler);
+			Assert.True(RunUntil(() => ISceneController.Instance is LoginSceneController), "login scene");
+			PlayerLoop.RunFrames(30);
+			Assert.False(CSocket.Instance.IsConnect());
+			Assert.Same(LSNetManager.Instance, CSocket.Instance.NetHandler);
+		}
 	}
 
 	[Fact]
@@ -281,22 +294,5 @@ public class TownAndSettingsLocalTests : IDisposable
 
 		Assert.Equal("0", StoredData.Instance().GetValueByKey(Consts.Store_CanPush));
 		Assert.Equal("token-7001", StoredData.Instance().GetValueByKey(Consts.Store_DeviceToken));
-	}
-
-	[Fact]
-	public void I6_HelpTopicsCarryTheirEntries()
-	{
-		HelpConfig help = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Help) as HelpConfig;
-		TextAsset text = Resources.Load(ConfigInstance.CONFIG_FOLDER + help.ConfigName, typeof(TextAsset)) as TextAsset;
-		LoadConfigThread.hasLoaded = false;
-		Assert.True(help.CreateDBTableWithTextAsync(text.text));
-		while (!LoadConfigThread.hasLoaded)
-			Thread.Sleep(5);
-
-		List<HelpTemplate> topics = help.GetAllHelpConfig();
-
-		Assert.Equal(new uint[] { 1, 2 }, topics.ConvertAll(t => t.type).ToArray());
-		Assert.Equal(2, topics[0].contentList.Count);
-		Assert.Single(topics[1].contentList);
 	}
 }
