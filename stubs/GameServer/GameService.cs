@@ -115,10 +115,10 @@ namespace LocalServer
 		private void Serve(TcpClient client)
 		{
 			Session session = new Session();
-			NetworkStream stream = client.GetStream();
 			EmpriseSerializer serializer = new EmpriseSerializer();
 			try
 			{
+				NetworkStream stream = client.GetStream();
 				string name;
 				byte[] body;
 				while (ReadFrame(stream, out name, out body))
