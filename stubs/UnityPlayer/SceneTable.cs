@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's scenes: scenes are engine content, so each one is its list of root components.
 // A root is a GameObject named after its component class, found by name in the game's assembly; a class that
-// is not in the build yet is skipped with a log line.
+// is not in the build yet is skipped with a log line. A scene controller's root also carries what the scene
+// sets on it before its Awake: its camera (UICamera) with one anchor per layer of its ANCHOR_LAYER.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -41,7 +42,31 @@ public static class SceneTable
 				Debug.Log("Scene " + scene + ": " + name + " is not in the build yet, skipped");
 				continue;
 			}
-			new GameObject(name).AddComponent(type);
+			GameObject root = new GameObject(name);
+			root.SetActive(false);
+			Component c = root.AddComponent(type);
+			if (c is ISceneController)
+				AddCamera((ISceneController)c, type.GetNestedType("ANCHOR_LAYER"));
+			root.SetActive(true);
 		}
+	}
+
+	// The scene's UI camera under the controller's root and its anchors under the camera, one per anchor layer.
+	static void AddCamera(ISceneController controller, Type anchorLayers)
+	{
+		GameObject cam = new GameObject("Camera");
+		cam.transform.parent = controller.transform;
+		CameraAnchorInfo info = new CameraAnchorInfo();
+		info.camera = cam.AddComponent<UICamera>();
+		cam.AddComponent<Camera>();
+		info.allAnchors = new UIAnchor[Enum.GetValues(anchorLayers).Length];
+		for (int i = 0; i < info.allAnchors.Length; i++)
+		{
+			GameObject anchor = new GameObject("Anchor" + i);
+			anchor.transform.parent = cam.transform;
+			info.allAnchors[i] = anchor.AddComponent<UIAnchor>();
+			info.allAnchors[i].uiCamera = cam.camera;
+		}
+		controller.AllCameras.Add(info);
 	}
 }

@@ -302,11 +302,6 @@ public class FightTests : GameSession
 	// is not here): their blank stand-ins get the named parts that the fight code looks up.
 	static void PrepareFightPrefabs()
 	{
-		// the login scene's camera is not here either: what its OnAwake makes after it
-		SoundManager.CreateInstance();
-		PoolManager.CreateInstance();
-		AddGameSceneCamera();
-
 		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
 		SpriteLink link = NewLink(fight);
 		link.transforms = Transforms(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "fightRoot/self", "fightRoot/other");

@@ -34,34 +34,14 @@ public class GameSession : IDisposable
 		EnterGameScene();
 	}
 
-	// In the game with what the scenes' content (not here) would have made: the login scene's sound
-	// manager and bag manager, a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run)
-	// that the bag notices refresh, and the game scene's camera with its anchor layers and dialog
-	// blockers.
+	// In the game with a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run) that the
+	// bag notices refresh.
 	protected void EnterGameWithMenu()
 	{
 		EnterGame();
-		SoundManager.CreateInstance();
-		BagManager.CreateInstance();
 		GameObject menu = new GameObject("GM_00MainMenu");
 		menu.SetActive(false);
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-		AddGameSceneCamera();
-	}
-
-	// The game scene's camera with its anchor layers, which the screens are shown under, and the
-	// blockers behind the dialogs, which the scene makes with its camera.
-	protected static void AddGameSceneCamera()
-	{
-		if (GameSceneController.Instance.AllCameras.Count > 0)
-			return;
-		CameraAnchorInfo cam = new CameraAnchorInfo();
-		cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-		for (int i = 0; i < cam.allAnchors.Length; ++i)
-			cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
-		GameSceneController.Instance.AllCameras.Add(cam);
-		SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
-		SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the

@@ -33,15 +33,7 @@ public class LoginScreenTests : GameSession
 	{
 		PlayerPrefs.SetInt("cgPlay.key", -1);
 		BootToServerList(true);
-		// the scene's camera with its anchors (scene content, not here), then the scene's awake
-		CameraAnchorInfo cam = new CameraAnchorInfo();
-		cam.camera = new GameObject("Camera").AddComponent<UICamera>();
-		cam.camera.gameObject.AddComponent<Camera>();
-		cam.allAnchors = new UIAnchor[3];
-		for (int i = 0; i < cam.allAnchors.Length; i++)
-			cam.allAnchors[i] = new GameObject("anchor" + i).AddComponent<UIAnchor>();
-		LoginSceneController.Instance.AllCameras.Add(cam);
-		LoginSceneController.Instance.OnAwake();
+		// the scene's awake, run whole on the scene's camera, played the movie
 		Assert.Equal(1, PlayerPrefs.GetInt("cgPlay.key", -1));
 		LoginSceneController.Instance.gameObject.SendMessage("OnClickReplayBtn", SendMessageOptions.RequireReceiver);
 

@@ -105,7 +105,6 @@ public class ScreenTests : GameSession
 	public void F8_BloodFightRankShowsEachBoard()
 	{
 		EnterGameWithMenu();
-		PoolManager.CreateInstance();
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_06XueZhan_PaiHang_Res), "name", "lv", "vip", "point", "star", "rank", "check", "bg");
 		GameObject screen = new GameObject(Consts.GM_011QiYu_06XueZhan_PaiHang);
 		SpriteLink link = Widgets(screen, "close");
@@ -172,7 +171,6 @@ public class ScreenTests : GameSession
 	public void F15_TreasureIsComposedFromRobbedFragments()
 	{
 		EnterGameWithMenu();
-		PoolManager.CreateInstance();
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_032Rob_Res), "icon", "bg", "qualitybg", "itemName", "notfull", "main");
 		GameObject screen = new GameObject(Consts.GM_032Rob);
 		Transform[] slots = new Transform[6];
