@@ -42,9 +42,14 @@ namespace LocalServer
 			itemsMade = true;
 			NewEquip(ITEM_EQUIP);
 			NewEquip(ITEM_EQUIP);
-			NewEquip(2002);
+			// one of each other slot type (clothes, shoes, head, necklace) and a skill of the second mold
+			foreach (uint other in new uint[] { 2002, 2003, 2004, 2005 })
+			{
+				NewEquip(other);
+			}
 			NewSkill(ITEM_SKILL);
 			NewSkill(ITEM_SKILL);
+			NewSkill(3002);
 			templateItems[ITEM_GEM] = 6;
 			templateItems[ITEM_EQUIP_FRAGMENT] = 5;
 			templateItems[ITEM_BOX] = 1;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -42,6 +43,62 @@ public class GameSession : IDisposable
 		GameObject menu = new GameObject("GM_00MainMenu");
 		menu.SetActive(false);
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
+	}
+
+	// The bag screen (prefab GM_001BeiBao, not here) with the parts BagShowController looks up, and
+	// its rows (prefabs GM_001BeiBao_*) as bare rows that keep what they are given; then the bag
+	// that the screen's method opens, once started.
+	protected static BagShowController OpenBag(object screen, string method, params object[] args)
+	{
+		GameObject bag = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao);
+		SpriteLink link = NewLink(bag);
+		link.buttons = Buttons(bag, "closeBtn", "backBtn", "helpBtn");
+		GameObject list = Node(bag, "list").gameObject;
+		ScrollList scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() };
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = scroll } };
+		link.dynamicTexts = new[] { new NameToSpriteText { name = "page", text = Node(bag, "page").gameObject.AddComponent<UILabel>() } };
+		GameObject radio = Node(bag, "radio").gameObject;
+		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
+		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
+			Node(radio, label).gameObject.AddComponent<UILabel>();
+		bag.AddComponent<BagShowController>();
+		foreach (string row in new[] { Consts.GM_001BeiBao_DiZi, Consts.GM_001BeiBao_Res03_HunPo, Consts.GM_001BeiBao_Equip, Consts.GM_001BeiBao_Skill, Consts.GM_001BeiBao_Gem })
+			ResourceLoader.GetPrefab(Consts.GamePrefabPath + row).AddComponent<IBagItemBase>();
+
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
+		PlayerLoop.RunFrames(2);
+		return BagManager.Instance.CurrentBagShowController;
+	}
+
+	protected static List<GameObject> Tabs(BagShowController bag)
+	{
+		return (List<GameObject>)typeof(BagShowController).GetField("radioBtns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bag);
+	}
+
+	protected static List<string> TabNames(BagShowController bag)
+	{
+		return Tabs(bag).ConvertAll(tab => tab.transform.Find("normal/Label").GetComponent<UILabel>().text);
+	}
+
+	// The tab chosen, what its rows show.
+	protected static List<object> ShowTab(BagShowController bag, int index)
+	{
+		Tabs(bag)[index].GetComponent<UIToggle>().value = true;
+		return Rows(bag);
+	}
+
+	// What the bag's rows show, empty cells left out.
+	protected static List<object> Rows(BagShowController bag)
+	{
+		UIGridDyn grid = bag.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		List<object> shown = new List<object>();
+		for (int i = 0; i < bag.GetCount(); ++i)
+		{
+			GameObject row = grid.GetGOByIndex(i);
+			if (row != null && row.GetComponent<IBagItemBase>() != null)
+				shown.Add(row.GetComponent<IBagItemBase>().itemInfo);
+		}
+		return shown;
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the

@@ -141,29 +141,40 @@ public class ItemTests : GameSession
 	}
 
 	[Fact]
-	public void D4_EquipBagListsBetterEquipFirst()
+	public void D4_EquipBagListsBetterEquipFirstAndEachSlotTypeOnItsTab()
 	{
 		EnterGameWithMenu();
+		BagShowController bag = OpenBag(MainMenu.Instance, "OnClickEquipBagBtn");
 
-		List<object> list = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Equips);
-		list.Sort(Sorter.SortEquipList);
-
-		Assert.Equal(3, list.Count);
+		// it opens on all the equips
+		List<object> all = Rows(bag);
+		Assert.Equal(6, all.Count);
 		// quality 2 before quality 1
-		Assert.Equal(2002u, BagOf(EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)list[0]).equip.template_id);
+		Assert.Equal(2002u, EquipOf(((WrapPBUniqueId)all[0]).m_uniqueId).equip.template_id);
+		// a tab for each slot type (EEquipType 1-5: weapon, head, clothes, necklace, shoes)
+		uint[][] bySlot = { new[] { GameService.ITEM_EQUIP, GameService.ITEM_EQUIP }, new[] { 2004u }, new[] { 2002u }, new[] { 2005u }, new[] { 2003u } };
+		for (int type = 1; type <= 5; ++type)
+			Assert.Equal(bySlot[type - 1], ShowTab(bag, type).Select(id => EquipOf(((WrapPBUniqueId)id).m_uniqueId).equip.template_id));
 	}
 
 	[Fact]
 	public void D5_D6_EquipIsPutOnAndTakenOff()
 	{
 		EnterGameWithMenu();
-		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
 		EEquipType slot = (EEquipType)1;
+		// the empty weapon slot's button (GameSceneController.OnClickGoToBag): the picker lists the weapons
+		BagShowController picker = OpenBag(GameSceneController.Instance, "OnClickGoToBag", Button(new object[] { GameService.ITEM_CARD, 1u }));
+		List<object> weapons = Rows(picker);
+		Assert.Equal(2, weapons.Count);
+		PBUniqueId id = ((WrapPBUniqueId)weapons[0]).m_uniqueId;
+		Assert.Equal(GameService.ITEM_EQUIP, EquipOf(id).equip.template_id);
 
 		GSNetManager.Instance.SendCGInstallEquipReq(GameService.ITEM_CARD, id);
 		Assert.True(RunUntil(() => Card().warrior.equipSlots.ContainsKey(slot)), "worn");
 		Assert.Equal(new WrapPBUniqueId(id), Card().warrior.equipSlots[slot]);
 		Assert.Equal(GameService.ITEM_CARD, EquipOf(id).cardId);
+		// the picker no longer lists the weapon worn
+		Assert.Equal(new[] { weapons[1] }, Rows(picker));
 
 		// the long press's confirm (WarriorSubDetail.OnClickUninstallEquipModalBtn)
 		GSNetManager.Instance.SendCGUninstallEquipReq(GameService.ITEM_CARD, id);
@@ -257,15 +268,15 @@ public class ItemTests : GameSession
 	}
 
 	[Fact]
-	public void D14_SkillBagListsTheSkills()
+	public void D14_SkillBagListsTheSkillsOfEachMoldOnItsTab()
 	{
 		EnterGameWithMenu();
+		BagShowController bag = OpenBag(MainMenu.Instance, "OnClickSkillBagBtn");
 
-		List<object> list = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Skills);
-		list.Sort(Sorter.SortSkillList);
-
-		Assert.Equal(2, list.Count);
-		Assert.All(list, id => Assert.Equal(GameService.ITEM_SKILL, BagOf(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)id).skill.template_id));
+		Assert.Equal(3, Rows(bag).Count);
+		// mold 1 (skill.txt): the two ITEM_SKILL; mold 2: 3002
+		Assert.Equal(new[] { GameService.ITEM_SKILL, GameService.ITEM_SKILL }, ShowTab(bag, 1).Select(id => BagOf(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)id).skill.template_id));
+		Assert.Equal(new[] { 3002u }, ShowTab(bag, 2).Select(id => BagOf(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)id).skill.template_id));
 	}
 
 	[Fact]

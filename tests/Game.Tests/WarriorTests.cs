@@ -19,20 +19,22 @@ public class WarriorTests : GameSession
 	}
 
 	[Fact]
-	public void C1_WarriorAndSoulTabsListInTheirOrder()
+	public void C1_WarriorBagOpensOnItsWarriorAndSoulTabsInTheirOrder()
 	{
-		EnterGame();
+		EnterGameWithMenu();
+		// no soul new since the last look (what closing this bag clears)
+		ExistInfoManager.Instance.ClearCheckSoulIds();
+		BagShowController bag = OpenBag(MainMenu.Instance, "OnClickWarriorBtn");
 
-		List<object> warriors = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
-		warriors.Sort(Sorter.SortWarriorList);
-		List<object> souls = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorSouls);
-
-		// the hero, then by quality: 1003 (3) before 1004 (2)
+		Assert.Equal(new[] { LanguageManager.Instance.GetTextById("bag.tab.all"), LanguageManager.Instance.GetTextById("bag.tab.soul") }, TabNames(bag));
+		// the soul tab's "new" marker drawn (hidden: no new soul)
+		Assert.Equal(Vector3.zero, Tabs(bag)[1].transform.Find("normal/new").localScale);
+		// it opens on the warriors: the hero, then by quality: 1003 (3) before 1004 (2)
+		List<object> warriors = Rows(bag);
 		Assert.Equal(1001u, warriors[0]);
 		Assert.True(warriors.IndexOf(1003u) < warriors.IndexOf(1004u));
 		// souls that can recruit a warrior not held come first
-		souls.Sort(Sorter.SortSouls);
-		Assert.Equal(1102u, souls[0]);
+		Assert.Equal(1102u, ShowTab(bag, 1)[0]);
 	}
 
 	[Fact]

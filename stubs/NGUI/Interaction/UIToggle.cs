@@ -98,7 +98,12 @@ public class UIToggle : MonoBehaviour
 			for (int i = 0; i < all.Length; ++i)
 			{
 				UIToggle other = all[i];
-				if (other != this && other != null && other.group == group && other.mIsActive)
+				if (other == this || other == null || other.group != group)
+					continue;
+				// one not started yet starts unchecked
+				if (!other.mStarted)
+					other.startsActive = false;
+				else if (other.mIsActive)
 					other.Set(false);
 			}
 		}
