@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -34,34 +35,70 @@ public class GameSession : IDisposable
 		EnterGameScene();
 	}
 
-	// In the game with what the scenes' content (not here) would have made: the login scene's sound
-	// manager and bag manager, a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run)
-	// that the bag notices refresh, and the game scene's camera with its anchor layers and dialog
-	// blockers.
+	// In the game with a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run) that the
+	// bag notices refresh.
 	protected void EnterGameWithMenu()
 	{
 		EnterGame();
-		SoundManager.CreateInstance();
-		BagManager.CreateInstance();
 		GameObject menu = new GameObject("GM_00MainMenu");
 		menu.SetActive(false);
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
-		AddGameSceneCamera();
 	}
 
-	// The game scene's camera with its anchor layers, which the screens are shown under, and the
-	// blockers behind the dialogs, which the scene makes with its camera.
-	protected static void AddGameSceneCamera()
+	// The bag screen (prefab GM_001BeiBao, not here) with the parts BagShowController looks up, and
+	// its rows (prefabs GM_001BeiBao_*) as bare rows that keep what they are given; then the bag
+	// that the screen's method opens, once started.
+	protected static BagShowController OpenBag(object screen, string method, params object[] args)
 	{
-		if (GameSceneController.Instance.AllCameras.Count > 0)
-			return;
-		CameraAnchorInfo cam = new CameraAnchorInfo();
-		cam.allAnchors = new UIAnchor[(int)GameSceneController.ANCHOR_LAYER.GS_UI_END];
-		for (int i = 0; i < cam.allAnchors.Length; ++i)
-			cam.allAnchors[i] = Node(GameSceneController.Instance.gameObject, "anchor" + i).gameObject.AddComponent<UIAnchor>();
-		GameSceneController.Instance.AllCameras.Add(cam);
-		SetField(GameSceneController.Instance, "modalCollider", new GameObject("modalBlock"));
-		SetField(GameSceneController.Instance, "modal2Collider", new GameObject("modal2Block"));
+		GameObject bag = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao);
+		SpriteLink link = NewLink(bag);
+		link.buttons = Buttons(bag, "closeBtn", "backBtn", "helpBtn");
+		GameObject list = Node(bag, "list").gameObject;
+		ScrollList scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() };
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = scroll } };
+		link.dynamicTexts = new[] { new NameToSpriteText { name = "page", text = Node(bag, "page").gameObject.AddComponent<UILabel>() } };
+		GameObject radio = Node(bag, "radio").gameObject;
+		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
+		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
+			Node(radio, label).gameObject.AddComponent<UILabel>();
+		bag.AddComponent<BagShowController>();
+		foreach (string row in new[] { Consts.GM_001BeiBao_DiZi, Consts.GM_001BeiBao_Res03_HunPo, Consts.GM_001BeiBao_Equip, Consts.GM_001BeiBao_Skill, Consts.GM_001BeiBao_Gem })
+			ResourceLoader.GetPrefab(Consts.GamePrefabPath + row).AddComponent<IBagItemBase>();
+
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
+		PlayerLoop.RunFrames(2);
+		return BagManager.Instance.CurrentBagShowController;
+	}
+
+	protected static List<GameObject> Tabs(BagShowController bag)
+	{
+		return (List<GameObject>)typeof(BagShowController).GetField("radioBtns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bag);
+	}
+
+	protected static List<string> TabNames(BagShowController bag)
+	{
+		return Tabs(bag).ConvertAll(tab => tab.transform.Find("normal/Label").GetComponent<UILabel>().text);
+	}
+
+	// The tab chosen, what its rows show.
+	protected static List<object> ShowTab(BagShowController bag, int index)
+	{
+		Tabs(bag)[index].GetComponent<UIToggle>().value = true;
+		return Rows(bag);
+	}
+
+	// What the bag's rows show, empty cells left out.
+	protected static List<object> Rows(BagShowController bag)
+	{
+		UIGridDyn grid = bag.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		List<object> shown = new List<object>();
+		for (int i = 0; i < bag.GetCount(); ++i)
+		{
+			GameObject row = grid.GetGOByIndex(i);
+			if (row != null && row.GetComponent<IBagItemBase>() != null)
+				shown.Add(row.GetComponent<IBagItemBase>().itemInfo);
+		}
+		return shown;
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the
