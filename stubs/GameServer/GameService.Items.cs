@@ -57,7 +57,11 @@ namespace LocalServer
 			itemsMade = true;
 			NewEquip(ITEM_EQUIP);
 			NewEquip(ITEM_EQUIP);
-			NewEquip(ITEM_CLOTHES);
+			// one of each other slot type (clothes, shoes, head, necklace) and a skill of the second mold
+			foreach (uint other in new uint[] { ITEM_CLOTHES, 2003, 2004, 2005 })
+			{
+				NewEquip(other);
+			}
 			NewSkill(ITEM_SKILL);
 			NewSkill(ITEM_SKILL);
 			NewSkill(ITEM_SKILL_BLUE);

@@ -78,7 +78,7 @@ public class ItemTests : GameSession
 	}
 
 	// the bag of a kind opened, as the main menu's button does, on its tab
-	static BagShowController OpenBag(string menuButton, uint tab = 0)
+	static BagShowController BagOpened(string menuButton, uint tab = 0)
 	{
 		Call(MainMenu.Instance, menuButton);
 		BagShowController bag = BagManager.Instance.CurrentBagShowController;
@@ -225,7 +225,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		List<OrdinaryBagItem> items = Cells<OrdinaryBagItem>(bag);
 		Assert.Equal(new object[] { GameService.ITEM_BOX, GameService.ITEM_BOX_KEY, GameService.ITEM_RENAME_CARD, GameService.ITEM_ICON_CARD, GameService.ITEM_GIFT_BOX },
 			items.Select(c => c.itemInfo));
@@ -245,7 +245,7 @@ public class ItemTests : GameSession
 	{
 		EnterGameWithMenu();
 		PrepareBags();
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		int weapons = BagOf(EBagType.BagType_Equips).equips.Values.Count(e => e.equip.template_id == GameService.ITEM_EQUIP);
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX).GetComponent<SpriteLink>().GetButton("use"));
@@ -264,7 +264,7 @@ public class ItemTests : GameSession
 	{
 		EnterGameWithMenu();
 		PrepareBags();
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		// the key's use button: key and box go together
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX) == 0), "opened by its key");
@@ -287,7 +287,7 @@ public class ItemTests : GameSession
 		link.scrollLists = new[] { Scroll(gift, "gift") };
 		gift.AddComponent<GiftController>();
 		Widgets(Prefab(Consts.GM_014LiBaoYuLan_Res), "name", "num", "icon", "quality", "btn");
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		uint coin = Coin();
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_GIFT_BOX).GetComponent<SpriteLink>().GetButton("item"));
@@ -308,12 +308,19 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 
-		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 
 		List<EquipItem> cells = Cells<EquipItem>(bag);
-		Assert.Equal(3, cells.Count);
-		Assert.Equal(GameService.ITEM_CLOTHES, BagOf(EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)cells[0].itemInfo).equip.template_id);
+		Assert.Equal(6, cells.Count);
+		Assert.Equal(GameService.ITEM_CLOTHES, EquipOf(((WrapPBUniqueId)cells[0].itemInfo).m_uniqueId).equip.template_id);
 		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 1), Text(cells[1], "lv"));
+		// a tab for each slot type (EEquipType 1-5: weapon, head, clothes, necklace, shoes)
+		uint[][] bySlot = { new[] { GameService.ITEM_EQUIP, GameService.ITEM_EQUIP }, new[] { 2004u }, new[] { GameService.ITEM_CLOTHES }, new[] { 2005u }, new[] { 2003u } };
+		for (uint type = 1; type <= 5; ++type)
+		{
+			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == type));
+			Assert.Equal(bySlot[type - 1], Cells<EquipItem>(bag).Select(c => EquipOf(((WrapPBUniqueId)c.itemInfo).m_uniqueId).equip.template_id));
+		}
 	}
 
 	// D7: the strengthen button raises the piece one level for the coin that the formula asks at its level
@@ -326,7 +333,7 @@ public class ItemTests : GameSession
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
-		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
 		SpriteLink screen = OpenEquipScreen(bag, id, "strengthen");
 		uint coin = Coin();
@@ -355,7 +362,7 @@ public class ItemTests : GameSession
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
-		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
 		PBUniqueId fed = Equips(GameService.ITEM_EQUIP)[1].equip.id;
 		Click(OpenEquipScreen(bag, fed, "strengthen").GetButton("strengthenBtn"));
@@ -366,8 +373,11 @@ public class ItemTests : GameSession
 		SpriteLink screen = OpenEquipScreen(bag, id, "rebuild");
 		uint coin = Coin();
 
+		// the rows of the other weapon and of the clothes
+		string[] names = { ConfigInstance.Instance().GetItem(GameService.ITEM_EQUIP).m_ItemName, ConfigInstance.Instance().GetItem(GameService.ITEM_CLOTHES).m_ItemName };
 		foreach (SpriteLink row in screen.GetComponentsInChildren<SpriteLink>().Where(l => l.gameObject.name.StartsWith(Consts.GM_013Equip_Rebuild_Res)))
-			Click(row);
+			if (names.Any(n => row.GetSpriteText("itemName").text.Contains(n)))
+				Click(row);
 		Assert.Equal("50/400", screen.GetSpriteText("exp").text);
 		Click(screen.GetButton("rebuild"));
 
@@ -389,7 +399,7 @@ public class ItemTests : GameSession
 		PrepareDialogs();
 		Widgets(Prefab(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
 			"strengthen", "type", "newSign", "price", "star", "starBG", "grade", "icon", "quality", "qualityBG");
-		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		WrapEquip weapon = Equips(GameService.ITEM_EQUIP)[0];
 		uint price = LuaCalcValue.GetSellEquipPrice(weapon.equip);
 		uint coin = Coin();
@@ -401,7 +411,7 @@ public class ItemTests : GameSession
 
 		Assert.True(RunUntil(() => EquipOf(weapon.equip.id) == null), "sold");
 		Assert.True(RunUntil(() => Coin() == coin + price), "for its price");
-		Assert.True(RunUntil(() => Cells<EquipItem>(bag).Count == 2), "the bag redrawn");
+		Assert.True(RunUntil(() => Cells<EquipItem>(bag).Count == 5), "the bag redrawn");
 	}
 
 	// D13: the compose button of the fragment cell makes the weapon from the fragment's compose count
@@ -411,7 +421,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		BagShowController bag = OpenBag("OnClickBagBtn", 2);
+		BagShowController bag = BagOpened("OnClickBagBtn", 2);
 		int weapons = Equips(GameService.ITEM_EQUIP).Count;
 
 		Click(Cell<EquipFragmentItem>(bag, GameService.ITEM_EQUIP_FRAGMENT).GetComponent<SpriteLink>().GetButton("btn"));
@@ -428,11 +438,19 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 
-		BagShowController bag = OpenBag("OnClickSkillBagBtn");
+		BagShowController bag = BagOpened("OnClickSkillBagBtn");
 
 		List<SkillItem> cells = Cells<SkillItem>(bag);
 		Assert.Equal(3, cells.Count);
 		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", "1"), Text(cells[0], "lv"));
+		// a tab for each mold of skill.txt: the two green skills are of mold 1, the blue one of mold 2
+		string green = ConfigInstance.Instance().GetItem(GameService.ITEM_SKILL).m_ItemName;
+		foreach (uint mold in new uint[] { 1, 2 })
+		{
+			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == mold));
+			Assert.Equal(mold == 1 ? 2 : 1, Cells<SkillItem>(bag).Count(c => Text(c, "itemName").Contains(green) == (mold == 1)));
+			Assert.Equal(mold == 1 ? 2 : 1, Cells<SkillItem>(bag).Count);
+		}
 	}
 
 	// D16: the upgrade screen of a skill feeds the two others: their swallow exp (50 x (quality + 1) x
@@ -450,7 +468,7 @@ public class ItemTests : GameSession
 		screen.AddComponent<SkillUpgradeController>();
 		GameObject row = Prefab(Consts.GM_019WuGongShengJi_Res);
 		Widgets(row, "skillName", "skillLv", "skillExp", "icon", "quality", "item").radioBtns = new[] { new NameToRadioButton { name = "select", radioBtn = Node(row, "select").gameObject.AddComponent<UIToggle>() } };
-		BagShowController bag = OpenBag("OnClickSkillBagBtn");
+		BagShowController bag = BagOpened("OnClickSkillBagBtn");
 		// the first cell of a green skill (the better skills are listed first)
 		SkillItem cell = Cells<SkillItem>(bag)[1];
 
@@ -580,7 +598,7 @@ public class ItemTests : GameSession
 		GameObject panel = Prefab(Consts.GM_046XiuGaiNiCheng);
 		Widgets(panel, "closeBtn", "desc", "nowNick", "useBtn").textFields = new[] { new NameToTextField { name = "newNick", textField = Node(panel, "newNick").gameObject.AddComponent<UIInput>() } };
 		panel.AddComponent<ChangeNameController>();
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 
 		foreach (string nick in new[] { "Tester", "Renamed" })
 		{
@@ -609,7 +627,7 @@ public class ItemTests : GameSession
 		GameObject panel = Prefab(Consts.GM_047XiuGaiTouXiang);
 		Widgets(panel, "closeBtn", "desc", "image", "useBtn", "selectBtn");
 		panel.AddComponent<ChangeIconController>();
-		BagShowController bag = OpenBag("OnClickBagBtn");
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_ICON_CARD).GetComponent<SpriteLink>().GetButton("use"));
 		ChangeIconController screen = ChangeIconController.Instance;
 
@@ -763,7 +781,7 @@ public class ItemTests : GameSession
 		PrepareEquipScreen();
 		Widgets(Prefab(Consts.GM_013Equip_GemInfo), "closeBtn", "left", "right", "effect", "explain", "itemName", "lv", "icon", "bg", "qualityBg");
 		Prefab(Consts.Ani008_XiangQian).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
-		BagShowController bag = OpenBag("OnClickEquipBagBtn");
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
 		SpriteLink page = OpenEquipScreen(bag, id, "inlay");
 		Transform socket = page.GetTransform("hole00");
@@ -799,7 +817,7 @@ public class ItemTests : GameSession
 		PrepareDialogs();
 		GameObject prompt = Prefab(Consts.GM_035ConsumeModal);
 		Widgets(prompt, "title", "desc", "time", "okBtn", "cancelBtn", "closeBtn").radioBtns = new[] { new NameToRadioButton { name = "checkbox", radioBtn = Node(prompt, "checkbox").gameObject.AddComponent<UIToggle>() } };
-		BagShowController bag = OpenBag("OnClickBagBtn", 1);
+		BagShowController bag = BagOpened("OnClickBagBtn", 1);
 		uint coin = Coin();
 
 		Click(Cell<GemBagItem>(bag, GameService.ITEM_GEM).GetComponent<SpriteLink>().GetButton("btn"));
