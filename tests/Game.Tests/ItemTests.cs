@@ -77,12 +77,19 @@ public class ItemTests : GameSession
 			"effect", "effectValue", "price");
 	}
 
+	// frames until a screen's slide in or out (0.3 s) has ended
+	static void Settle()
+	{
+		float end = Time.time + 0.5f;
+		RunUntil(() => Time.time >= end);
+	}
+
 	// the bag of a kind opened, as the main menu's button does, on its tab
 	static BagShowController BagOpened(string menuButton, uint tab = 0)
 	{
 		Call(MainMenu.Instance, menuButton);
 		BagShowController bag = BagManager.Instance.CurrentBagShowController;
-		PlayerLoop.RunFrames(2);
+		Settle();
 		if (tab != 0)
 			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == tab));
 		return bag;
@@ -210,7 +217,7 @@ public class ItemTests : GameSession
 	static SpriteLink OpenEquipScreen(BagShowController bag, PBUniqueId id, string tab)
 	{
 		Click(Cells<EquipItem>(bag).First(c => c.itemInfo.Equals(new WrapPBUniqueId(id))).GetComponent<SpriteLink>().GetButton("use"));
-		PlayerLoop.RunFrames(2);
+		Settle();
 		SpriteLink shown = EquipStrengthenPanel.Instance.GetComponent<SpriteLink>();
 		Click(shown.GetCheckBox(tab));
 		PlayerLoop.RunFrames(2);
@@ -367,9 +374,8 @@ public class ItemTests : GameSession
 		PBUniqueId fed = Equips(GameService.ITEM_EQUIP)[1].equip.id;
 		Click(OpenEquipScreen(bag, fed, "strengthen").GetButton("strengthenBtn"));
 		Assert.True(RunUntil(() => EquipOf(fed).equip.cost == 200), "the fed weapon strengthened");
-		PlayerLoop.RunFrames(10);
 		Click(EquipStrengthenPanel.Instance.GetComponent<SpriteLink>().GetButton("closeBtn"));
-		PlayerLoop.RunFrames(10);
+		Settle();
 		SpriteLink screen = OpenEquipScreen(bag, id, "rebuild");
 		uint coin = Coin();
 
@@ -667,7 +673,7 @@ public class ItemTests : GameSession
 		link.transArr = new[] { new NameTransformArr { name = "starBG", transforms = new Transform[0] }, new NameTransformArr { name = "star", transforms = new Transform[0] } };
 		screen.AddComponent<WarriorDetailPanel>().WarriorTemplateId = warrior;
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, screen);
-		PlayerLoop.RunFrames(3);
+		Settle();
 		// what the warrior list's page change does (the first warrior's page is shown without one here)
 		WarriorDetailPanel.Instance.RefreshSubPanel();
 		return WarriorSubDetail.Instance.GetComponent<SpriteLink>();
@@ -689,7 +695,7 @@ public class ItemTests : GameSession
 	// the install bag that a button opened, with its cells drawn
 	static BagShowController InstallBag()
 	{
-		PlayerLoop.RunFrames(2);
+		Settle();
 		return BagManager.Instance.CurrentBagShowController;
 	}
 
@@ -793,6 +799,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == GameService.ITEM_GEM), "inlaid");
 		Assert.Equal(5u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
 		Assert.Equal(ConfigInstance.Instance().GetItem(GameService.ITEM_GEM).m_ItemName, socket.GetComponent<SpriteLink>().GetSpriteText("name").text);
+		Assert.True(RunUntil(() => socket.gameObject.activeInHierarchy), "the screen back once the bag closes");
 
 		Click(socket);
 		Click(Shown(Consts.GM_013Equip_GemInfo).GetComponent<SpriteLink>().GetButton("right"));
