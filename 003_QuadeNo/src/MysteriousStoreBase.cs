@@ -29,6 +29,20 @@ public class MysteriousStoreBase : IAdventureBase
 
     private int listCount = 0;
 
+    // The shops' slots of the page, their names and icons by type.
+    void Awake()
+    {
+        instance = this;
+        spriteLink = GetComponent<SpriteLink>();
+        stores = spriteLink.GetTransformArr("store");
+        string[] names = { "low", "high", "super" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            shopNames[(ENpcShopType)(i + 1)] = LanguageManager.Instance.GetTextById("static.mysteriousStore." + names[i]);
+            iconNames[(ENpcShopType)(i + 1)] = "shop0" + (i + 1);
+        }
+    }
+
     /// <summary>
     /// Type 0 is accepted whatever its end time. Only the first non-empty info per type is kept;
     /// later replies for a type already listed are ignored.
@@ -192,6 +206,11 @@ public class MysteriousStoreBase : IAdventureBase
     public override void SetDataAndRefresh(object obj)
     {
         base.SetDataAndRefresh(obj);
+        // The shops that are open now answer with their goods.
+        foreach (ENpcShopType type in shopNames.Keys)
+        {
+            GSNetManager.Instance.SendCGNpcShopInfoReq((uint)type);
+        }
         this.Refresh();
     }
 

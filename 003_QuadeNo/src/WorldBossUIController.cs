@@ -6,8 +6,8 @@ using data;
 /// <summary>
 /// The screen over the world boss fight: the boss's blood, the player's damage and extra attacks,
 /// the wait until the next attack, the scapegoat doll, and the players fighting the boss.
-/// From here the player attacks again, revives at once, buys an extra attack or looks at the
-/// rewards.
+/// From here the player attacks again, revives at once, buys an extra attack, looks at the
+/// rewards or goes back to the adventure board.
 /// </summary>
 public class WorldBossUIController : IPanelBase
 {
@@ -41,6 +41,7 @@ public class WorldBossUIController : IPanelBase
         AttachButton("rewardBtn", "OnClickReward");
         AttachButton("substituteBtn", "OnClickSubstitute");
         AttachButton("unuseSubstituteBtn", "OnClickUnuseSubstitute");
+        AttachButton("closeBtn", "OnClickClose");
 
         GSNetManager.Instance.SendCGWorldBossInfosReq();
         GSNetManager.Instance.SendCGGetWorldBossRoleInfoReq();
@@ -67,6 +68,11 @@ public class WorldBossUIController : IPanelBase
         UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton(btnName).gameObject);
         msg.target = gameObject;
         msg.functionName = func;
+    }
+
+    private void OnClickClose(GameObject go)
+    {
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
     }
 
     private void OnClickAttack(GameObject go)
@@ -114,8 +120,12 @@ public class WorldBossUIController : IPanelBase
         GSNetManager.Instance.SendCGWorldBossAttackRolesReq(bossId);
     }
 
+    /// <summary>
+    /// The role's news after an attack or a buy; the boss's blood is asked for again with it.
+    /// </summary>
     public void RefreshRoleInfo(GCGetWorldBossRoleInfoAck ack)
     {
+        GSNetManager.Instance.SendCGWorldBossInfosReq();
         nextAttackTime = ack.next_attack_time;
         spriteLink.GetSpriteText("hurt").text = string.Empty + ack.role_hurt;
         spriteLink.GetSpriteText("addAttack").text = string.Empty + ack.add_attack_num;

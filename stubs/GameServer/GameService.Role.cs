@@ -9,12 +9,14 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the role's int vars and timed vars (stamina, energy) as it starts
+		// the role's int vars and timed vars (stamina, energy) as it starts: it has recharged 500 gold
+		// before, VIP level 3 by viplevel.txt
 		private readonly Dictionary<ERoleIntVars, uint> roleInts = new Dictionary<ERoleIntVars, uint>
 		{
 			{ ERoleIntVars.ERIV_Coin, 5000 },
 			{ ERoleIntVars.ERIV_Gold, 1000 },
-			{ ERoleIntVars.ERIV_VipLevel, 0 },
+			{ ERoleIntVars.ERIV_TotalPayValue, 500 },
+			{ ERoleIntVars.ERIV_VipLevel, 3 },
 		};
 		private readonly Dictionary<ERoleTimedRecoverVars, uint> roleTimed = new Dictionary<ERoleTimedRecoverVars, uint>
 		{

@@ -1,4 +1,4 @@
-// Stand-in for the game server's rank boards (the world boss damage ranking, the blood fight's three rank boards) and the robbed skill fragments and their compose.
+// Stand-in for the game server's rank boards (the world boss damage ranking from the attacks made, the blood fight's three rank boards) and the robbed skill fragments and their compose.
 using System.Collections.Generic;
 using data;
 using protocol;
@@ -45,16 +45,29 @@ namespace LocalServer
 			yield return ack;
 		}
 
-		// the damage ranking: the test role first, player 2 after it
-		public const uint BOSS_MY_HURT = 500;
-		public const uint BOSS_OTHER_HURT = 300;
-
+		// the damage ranking of the sitting's boss: the roles by the hurt they dealt it, most first
 		private IEnumerable<object> Answer_CGWorldBossAttakInfosReq(CGWorldBossAttakInfosReq req)
 		{
 			GCWorldBossAttakInfosAck ack = (GCWorldBossAttakInfosAck)AckOf("protocol.CGWorldBossAttakInfosReq", req);
-			ack.hurt_info.Add(BossHurt(account.RoleId, BOSS_MY_HURT));
-			ack.hurt_info.Add(BossHurt(2, BOSS_OTHER_HURT));
-			ack.my_hurt = BOSS_MY_HURT;
+			Dictionary<string, string> sitting = BossSitting();
+			if (sitting == null)
+			{
+				ack.err_code = ERR_FAILED;
+				yield return ack;
+				yield break;
+			}
+			List<KeyValuePair<uint, uint>> ranking = new List<KeyValuePair<uint, uint>>(bossHurts);
+			ranking.Sort((a, b) => b.Value.CompareTo(a.Value));
+			foreach (KeyValuePair<uint, uint> hurt in ranking)
+			{
+				ack.hurt_info.Add(BossHurt(hurt.Key, hurt.Value));
+			}
+			uint mine;
+			bossHurts.TryGetValue(account.RoleId, out mine);
+			ack.my_hurt = mine;
+			ack.boss_id = BossOf(sitting);
+			ack.last_hurt_role = bossLastHurtRole;
+			ack.last_hurt = bossLastHurt;
 			yield return ack;
 		}
 

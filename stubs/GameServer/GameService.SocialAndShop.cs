@@ -1,4 +1,4 @@
-// Stand-in for the game server's social, chat, shop, gift, daily-target and CD-key services: the other players the role meets, its friends and enemies, the store, and the notices that follow each request.
+// Stand-in for the game server's social, chat, shop, gift, daily-target and CD-key services: the other players the role meets, its friends and enemies, the store (store.txt) and the gift packs (gift.txt), and the notices that follow each request.
 using System;
 using System.Collections.Generic;
 using data;
@@ -31,9 +31,12 @@ namespace LocalServer
 		// today's daily targets by type: type 1 (3 times) done, type 12 not yet
 		private readonly Dictionary<uint, PBDailyTargetUnit> dailyTargets = new Dictionary<uint, PBDailyTargetUnit> { { 1, DailyTarget(1, 3) }, { 12, DailyTarget(12, 0) } };
 
-		// the store's goods: one item 1001 for 10 gold each
-		private const uint STORE_GOODS_ID = 1;
+		// the item a CD-key gives
 		private const uint STORE_ITEM = 1001;
+
+		// the gift packs bought (gift.txt); packs of type 2 are bought again and again
+		private readonly List<uint> boughtGifts = new List<uint>();
+		public const uint GIFT_TYPE_AGAIN = 2;
 
 		// the one CD-key issued, good once
 		private readonly List<string> cdKeys = new List<string> { "LOCAL-GIFT-1" };
@@ -216,30 +219,61 @@ namespace LocalServer
 			return new object[] { ack };
 		}
 
+		// the store's goods: the rows of store.txt of type 0
 		private IEnumerable<object> Answer_CGGetStoreConfigReq(CGGetStoreConfigReq req)
 		{
 			GCGetStoreConfigAck ack = new GCGetStoreConfigAck();
 			ack.settings = new PBStoreSettiingsDB();
-			PBStoreSetting goods = new PBStoreSetting();
-			goods.goods_id = STORE_GOODS_ID;
-			goods.goods = ItemLoot(STORE_ITEM, 1);
-			goods.cost_type = (uint)EConsumptionParams.ECP_GOLD;
-			goods.money = 10;
-			ack.settings.settings.Add(goods);
+			foreach (Dictionary<string, string> row in Tables.Rows("store"))
+			{
+				if (Tables.U(row, "商店类型") == 0)
+				{
+					PBStoreSetting goods = new PBStoreSetting();
+					goods.goods_id = Tables.U(row, "ID");
+					goods.goods = ItemLoot(Tables.U(row, "物品ID"), Tables.U(row, "数量"));
+					goods.cost_type = Tables.U(row, "花费参数");
+					goods.money = Tables.U(row, "价格");
+					ack.settings.settings.Add(goods);
+				}
+			}
 			return new object[] { ack };
 		}
 
-		// the goods bought go into the bag
+		// goods of the store bought num times, for their price each, into the role's bags
 		private IEnumerable<object> Answer_CGBuyReq(CGBuyReq req)
 		{
 			GCBuyAck ack = new GCBuyAck();
-			if (req.order_id != STORE_GOODS_ID || req.num == 0)
+			ack.loot = new PBLootReward();
+			Dictionary<string, string> row = Tables.Row("store", req.order_id);
+			List<object> answers = new List<object>();
+			if (row == null || Tables.U(row, "商店类型") != 0 || req.num == 0
+				|| !PayParam((EConsumptionParams)Tables.U(row, "花费参数"), Tables.U(row, "价格") * req.num, answers))
 			{
 				ack.err_code = ERR_FAILED;
 				return new object[] { ack };
 			}
-			ack.loot = ItemLoot(STORE_ITEM, req.num);
-			return new object[] { ack, ItemNtf(STORE_ITEM, req.num) };
+			Give(Tables.U(row, "物品ID"), Tables.U(row, "数量") * req.num, ack.loot, answers);
+			answers.Add(ack);
+			return answers;
+		}
+
+		// a gift pack of gift.txt, from its VIP level, once unless of a type bought again: its
+		// consumption row paid, its loot given
+		private IEnumerable<object> Answer_CGGetGiftReq(CGGetGiftReq req)
+		{
+			GCGetGiftAck ack = (GCGetGiftAck)AckOf("protocol.CGGetGiftReq", req);
+			Dictionary<string, string> gift = Tables.Row("gift", req.id);
+			List<object> answers = new List<object>();
+			if (gift == null || (Tables.U(gift, "类型") != GIFT_TYPE_AGAIN && boughtGifts.Contains(req.id))
+				|| Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(gift, "VIP等级") || !Pay(Tables.U(gift, "消耗ID"), 1, answers))
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			boughtGifts.Add(req.id);
+			ack.loot_reward = Loot(Tables.U(gift, "掉落ID"), answers);
+			answers.Add(ack);
+			return answers;
 		}
 
 		// a quick-buy is counted in today's count of its kind

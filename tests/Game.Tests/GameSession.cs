@@ -168,6 +168,168 @@ public class GameSession : IDisposable
 		return all;
 	}
 
+	// for each name a part holding the label, sprite and button that the screen may ask for by it
+	protected static SpriteLink Widgets(GameObject root, params string[] names)
+	{
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.dynamicTexts = new NameToSpriteText[names.Length];
+		link.sprites = new NameToSprite[names.Length];
+		link.transforms = new NameToTransform[names.Length];
+		link.buttons = Buttons(root, names);
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Transform t = Node(root, names[i]);
+			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
+			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
+			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
+		}
+		return link;
+	}
+
+	protected static NameToRadioButton[] Toggles(GameObject root, params string[] names)
+	{
+		NameToRadioButton[] all = new NameToRadioButton[names.Length];
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Node(root, names[i]).gameObject.AddComponent<BoxCollider>();
+			all[i] = new NameToRadioButton { name = names[i], radioBtn = Node(root, names[i]).gameObject.AddComponent<UIToggle>() };
+		}
+		return all;
+	}
+
+	protected static NameToScrollList Scroll(GameObject root, string name, bool dynamic)
+	{
+		GameObject go = Node(root, name).gameObject;
+		ScrollList scroll = new ScrollList { panel = go.AddComponent<UIScrollView>() };
+		go.AddComponent<UIPanel>();
+		if (dynamic)
+			scroll.gridDyn = go.AddComponent<UIGridDyn>();
+		else
+			scroll.grid = go.AddComponent<UIGrid>();
+		return new NameToScrollList { name = name, scroll = scroll };
+	}
+
+	// The popups that many answers show, as their prefabs (not here) hold them: the reward list
+	// (GM_060HuoDeDaoJu, four cells), the floating notice (GM_RewardGO) and the success animation.
+	protected static void PreparePopups()
+	{
+		GameObject rewards = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu);
+		if (rewards.GetComponent<SpriteLink>() != null)
+			return;
+		SpriteLink link = NewLink(rewards);
+		link.buttons = Buttons(rewards, "btn", "okBtn");
+		Transform[] cells = new Transform[4];
+		for (int i = 0; i < cells.Length; ++i)
+		{
+			cells[i] = Node(rewards, "reward" + i);
+			foreach (string part in new[] { "Icon", "Quality" })
+				Node(cells[i].gameObject, part).gameObject.AddComponent<UISprite>();
+			foreach (string part in new[] { "Num", "Name", "Child/L01" })
+				Node(cells[i].gameObject, part).gameObject.AddComponent<UILabel>();
+		}
+		link.transArr = new[] { new NameTransformArr { name = "reward", transforms = cells } };
+		Node(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_RewardGO), "text").gameObject.AddComponent<UILabel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong), "text");
+	}
+
+	// The fight screen, its start animation and its result panel are prefabs (engine content that
+	// is not here): their blank stand-ins get the named parts that the fight code looks up.
+	protected static void PrepareFightPrefabs()
+	{
+		// the login scene's camera is not here either: what its OnAwake makes after it
+		SoundManager.CreateInstance();
+		PoolManager.CreateInstance();
+		AddGameSceneCamera();
+
+		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
+		SpriteLink link = NewLink(fight);
+		link.transforms = Transforms(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "fightRoot/self", "fightRoot/other");
+		Node(fight, "fightUI/TopUI");
+		foreach (string label in new[] { "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV" })
+			Node(fight, label).gameObject.AddComponent<UILabel>();
+		link.buttons = Buttons(fight, "endFightBtn");
+		link.sprites = new[] { Sprite(fight, "fight"), Sprite(fight, "speed") };
+
+		GameObject start = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_StartAnim);
+		start.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+
+		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
+		SpriteLink valuateLink = NewLink(valuate);
+		valuateLink.transforms = Transforms(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars");
+		foreach (string star in new[] { "stars/Xin01", "stars/Xin02", "stars/Xin03" })
+			Node(valuate, star);
+		valuateLink.dynamicTexts = new[] { Text(valuate, "valuate"), Text(valuate, "reward"), Text(valuate, "rewardVal") };
+		valuateLink.buttons = Buttons(valuate, "review", "continue", "voice", "exit");
+		valuateLink.transArr = new[] { new NameTransformArr { name = "rewards", transforms = new Transform[0] }, new NameTransformArr { name = "warriors", transforms = new Transform[0] } };
+
+		// the helper screen (its list, skip and close buttons, page count) and its formation dialog
+		// (nine drop places, nine slots with icon, quality and combo badge)
+		GameObject helpers = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
+		SpriteLink helpersLink = NewLink(helpers);
+		Transform list = Node(helpers, "list");
+		helpersLink.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { gridDyn = list.gameObject.AddComponent<UIGridDyn>(), panel = list.gameObject.AddComponent<UIScrollView>() } } };
+		helpersLink.buttons = Buttons(helpers, "closeBtn", "backBtn");
+		helpersLink.dynamicTexts = new[] { Text(helpers, "page") };
+		helpers.AddComponent<CompanionController>();
+		GameObject place = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu_BuZhen);
+		SpriteLink placeLink = NewLink(place);
+		Transform[] drops = new Transform[9];
+		Transform[] slots = new Transform[9];
+		for (int i = 0; i < 9; ++i)
+		{
+			drops[i] = Node(place, "drop" + i);
+			slots[i] = Node(place, "slot" + i);
+			foreach (string part in new[] { "Icon", "Quality", "compose/text" })
+				Node(place, "slot" + i + "/" + part).gameObject.AddComponent<UISprite>();
+		}
+		placeLink.transArr = new[] { new NameTransformArr { name = "allRecvEventTrans", transforms = drops }, new NameTransformArr { name = "allWarriorTrans", transforms = slots } };
+		placeLink.buttons = Buttons(place, "closebtn", "challenge");
+		place.AddComponent<CompanionFormationController>();
+	}
+
+	protected static NameToTransform[] Transforms(GameObject root, params string[] paths)
+	{
+		NameToTransform[] all = new NameToTransform[paths.Length];
+		for (int i = 0; i < paths.Length; ++i)
+			all[i] = new NameToTransform { name = paths[i].Substring(paths[i].LastIndexOf('/') + 1), trans = Node(root, paths[i]) };
+		return all;
+	}
+
+	protected static NameToSprite Sprite(GameObject root, string name)
+	{
+		return new NameToSprite { name = name, sprite = Node(root, name).gameObject.AddComponent<UISprite>() };
+	}
+
+	protected static NameToSpriteText Text(GameObject root, string name)
+	{
+		return new NameToSpriteText { name = name, text = Node(root, "texts/" + name).gameObject.AddComponent<UILabel>() };
+	}
+
+	// a screen that the game scene shows on one of its anchors
+	protected static GameObject FindShown(string name)
+	{
+		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
+		{
+			GameObject found = FindDeep(anchor.transform, name);
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+
+	protected static GameObject FindDeep(Transform t, string name)
+	{
+		if (t.name == name)
+			return t.gameObject;
+		foreach (Transform child in t)
+		{
+			GameObject found = FindDeep(child, name);
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+
 	static NameToTextField TextField(GameObject panel, string name, string text)
 	{
 		GameObject go = new GameObject(name);

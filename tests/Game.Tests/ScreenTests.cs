@@ -46,104 +46,6 @@ public class ScreenTests : GameSession
 		Assert.False(link.GetTransform("privatePage").gameObject.activeSelf);
 	}
 
-	// F5: the damage ranking screen asks for the ranking at start and lists each player's damage
-	// in order, hiding the rows past it and the "your rank" line when the player is in the list.
-	[Fact]
-	public void F5_WorldBossRankListsTheDamage()
-	{
-		EnterGameWithMenu();
-		GameObject screen = new GameObject(Consts.GM_011QiYu_05ZhanShenShiLian_Res);
-		string[] rows = new string[11];
-		for (int i = 0; i < rows.Length; ++i)
-		{
-			rows[i] = string.Format("list{0:00}", i);
-			Widgets(Node(screen, rows[i]).gameObject, "last", "rank", "rankIcon", "name", "hurt", "get", "reward");
-		}
-		SpriteLink link = Widgets(screen, Concat(new[] { "name", "state", "myHurt", "myHurtRate", "rankInfo", "rewardInfo", "rewardNum", "personal", "closeBtn", "okBtn" }, rows));
-		screen.AddComponent<WorldBossRankController>();
-
-		Assert.True(RunUntil(() => link.GetSpriteText("myHurt").text == GameService.BOSS_MY_HURT.ToString()), "ranking in");
-		Assert.Equal("1", Node(screen, "list00/rank").GetComponent<UILabel>().text);
-		Assert.Equal("2", Node(screen, "list01/rank").GetComponent<UILabel>().text);
-		Assert.False(Node(screen, "list02").gameObject.activeSelf);
-		Assert.False(link.GetSpriteText("rankInfo").gameObject.activeSelf);
-	}
-
-	// F6: the doll's dialog offers the doll; once the server takes it, the dialog shows it used
-	// and its button is off.
-	[Fact]
-	public void F6_SubstituteDollIsUsed()
-	{
-		EnterGameWithMenu();
-		GameObject anim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
-		if (anim.GetComponent<SpriteLink>() == null)
-			Widgets(anim, "text");
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_05ZhanShenShiLian_Res02), "close", "btn", "vip", "cost");
-		// the adventure board with its world boss page shown
-		GameObject board = new GameObject(Consts.GM_011QiYu);
-		SpriteLink boardLink = Widgets(board, "item", "closeBtn", EAdventureType.WorldBoss.ToString());
-		boardLink.scrollLists = new[] { Scroll(board, "list", true) };
-		AdventurePanel adventures = board.AddComponent<AdventurePanel>();
-		GameObject page = boardLink.GetTransform(EAdventureType.WorldBoss.ToString()).gameObject;
-		Widgets(page, "noStart", "startedTran", "lastHurt", "start", "bossName", "lastTime", "final", "award", "challengeLastTime", "playerNum", "bossHP", "noKill", "image", "rank", "challenge", "hp", "substitute");
-		WorldBossBase boss = page.AddComponent<WorldBossBase>();
-		SetField(adventures, "nowAdventurePanelGO", page);
-		PlayerLoop.RunFrames(2);
-
-		Call(boss, "OnClickSubstituteBtn");
-		SpriteLink dialog = ((GameObject)Field(boss, "substituteObj")).GetComponent<SpriteLink>();
-		Assert.Equal(LanguageManager.Instance.GetTextById("static.worldBoss.use"), dialog.GetSpriteText("btn").text);
-		Call(boss, "OnClickSubStiteteBtn");
-
-		Assert.True(RunUntil(() => !dialog.GetButton("btn").isEnabled), "doll taken");
-		Assert.Equal(LanguageManager.Instance.GetTextById("static.worldBoss.hasused"), dialog.GetSpriteText("btn").text);
-	}
-
-	// F8: the rank screen asks for the three boards at start, shows the four-warrior board, and
-	// a tab shows its own board in place of it.
-	[Fact]
-	public void F8_BloodFightRankShowsEachBoard()
-	{
-		EnterGameWithMenu();
-		PoolManager.CreateInstance();
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_06XueZhan_PaiHang_Res), "name", "lv", "vip", "point", "star", "rank", "check", "bg");
-		GameObject screen = new GameObject(Consts.GM_011QiYu_06XueZhan_PaiHang);
-		SpriteLink link = Widgets(screen, "close");
-		ScrollList list = Scroll(screen, "list", true).scroll;
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
-		link.radioBtns = Toggles(screen, "four", "five", "six");
-		BloodFightRankList ranks = screen.AddComponent<BloodFightRankList>();
-
-		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FourCards), "four board shown");
-		PlayerLoop.RunFrames(10);
-		link.GetCheckBox("five").value = true;
-
-		Assert.Equal(1, ranks.GetRankListCount());
-		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FiveCards), "five board shown");
-	}
-
-	// F9: the sweep asks for the next floor's fight by itself; a lost fight is logged and turns
-	// the start button into the close button.
-	[Fact]
-	public void F9_BloodFightSweepLogsTheLostFight()
-	{
-		EnterGameWithMenu();
-		// a run on its first floor, as the role's blood fight state has it
-		HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INTVAR_BLOODFIGHT_BASEID, 1);
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_SaoDangRes), "text", "point", "dropText", "dropItem");
-		GameObject screen = new GameObject(Consts.GM_SaoDang);
-		SpriteLink link = Widgets(screen, "closebtn", "start");
-		ScrollList list = Scroll(screen, "list", false).scroll;
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
-		screen.AddComponent<BloodFightSaoDangController>();
-
-		// the stand-in server's plain answer: the fight is not won
-		Assert.True(RunUntil(() => list.grid.transform.childCount == 1), "fight logged");
-		SpriteLink row = list.grid.transform.GetChild(0).GetComponent<SpriteLink>();
-		Assert.Equal(LanguageManager.Instance.GetTextById("static.bloodFight.saodangInfo.fail"), row.GetSpriteText("text").text);
-		Assert.Equal("OnClickClose", link.GetButton("start").GetComponent<UIButtonMessage>().functionName);
-	}
-
 	// B2: the hero reaching an NPC opens its dialog with its words; the dialog's enter button opens
 	// the NPC's function (NPC 1: open-panel 1, the store) as the main screen.
 	[Fact]
@@ -245,53 +147,6 @@ public class ScreenTests : GameSession
 		Assert.Equal(Vector3.zero, account.transform.localScale);
 	}
 
-	// for each name a part holding the label, sprite and button that the screen may ask for by it
-	static SpriteLink Widgets(GameObject root, params string[] names)
-	{
-		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
-		link.dynamicTexts = new NameToSpriteText[names.Length];
-		link.sprites = new NameToSprite[names.Length];
-		link.transforms = new NameToTransform[names.Length];
-		link.buttons = Buttons(root, names);
-		for (int i = 0; i < names.Length; ++i)
-		{
-			Transform t = Node(root, names[i]);
-			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
-			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
-			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
-		}
-		return link;
-	}
-
-	static NameToRadioButton[] Toggles(GameObject root, params string[] names)
-	{
-		NameToRadioButton[] all = new NameToRadioButton[names.Length];
-		for (int i = 0; i < names.Length; ++i)
-		{
-			Node(root, names[i]).gameObject.AddComponent<BoxCollider>();
-			all[i] = new NameToRadioButton { name = names[i], radioBtn = Node(root, names[i]).gameObject.AddComponent<UIToggle>() };
-		}
-		return all;
-	}
-
-	static NameToScrollList Scroll(GameObject root, string name, bool dynamic)
-	{
-		GameObject go = Node(root, name).gameObject;
-		ScrollList scroll = new ScrollList { panel = go.AddComponent<UIScrollView>() };
-		go.AddComponent<UIPanel>();
-		if (dynamic)
-			scroll.gridDyn = go.AddComponent<UIGridDyn>();
-		else
-			scroll.grid = go.AddComponent<UIGrid>();
-		return new NameToScrollList { name = name, scroll = scroll };
-	}
-
-	static string RowName(ScrollList list)
-	{
-		GameObject row = list.gridDyn.GetGOByIndex(0);
-		return row == null ? null : row.GetComponent<SpriteLink>().GetSpriteText("name").text;
-	}
-
 	// B2 and every screen after it: a second screen slides the first away; closing it once the
 	// slide has ended brings the first back when the closing animation ends.
 	[Fact]
@@ -357,13 +212,5 @@ public class ScreenTests : GameSession
 	static void Call(object target, string method)
 	{
 		target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, null);
-	}
-
-	static T[] Concat<T>(T[] a, T[] b)
-	{
-		T[] all = new T[a.Length + b.Length];
-		a.CopyTo(all, 0);
-		b.CopyTo(all, a.Length);
-		return all;
 	}
 }

@@ -109,11 +109,13 @@ end
 F["expert_advice.get_info_by_type"] = function(p)
     return { cd = 1800 * p.type, exp = 100 * p.level * p.type }
 end
+-- a shop's refresh takes its items, or the gold (param 6) in their place
 F["npc_shop.get_refresh_consume"] = function(p)
-    return { item_id = 5002, item_num = p.type }
+    return { item_id = 5002, item_num = p.type, param_id = 6, param_num = 10 * p.type }
 end
+-- the price of discounted goods in ten-thousandths
 F["npc_shop.get_discount"] = function(p)
-    return { value = 100 - math.min(2 * p.vip_level, 20) }
+    return { value = 10000 - math.min(200 * p.vip_level, 2000) }
 end
 
 -- slaves: income per minute grows with the level, raised by flog_inc_per percent until the flogging ends
