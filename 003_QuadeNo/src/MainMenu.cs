@@ -820,7 +820,7 @@ public class MainMenu : IPanelBase
     void OnClickStoreBtn()
     {
         GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_022ShangCheng)) as GameObject;
-        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, go);
+        GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, go);
     }
 
     void OnClickInnBtn()

@@ -30,26 +30,10 @@ public class ActivityTests : GameSession
 		return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
 	}
 
-	static uint Role(ERoleIntVars v)
-	{
-		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(v);
-	}
-
-	// a widget clicked, as the player taps it
-	static void Click(Component widget)
-	{
-		widget.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-	}
-
 	// a screen's own method called past its button, as a tap that its button no longer takes
 	static void Call(object screen, string method, params object[] args)
 	{
 		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(screen, args);
-	}
-
-	static SpriteLink Link(GameObject go)
-	{
-		return go.GetComponent<SpriteLink>();
 	}
 
 	// In the game with the adventure board (prefab GM_011QiYu) as its prefab holds it: its list with
@@ -128,13 +112,6 @@ public class ActivityTests : GameSession
 				System.Threading.Thread.Sleep(5);
 		}
 		return done();
-	}
-
-	// a prefab that a screen shows, with the parts its code reads
-	static SpriteLink Prefab(string name, params string[] parts)
-	{
-		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
-		return prefab.GetComponent<SpriteLink>() ?? Widgets(prefab, parts);
 	}
 
 	[Fact]

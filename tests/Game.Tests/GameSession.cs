@@ -209,6 +209,30 @@ public class GameSession : IDisposable
 		return new NameToScrollList { name = name, scroll = scroll };
 	}
 
+	// an int var of the role, as the client holds it
+	protected static uint Role(data.ERoleIntVars v)
+	{
+		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(v);
+	}
+
+	// a widget clicked, as the player taps it
+	protected static void Click(Component widget)
+	{
+		widget.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+	}
+
+	protected static SpriteLink Link(GameObject go)
+	{
+		return go.GetComponent<SpriteLink>();
+	}
+
+	// a prefab that a screen shows, with the parts its code reads
+	protected static SpriteLink Prefab(string name, params string[] parts)
+	{
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+		return prefab.GetComponent<SpriteLink>() ?? Widgets(prefab, parts);
+	}
+
 	// The popups that many answers show, as their prefabs (not here) hold them: the reward list
 	// (GM_060HuoDeDaoJu, four cells), the floating notice (GM_RewardGO) and the success animation.
 	protected static void PreparePopups()

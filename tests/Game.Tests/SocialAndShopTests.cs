@@ -236,72 +236,154 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal("title.1", titles.GetTitleById(me.title_id).nameStrId);
 	}
 
-	// the quantity dialog: +10 from the first 1 gives 10, not 11; then -1
-	[Fact]
-	public void H1_StoreGoodsBoughtInTheChosenQuantityGoIntoTheBag()
+	// The store (prefab GM_022ShangCheng) opened by the main menu's store button, its store tab
+	// (GM_022ShangCheng_02ShangCheng) on, with the rows (GM_022ShangCheng_02ShangCheng_Res) of the
+	// server's goods; the popups its answers show
+	static ScrollList OpenStore()
 	{
-		Enter();
-		uint had = HeroData.Instance.GetItem(1001);
-		StoreSubStore store = Panel<StoreSubStore>();
-		// the store's list as the server's store config gives it, its first row chosen
-		PBStoreSetting goods = new PBStoreSetting { goods_id = 1, money = 10 };
-		SetField(store, "allSettings", new System.Collections.Generic.List<PBStoreSetting> { goods });
-		SetField(store, "currentIndex", 0);
-		SetField(store, "buyNum", 1);
-		SpriteLink dialog = NewLink(new GameObject(Consts.GM_067GouMai));
-		dialog.dynamicTexts = new[] { new NameToSpriteText { name = "num", text = Node(dialog.gameObject, "num").gameObject.AddComponent<UILabel>() },
-			new NameToSpriteText { name = "cost", text = Node(dialog.gameObject, "cost").gameObject.AddComponent<UILabel>() } };
-		SetField(store, "buyLink", dialog);
-
-		Click(store, "OnClickChangeBuyNum", Button(10));
-		Click(store, "OnClickChangeBuyNum", Button(-1));
-		Assert.Equal("90", dialog.GetSpriteText("cost").text);
-		Click(store, "OnClickBuyOneItem", new object[] { null });
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1001) == had + 9));
+		PreparePopups();
+		PoolManager.CreateInstance();
+		Prefab(Consts.GM_022ShangCheng_02ShangCheng_Res, "name", "desc", "sign", "sign/Label", "moneyType01", "moneyType02", "notGoldPrice", "primiPrice", "nowPrice", "price", "icon", "quality", "bg", "hot", "check", "buy", "num", "own");
+		Prefab(Consts.GM_067GouMai, "name", "num", "cost", "add", "addTen", "minus", "minusTen", "ok", "cancel", "close");
+		GameObject store = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_022ShangCheng);
+		if (store.GetComponent<StorePanel>() == null)
+		{
+			Widgets(store, "gold", "closeBtn", "chargeBtn").radioBtns = Toggles(store, "store");
+			store.AddComponent<StorePanel>();
+			GameObject tab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_022ShangCheng_02ShangCheng);
+			Widgets(tab, "vip").scrollLists = new[] { Scroll(tab, "itemList", true) };
+			tab.AddComponent<StoreSubStore>();
+		}
+		Click(MainMenu.Instance, "OnClickStoreBtn");
+		Assert.True(RunUntil(() => StoreSubStore.Instance != null), "store tab");
+		ScrollList goods = Link(StoreSubStore.Instance.gameObject).GetScroll("itemList");
+		Assert.True(RunUntil(() => goods.gridDyn.GetGOByIndex(0) != null), "goods");
+		return goods;
 	}
 
-	[Fact]
-	public void H2_GiftPackBoughtIsMarkedBought()
+	// the quantity dialog of a row's buy button, set to a number with its buttons and confirmed
+	static void Buy(GameObject row, params string[] steps)
 	{
-		Enter();
-		Assert.False(HeroData.Instance.HasBoughtGiftID(2));
-
-		// a type 2 pack's row: type, gift id, consumption id
-		Click(Panel<StoreSubLiBao>(), "OnClickBuy", Button(new object[] { 2u, 2u, 2u }));
-
-		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(2)));
+		Click(Link(row).GetButton("buy").transform);
+		GameObject dialog = FindShown(Consts.GM_067GouMai + "(Clone)");
+		foreach (string step in steps)
+			Click(Link(dialog).GetButton(step).transform);
+		Click(Link(dialog).GetButton("ok").transform);
 	}
 
+	// H1: store.txt's goods 1 (a pill for 10 gold) bought 9 times: +10 from the first 1 gives 10,
+	// not 11, then -1; 100 more are more than the gold left: refused
 	[Fact]
-	public void H3_VipLevelFollowsTheRechargeTotalAndItsGiftIsBought()
+	public void H1_StoreGoodsAreBoughtInTheChosenQuantityForTheirPrice()
+	{
+		Enter();
+		uint pills = HeroData.Instance.GetItem(5006);
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
+		GameObject row = OpenStore().gridDyn.GetGOByIndex(0);
+		Assert.Equal("10", Link(row).GetSpriteText("price").text);
+
+		Buy(row, "addTen", "minus");
+
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5006) == pills + 9), "bought");
+		Assert.Equal(gold - 90, Role(ERoleIntVars.ERIV_Gold));
+		Buy(row, "addTen", "addTen", "addTen", "addTen", "addTen", "addTen", "addTen", "addTen", "addTen", "addTen");
+		Assert.False(RunUntil(() => HeroData.Instance.GetItem(5006) != pills + 9, 2));
+		Assert.Equal(gold - 90, Role(ERoleIntVars.ERIV_Gold));
+	}
+
+	// H2: the gift page's level pack (gift.txt 1, type 1) bought through its cost dialog: its
+	// consumption row 1 (10 gold) paid, its loot 4 (500 coin, 20 gold, skill 3001) given, its row's
+	// buy button gone
+	[Fact]
+	public void H2_GiftPackIsBoughtThroughItsCostDialog()
+	{
+		Enter();
+		PreparePopups();
+		PoolManager.CreateInstance();
+		Prefab(Consts.GM_022ShangCheng_02ShangCheng_Res, "name", "desc", "sign", "sign/Label", "moneyType01", "moneyType02", "notGoldPrice", "primiPrice", "nowPrice", "price", "icon", "quality", "bg", "hot", "check", "buy", "num", "own");
+		GameObject cost = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_035ConsumeModal);
+		if (cost.GetComponent<SpriteLink>() == null)
+			Widgets(cost, "title", "desc", "time", "okBtn", "cancelBtn", "closeBtn").radioBtns = Toggles(cost, "checkbox");
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
+		uint coin = Role(ERoleIntVars.ERIV_Coin);
+		// the gift tab's page (prefab GM_022ShangCheng_03LiBao): the prestige pack first, then the level pack
+		GameObject page = new GameObject(Consts.GM_022ShangCheng_03LiBao);
+		Widgets(page, "prestige").scrollLists = new[] { Scroll(page, "gifts", true) };
+		page.AddComponent<StoreSubLiBao>();
+		ScrollList gifts = Link(page).GetScroll("gifts");
+		Assert.True(RunUntil(() => gifts.gridDyn.GetGOByIndex(1) != null), "packs");
+		UIButton buy = Link(gifts.gridDyn.GetGOByIndex(1)).GetButton("buy");
+
+		Click(buy.transform);
+		Click(Link(FindShown(Consts.GM_035ConsumeModal + "(Clone)")).GetButton("okBtn").transform);
+
+		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(1)), "bought");
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) == gold - 10 + 20 && Role(ERoleIntVars.ERIV_Coin) == coin + 500), "paid and given");
+		Assert.True(RunUntil(() => !Link(gifts.gridDyn.GetGOByIndex(1)).GetButton("buy").gameObject.activeSelf), "bought once");
+	}
+
+	// H3: the VIP screen from the store's VIP button, at the role's VIP 3 (500 recharged): the
+	// gift of level 3 (gift.txt 6) bought for its consumption row 1 (10 gold); level 4's not
+	// offered yet
+	[Fact]
+	public void H3_VipScreenSellsTheGiftsOfTheRoleVipLevel()
 	{
 		Enter();
 		VIPLevelConfig vip = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPLevel) as VIPLevelConfig;
 		Assert.Equal(0u, vip.GetVIPLevelByRechargeNum(9));
 		Assert.Equal(1u, vip.GetVIPLevelByRechargeNum(10));
 		Assert.Equal(vip.MaxVIPLevel, vip.GetVIPLevelByRechargeNum(100000));
+		Prefab(Consts.GM_043VIP_Res, "descTitle", "desc", "giftBagTitleVIP", "origPrice", "giftBagDesc", "icon", "quality", "nowPrice", "item", "btnLabel", "buy");
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043VIP);
+		if (prefab.GetComponent<VIPPanel>() == null)
+		{
+			SpriteLink link = Widgets(prefab, "closeBtn", "rechargeBtn", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
+			link.scrollLists = new[] { Scroll(prefab, "list", true) };
+			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
+			prefab.AddComponent<VIPPanel>();
+		}
+		OpenStore();
+		Click(Link(StoreSubStore.Instance.gameObject).GetButton("vip").transform);
+		Assert.True(RunUntil(() => VIPPanel.Instance != null), "VIP screen");
+		SpriteLink screen = Link(VIPPanel.Instance.gameObject);
+		Assert.Equal("3", screen.GetSpriteText("nowLevel").text);
+		ScrollList levels = screen.GetScroll("list");
+		Assert.True(RunUntil(() => levels.gridDyn.GetGOByIndex(2) != null && levels.gridDyn.GetGOByIndex(3) != null), "levels 3 and 4");
+		Assert.False(Link(levels.gridDyn.GetGOByIndex(3)).GetButton("buy").isEnabled);
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
 
-		Click(Panel<VIPPanel>(), "OnClickBuy", Button(3u));
+		Click(Link(levels.gridDyn.GetGOByIndex(2)).GetButton("buy").transform);
 
-		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(3)));
+		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(6)), "bought");
+		Assert.True(RunUntil(() => !Link(levels.gridDyn.GetGOByIndex(2)).GetButton("buy").isEnabled), "bought once");
+		Assert.Equal(gold - 10 + 20, Role(ERoleIntVars.ERIV_Gold));
 	}
 
-	// the platform's pay callback asks the server for the bill; no bill is paid here
+	// H4: the recharge screen (prefab GM_043ChongZhi) from the main menu lists the server's option;
+	// tapping it asks a bill, which the test channel pays through no platform: nothing is given
 	[Fact]
-	public void H4_UnpaidRechargeBillGrantsNothing()
+	public void H4_RechargeOptionAsksABillThatStaysUnpaid()
 	{
 		Enter();
-		uint gold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold);
-		uint total = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VipLevel);
-		ConfigInstance.Instance().SetRechargeSettings(new System.Collections.Generic.List<PBRechargeSetting>());
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi);
+		if (prefab.GetComponent<RechargeController>() == null)
+		{
+			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip");
+			Widgets(Node(prefab, "option").gameObject, "icon", "gold", "name", "symbol", "money", "btn");
+			link.transArr = new[] { new NameTransformArr { name = "recharge", transforms = new[] { Node(prefab, "option") } } };
+			prefab.AddComponent<RechargeController>();
+		}
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
+		uint paid = Role(ERoleIntVars.ERIV_TotalPayValue);
+		Click(MainMenu.Instance, "OnClickRechargeBtn", new object[] { null });
+		Assert.True(RunUntil(() => RechargeController.Instance != null), "recharge screen");
+		SpriteLink option = Link(Node(RechargeController.Instance.gameObject, "option").gameObject);
+		Assert.True(RunUntil(() => option.GetSpriteText("gold").text == "60"), "option listed");
 
-		OrderManager.Instance().SendStatusCheckReq("bill-h4", string.Empty);
-		GSNetManager.Instance.SendCGGetRechargeOptionListReq();
+		Click(option.GetButton("btn").transform);
 
-		Assert.True(RunUntil(() => ConfigInstance.Instance().GetRechargeByID(1) != null), "answered after the bill");
-		Assert.Equal(gold, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold));
-		Assert.Equal(total, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VipLevel));
+		Assert.False(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) != gold, 2));
+		Assert.Equal(paid, Role(ERoleIntVars.ERIV_TotalPayValue));
 	}
 
 	[Fact]
