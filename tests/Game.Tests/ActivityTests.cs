@@ -7,9 +7,11 @@ using UnityEngine;
 using Xunit;
 
 // Jobs F1–F22: the timed activities and the PvP entries of the adventure board, against the
-// stand-in servers started in process on free ports, with a role in the game scene. Screens are
-// prefabs that are not here, so each test sends what the screen's button sends and reads the state
-// that the acks change; a PvP challenge is followed up to its fight data being taken, not played.
+// stand-in servers started in process on free ports, with a role in the game scene. F1–F11 open the
+// board from the main menu and tap its pages, the screens' prefabs given the parts their scripts read,
+// and read what the screens and the role show. The tests of F12–F22 send what the screen's button
+// sends and read the state that the acks change; a PvP challenge is followed up to its fight data
+// being taken, not played.
 [Collection("Engine")]
 public class ActivityTests : GameSession
 {
@@ -372,7 +374,6 @@ public class ActivityTests : GameSession
 	public void F8_BloodFightRankShowsEachBoard()
 	{
 		EnterWithBoard();
-		PoolManager.CreateInstance();
 		Prefab(Consts.GM_011QiYu_06XueZhan_PaiHang_Res, "name", "lv", "vip", "point", "star", "rank", "check", "bg");
 		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_06XueZhan_PaiHang);
 		if (prefab.GetComponent<BloodFightRankList>() == null)
@@ -477,7 +478,6 @@ public class ActivityTests : GameSession
 	public void F11_MysteriousShopGoodsAreBoughtAtTheirPriceAndRestocked()
 	{
 		EnterWithBoard();
-		PoolManager.CreateInstance();
 		Prefab(Consts.GM_022ShangCheng_02ShangCheng_Res, "name", "desc", "sign", "sign/Label", "moneyType01", "moneyType02", "notGoldPrice", "primiPrice", "nowPrice", "price", "icon", "quality", "bg", "hot", "check", "buy", "num", "own");
 		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu_08ShenMiShangRen_Res01);
 		if (prefab.GetComponent<MysteriousStore>() == null)

@@ -242,7 +242,6 @@ public class SocialAndShopTests : GameSession
 	static ScrollList OpenStore()
 	{
 		PreparePopups();
-		PoolManager.CreateInstance();
 		Prefab(Consts.GM_022ShangCheng_02ShangCheng_Res, "name", "desc", "sign", "sign/Label", "moneyType01", "moneyType02", "notGoldPrice", "primiPrice", "nowPrice", "price", "icon", "quality", "bg", "hot", "check", "buy", "num", "own");
 		Prefab(Consts.GM_067GouMai, "name", "num", "cost", "add", "addTen", "minus", "minusTen", "ok", "cancel", "close");
 		GameObject store = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_022ShangCheng);
@@ -299,7 +298,6 @@ public class SocialAndShopTests : GameSession
 	{
 		Enter();
 		PreparePopups();
-		PoolManager.CreateInstance();
 		Prefab(Consts.GM_022ShangCheng_02ShangCheng_Res, "name", "desc", "sign", "sign/Label", "moneyType01", "moneyType02", "notGoldPrice", "primiPrice", "nowPrice", "price", "icon", "quality", "bg", "hot", "check", "buy", "num", "own");
 		GameObject cost = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_035ConsumeModal);
 		if (cost.GetComponent<SpriteLink>() == null)
@@ -368,7 +366,8 @@ public class SocialAndShopTests : GameSession
 		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi);
 		if (prefab.GetComponent<RechargeController>() == null)
 		{
-			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip");
+			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
+			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
 			Widgets(Node(prefab, "option").gameObject, "icon", "gold", "name", "symbol", "money", "btn");
 			link.transArr = new[] { new NameTransformArr { name = "recharge", transforms = new[] { Node(prefab, "option") } } };
 			prefab.AddComponent<RechargeController>();
