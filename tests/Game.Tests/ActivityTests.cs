@@ -179,7 +179,7 @@ public class ActivityTests : GameSession
 		Click(reward);
 
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 100), "row 1's coin");
-		Assert.Equal(2u, HeroData.Instance.GetConsectateInfo().sign_tmpl_index);
+		Assert.True(RunUntil(() => HeroData.Instance.GetConsectateInfo().sign_tmpl_index == 2), "next row");
 		// row 2's cooldown has not passed: refused
 		Call(anecdotes, "OnClickOnlineGiftWithReward", reward.gameObject);
 		PlayerLoop.RunFrames(20);
@@ -359,13 +359,13 @@ public class ActivityTests : GameSession
 		SpriteLink cards = Link(FindShown(Consts.GM_011QiYu_06XueZhan_02 + "(Clone)"));
 		Assert.False(cards.GetButton("btn03").isEnabled);
 		Assert.True(RunUntil(() => HeroData.Instance.GetBloodBuffByType(EFightBuffParams.FBP_OUTER_ATTACK) == 1000), "buff 2");
-		Assert.Equal(0u, Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_STAR));
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_STAR) == 0), "stars paid");
 		Click(panel.GetButton("fight01"));
 		Assert.True(RunUntil(() => FindShown(Consts.GM_011QiYu_06XueZhan_03 + "(Clone)") != null), "treasure floor");
 		Click(Link(FindShown(Consts.GM_011QiYu_06XueZhan_03 + "(Clone)")).GetButton("award"));
 
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 1000), "treasure's loot");
-		Assert.Equal(5u, Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID));
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID) == 5), "next floor");
 	}
 
 	// F8: the rank screen from the page asks for the three boards, shows the four-warrior board, and a
