@@ -209,11 +209,6 @@ namespace LocalServer
 			return Tables.U(item, "物品类型") == (uint)EItemType.EIT_Gem ? Tables.Row("gem", Tables.U(item, "子表ID")) : null;
 		}
 
-		private static uint ServerConstant(uint id)
-		{
-			return Tables.U(Tables.Row("serverconstants", id), "值");
-		}
-
 		// a formula's output for named inputs given in pairs: ("level", 1, "quality", 2)
 		private static uint Calc(string formula, string output, params object[] args)
 		{

@@ -13,27 +13,15 @@ using Xunit;
 [Collection("Engine")]
 public class ItemTests : GameSession
 {
-	static GameObject Prefab(string name)
+	static GameObject Asset(string name)
 	{
 		return ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
 	}
 
-	// the named parts of a screen, each a label, a sprite, a button and a transform at once
-	static SpriteLink Widgets(GameObject root, params string[] names)
+	// the copy of a prefab that a screen shows; null when none is
+	static GameObject Shown(string prefab)
 	{
-		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
-		link.buttons = Buttons(root, names);
-		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
-		link.sprites = names.Select(n => new NameToSprite { name = n, sprite = Node(root, n).gameObject.AddComponent<UISprite>() }).ToArray();
-		link.transforms = names.Select(n => new NameToTransform { name = n, trans = Node(root, n) }).ToArray();
-		return link;
-	}
-
-	static NameToScrollList Scroll(GameObject root, string name)
-	{
-		GameObject go = Node(root, name).gameObject;
-		go.AddComponent<UIPanel>();
-		return new NameToScrollList { name = name, scroll = new ScrollList { panel = go.AddComponent<UIScrollView>(), gridDyn = go.AddComponent<UIGridDyn>(), grid = go.AddComponent<UIGrid>() } };
+		return FindShown(prefab + "(Clone)");
 	}
 
 	static object Call(object target, string method, params object[] args)
@@ -41,39 +29,24 @@ public class ItemTests : GameSession
 		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 	}
 
-	static void Click(Component button)
-	{
-		button.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-	}
-
-	// the copy of a prefab that a screen shows, under the scene's anchors; null when none is
-	static GameObject Shown(string prefab)
-	{
-		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
-			foreach (Transform t in anchor.GetComponentsInChildren<Transform>(true))
-				if (t.name == prefab + "(Clone)")
-					return t.gameObject;
-		return null;
-	}
-
 	// the bag screen (prefab GM_001BeiBao: its list, first tab and buttons) and its cells' prefabs
 	static void PrepareBags()
 	{
 		PoolManager.CreateInstance();
-		GameObject bag = Prefab(Consts.GM_001BeiBao);
+		GameObject bag = Asset(Consts.GM_001BeiBao);
 		SpriteLink link = Widgets(bag, "closeBtn", "backBtn", "helpBtn", "page");
-		link.scrollLists = new[] { Scroll(bag, "list") };
+		link.scrollLists = new[] { Scroll(bag, "list", true) };
 		GameObject radio = Node(bag, "radio").gameObject;
 		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
 		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
 			Node(radio, label).gameObject.AddComponent<UILabel>();
 		bag.AddComponent<BagShowController>();
-		Widgets(Prefab(Consts.GM_001BeiBao_Item), "icon", "quality", "qualityBG", "itemName", "effect", "btnName", "num", "use", "item");
-		Widgets(Prefab(Consts.GM_001BeiBao_Gem), "icon", "quality", "qualityBG", "itemName", "effect", "effectValue", "lv", "item", "btn", "maxLevel", "btnName", "tip", "ownNum");
-		Widgets(Prefab(Consts.GM_001BeiBao_EquipFragment), "name", "icon", "quality", "qualityBG", "jiayi", "worth", "propType", "propValue", "btn", "num", "composeNum");
-		Widgets(Prefab(Consts.GM_001BeiBao_Equip), "itemName", "grade", "icon", "quality", "qualityBG", "type", "card", "owner", "use", "sign", "btnName", "item",
+		Widgets(Asset(Consts.GM_001BeiBao_Item), "icon", "quality", "qualityBG", "itemName", "effect", "btnName", "num", "use", "item");
+		Widgets(Asset(Consts.GM_001BeiBao_Gem), "icon", "quality", "qualityBG", "itemName", "effect", "effectValue", "lv", "item", "btn", "maxLevel", "btnName", "tip", "ownNum");
+		Widgets(Asset(Consts.GM_001BeiBao_EquipFragment), "name", "icon", "quality", "qualityBG", "jiayi", "worth", "propType", "propValue", "btn", "num", "composeNum");
+		Widgets(Asset(Consts.GM_001BeiBao_Equip), "itemName", "grade", "icon", "quality", "qualityBG", "type", "card", "owner", "use", "sign", "btnName", "item",
 			"level", "lv", "star", "starBG", "price", "bonus", "propValue");
-		Widgets(Prefab(Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
+		Widgets(Asset(Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
 			"effect", "effectValue", "price");
 	}
 
@@ -152,19 +125,17 @@ public class ItemTests : GameSession
 	// an animation prefab that hides itself (the reward and success animations), with its label
 	static void Animation(string name)
 	{
-		GameObject anim = Prefab(name);
+		GameObject anim = Asset(name);
 		anim.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
 		Node(anim, "Label").gameObject.AddComponent<UILabel>().gameObject.AddComponent<TweenScale>();
 	}
 
-	// the dialogs that the jobs open: the two-button dialog, the reward window, the animations
+	// the dialogs that the jobs open: the two-button dialog, the reward window, the notice, the animations
 	static void PrepareDialogs()
 	{
 		Widgets(Modal(), "desc", "title", "leftLabel", "rightLabel", "closeBtn", "leftBtn", "rightBtn");
-		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu);
-		Widgets(rewards, "btn", "okBtn").transArr = new[] { Slots(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child/L01") };
+		PreparePopups();
 		Animation(Consts.Ani011_HeCheng);
-		Node(Prefab(Consts.GM_RewardGO), "Label").gameObject.AddComponent<UILabel>();
 	}
 
 	// the two-button dialog's prefab (the one of the language, as the dialog loads it), and the copy shown
@@ -187,23 +158,23 @@ public class ItemTests : GameSession
 	// the equipment screen (prefab GM_013Equip) and its strengthen, rebuild and inlay tabs
 	static void PrepareEquipScreen()
 	{
-		GameObject screen = Prefab(Consts.GM_013Equip);
+		GameObject screen = Asset(Consts.GM_013Equip);
 		SpriteLink link = Widgets(screen, "closeBtn", "backBtn", "mygold", "goldTran");
 		link.radioBtns = new[] { "strengthen", "rebuild", "inlay" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(screen, "tabs/" + n).gameObject.AddComponent<UIToggle>() }).ToArray();
 		screen.AddComponent<EquipStrengthenPanel>();
-		GameObject strengthen = Prefab(Consts.GM_013Equip_QiangHua);
+		GameObject strengthen = Asset(Consts.GM_013Equip_QiangHua);
 		Widgets(strengthen, "strengthenBtn", "oneKeyStrengthenBtn", "maxlv", "itemName", "quality", "icon", "bgquality", "qualitybg", "type", "starBG", "explain",
 			"primi", "proptype", "growth", "star", "gemprop1", "gemprop2", "prop", "lv", "propvalue", "strengthenvalue", "primilv", "strengthenlv", "cost", "gold");
 		strengthen.AddComponent<EquipStrengthen>();
-		GameObject rebuild = Prefab(Consts.GM_013Equip_Rebuild);
+		GameObject rebuild = Asset(Consts.GM_013Equip_Rebuild);
 		SpriteLink rebuildLink = Widgets(rebuild, "selectequip", "quality", "primitype", "strengthentype", "rebuild", "totaltype", "lv", "primivalue", "strengthenvalue",
 			"totalvalue", "afterprimivalue", "afterstrengthenvalue", "aftertotalvalue", "returnCoin", "returnvalue", "star", "addstar", "exp");
-		rebuildLink.scrollLists = new[] { Scroll(rebuild, "equiplist") };
+		rebuildLink.scrollLists = new[] { Scroll(rebuild, "equiplist", true) };
 		rebuildLink.sliders = new[] { new NameToSlider { name = "exp", slider = Node(rebuild, "exp").gameObject.AddComponent<UISlider>() } };
 		rebuild.AddComponent<EquipRebuild>();
-		GameObject row = Prefab(Consts.GM_013Equip_Rebuild_Res);
+		GameObject row = Asset(Consts.GM_013Equip_Rebuild_Res);
 		Widgets(row, "itemName", "lv", "prop", "icon", "bg", "quality", "mark").transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] } };
-		GameObject inlay = Prefab(Consts.GM_013Equip_Inlay);
+		GameObject inlay = Asset(Consts.GM_013Equip_Inlay);
 		Widgets(inlay, "itemName", "quality", "icon", "bgquality", "type", "qualitybg", "starBG", "explain", "primi", "lv", "star", "growth", "gemprop1", "gemprop2", "prop", "hole00", "hole01");
 		foreach (string hole in new[] { "hole00", "hole01" })
 		{
@@ -289,11 +260,11 @@ public class ItemTests : GameSession
 	{
 		EnterGameWithMenu();
 		PrepareBags();
-		GameObject gift = Prefab(Consts.GM_014LiBaoYuLan);
+		GameObject gift = Asset(Consts.GM_014LiBaoYuLan);
 		SpriteLink link = Widgets(gift, "closeBtn", "tip", "btnName", "getBtn");
-		link.scrollLists = new[] { Scroll(gift, "gift") };
+		link.scrollLists = new[] { Scroll(gift, "gift", false) };
 		gift.AddComponent<GiftController>();
-		Widgets(Prefab(Consts.GM_014LiBaoYuLan_Res), "name", "num", "icon", "quality", "btn");
+		Widgets(Asset(Consts.GM_014LiBaoYuLan_Res), "name", "num", "icon", "quality", "btn");
 		BagShowController bag = BagOpened("OnClickBagBtn");
 		uint coin = Coin();
 
@@ -331,10 +302,9 @@ public class ItemTests : GameSession
 	}
 
 	// D7: the strengthen button raises the piece one level for the coin that the formula asks at its level
-	// and quality (100 x level x (quality + 1)), shown on the screen; one-key needs the VIP level of the VIP
-	// table and is refused below it
+	// and quality (100 x level x (quality + 1)), shown on the screen; one-key raises it to the cap
 	[Fact]
-	public void D7_EquipIsStrengthenedForItsCoinAndOneKeyWantsVip()
+	public void D7_EquipIsStrengthenedForItsCoinOnceThenByOneKey()
 	{
 		EnterGameWithMenu();
 		PrepareBags();
@@ -353,10 +323,15 @@ public class ItemTests : GameSession
 		Assert.Equal("400", screen.GetSpriteText("cost").text);
 		Assert.Equal(200u, EquipOf(id).equip.cost);
 
+		// one-key (the role's VIP level 3 opens it) goes up to the hero's level, each level for its coin
+		uint cap = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL);
+		uint cost = 0;
+		for (uint level = 2; level < cap; ++level)
+			cost += LuaCalcValue.GetEquipUpgradeConsumptionCoin(1, level);
 		Click(screen.GetButton("oneKeyStrengthenBtn"));
-		PlayerLoop.RunFrames(20);
-		Assert.Equal(2u, EquipOf(id).equip.level);
-		Assert.Contains(LanguageManager.Instance.GetTextByIdWithArgs("static.onekeyviplimit", 2), GameSceneController.Instance.transform.Find("ErrorGO").GetComponent<UILabel>().text);
+		Assert.True(RunUntil(() => EquipOf(id).equip.level == cap), "up to the hero's level");
+		Assert.True(RunUntil(() => Coin() == coin - 200 - cost), "each level paid");
+		Assert.False(screen.GetButton("strengthenBtn").isEnabled);
 	}
 
 	// D8: two pieces fed to the weapon: their swallow exp (50 x (quality + 1) each: 100 + 150) covers the
@@ -403,7 +378,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		Widgets(Prefab(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
+		Widgets(Asset(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
 			"strengthen", "type", "newSign", "price", "star", "starBG", "grade", "icon", "quality", "qualityBG");
 		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		WrapEquip weapon = Equips(GameService.ITEM_EQUIP)[0];
@@ -466,13 +441,13 @@ public class ItemTests : GameSession
 	{
 		EnterGameWithMenu();
 		PrepareBags();
-		GameObject screen = Prefab(Consts.GM_019WuGongShengJi);
+		GameObject screen = Asset(Consts.GM_019WuGongShengJi);
 		SpriteLink link = Widgets(screen, "skillName", "closeBtn", "backBtn", "okBtn", "cancelBtn", "mycoin", "mygold", "tipTrans", "lv", "nowProp", "nextProp", "cost",
 			"nowPercent", "destLevel", "afterEffect", "xinxi");
-		link.scrollLists = new[] { Scroll(screen, "skillList") };
+		link.scrollLists = new[] { Scroll(screen, "skillList", true) };
 		link.sliders = new[] { new NameToSlider { name = "nowExp", slider = Node(screen, "nowExp").gameObject.AddComponent<UISlider>() } };
 		screen.AddComponent<SkillUpgradeController>();
-		GameObject row = Prefab(Consts.GM_019WuGongShengJi_Res);
+		GameObject row = Asset(Consts.GM_019WuGongShengJi_Res);
 		Widgets(row, "skillName", "skillLv", "skillExp", "icon", "quality", "item").radioBtns = new[] { new NameToRadioButton { name = "select", radioBtn = Node(row, "select").gameObject.AddComponent<UIToggle>() } };
 		BagShowController bag = BagOpened("OnClickSkillBagBtn");
 		// the first cell of a green skill (the better skills are listed first)
@@ -497,10 +472,10 @@ public class ItemTests : GameSession
 	// main menu
 	static SpriteLink OpenRefine()
 	{
-		GameObject panel = Prefab(Consts.GM_073LianHua);
+		GameObject panel = Asset(Consts.GM_073LianHua);
 		Widgets(panel, "closeBtn", "store");
 		panel.AddComponent<RefineAndResetPanel>();
-		GameObject refine = Prefab(Consts.GM_073LianHua_LianHua);
+		GameObject refine = Asset(Consts.GM_073LianHua_LianHua);
 		Widgets(refine, "addCard", "addsoul", "addequip", "addskill", "refine").transArr = new[] { Slots(refine, "items", 5, "Icon", "quality", "name", "num", "Hun", "nothing") };
 		refine.AddComponent<Refine>();
 		Call(MainMenu.Instance, "OnClickLianHua");
@@ -601,7 +576,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		GameObject panel = Prefab(Consts.GM_046XiuGaiNiCheng);
+		GameObject panel = Asset(Consts.GM_046XiuGaiNiCheng);
 		Widgets(panel, "closeBtn", "desc", "nowNick", "useBtn").textFields = new[] { new NameToTextField { name = "newNick", textField = Node(panel, "newNick").gameObject.AddComponent<UIInput>() } };
 		panel.AddComponent<ChangeNameController>();
 		BagShowController bag = BagOpened("OnClickBagBtn");
@@ -630,7 +605,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		GameObject panel = Prefab(Consts.GM_047XiuGaiTouXiang);
+		GameObject panel = Asset(Consts.GM_047XiuGaiTouXiang);
 		Widgets(panel, "closeBtn", "desc", "image", "useBtn", "selectBtn");
 		panel.AddComponent<ChangeIconController>();
 		BagShowController bag = BagOpened("OnClickBagBtn");
@@ -660,14 +635,14 @@ public class ItemTests : GameSession
 	static SpriteLink OpenWarriorDetail(uint warrior)
 	{
 		PoolManager.CreateInstance();
-		Widgets(Prefab(Consts.GM_005DiZi_Res), "image");
-		GameObject tab = Prefab(Consts.GM_005DiZi_XinXi);
+		Widgets(Asset(Consts.GM_005DiZi_Res), "image");
+		GameObject tab = Asset(Consts.GM_005DiZi_XinXi);
 		NewLink(tab).transArr = new[] { Slots(tab, "prop", 12, "Label01", "Label02"), Slots(tab, "equip", 5, "Icon", "Quality", "Nom/L01", "Name/Label01", "Tip", "Jia"),
 			Slots(tab, "skill", 2, "Icon", "Quality", "Nom/L01", "Name/Label01", "Tip", "Jia", "Lock/Label01") };
 		tab.AddComponent<WarriorSubDetail>();
 		GameObject screen = new GameObject(Consts.GM_005DiZi);
 		SpriteLink link = Widgets(screen, "closeBtn", "backBtn", "name", "jiayi", "lv", "trait", "exp", "state", "combineIcon", "upstar");
-		link.scrollLists = new[] { Scroll(screen, "warrior") };
+		link.scrollLists = new[] { Scroll(screen, "warrior", true) };
 		link.radioBtns = new[] { "prop", "relation", "peiyang", "jingmai", "shengxing" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(screen, "tabs/" + n).gameObject.AddComponent<UIToggle>() }).ToArray();
 		link.sliders = new[] { new NameToSlider { name = "exp", slider = Node(screen, "exp").gameObject.AddComponent<UISlider>() } };
 		link.transArr = new[] { new NameTransformArr { name = "starBG", transforms = new Transform[0] }, new NameTransformArr { name = "star", transforms = new Transform[0] } };
@@ -707,7 +682,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		Widgets(Prefab(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
+		Widgets(Asset(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
 			"strengthen", "type", "newSign", "price", "star", "starBG", "grade", "icon", "quality", "qualityBG");
 		uint hero = HeroData.Instance.GetHeroWarrior().warrior.templateId;
 		SpriteLink page = OpenWarriorDetail(hero);
@@ -747,7 +722,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		Widgets(Prefab(Consts.GM_SkillInfo), "closeBtn", "leftBtn", "rightBtn", "bluePower", "costPower", "effect", "explain", "itemName", "lv", "redPower", "type",
+		Widgets(Asset(Consts.GM_SkillInfo), "closeBtn", "leftBtn", "rightBtn", "bluePower", "costPower", "effect", "explain", "itemName", "lv", "redPower", "type",
 			"icon", "quality", "qualityBG", "qualityLeftTop", "newSign", "price", "left", "right", "red");
 		const uint card = 1003;
 		SpriteLink page = OpenWarriorDetail(card);
@@ -785,8 +760,8 @@ public class ItemTests : GameSession
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
-		Widgets(Prefab(Consts.GM_013Equip_GemInfo), "closeBtn", "left", "right", "effect", "explain", "itemName", "lv", "icon", "bg", "qualityBg");
-		Prefab(Consts.Ani008_XiangQian).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		Widgets(Asset(Consts.GM_013Equip_GemInfo), "closeBtn", "left", "right", "effect", "explain", "itemName", "lv", "icon", "bg", "qualityBg");
+		Asset(Consts.Ani008_XiangQian).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
 		BagShowController bag = BagOpened("OnClickEquipBagBtn");
 		PBUniqueId id = Equips(GameService.ITEM_EQUIP)[0].equip.id;
 		SpriteLink page = OpenEquipScreen(bag, id, "inlay");
@@ -822,7 +797,7 @@ public class ItemTests : GameSession
 		EnterGameWithMenu();
 		PrepareBags();
 		PrepareDialogs();
-		GameObject prompt = Prefab(Consts.GM_035ConsumeModal);
+		GameObject prompt = Asset(Consts.GM_035ConsumeModal);
 		Widgets(prompt, "title", "desc", "time", "okBtn", "cancelBtn", "closeBtn").radioBtns = new[] { new NameToRadioButton { name = "checkbox", radioBtn = Node(prompt, "checkbox").gameObject.AddComponent<UIToggle>() } };
 		BagShowController bag = BagOpened("OnClickBagBtn", 1);
 		uint coin = Coin();
