@@ -34,6 +34,13 @@ namespace LocalServer
 			game.DropClients();
 		}
 
+		// a test's own call: the platform has been paid for every bill asked so far (nothing else ever
+		// pays one); their numbers
+		public System.Collections.Generic.List<string> PayBills()
+		{
+			return game.PayBills();
+		}
+
 		public void Stop()
 		{
 			web.Stop();

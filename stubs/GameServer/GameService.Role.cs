@@ -15,8 +15,8 @@ namespace LocalServer
 		{
 			{ ERoleIntVars.ERIV_Coin, 5000 },
 			{ ERoleIntVars.ERIV_Gold, 1000 },
-			{ ERoleIntVars.ERIV_TotalPayValue, 500 },
-			{ ERoleIntVars.ERIV_VipLevel, 3 },
+			{ ERoleIntVars.ERIV_TotalPayValue, 0 },
+			{ ERoleIntVars.ERIV_VipLevel, 0 },
 		};
 		private readonly Dictionary<ERoleTimedRecoverVars, uint> roleTimed = new Dictionary<ERoleTimedRecoverVars, uint>
 		{

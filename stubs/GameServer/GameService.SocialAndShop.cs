@@ -326,26 +326,49 @@ namespace LocalServer
 			return new object[] { ack, ItemNtf(STORE_ITEM, 1) };
 		}
 
-		// the one recharge option; paying it goes through a platform, which never pays here
+		// the recharge options (pay id → price, gold); paying one goes through a platform, which never pays here
+		private static readonly uint[][] rechargeOptions = { new uint[] { 1, 6, 60 }, new uint[] { 2, 50, 500 } };
+
 		private IEnumerable<object> Answer_CGGetRechargeOptionListReq(CGGetRechargeOptionListReq req)
 		{
 			GCGetRechargeOptionListAck ack = new GCGetRechargeOptionListAck();
-			PBRechargeSetting option = new PBRechargeSetting();
-			option.pay_id = 1;
-			option.price = 6;
-			option.gold = 60;
-			option.name = "recharge.1";
-			option.appstore_id = string.Empty;
-			ack.recharge_option_list.Add(option);
+			foreach (uint[] o in rechargeOptions)
+			{
+				PBRechargeSetting option = new PBRechargeSetting();
+				option.pay_id = o[0];
+				option.price = o[1];
+				option.gold = o[2];
+				option.name = "recharge." + o[0];
+				option.appstore_id = string.Empty;
+				ack.recharge_option_list.Add(option);
+			}
 			return new object[] { ack };
 		}
 
-		// no bill is ever paid, so there is no result to give
+		// a paid bill's gold, once: the gold and the recharge total rise, and the VIP level that
+		// viplevel.txt gives the total; an unpaid bill gives nothing
 		private IEnumerable<object> Answer_CGGetRechargeResultReq(CGGetRechargeResultReq req)
 		{
-			object ack = AckOf("protocol.CGGetRechargeResultReq", req);
-			SetErrCode(ack, ERR_UNPAID);
-			return new[] { ack };
+			GCGetRechargeResultAck ack = (GCGetRechargeResultAck)AckOf("protocol.CGGetRechargeResultReq", req);
+			uint payId;
+			uint[] option = bills.TryGetValue(req.billno ?? string.Empty, out payId) ? Array.Find(rechargeOptions, o => o[0] == payId) : null;
+			if (option == null || !paidBills.Remove(req.billno))
+			{
+				SetErrCode(ack, ERR_UNPAID);
+				return new object[] { ack };
+			}
+			bills.Remove(req.billno);
+			ack.gold = option[2];
+			uint total = RoleInt(ERoleIntVars.ERIV_TotalPayValue) + option[2];
+			uint vip = 0;
+			foreach (Dictionary<string, string> row in Tables.Rows("viplevel"))
+			{
+				if (total >= Tables.U(row, "元宝数"))
+				{
+					vip = Math.Max(vip, Tables.U(row, "VIPLevel"));
+				}
+			}
+			return new object[] { SetRoleInt(ERoleIntVars.ERIV_Gold, RoleInt(ERoleIntVars.ERIV_Gold) + option[2]), SetRoleInt(ERoleIntVars.ERIV_TotalPayValue, total), SetRoleInt(ERoleIntVars.ERIV_VipLevel, vip), ack };
 		}
 
 		private static PBLootReward ItemLoot(uint templateId, uint num)

@@ -41,6 +41,9 @@ namespace LocalServer
 		private readonly Assembly protocolAssembly = typeof(GCLoginAck).Assembly;
 		private Thread thread;
 		private int billCount = 0;
+		// the bills asked (bill number → recharge option), and those paid and not yet credited
+		private readonly Dictionary<string, uint> bills = new Dictionary<string, uint>();
+		private readonly HashSet<string> paidBills = new HashSet<string>();
 
 		// request names whose ack does not follow the CGxxxReq → GCxxxAck naming
 		private static readonly Dictionary<string, string> ackNames = new Dictionary<string, string>
@@ -62,6 +65,17 @@ namespace LocalServer
 			thread = new Thread(Accept);
 			thread.IsBackground = true;
 			thread.Start();
+		}
+
+		// a test's own call: the platform has been paid for every bill asked so far; their numbers
+		public List<string> PayBills()
+		{
+			lock (account)
+			{
+				List<string> paid = new List<string>(bills.Keys);
+				paidBills.UnionWith(paid);
+				return paid;
+			}
 		}
 
 		public void Stop()
@@ -212,6 +226,7 @@ namespace LocalServer
 				GCGetRechargeBillnoAck bill = new GCGetRechargeBillnoAck();
 				bill.pay_id = ((CGGetRechargeBillnoReq)req).pay_id;
 				bill.billno = "bill" + Interlocked.Increment(ref billCount);
+				bills[bill.billno] = bill.pay_id;
 				answers.Add(bill);
 				break;
 			default:
@@ -225,8 +240,8 @@ namespace LocalServer
 				object ack = AckOf(name, req);
 				if (ack != null)
 				{
-					// no payment is ever made here
-					if (name.EndsWith("BillStatusReq"))
+					// no payment is made here: a bill is paid only by a test's own call to PayBill
+					if (name.EndsWith("BillStatusReq") && !paidBills.Contains((string)ack.GetType().GetProperty("billno").GetValue(ack)))
 					{
 						SetErrCode(ack, ERR_UNPAID);
 					}

@@ -273,6 +273,7 @@ public class ActivityTests : GameSession
 	public void F6_SubstituteDollIsTakenForItsPrice()
 	{
 		EnterWithBoard();
+		Vip3();
 		Prefab(Consts.GM_011QiYu_05ZhanShenShiLian_Res02, "close", "btn", "vip", "cost");
 		GameObject page = OpenAdventure(EAdventureType.WorldBoss);
 		uint stamina = Stamina();

@@ -252,6 +252,47 @@ public class GameSession : IDisposable
 		return new NameToScrollList { name = name, scroll = scroll };
 	}
 
+	// The recharge screen (prefab GM_043ChongZhi, not here, with its two option rows) opened from the
+	// main menu, and the option of that row tapped: the client asks the option's bill.
+	protected static void AskRecharge(int slot)
+	{
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi);
+		if (prefab.GetComponent<RechargeController>() == null)
+		{
+			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
+			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
+			foreach (string option in new[] { "option0", "option1" })
+				Widgets(Node(prefab, option).gameObject, "icon", "gold", "name", "symbol", "money", "btn");
+			link.transArr = new[] { new NameTransformArr { name = "recharge", transforms = new[] { Node(prefab, "option0"), Node(prefab, "option1") } } };
+			prefab.AddComponent<RechargeController>();
+		}
+		if (RechargeController.Instance == null)
+			typeof(MainMenu).GetMethod("OnClickRechargeBtn", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainMenu.Instance, new object[] { null });
+		Assert.True(RunUntil(() => RechargeController.Instance != null), "recharge screen");
+		SpriteLink row = Link(Node(RechargeController.Instance.gameObject, "option" + slot).gameObject);
+		Assert.True(RunUntil(() => row.GetSpriteText("gold").text != string.Empty), "option listed");
+		Click(row.GetButton("btn"));
+	}
+
+	// The platform paid for the bills asked (the test's own call: the stand-in pays nothing else) and,
+	// as the platform's payment callback does, the client asks each one's status; the bills paid.
+	protected System.Collections.Generic.List<string> PayRecharges()
+	{
+		System.Collections.Generic.List<string> bills = null;
+		Assert.True(RunUntil(() => (bills = server.PayBills()).Count > 0), "bill asked");
+		foreach (string bill in bills)
+			OrderManager.Instance().SendStatusCheckReq(bill, null);
+		return bills;
+	}
+
+	// VIP level 3, from a paid recharge of 500 gold
+	protected void Vip3()
+	{
+		AskRecharge(1);
+		PayRecharges();
+		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == 3), "VIP 3");
+	}
+
 	// an int var of the role, as the client holds it
 	protected static uint Role(data.ERoleIntVars v)
 	{

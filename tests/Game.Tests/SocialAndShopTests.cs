@@ -327,6 +327,7 @@ public class SocialAndShopTests : GameSession
 	public void H3_VipScreenSellsTheGiftsOfTheRoleVipLevel()
 	{
 		Enter();
+		Vip3();
 		VIPLevelConfig vip = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPLevel) as VIPLevelConfig;
 		Assert.Equal(0u, vip.GetVIPLevelByRechargeNum(9));
 		Assert.Equal(1u, vip.GetVIPLevelByRechargeNum(10));
@@ -357,32 +358,25 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(gold - 10 + 20, Role(ERoleIntVars.ERIV_Gold));
 	}
 
-	// H4: the recharge screen (prefab GM_043ChongZhi) from the main menu lists the server's option;
-	// tapping it asks a bill, which the test channel pays through no platform: nothing is given
+	// H4: the recharge screen (prefab GM_043ChongZhi) from the main menu lists the server's options;
+	// tapping one asks a bill, which the test channel pays through no platform: nothing is given
+	// until the platform is paid (the test's own call), then the bill's gold comes once
 	[Fact]
-	public void H4_RechargeOptionAsksABillThatStaysUnpaid()
+	public void H4_RechargeBillGivesItsGoldOnlyOncePaid()
 	{
 		Enter();
-		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi);
-		if (prefab.GetComponent<RechargeController>() == null)
-		{
-			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
-			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
-			Widgets(Node(prefab, "option").gameObject, "icon", "gold", "name", "symbol", "money", "btn");
-			link.transArr = new[] { new NameTransformArr { name = "recharge", transforms = new[] { Node(prefab, "option") } } };
-			prefab.AddComponent<RechargeController>();
-		}
 		uint gold = Role(ERoleIntVars.ERIV_Gold);
-		uint paid = Role(ERoleIntVars.ERIV_TotalPayValue);
-		Click(MainMenu.Instance, "OnClickRechargeBtn", new object[] { null });
-		Assert.True(RunUntil(() => RechargeController.Instance != null), "recharge screen");
-		SpriteLink option = Link(Node(RechargeController.Instance.gameObject, "option").gameObject);
-		Assert.True(RunUntil(() => option.GetSpriteText("gold").text == "60"), "option listed");
-
-		Click(option.GetButton("btn").transform);
-
+		AskRecharge(0);
 		Assert.False(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) != gold, 2));
-		Assert.Equal(paid, Role(ERoleIntVars.ERIV_TotalPayValue));
+		Assert.Equal(0u, Role(ERoleIntVars.ERIV_TotalPayValue));
+
+		System.Collections.Generic.List<string> bills = PayRecharges();
+
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_TotalPayValue) == 60), "paid");
+		Assert.Equal(gold + 60, Role(ERoleIntVars.ERIV_Gold));
+		Assert.Equal(1u, Role(ERoleIntVars.ERIV_VipLevel));
+		OrderManager.Instance().SendStatusCheckReq(bills[0], null);
+		Assert.False(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) != gold + 60, 2));
 	}
 
 	[Fact]
