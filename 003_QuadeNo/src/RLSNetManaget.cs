@@ -208,7 +208,12 @@ public class RLSNetManaget : INetManager
     private void _ProccessGCChooseRoleAck(object obj)
     {
         protocol.GCChooseRoleAck ack = (protocol.GCChooseRoleAck)obj;
-        if (ack.err_code == 0)
+        if (ack.err_code == 0 && StoredData.Instance().RoleList.Count == 0)
+        {
+            // A role created here loads its data here first, for the opening cut-scenes.
+            SendCGLoadRoleDataReq();
+        }
+        else if (ack.err_code == 0)
         {
             BlockManager.Instance().ShowLoading();
             StartCoroutine(EnterGameScene());

@@ -569,7 +569,7 @@ public class RoleSceneController : ISceneController
         SpriteLink sprite = go.GetComponent<SpriteLink>();
         UIButton closeBtn = sprite.GetButton("enter");
         UIButtonMessage confirm = UIButtonMessage.AttachUIButtonMessageForGO(closeBtn.gameObject);
-        confirm.functionName = "OnCGHide";
+        confirm.functionName = "EnterGameScene";
         confirm.target = this.gameObject;
     }
 
@@ -580,6 +580,10 @@ public class RoleSceneController : ISceneController
 
         GameObject go = GameObject.Instantiate(LanguageManager.Instance.ResourceLoad(Consts.GamePrefabPath + Consts.Ani019_KaiChang_CG01)) as GameObject;
         ShowGO((int)RoleSceneController.CAMERA_LAYER.RL_CAMERA, (int)ANCHOR_LAYER.UI_ANCHOR, go);
+
+        UIButtonMessage next = UIButtonMessage.AttachUIButtonMessageForGO(go.GetComponent<SpriteLink>().GetButton("enter").gameObject);
+        next.functionName = "PlayPrefCG";
+        next.target = this.gameObject;
     }
 
     public void FightEndFunc()

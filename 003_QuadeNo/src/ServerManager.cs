@@ -297,8 +297,9 @@ public class ServerManager : MonoBehaviour
             return;
         }
 
-        // Entries are appended without clearing serverList, so each successful load adds to the
-        // list. A missing key throws here and is not caught by this method.
+        // Each load replaces the list, as the indexes are positions in it. A missing key throws
+        // here and is not caught by this method.
+        serverList.Clear();
         for (int i = 0; i < dataList.Count; i++)
         {
             System.Collections.IDictionary oneDistrictSetting = dataList[i] as System.Collections.IDictionary;

@@ -1,26 +1,59 @@
-// Stand-in for the game's account store: the one test account and its one role, held in memory.
+// Stand-in for the game's account store: the one test account and the roles made on it, held in memory.
 using System;
+using System.Collections.Generic;
 
 namespace LocalServer
 {
 	/// <summary>
 	/// The test account. The web login hands out a login session; the game login trades it for a
-	/// relogin session, which each relogin renews. The account holds at most one role.
+	/// relogin session, which each relogin renews. The account holds the roles made on it, each
+	/// with what was chosen at its creation; the game works on the role chosen last.
 	/// </summary>
 	public class Account
 	{
+		public class Role
+		{
+			public uint Id;
+			public string Nick;
+			public uint Gender;
+			public uint Job;
+			public uint Level = 1;
+		}
+
 		public readonly string Id;
 		public readonly string Password;
+		public readonly List<Role> Roles = new List<Role>();
 
 		public string LoginSession { get; private set; }
 		public string ReloginSession { get; private set; }
 
-		// role (RoleId 0: none yet)
-		public uint RoleId { get; private set; }
-		public string RoleNick { get; private set; }
-		public uint RoleGender { get; private set; }
-		public uint RoleJob { get; private set; }
-		public uint RoleLevel { get; private set; }
+		// the role chosen last (null: none yet)
+		public Role Chosen { get; private set; }
+
+		public uint RoleId
+		{
+			get { return Chosen == null ? 0 : Chosen.Id; }
+		}
+
+		public string RoleNick
+		{
+			get { return Chosen == null ? null : Chosen.Nick; }
+		}
+
+		public uint RoleGender
+		{
+			get { return Chosen == null ? 0 : Chosen.Gender; }
+		}
+
+		public uint RoleJob
+		{
+			get { return Chosen == null ? 0 : Chosen.Job; }
+		}
+
+		public uint RoleLevel
+		{
+			get { return Chosen == null ? 0 : Chosen.Level; }
+		}
 
 		private readonly object locker = new object();
 
@@ -31,6 +64,10 @@ namespace LocalServer
 			if (!string.IsNullOrEmpty(settings.RoleNick))
 			{
 				CreateRole(settings.RoleNick, settings.RoleGender, settings.RoleJob);
+			}
+			foreach (ServerSettings.RoleSetting role in settings.MoreRoles)
+			{
+				CreateRole(role.Nick, role.Gender, role.Job);
 			}
 		}
 
@@ -77,25 +114,32 @@ namespace LocalServer
 			}
 		}
 
-		public bool HasRole
-		{
-			get { return RoleId != 0; }
-		}
-
-		// false when the account has its role already
-		public bool CreateRole(string nick, uint gender, uint job)
+		// the new role, with the next id; null when the account has a role of that nick already
+		public Role CreateRole(string nick, uint gender, uint job)
 		{
 			lock (locker)
 			{
-				if (HasRole)
+				if (Roles.Exists(r => r.Nick == nick))
+				{
+					return null;
+				}
+				Role role = new Role { Id = (uint)Roles.Count + 1, Nick = nick, Gender = gender, Job = job };
+				Roles.Add(role);
+				return role;
+			}
+		}
+
+		// false when the account has no role of that id
+		public bool Choose(uint roleId)
+		{
+			lock (locker)
+			{
+				Role role = Roles.Find(r => r.Id == roleId);
+				if (role == null)
 				{
 					return false;
 				}
-				RoleId = 1;
-				RoleNick = nick;
-				RoleGender = gender;
-				RoleJob = job;
-				RoleLevel = 1;
+				Chosen = role;
 				return true;
 			}
 		}

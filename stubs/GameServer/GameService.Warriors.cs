@@ -36,7 +36,7 @@ namespace LocalServer
 			}
 			warriorsMade = true;
 			hero = new PBHeroWarrior();
-			hero.base_warrior = NewWarrior(1001, 5);
+			hero.base_warrior = NewHero();
 			cards[1003] = new PBCardWarrior();
 			cards[1003].base_warrior = NewWarrior(1003, 3);
 			cards[1004] = new PBCardWarrior();

@@ -1,4 +1,4 @@
-// Stand-in for the game server: TCP on 127.0.0.1 in the client's frame, answering each request with its ack for the one test account and its role.
+// Stand-in for the game server: TCP on 127.0.0.1 in the client's frame, answering each request with its ack for the one test account and the role chosen of its roles.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -283,42 +283,77 @@ namespace LocalServer
 			return ack;
 		}
 
+		// every role of the account, with what was chosen at its creation
 		private GCGetRoleListAck RoleList()
 		{
 			GCGetRoleListAck ack = new GCGetRoleListAck();
-			if (account.HasRole)
+			foreach (Account.Role role in account.Roles)
 			{
 				PBLoginRoleListItemTransfer item = new PBLoginRoleListItemTransfer();
-				item.role_id = account.RoleId;
-				item.nick = account.RoleNick;
-				item.gender = account.RoleGender;
-				item.job = account.RoleJob;
-				item.level = account.RoleLevel;
+				item.role_id = role.Id;
+				item.nick = role.Nick;
+				item.gender = role.Gender;
+				item.job = role.Job;
+				item.level = role.Level;
 				item.icon = string.Empty;
 				ack.valid_roles.Add(item);
 			}
 			return ack;
 		}
 
+		// a new role of the nick, gender and job asked; refused for an empty or taken nick, or a job and gender that no hero has
 		private GCCreateRoleAck CreateRole(CGCreateRoleReq req)
 		{
 			GCCreateRoleAck ack = new GCCreateRoleAck();
-			if (string.IsNullOrEmpty(req.nick) || !account.CreateRole(req.nick, req.gender, req.role))
-			{
-				ack.err_code = ERR_FAILED;
-				return ack;
-			}
-			ack.err_code = ERR_OK;
-			ack.role_id = account.RoleId;
+			Account.Role role = string.IsNullOrEmpty(req.nick) || HeroTemplate(req.role, req.gender) == 0 ? null : account.CreateRole(req.nick, req.gender, req.role);
+			ack.err_code = role == null ? ERR_FAILED : ERR_OK;
+			ack.role_id = role == null ? 0 : role.Id;
 			return ack;
 		}
 
+		// a role of the account; another role than the last one has its own hero (what else the game keeps is shared)
 		private GCChooseRoleAck ChooseRole(Session session, CGChooseRoleReq req)
 		{
+			uint last = account.RoleId;
+			session.roleChosen = account.Choose(req.role_id);
+			if (session.roleChosen && hero != null && last != req.role_id)
+			{
+				hero.base_warrior = NewHero();
+			}
 			GCChooseRoleAck ack = new GCChooseRoleAck();
-			session.roleChosen = account.HasRole && req.role_id == account.RoleId;
 			ack.err_code = session.roleChosen ? ERR_OK : ERR_FAILED;
 			return ack;
+		}
+
+		// the hero template of a job and gender: the warrior of their look (fight image job×10+gender, as the client
+		// shows them), the lowest quality of them; 0 when the tables have none
+		private static uint HeroTemplate(uint job, uint gender)
+		{
+			uint found = 0;
+			uint quality = uint.MaxValue;
+			foreach (Dictionary<string, string> item in Tables.Rows("item"))
+			{
+				if (Tables.U(item, "物品类型") == (uint)EItemType.WARRIOR && Tables.U(item, "品质") < quality
+					&& Tables.U(Tables.Row("warrior", Tables.U(item, "子表ID")), "战斗形象ID") == job * 10 + gender)
+				{
+					found = Tables.U(item, "ID");
+					quality = Tables.U(item, "品质");
+				}
+			}
+			return found;
+		}
+
+		// the chosen role's hero, with its nick, job and gender
+		private PBBaseWarrior NewHero()
+		{
+			PBBaseWarrior w = NewWarrior(HeroTemplate(account.RoleJob, account.RoleGender), 5);
+			SetProp(w, EWarriorIntProps.PROFESSION, account.RoleJob);
+			SetProp(w, EWarriorIntProps.EWIP_Sex, account.RoleGender);
+			PBWarriorStringProp nick = new PBWarriorStringProp();
+			nick.prop_id = (uint)EWarriorStringProps.EWSP_Name;
+			nick.value = account.RoleNick;
+			w.string_props.Add(nick);
+			return w;
 		}
 
 		// the chosen role: its properties, and the timing reward info the client always reads

@@ -13,7 +13,7 @@ namespace LocalServer
 		private static readonly Dictionary<string, List<Dictionary<string, string>>> loaded = new Dictionary<string, List<Dictionary<string, string>>>();
 		private static Lua lua;
 
-		private static string Root
+		internal static string Root
 		{
 			// as the engine stand-in finds it: $QUADENO_RESOURCES, else the first 003_QuadeNo/Resources above the current or program folder
 			get

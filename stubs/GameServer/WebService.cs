@@ -1,6 +1,8 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, and the platform session check (always refused).
+// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, and the platform session check (always refused).
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -12,10 +14,12 @@ namespace LocalServer
 	/// HTTP on 127.0.0.1. Paths:
 	///   /server?api=serverList|clientVersion|serverState   (the setting ServerUrl of the client)
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
+	///   /config/script.N.zip                               (the script pack of version N: Resources/lua zipped)
+	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack, files of Resources)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
-	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
+	/// Every answer but the packs is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
 	{
@@ -124,18 +128,32 @@ namespace LocalServer
 				reply = new Dictionary<string, object> { { "code", 0 } };
 			}
 
-			Console.WriteLine("http: " + context.Request.Url.PathAndQuery + (reply == null ? " -> 404" : ""));
-			if (reply == null)
+			byte[] body = reply != null ? Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply)) : Pack(path);
+			Console.WriteLine("http: " + context.Request.Url.PathAndQuery + (body == null ? " -> 404" : ""));
+			if (body == null)
 			{
 				context.Response.StatusCode = 404;
 				context.Response.Close();
 				return;
 			}
-			byte[] body = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply));
-			context.Response.ContentType = "application/json";
+			context.Response.ContentType = reply != null ? "application/json" : "application/octet-stream";
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
+		}
+
+		// the script pack of the version advertised, or a file of the client's Resources as an asset pack; null when there is none
+		private byte[] Pack(string path)
+		{
+			if (path == "/config/script." + settings.ScriptVersion + ".zip")
+			{
+				MemoryStream zip = new MemoryStream();
+				ZipFile.CreateFromDirectory(Path.Combine(Tables.Root, "lua"), zip);
+				return zip.ToArray();
+			}
+			string root = Path.GetFullPath(Tables.Root) + Path.DirectorySeparatorChar;
+			string file = path.StartsWith("/assets/") ? Path.GetFullPath(Path.Combine(root, path.Substring("/assets/".Length))) : null;
+			return file != null && file.StartsWith(root) && File.Exists(file) ? File.ReadAllBytes(file) : null;
 		}
 
 		// the one game server, in the keys ServerManager reads

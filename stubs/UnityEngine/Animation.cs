@@ -5,20 +5,18 @@ namespace UnityEngine
 {
 	public class Animation : Behaviour
 	{
-		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		// the clips by name; Instantiate keeps them, as the engine serialises an Animation's clips
+		List<AnimationState> states = new List<AnimationState>();
 
 		public AnimationState this[string name]
 		{
-			get
-			{
-				AnimationState s;
-				return states.TryGetValue(name, out s) ? s : null;
-			}
+			get { return states.Find(s => s.name == name); }
 		}
 
 		public void AddClip(AnimationClip clip, string newName)
 		{
-			states[newName] = new AnimationState(clip);
+			states.RemoveAll(s => s.name == newName);
+			states.Add(new AnimationState(clip, newName));
 		}
 
 		public AnimationClip GetClip(string name)
@@ -29,7 +27,7 @@ namespace UnityEngine
 
 		public bool Play(string animation)
 		{
-			return states.ContainsKey(animation);
+			return this[animation] != null;
 		}
 
 		public void CrossFade(string animation)
@@ -41,17 +39,22 @@ namespace UnityEngine
 		}
 	}
 
+	[System.Serializable]
 	public class AnimationState
 	{
-		internal readonly AnimationClip clip;
+		[SerializeField] internal AnimationClip clip;
+		[SerializeField] internal string name;
+		public float speed = 1f;
 
-		internal AnimationState(AnimationClip clip)
+		internal AnimationState()
 		{
-			this.clip = clip;
-			speed = 1f;
 		}
 
-		public float speed { get; set; }
+		internal AnimationState(AnimationClip clip, string name)
+		{
+			this.clip = clip;
+			this.name = name;
+		}
 	}
 
 	public class AnimationClip : Object

@@ -13,6 +13,7 @@ public class GameSession : IDisposable
 {
 	protected readonly int httpPort = FreePort();
 	protected readonly int tcpPort = FreePort();
+	protected readonly ServerSettings settings = new ServerSettings();
 	protected GameServer server;
 
 	public void Dispose()
@@ -65,10 +66,9 @@ public class GameSession : IDisposable
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the
-	// login scene's steps run until the server list is in.
+	// login scene's steps run until the server list is in and the start button is up.
 	protected void BootToServerList(bool withRole)
 	{
-		ServerSettings settings = new ServerSettings();
 		settings.RoleNick = withRole ? "Tester" : string.Empty;
 		server = new GameServer(settings);
 		server.Start(httpPort, tcpPort);
@@ -79,48 +79,89 @@ public class GameSession : IDisposable
 		INetManager.m_ReConnectSessionId = string.Empty;
 
 		SceneTable.Boot();
+		PrepareLoginScreens();
 		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = Http("/server?");
-		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
-		// the progress bar of the login screen (prefab LG_01Login, not here) that the loading
-		// steps move
-		SetField(LoginSceneController.Instance, "progress", new GameObject("progress").AddComponent<UISlider>());
-		SetField(LoginSceneController.Instance, "progressText", new GameObject("progressText").AddComponent<UILabel>());
-		LoginSceneController.Instance.SwitchState();
-		Assert.True(RunUntil(() => ServerManager.Instance().ServerList.Count > 0), "server list");
+		Assert.True(RunUntil(() => Shown("startBtn") != null && Shown("startBtn").activeSelf), "server list");
 	}
 
-	// A server chosen (what OnSelectOneServer does; the login scene, stopped at its missing
-	// screens, is at Step06 already), its state checked (Step06 past its screen), configs, script
-	// and packs loaded, and the connection made.
+	// The login screen's start button (the last server, else the recommended one): the server's
+	// state, configs, script and packs loaded, the connection made, the account panel up.
 	protected void Connect()
 	{
-		ServerManager.Instance().ConnectOneServer(0);
-		new GameObject("serverState").AddComponent<ServerStateChecker>().StartCheckServerState();
-		Assert.True(RunUntil(() => CSocket.Instance.IsConnect(), 120), "connected");
-		PlayerLoop.RunFrames(3);
+		Shown("startBtn").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => CSocket.Instance.IsConnect() && Shown(Consts.LG_04Account + "(Clone)") != null, 120), "connected");
 	}
 
-	// Connected, then the account panel's "yes" with the test account.
+	// Connected, then the account panel's "yes" with the test account typed in.
 	protected void ConnectAndLogin()
 	{
 		Connect();
-
-		GameObject panel = new GameObject("LG_04Account");
-		SpriteLink link = NewLink(panel);
-		link.textFields = new[] { TextField(panel, "name", "test"), TextField(panel, "password", "test") };
-		GameObject yes = new GameObject("yes");
-		yes.transform.parent = panel.transform;
-		LoginSceneController.Instance.gameObject.SendMessage("SendAccountAndPassword", yes, SendMessageOptions.RequireReceiver);
-
+		SpriteLink panel = Shown(Consts.LG_04Account + "(Clone)").GetComponent<SpriteLink>();
+		panel.GetTextField("name").text = "test";
+		panel.GetTextField("password").text = "test";
+		Shown("yes").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => StoredData.Instance().RoleList != null), "role list");
 	}
 
-	// What the role choice's ack does once its loading screen is up: the game scene.
+	// What the role choice's ack does: the game scene, with the role's data.
 	protected void EnterGameScene()
 	{
-		Assert.True(RunUntil(() => ISceneController.Instance.transform.Find(Consts.LG_05LoadMapAni + "(Clone)") != null), "role chosen, loading shown");
-		Application.LoadLevel(Consts.SCENE_GAME);
 		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
+	}
+
+	// The login scene's prefabs (engine content, not here) with the parts its code looks up: the
+	// login screen (LG_01Login), the account panel (LG_04Account) and the loading screen (LG_05LoadMapAni).
+	static void PrepareLoginScreens()
+	{
+		GameObject screen = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_01Login);
+		if (screen.GetComponent<SpriteLink>() != null)
+			return;
+		SpriteLink link = NewLink(screen);
+		link.buttons = Buttons(screen, "startBtn", "serverBtn", "logoutBtn", "replayBtn", "thankBtn");
+		Node(screen, "startBtn").gameObject.AddComponent<iTweenEvent>();
+		Node(screen, "serverBtn").gameObject.AddComponent<iTweenEvent>();
+		link.dynamicTexts = Labels(screen, "version", "account", "lastserver", "newserver", "progressText");
+		link.transforms = new[] { new NameToTransform { name = "thankslist", trans = Node(screen, "thankslist") } };
+		Node(screen, "thankslist/GameObject/bg").gameObject.AddComponent<UISprite>();
+		Node(screen, "thankslist/label").gameObject.AddComponent<UILabel>();
+		Node(screen, "thankslist/list1");
+		Node(screen, "thankslist/list2");
+		link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(screen, "progress").gameObject.AddComponent<UISlider>() } };
+
+		GameObject account = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_04Account);
+		link = NewLink(account);
+		link.textFields = new[] { TextField(account, "name"), TextField(account, "password") };
+		link.buttons = Buttons(account, "yes", "no");
+		link.radioBtns = new[] { new NameToRadioButton { name = "remember", radioBtn = Node(account, "remember").gameObject.AddComponent<UIToggle>() } };
+
+		GameObject loading = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_05LoadMapAni);
+		NewLink(loading).dynamicTexts = Labels(loading, "prompt");
+	}
+
+	// The shown object of that name in the scene now loaded (a screen's clone or one of its parts).
+	protected static GameObject Shown(string name)
+	{
+		Transform found = ISceneController.Instance == null ? null : Find(ISceneController.Instance.transform, name);
+		return found == null ? null : found.gameObject;
+	}
+
+	static Transform Find(Transform t, string name)
+	{
+		if (t.name == name)
+			return t;
+		foreach (Transform child in t)
+		{
+			Transform found = Find(child, name);
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+
+	// the named children as labels
+	protected static NameToSpriteText[] Labels(GameObject root, params string[] names)
+	{
+		return Array.ConvertAll(names, n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() });
 	}
 
 	protected static void SetField(object target, string name, object value)
@@ -168,15 +209,9 @@ public class GameSession : IDisposable
 		return all;
 	}
 
-	static NameToTextField TextField(GameObject panel, string name, string text)
+	static NameToTextField TextField(GameObject panel, string name)
 	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = panel.transform;
-		NameToTextField field = new NameToTextField();
-		field.name = name;
-		field.textField = go.AddComponent<UIInput>();
-		field.textField.text = text;
-		return field;
+		return new NameToTextField { name = name, textField = Node(panel, name).gameObject.AddComponent<UIInput>() };
 	}
 
 	protected string Http(string path)
