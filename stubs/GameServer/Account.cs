@@ -114,7 +114,7 @@ namespace LocalServer
 			}
 		}
 
-		// the new role, with the next id; null when the account has a role of that nick already
+		// the new role; null when the account has a role of that nick already
 		public Role CreateRole(string nick, uint gender, uint job)
 		{
 			lock (locker)
@@ -123,7 +123,8 @@ namespace LocalServer
 				{
 					return null;
 				}
-				Role role = new Role { Id = (uint)Roles.Count + 1, Nick = nick, Gender = gender, Job = job };
+				// the first role is 1; later ones from 1001 on, clear of the other players' ids
+				Role role = new Role { Id = Roles.Count == 0 ? 1 : 1000 + (uint)Roles.Count, Nick = nick, Gender = gender, Job = job };
 				Roles.Add(role);
 				return role;
 			}

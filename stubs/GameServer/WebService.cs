@@ -73,9 +73,9 @@ namespace LocalServer
 				}
 				catch (Exception e)
 				{
+					// an answer that could not be made, or a service stopped under it: the connection is dropped
 					Console.WriteLine("http: " + context.Request.Url + " failed: " + e.Message);
-					context.Response.StatusCode = 500;
-					context.Response.Close();
+					context.Response.Abort();
 				}
 			}
 		}

@@ -122,6 +122,7 @@ public class GameSession : IDisposable
 		Node(screen, "serverBtn").gameObject.AddComponent<iTweenEvent>();
 		link.dynamicTexts = Labels(screen, "version", "account", "lastserver", "newserver", "progressText");
 		link.transforms = new[] { new NameToTransform { name = "thankslist", trans = Node(screen, "thankslist") } };
+		Node(screen, "thankslist").localScale = Vector3.zero;
 		Node(screen, "thankslist/GameObject/bg").gameObject.AddComponent<UISprite>();
 		Node(screen, "thankslist/label").gameObject.AddComponent<UILabel>();
 		Node(screen, "thankslist/list1");

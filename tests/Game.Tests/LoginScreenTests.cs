@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs A4–A5: what the login screen's own buttons do, below the screen (its prefab LG_01Login is
-// not here, so each test gives the controller the widgets its button reads).
+// Jobs A4–A5: what the login screen's own buttons do, on the screen the login scene shows (its
+// prefab LG_01Login with the parts GameSession gives it).
 [Collection("Engine")]
 public class LoginScreenTests : GameSession
 {
@@ -12,13 +12,15 @@ public class LoginScreenTests : GameSession
 		BootToServerList(true);
 		Connect();
 		LoginSceneController screen = LoginSceneController.Instance;
-		UIButton logoutBtn = new GameObject("logoutBtn").AddComponent<UIButton>();
-		Link().buttons = new[] { new NameToButton { name = "logoutBtn", btn = logoutBtn } };
+		// the test channel keeps no platform account, so the screen hides its log-out button
+		GameObject logoutBtn = Shown("logoutBtn");
+		Assert.False(logoutBtn.activeSelf);
 
-		// the log-out button: hidden once pressed, with the log-out text shown
-		screen.gameObject.SendMessage("OnClickLogOutBtn", logoutBtn.gameObject, SendMessageOptions.RequireReceiver);
-		Assert.False(logoutBtn.gameObject.activeSelf);
-		Assert.NotNull(screen.transform.Find("ErrorGO"));
+		// what the button does where it is shown: hidden once pressed, with the log-out text shown
+		logoutBtn.SetActive(true);
+		screen.gameObject.SendMessage("OnClickLogOutBtn", logoutBtn, SendMessageOptions.RequireReceiver);
+		Assert.False(logoutBtn.activeSelf);
+		Assert.Equal(LanguageManager.Instance.GetTextById("static.logoutSuccess"), Shown("ErrorGO").GetComponent<UILabel>().text);
 
 		// the platform's own log-out (or account switch), as its SDK calls back
 		PlayerPrefs.SetString(Consts.ND91_ACCOUNT, "nick");
@@ -33,44 +35,24 @@ public class LoginScreenTests : GameSession
 	{
 		PlayerPrefs.SetInt("cgPlay.key", -1);
 		BootToServerList(true);
-		// the scene's camera with its anchors (scene content, not here), then the scene's awake
-		CameraAnchorInfo cam = new CameraAnchorInfo();
-		cam.camera = new GameObject("Camera").AddComponent<UICamera>();
-		cam.camera.gameObject.AddComponent<Camera>();
-		cam.allAnchors = new UIAnchor[3];
-		for (int i = 0; i < cam.allAnchors.Length; i++)
-			cam.allAnchors[i] = new GameObject("anchor" + i).AddComponent<UIAnchor>();
-		LoginSceneController.Instance.AllCameras.Add(cam);
-		LoginSceneController.Instance.OnAwake();
 		Assert.Equal(1, PlayerPrefs.GetInt("cgPlay.key", -1));
+		// the replay button's handler (the screen keeps the button hidden)
 		LoginSceneController.Instance.gameObject.SendMessage("OnClickReplayBtn", SendMessageOptions.RequireReceiver);
 
-		// the credits, read as the screen's start reads them
-		ThankListConfig cfg = new ThankListConfig("thankslist");
-		Assert.True(cfg.LoadConfigFromText((Resources.Load("thankslist", typeof(TextAsset)) as TextAsset).text));
-		Assert.Equal(32u, cfg.GetCredits()[0].fontSize);
+		// the credits (thankslist), one label a line in each of the two columns
+		Transform list = Shown("thankslist").transform;
+		Transform first = list.FindChild("list1").GetChild(0);
+		Assert.Equal(32, first.GetComponent<UILabel>().fontSize);
+		Assert.Equal(list.FindChild("list1").childCount, list.FindChild("list2").childCount);
 
-		// the thank button: the scroll (two columns) opens and moves up, then closes
-		Transform list = new GameObject("thankslist").transform;
-		list.localScale = Vector3.zero;
-		for (int k = 1; k < 3; k++)
-			new GameObject("list" + k).transform.parent = list;
-		Link().transforms = new[] { new NameToTransform { name = "thankslist", trans = list } };
-		LoginSceneController.Instance.gameObject.SendMessage("OnClickThankBtn", SendMessageOptions.RequireReceiver);
+		// the thank button: the scroll opens and moves up, then closes
+		Shown("thankBtn").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		Assert.Equal(Vector3.one, list.localScale);
 		Assert.True(list.FindChild("list2").GetComponent<TweenPosition>().to.y > 0);
 
-		LoginSceneController.Instance.gameObject.SendMessage("OnClickThankBtn", SendMessageOptions.RequireReceiver);
+		Shown("thankBtn").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		PlayerLoop.RunFrames(1);
 		Assert.Equal(Vector3.zero, list.localScale);
 		Assert.Null(list.FindChild("list1").GetComponent<TweenPosition>());
-	}
-
-	// The login screen's SpriteLink, with no widgets yet.
-	static SpriteLink Link()
-	{
-		SpriteLink link = NewLink(new GameObject("LG_01Login"));
-		SetField(LoginSceneController.Instance, "lgSpriteLink", link);
-		return link;
 	}
 }

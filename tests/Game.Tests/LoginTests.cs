@@ -116,7 +116,7 @@ public class LoginTests : GameSession
 		Shown("startGame").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		EnterGameScene();
 
-		Assert.Equal(2u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId));
+		Assert.Equal(1001u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId));
 		Assert.Equal("Second", HeroData.Instance.HeroName);
 		Assert.Equal(3u, HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.PROFESSION));
 		Assert.Equal(2u, HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWIP_Sex));

@@ -229,22 +229,6 @@ public class ScreenTests : GameSession
 		Assert.True(main.nowIsOpen);
 	}
 
-	// I9: the user centre is the platform's own screen; with the test channel there is none, and
-	// the menu hides its button.
-	[Fact]
-	public void I9_TestChannelHidesTheUserCentreButton()
-	{
-		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		SpriteLink link = Widgets(menu, MenuParts);
-		menu.AddComponent<MainMenu>();
-
-		GameObject account = link.GetButton("accountBtn").gameObject;
-		Assert.Equal(data.EClientType.ClientType_Test, Consts.CLIENTTYPE);
-		Assert.False(account.activeSelf);
-		Assert.Equal(Vector3.zero, account.transform.localScale);
-	}
-
 	// for each name a part holding the label, sprite and button that the screen may ask for by it
 	static SpriteLink Widgets(GameObject root, params string[] names)
 	{

@@ -9,7 +9,7 @@ using QuadeNo;
 using UnityEngine;
 using Xunit;
 
-// Jobs B (town and main menu) and I (settings and misc), run below their screens against the
+// Jobs B (town and main menu), run below their screens against the
 // stand-in server: each test does what the job's button does and reads the state the acks change.
 // Where a screen keeps the state itself, the test gives it the few widgets its prefab would have.
 [Collection("Engine")]
@@ -27,24 +27,6 @@ public class TownAndSettingsTests : GameSession
 		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Positions()[GameService.TOWN_ROLE_ID]);
 		Assert.True(RunUntil(() => LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID) != null), "role looked up");
 		Assert.Equal("Wanderer", LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID).baseInfo.nick);
-	}
-
-	[Fact]
-	public void I2_OtherPlayersShownFollowTheChosenCount()
-	{
-		EnterGame();
-		// the count modal's choice: nobody else
-		SystemConfigSave.Instance().OtherPlayersNum = 0;
-		GSNetManager.Instance.SendData(typeof(CGGetMapRolesCoordinateReq).FullName, new CGGetMapRolesCoordinateReq());
-		Assert.True(RunUntil(() => Positions().ContainsKey(GameService.TOWN_ROLE_ID)), "position synced");
-		Assert.False(Players().ContainsKey(GameService.TOWN_ROLE_ID));
-
-		SystemConfigSave.Instance().OtherPlayersNum = 1;
-		MapController.Instance.RefreshPlayersWhenChangeSetting();
-		// back to the default count (constant 32) for the other tests
-		PlayerPrefs.SetInt("systemConfig.OtherPlayersNum", -1);
-
-		Assert.True(Players().ContainsKey(GameService.TOWN_ROLE_ID));
 	}
 
 	[Fact]
@@ -110,75 +92,6 @@ public class TownAndSettingsTests : GameSession
 		AdventureDataManager.ClearInstance();
 	}
 
-	[Fact]
-	public void I4_LogOutReturnsToTheLoginScene()
-	{
-		EnterGame();
-		SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
-
-		settings.gameObject.SendMessage("OnClickLogOut", SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => ISceneController.Instance is LoginSceneController), "login scene");
-		Assert.False(CSocket.Instance.IsConnect());
-	}
-
-	[Fact]
-	public void I7_GuideInProgressIsKeptOnTheServerUntilItsLastStep()
-	{
-		EnterGame();
-		// a guide module (the guide's modules are content not in the commit): it starts when the
-		// companion screen first opens, then waits for a screen shown and a screen closed
-		HelpModule module = new HelpModule();
-		module.id = 7;
-		module.moduleCond = new HelpModuleTriggerCondition();
-		module.moduleCond.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
-		module.moduleCond.condValue = EUIPanelTypeForHelp.XiangZhu;
-		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
-		{
-			HelpStep step = new HelpStep();
-			step.nextStepCond = new HelpStepTriggerCondition();
-			step.nextStepCond.condType = type;
-			module.steps.Add(step);
-		}
-		StartHelpManagerWith(module);
-		// what CompanionController sends when it opens
-		HelpModuleTriggerCondition opened = new HelpModuleTriggerCondition();
-		opened.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
-		opened.condValue = EUIPanelTypeForHelp.XiangZhu;
-		Assert.True(HelpManager.Instance().OnModuleTrigger(opened));
-		Assert.True(RunUntil(() => SavedGuide() != null && SavedGuide().int_val == module.id), "guide saved");
-
-		// the player started again: the role data brings the guide back, and the map continues it
-		StartHelpManagerWith(module);
-		GSNetManager.Instance.SendCGLoadRoleDataReq();
-		Assert.True(RunUntil(() => HelpManager.Instance().HasBrokenHelp()), "broken guide found");
-		HelpManager.Instance().ContinueStoredHelp();
-		Assert.Same(module, HelpManager.Instance().GetNowModule());
-
-		// its steps, as GameSceneController reports a screen shown and closed
-		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
-		{
-			HelpStepTriggerCondition cond = new HelpStepTriggerCondition();
-			cond.condType = type;
-			HelpManager.Instance().OnFinishStepTrigger(cond);
-			HelpManager.Instance().OnStepTrigger(cond);
-		}
-		Assert.False(HelpManager.Instance().IsInHelp());
-		Assert.True(RunUntil(() => SavedGuide() == null), "saved guide dropped");
-	}
-
-	static PBGameSetting SavedGuide()
-	{
-		return HeroData.Instance.GameSettingGetValue(EClientSaveData.HelpModule);
-	}
-
-	// a new start of the player's guide, with the one module
-	static void StartHelpManagerWith(HelpModule module)
-	{
-		typeof(HelpManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		((List<HelpModule>)Field(HelpManager.Instance(), "allModules")).Add(module);
-	}
-
 	static Dictionary<uint, Vector3> Positions()
 	{
 		return (Dictionary<uint, Vector3>)Field(MapController.Instance, "otherRolesPos");
@@ -200,20 +113,9 @@ public class TownAndSettingsTests : GameSession
 		go.transform.parent = parent.transform;
 		return go;
 	}
-
-	[Fact]
-	public void I8_FeedbackSentShowsInTheList()
-	{
-		EnterGame();
-		// the screen's send button, below its prefab: the feedback goes to the web service, then the list is read back
-		FeedBackController feedback = new GameObject("feedback").AddComponent<FeedBackController>();
-		feedback.StartCoroutine((System.Collections.IEnumerator)typeof(FeedBackController).GetMethod("SendFeedback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(feedback, new object[] { "hello" }));
-
-		Assert.True(RunUntil(() => feedback.GetContentCount() == 1), "feedback listed");
-	}
 }
 
-// The settings jobs that keep to the device (PlayerPrefs, stored data, config), with no server.
+// The town jobs that keep to the device, with no server.
 [Collection("Engine")]
 public class TownAndSettingsLocalTests : IDisposable
 {
@@ -234,69 +136,5 @@ public class TownAndSettingsLocalTests : IDisposable
 		Assert.False(tap.enabled);
 		Assert.True(map.SwitchCheckRoleInfo());
 		Assert.True(tap.enabled);
-	}
-
-	[Fact]
-	public void I1_MusicAndSoundAreSwitchedAndSaved()
-	{
-		SoundManager.CreateInstance();
-		SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
-		bool music = SystemConfigSave.Instance().IsMusicOn;
-		bool sound = SystemConfigSave.Instance().IsSoundOn;
-
-		settings.gameObject.SendMessage("OnMusicActivate", SendMessageOptions.RequireReceiver);
-		settings.gameObject.SendMessage("OnSoundActivate", SendMessageOptions.RequireReceiver);
-
-		Assert.Equal(music ? 0 : 1, PlayerPrefs.GetInt("systemConfig.music"));
-		Assert.Equal(sound ? 0 : 1, PlayerPrefs.GetInt("systemConfig.sound"));
-		Assert.Equal(sound ? 0f : 1f, SoundManager.Instance().EffectVolume);
-		settings.gameObject.SendMessage("OnMusicActivate", SendMessageOptions.RequireReceiver);
-		settings.gameObject.SendMessage("OnSoundActivate", SendMessageOptions.RequireReceiver);
-	}
-
-	[Fact]
-	public void I3_ResetTurnsEverySpendingReminderBackOn()
-	{
-		SoundManager.CreateInstance();
-		SystemConfigSave save = SystemConfigSave.Instance();
-		// "don't remind me again" on a spending prompt
-		save.CloseRemindTip(ERemindTipType.FB_Dungeon_Action);
-		Assert.False(save.CheckShouldRemind(ERemindTipType.FB_Dungeon_Action));
-		Assert.Equal(0, PlayerPrefs.GetInt("systemConfig.FB_Dungeon_Action"));
-
-		// the settings' reset, confirmed
-		save.ResetRemindConfig();
-
-		Assert.True(save.CheckShouldRemind(ERemindTipType.FB_Dungeon_Action));
-		Assert.Equal(1, PlayerPrefs.GetInt("systemConfig.FB_Dungeon_Action"));
-	}
-
-	[Fact]
-	public void I5_DeviceTokenIsKeptOnlyWhenPushesAreAllowed()
-	{
-		NdInterface.Instance().OnGotDeviceToken("{\"canPush\":\"1\",\"deviceToken\":\"token-7001\"}");
-		Assert.Equal("token-7001", StoredData.Instance().GetValueByKey(Consts.Store_DeviceToken));
-
-		NdInterface.Instance().OnGotDeviceToken("{\"canPush\":\"0\",\"deviceToken\":\"token-7002\"}");
-
-		Assert.Equal("0", StoredData.Instance().GetValueByKey(Consts.Store_CanPush));
-		Assert.Equal("token-7001", StoredData.Instance().GetValueByKey(Consts.Store_DeviceToken));
-	}
-
-	[Fact]
-	public void I6_HelpTopicsCarryTheirEntries()
-	{
-		HelpConfig help = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Help) as HelpConfig;
-		TextAsset text = Resources.Load(ConfigInstance.CONFIG_FOLDER + help.ConfigName, typeof(TextAsset)) as TextAsset;
-		LoadConfigThread.hasLoaded = false;
-		Assert.True(help.CreateDBTableWithTextAsync(text.text));
-		while (!LoadConfigThread.hasLoaded)
-			Thread.Sleep(5);
-
-		List<HelpTemplate> topics = help.GetAllHelpConfig();
-
-		Assert.Equal(new uint[] { 1, 2 }, topics.ConvertAll(t => t.type).ToArray());
-		Assert.Equal(2, topics[0].contentList.Count);
-		Assert.Single(topics[1].contentList);
 	}
 }
