@@ -35,6 +35,7 @@ public class LoginScreenTests : GameSession
 	{
 		PlayerPrefs.SetInt("cgPlay.key", -1);
 		BootToServerList(true);
+		// the scene's awake, run whole on the scene's camera, played the movie
 		Assert.Equal(1, PlayerPrefs.GetInt("cgPlay.key", -1));
 		// the replay button's handler (the screen keeps the button hidden)
 		LoginSceneController.Instance.gameObject.SendMessage("OnClickReplayBtn", SendMessageOptions.RequireReceiver);

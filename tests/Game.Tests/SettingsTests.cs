@@ -111,10 +111,12 @@ public class SettingsTests : GameSession
 			OpenSettings();
 			Shown("logOutBtn").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 
+			// no manager of the game scene is left to take the close for a drop and reconnect
+			Assert.Null(CSocket.Instance.NetHandler);
 			Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
-			PlayerLoop.RunFrames(5);
+			PlayerLoop.RunFrames(30);
 			Assert.False(CSocket.Instance.IsConnect());
-			Assert.IsType<LSNetManager>(CSocket.Instance.NetHandler);
+			Assert.Same(LSNetManager.Instance, CSocket.Instance.NetHandler);
 		}
 		Assert.Single(ServerManager.Instance().ServerList);
 	}
@@ -161,7 +163,7 @@ public class SettingsTests : GameSession
 		link.GetScroll("btns").gridDyn.GetGOByIndex(1).SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 
 		Assert.Equal(topics[1].contentList.Count, panel.GetDetailCount());
-		Assert.Equal(LanguageManager.Instance.GetTextById(topics[1].title), link.GetSpriteText("title").text);
+		Assert.Equal(topics[1].title, link.GetSpriteText("title").text);
 	}
 
 	[Fact]

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Threading;
 using data;
 using LocalServer;
 using protocol;
-using QuadeNo;
 using UnityEngine;
 using Xunit;
 
