@@ -177,6 +177,23 @@ public class GameSession : IDisposable
 		NewLink(loading).dynamicTexts = Labels(loading, "prompt");
 	}
 
+	// The main menu's prefab (GM_00MainMenu, not here) with its script and, for each name it asks
+	// for, a part holding the label, sprite, button and place it may look up by it.
+	protected static void PrepareMainMenu()
+	{
+		GameObject menu = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_00MainMenu);
+		SpriteLink link = NewLink(menu);
+		link.dynamicTexts = Labels(menu, MenuParts);
+		link.buttons = Buttons(menu, MenuParts);
+		link.sprites = Array.ConvertAll(MenuParts, n => new NameToSprite { name = n, sprite = Node(menu, n).gameObject.AddComponent<UISprite>() });
+		link.transforms = Array.ConvertAll(MenuParts, n => new NameToTransform { name = n, trans = Node(menu, n) });
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		menu.AddComponent<MainMenu>();
+	}
+
+	static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
+
 	// The shown object of that name in the scene now loaded (a screen's clone or one of its parts).
 	protected static GameObject Shown(string name)
 	{
@@ -184,6 +201,7 @@ public class GameSession : IDisposable
 		return found == null ? null : found.gameObject;
 	}
 
+	// the object of that name under t (t itself included), depth first
 	static Transform Find(Transform t, string name)
 	{
 		if (t.name == name)

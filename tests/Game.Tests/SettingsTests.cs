@@ -249,26 +249,20 @@ public class SettingsTests : GameSession
 	}
 
 	// I9: the user centre is the platform's own screen; with the test channel there is none, and
-	// the menu hides its button.
+	// the main menu hides its button.
 	[Fact]
 	public void I9_TestChannelHidesTheUserCentreButton()
 	{
-		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		SpriteLink link = NewLink(menu);
-		link.dynamicTexts = Labels(menu, MenuParts);
-		link.buttons = Buttons(menu, MenuParts);
-		link.sprites = System.Array.ConvertAll(MenuParts, n => new NameToSprite { name = n, sprite = Node(menu, n).gameObject.AddComponent<UISprite>() });
-		link.transforms = System.Array.ConvertAll(MenuParts, n => new NameToTransform { name = n, trans = Node(menu, n) });
-		menu.AddComponent<MainMenu>();
+		BootToServerList(true);
+		PrepareMainMenu();
+		ConnectAndLogin();
+		EnterGameScene();
 
-		GameObject account = link.GetButton("accountBtn").gameObject;
+		GameObject account = Shown("accountBtn");
 		Assert.Equal(EClientType.ClientType_Test, Consts.CLIENTTYPE);
 		Assert.False(account.activeSelf);
 		Assert.Equal(Vector3.zero, account.transform.localScale);
 	}
-
-	static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
 
 	// The settings screen (prefab GM_010SheZhi) with its buttons, its two pages and their tabs, the
 	// sound and music boxes (the prefab sends their clicks to the screen), shown as the main menu's
