@@ -17,7 +17,7 @@ namespace LocalServer
 			public string Nick;
 			public uint Gender;
 			public uint Job;
-			public uint Level = 1;
+			public uint Level = 5;		// the level a role starts at here, its hero's
 		}
 
 		public readonly string Id;

@@ -346,7 +346,7 @@ namespace LocalServer
 		// the chosen role's hero, with its nick, job and gender
 		private PBBaseWarrior NewHero()
 		{
-			PBBaseWarrior w = NewWarrior(HeroTemplate(account.RoleJob, account.RoleGender), 5);
+			PBBaseWarrior w = NewWarrior(HeroTemplate(account.RoleJob, account.RoleGender), account.RoleLevel);
 			SetProp(w, EWarriorIntProps.PROFESSION, account.RoleJob);
 			SetProp(w, EWarriorIntProps.EWIP_Sex, account.RoleGender);
 			PBWarriorStringProp nick = new PBWarriorStringProp();

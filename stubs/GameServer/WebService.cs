@@ -15,7 +15,7 @@ namespace LocalServer
 	///   /server?api=serverList|clientVersion|serverState   (the setting ServerUrl of the client)
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
 	///   /config/script.N.zip                               (the script pack of version N: Resources/lua zipped)
-	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack, files of Resources)
+	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
@@ -142,7 +142,8 @@ namespace LocalServer
 			context.Response.Close();
 		}
 
-		// the script pack of the version advertised, or a file of the client's Resources as an asset pack; null when there is none
+		// the script pack of the version advertised, or an asset pack that the table u3dpack lists (its file in the
+		// client's Resources); null when there is none
 		private byte[] Pack(string path)
 		{
 			if (path == "/config/script." + settings.ScriptVersion + ".zip")
@@ -151,9 +152,14 @@ namespace LocalServer
 				ZipFile.CreateFromDirectory(Path.Combine(Tables.Root, "lua"), zip);
 				return zip.ToArray();
 			}
-			string root = Path.GetFullPath(Tables.Root) + Path.DirectorySeparatorChar;
-			string file = path.StartsWith("/assets/") ? Path.GetFullPath(Path.Combine(root, path.Substring("/assets/".Length))) : null;
-			return file != null && file.StartsWith(root) && File.Exists(file) ? File.ReadAllBytes(file) : null;
+			foreach (Dictionary<string, string> pack in Tables.Rows("u3dpack"))
+			{
+				if ("/assets/" + pack["packFilePath"] == path || "/assets/" + pack["androidPath"] == path)
+				{
+					return File.ReadAllBytes(Path.Combine(Tables.Root, path.Substring("/assets/".Length)));
+				}
+			}
+			return null;
 		}
 
 		// the one game server, in the keys ServerManager reads
