@@ -31,13 +31,13 @@ public class LoginTests : GameSession
 	public void A2_ServerPickedFromTheListIsConnectedAndRemembered()
 	{
 		BootToServerList(true);
-		GameObject list = Prefab(Consts.LoginPrefabPath + Consts.LG_02Servers);
+		GameObject list = LangPrefab(Consts.LoginPrefabPath + Consts.LG_02Servers);
 		SpriteLink link = NewLink(list);
 		Transform grid = Node(list, "ServerList");
 		link.scrollLists = new[] { new NameToScrollList { name = "ServerList", scroll = new ScrollList { grid = grid.gameObject.AddComponent<UIGrid>(), panel = grid.gameObject.AddComponent<UIScrollView>() } } };
 		link.transforms = new[] { new NameToTransform { name = "lastTrans", trans = Node(list, "lastTrans") }, new NameToTransform { name = "recommendTrans", trans = Node(list, "recommendTrans") } };
 		link.buttons = Buttons(list, "closebtn");
-		GameObject row = Prefab(Consts.LoginPrefabPath + Consts.LG_03ServerBtn);
+		GameObject row = LangPrefab(Consts.LoginPrefabPath + Consts.LG_03ServerBtn);
 		row.AddComponent<UIButton>();
 		row.AddComponent<BoxCollider>();
 		Node(row, "Label").gameObject.AddComponent<UILabel>();
@@ -96,12 +96,12 @@ public class LoginTests : GameSession
 	{
 		settings.MoreRoles.Add(new ServerSettings.RoleSetting { Nick = "Second", Gender = 2, Job = 3 });
 		BootToServerList(true);
-		GameObject list = Prefab(Consts.RolePrefabPath + Consts.RL_02RoleList);
+		GameObject list = LangPrefab(Consts.RolePrefabPath + Consts.RL_02RoleList);
 		SpriteLink link = NewLink(list);
 		Transform grid = Node(list, "scrollList");
 		link.scrollLists = new[] { new NameToScrollList { name = "scrollList", scroll = new ScrollList { grid = grid.gameObject.AddComponent<UIGrid>(), panel = grid.gameObject.AddComponent<UIScrollView>() } } };
 		link.buttons = Buttons(list, "startGame", "closebtn");
-		GameObject row = Prefab(Consts.RolePrefabPath + Consts.RL_03OneRole);
+		GameObject row = LangPrefab(Consts.RolePrefabPath + Consts.RL_03OneRole);
 		link = NewLink(row);
 		link.dynamicTexts = Labels(row, "name", "lv");
 		link.sprites = new[] { new NameToSprite { name = "role", sprite = Node(row, "role").gameObject.AddComponent<UISprite>() } };
@@ -163,7 +163,7 @@ public class LoginTests : GameSession
 	// with the parts their code looks up.
 	static void PrepareCreateRoleScreens()
 	{
-		GameObject screen = Prefab(Consts.RolePrefabPath + Consts.RL_01CreateRole);
+		GameObject screen = LangPrefab(Consts.RolePrefabPath + Consts.RL_01CreateRole);
 		SpriteLink link = NewLink(screen);
 		link.textFields = new[] { new NameToTextField { name = "name", textField = Node(screen, "name").gameObject.AddComponent<UIInput>() } };
 		link.buttons = Buttons(screen, "createBtn", "closebtn", "randomBtn");
@@ -193,7 +193,7 @@ public class LoginTests : GameSession
 		}
 		foreach (string cg in new[] { Consts.Ani019_KaiChang_CG01, Consts.Ani019_KaiChang_CG02 })
 		{
-			GameObject scene = Prefab(Consts.GamePrefabPath + cg);
+			GameObject scene = LangPrefab(Consts.GamePrefabPath + cg);
 			NewLink(scene).buttons = Buttons(scene, "enter");
 		}
 	}
@@ -239,7 +239,7 @@ public class LoginTests : GameSession
 	}
 
 	// a prefab of the language-dependent kind (LanguageManager.ResourceLoad), blank
-	static GameObject Prefab(string path)
+	static GameObject LangPrefab(string path)
 	{
 		return (GameObject)LanguageManager.Instance.ResourceLoad(path);
 	}

@@ -140,7 +140,7 @@ public class SettingsTests : GameSession
 		OpenSettings();
 		GameObject help = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu);
 		SpriteLink link = NewLink(help);
-		link.scrollLists = new[] { Scroll(help, "btns"), Scroll(help, "details") };
+		link.scrollLists = new[] { Scroll(help, "btns", true), Scroll(help, "details", true) };
 		link.buttons = Buttons(help, "closeBtn");
 		link.dynamicTexts = Labels(help, "title");
 		help.AddComponent<HelpPanel>();
@@ -229,7 +229,7 @@ public class SettingsTests : GameSession
 		EnterGame();
 		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_038Feedback);
 		SpriteLink link = NewLink(screen);
-		link.scrollLists = new[] { Scroll(screen, "list") };
+		link.scrollLists = new[] { Scroll(screen, "list", true) };
 		link.transforms = new[] { new NameToTransform { name = "item", trans = Node(screen, "item") } };
 		Labels(Node(screen, "item").gameObject, "content", "reply");
 		link.buttons = Buttons(screen, "closeBtn", "sendBtn");
@@ -286,13 +286,6 @@ public class SettingsTests : GameSession
 		}
 		GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_010SheZhi);
 		PlayerLoop.RunFrames(1);
-	}
-
-	static NameToScrollList Scroll(GameObject root, string name)
-	{
-		GameObject go = Node(root, name).gameObject;
-		go.AddComponent<UIPanel>();
-		return new NameToScrollList { name = name, scroll = new ScrollList { panel = go.AddComponent<UIScrollView>(), gridDyn = go.AddComponent<UIGridDyn>() } };
 	}
 
 	static Dictionary<uint, Vector3> Positions()
