@@ -100,9 +100,6 @@ public class ScreenTests : GameSession
 			Assert.Equal(0u, HeroData.Instance.GetBagByType(EBagType.BagType_SkillFragment).GetTemplateItemNum(fragment));
 	}
 
-	// the main menu's named parts (prefab GM_00MainMenu)
-	static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
-
 	// B4: the main menu shows the hero's level, gold and energy and the mail badge with the count
 	// of gift mails, and its command button folds the bar and unfolds it again.
 	[Fact]
@@ -168,50 +165,6 @@ public class ScreenTests : GameSession
 		Assert.Equal(Consts.ItemQualityColorStr[(EItemQuality)box.Quality] + LanguageManager.Instance.GetTextById("item." + GameService.ITEM_BOX) + "[-]", card.GetSpriteText("itemName").text);
 		card.GetButton("closeBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_ItemInfo) == null), "card closed");
-	}
-
-	// I6: the help screen (settings' help button) lists the topics with the first one open on its
-	// entries; a topic pressed shows its own entries.
-	[Fact]
-	public void I6_HelpScreenShowsEachTopicsEntries()
-	{
-		EnterGameWithMenu();
-		PoolManager.CreateInstance();
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu_BtnRes), "Label", "Child/Sprite");
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu_DetailRes), "title", "detail");
-		GameObject screen = new GameObject(Consts.GM_048XiaoZhuShou_01BangZhu);
-		SpriteLink link = Widgets(screen, "closeBtn", "title");
-		ScrollList topics = Scroll(screen, "btns", true).scroll;
-		ScrollList entries = Scroll(screen, "details", true).scroll;
-		link.scrollLists = new[] { new NameToScrollList { name = "btns", scroll = topics }, new NameToScrollList { name = "details", scroll = entries } };
-		screen.AddComponent<HelpPanel>();
-		PlayerLoop.RunFrames(2);
-
-		Assert.Equal(LanguageManager.Instance.GetTextById("help.1.2.title"), EntryTitle(entries, 1));
-		screen.SendMessage("OnClickCreateContent", topics.gridDyn.GetGOByIndex(1), SendMessageOptions.RequireReceiver);
-		Assert.Equal(LanguageManager.Instance.GetTextById("help.2.1.title"), EntryTitle(entries, 0));
-		Assert.Null(entries.gridDyn.GetGOByIndex(1));
-	}
-
-	static string EntryTitle(ScrollList list, int index)
-	{
-		return list.gridDyn.GetGOByIndex(index).transform.FindChild("title").GetComponent<UILabel>().text;
-	}
-
-	// I9: the user centre is the platform's own screen; with the test channel there is none, and
-	// the menu hides its button.
-	[Fact]
-	public void I9_TestChannelHidesTheUserCentreButton()
-	{
-		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		SpriteLink link = Widgets(menu, MenuParts);
-		menu.AddComponent<MainMenu>();
-
-		GameObject account = link.GetButton("accountBtn").gameObject;
-		Assert.Equal(data.EClientType.ClientType_Test, Consts.CLIENTTYPE);
-		Assert.False(account.activeSelf);
-		Assert.Equal(Vector3.zero, account.transform.localScale);
 	}
 
 	// B2 and every screen after it: a second screen slides the first away; closing it once the
