@@ -5,7 +5,7 @@ using UnityEngine;
 /// Base of the screens with tabs. A screen adds its tabs to allToggleControlls in OnStart and
 /// then calls OnUIToggleSet. The tabs form one group; the tab at StartPanelIndex is on at start.
 /// A tab's page is made from its prefab the first time the tab turns on, and is then only shown
-/// and hidden, so it keeps its state.
+/// and hidden, so it keeps its state; it is drawn again (RefreshSpec) each time it is shown.
 /// </summary>
 public class ITogglePanelBase : IPanelBase
 {
@@ -65,6 +65,12 @@ public class ITogglePanelBase : IPanelBase
                 UIHelper.AddGO2ExistPanel(gameObject, tcGo.go);
             }
             tcGo.go.SetActive(true);
+            // A tab's page is drawn again each time it is opened, for what the screen shows now.
+            IPanelBase page = tcGo.go.GetComponent<IPanelBase>();
+            if (page != null)
+            {
+                page.RefreshSpec();
+            }
         }
         else
         {

@@ -8,7 +8,7 @@ namespace LocalServer
 	public partial class GameService
 	{
 		// template ids of the item table (003_QuadeNo/Resources/config/item.txt) the role holds
-		public const uint ITEM_CARD = 1005;			// a warrior card that wears the equipment and skills
+		public const uint ITEM_CARD = 1005;			// a warrior card (the Warriors piece's) that wears the equipment and skills
 		public const uint ITEM_EQUIP = 2001;		// a weapon
 		public const uint ITEM_EQUIP_FRAGMENT = 2101;	// its fragment (5 make one)
 		public const uint ITEM_SKILL = 3001;
@@ -98,13 +98,6 @@ namespace LocalServer
 			{
 				role.bags = new PBBags();
 			}
-			PBCardWarrior card = new PBCardWarrior();
-			card.base_warrior = new PBBaseWarrior();
-			card.base_warrior.template_id = ITEM_CARD;
-			card.base_warrior.equip_slots = new PBEquipsSlots();
-			card.base_warrior.skill_slots = new PBSkillSlots();
-			card.base_warrior.skill_slots.size = 2;
-			role.bags.cards.Add(card);
 			foreach (PBEquip e in equips.Values)
 			{
 				if (!wornBy.ContainsKey(e.id.id))

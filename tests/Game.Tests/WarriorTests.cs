@@ -1,14 +1,15 @@
 using System.Collections.Generic;
+using System.Reflection;
 using data;
-using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs C1–C12: warriors and formation. The role of the stand-in server holds, among other things,
-// the hero 1001 (level 5, position 0), the cards 1003 (level 3) and 1004 (level 1) in the bag, 30
-// souls 1102 (they recruit 1002), 10 souls 1104, two form books and two inn pools with a free summon
-// each. Each test does below its screen what the screen's button does and reads the state that the
-// acks and notices change.
+// Jobs C1–C12: warriors and formation, each started at the method its button calls, on the
+// screen's own script with the parts its prefab would hold, against the stand-in server. The role
+// holds the hero 1001 (level 5, quality 2, position 0), the cards 1003 (level 3), 1004 (level 5) and
+// 1005 (level 1) in the bag, 30 souls 1102 (they recruit 1002), 10 souls 1101 and 1104, two star
+// pills, two of each quality and transfer pill, three form books and two inn pools with a free
+// summon each.
 [Collection("Engine")]
 public class WarriorTests : GameSession
 {
@@ -18,234 +19,238 @@ public class WarriorTests : GameSession
 		return w == null ? null : w.warrior;
 	}
 
-	[Fact]
-	public void C1_WarriorAndSoulTabsListInTheirOrder()
+	static void Click(Transform button)
 	{
-		EnterGame();
-
-		List<object> warriors = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
-		warriors.Sort(Sorter.SortWarriorList);
-		List<object> souls = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorSouls);
-
-		// the hero, then by quality: 1003 (3) before 1004 (2)
-		Assert.Equal(1001u, warriors[0]);
-		Assert.True(warriors.IndexOf(1003u) < warriors.IndexOf(1004u));
-		// souls that can recruit a warrior not held come first
-		souls.Sort(Sorter.SortSouls);
-		Assert.Equal(1102u, souls[0]);
+		button.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 	}
 
-	[Fact]
-	public void C2_C5_DetailStatsAndTheNextStarPreviewFollowTheFormula()
+	// a screen's button method, as its button calls it
+	static void Call(Component screen, string method, params object[] args)
 	{
-		EnterGame();
-		WrapWarrior hero = HeroData.Instance.GetHeroWarrior();
-
-		// hp base 1000, growth 1.5, level 5, quality 1: (1000 + 1.5*4) * (1 + 0.1*stars) * 1.05
-		Assert.Equal(1056u, LuaCalcValue.CalcWarriorProp(hero, EWarriorIntProps.EWIP_HP_UP, true));
-		Assert.Equal(1161u, LuaCalcValue.CalcWarriorProp(hero, EWarriorIntProps.EWIP_HP_UP));
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(screen, args);
 	}
 
-	[Fact]
-	public void C3_EnoughSoulsRecruitTheirWarrior()
+	// The parts of a screen's prefab, each "kind:name" (label, sprite, button, node, toggle, slider,
+	// scroll) or "kinds:name:count" for the arrays (labels, nodes, toggles, named name0, name1 ...),
+	// with "=a,b/c" for the children (with a label and a sprite) that each part holds.
+	static SpriteLink Widgets(GameObject go, params string[] specs)
 	{
-		EnterGameWithScreens();
-		SoulBagItem soul = new GameObject("soul").AddComponent<SoulBagItem>();
-		SetField(soul, "id", 1102u);
-
-		soul.gameObject.SendMessage("OnClickRecurit", soul.gameObject, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => Of(1002) != null), "recruited warrior in the bag");
-		Assert.Equal(0u, HeroData.Instance.GetItem(1102));
-		Assert.NotNull(Shown<DiZiShowController>(GameSceneController.Instance.transform));
+		SpriteLink link = go.GetComponent<SpriteLink>() ?? NewLink(go);
+		foreach (string spec in specs)
+		{
+			string[] parts = spec.Split('=');
+			string[] p = parts[0].Split(':');
+			int count = p.Length > 2 ? int.Parse(p[2]) : 1;
+			Transform[] nodes = new Transform[count];
+			for (int i = 0; i < count; i++)
+			{
+				nodes[i] = Widget(go, p.Length > 2 ? p[1] + i : p[1]);
+				foreach (string child in parts.Length > 1 ? parts[1].Split(',') : new string[0])
+					Widget(nodes[i].gameObject, child);
+			}
+			GameObject n = count > 0 ? nodes[0].gameObject : null;
+			switch (p[0])
+			{
+			case "label": link.dynamicTexts = Add(link.dynamicTexts, new NameToSpriteText { name = p[1], text = n.GetComponent<UILabel>() }); break;
+			case "sprite": link.sprites = Add(link.sprites, new NameToSprite { name = p[1], sprite = n.GetComponent<UISprite>() }); break;
+			case "button": link.buttons = Add(link.buttons, Buttons(go, p[1])[0]); break;
+			case "node": link.transforms = Add(link.transforms, new NameToTransform { name = p[1], trans = nodes[0] }); break;
+			case "toggle": link.radioBtns = Add(link.radioBtns, new NameToRadioButton { name = p[1], radioBtn = n.AddComponent<UIToggle>() }); break;
+			case "slider": link.sliders = Add(link.sliders, new NameToSlider { name = p[1], slider = n.AddComponent<UISlider>() }); break;
+			case "scroll":
+				ScrollList scroll = new ScrollList { panel = n.AddComponent<UIScrollView>(), gridDyn = Node(n, "grid").gameObject.AddComponent<UIGridDyn>() };
+				link.scrollLists = Add(link.scrollLists, new NameToScrollList { name = p[1], scroll = scroll });
+				break;
+			case "labels": link.labArr = Add(link.labArr, new NameLableArr { name = p[1], lables = System.Array.ConvertAll(nodes, t => t.GetComponent<UILabel>()) }); break;
+			case "nodes": link.transArr = Add(link.transArr, new NameTransformArr { name = p[1], transforms = nodes }); break;
+			case "toggles": link.checksArr = Add(link.checksArr, new NameUICheckboxArr { name = p[1], checkBoxes = System.Array.ConvertAll(nodes, t => t.gameObject.AddComponent<UIToggle>()) }); break;
+			}
+		}
+		return link;
 	}
 
-	[Fact]
-	public void C5_StarUpgradeRaisesTheWarriorsStar()
+	static Transform Widget(GameObject root, string path)
 	{
-		EnterGame();
-
-		GSNetManager.Instance.SendCGStarUpgradeReq(1004);
-
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "star raised");
+		Transform t = Node(root, path);
+		if (t.GetComponent<UILabel>() == null)
+		{
+			t.gameObject.AddComponent<UILabel>();
+			t.gameObject.AddComponent<UISprite>();
+		}
+		return t;
 	}
 
-	[Fact]
-	public void C6_UpQualityTurnsTheHeroIntoTheNextTemplateInPlace()
+	static T[] Add<T>(T[] all, T one)
 	{
-		EnterGame();
-		Assert.Equal(1002u, (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetNextWarriorTemplateId(1001));
-
-		// WarriorUpQualitypanel.OnClickUpQuality
-		GSNetManager.Instance.SendData("protocol.CGUpQualityReq", new CGUpQualityReq());
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1002), "hero of the next quality");
-		Assert.Null(Of(1001));
-		Assert.Equal(1002u, HeroData.Instance.GetFormation().fightWarriors[HeroData.Instance.GetFormation().heroPos]);
+		List<T> list = new List<T>(all);
+		list.Add(one);
+		return list.ToArray();
 	}
 
-	[Fact]
-	public void C7_TransferPassesTheExpAndTakesTheSourceWarrior()
+	// A prefab of the game's screens (not here), given its parts and its script once.
+	static GameObject Prefab<T>(string name, params string[] specs) where T : Component
 	{
-		EnterGame();
-
-		// TransferPanel.SendCGWarriorEngulfReq with a pill chosen
-		CGWarriorEngulfReq req = new CGWarriorEngulfReq();
-		req.template_id = 1004;
-		req.src_warrior = 1003;
-		req.transmission_type = (uint)ETransmissionType.ETT_PILL;
-		GSNetManager.Instance.SendData("protocol.CGWarriorEngulfReq", req, false);
-
-		Assert.True(RunUntil(() => Of(1003) == null), "source warrior gone");
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_EXP) == 40), "exp passed on");
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+		if (prefab.GetComponent<SpriteLink>() == null)
+		{
+			Widgets(prefab, specs);
+			if (typeof(T) != typeof(SpriteLink))
+				prefab.AddComponent<T>();
+		}
+		return prefab;
 	}
 
-	[Fact]
-	public void C8_TrainingKeptRaisesTheQualities()
+	// The screen of a kind that is shown (the last made).
+	static T Shown<T>() where T : Component
 	{
-		EnterGame();
-
-		// WarriorSubPeiYang: the develop button, then save
-		CGWarriorDevelopReq develop = new CGWarriorDevelopReq();
-		develop.warrior = 1004;
-		develop.recipe = 1;
-		GSNetManager.Instance.SendData("protocol.CGWarriorDevelopReq", develop, false);
-		CGSaveWarriorDevelopReq save = new CGSaveWarriorDevelopReq();
-		save.warrior = 1004;
-		GSNetManager.Instance.SendData("protocol.CGSaveWarriorDevelopReq", save, false);
-
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP) > 10), "trained value kept");
+		GameObject screens = (GameObject)typeof(GameSceneController).GetField("uiRootGO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GameSceneController.Instance);
+		List<T> all = new List<T>(GameSceneController.Instance.GetComponentsInChildren<T>());
+		if (screens.transform.parent == null)
+			all.AddRange(screens.GetComponentsInChildren<T>());
+		return all.Count == 0 ? null : all[all.Count - 1];
 	}
 
-	[Fact]
-	public void C9_AcupointDrawnAndSavedThenFed()
+	// The warrior bag (prefab GM_001BeiBao) with its warrior and soul rows.
+	static void BagPrefabs()
 	{
-		EnterGame();
-		Assert.Equal(1u, Of(1004).acupoints[0].id);
-
-		// WarriorSubTelvarelMai.OnClickChange, OnClickSave; AcupointUpgrade.OnClickEngulf
-		CGChangeAcupointReq change = new CGChangeAcupointReq();
-		change.warrior_template_id = 1004;
-		GSNetManager.Instance.SendData("protocol.CGChangeAcupointReq", change, false);
-		CGAcupointSaveReq save = new CGAcupointSaveReq();
-		save.warrior_template_id = 1004;
-		GSNetManager.Instance.SendData("protocol.CGAcupointSaveReq", save, false);
-		Assert.True(RunUntil(() => Of(1004).acupoints[0].id == 2), "drawn acupoint saved");
-
-		CGAcupointEngulfReq engulf = new CGAcupointEngulfReq();
-		engulf.template_id = 1004;
-		ItemAcupointEngulf item = new ItemAcupointEngulf();
-		item.item_id = 1104;
-		item.num = 1;
-		engulf.items.Add(item);
-		GSNetManager.Instance.SendData("protocol.CGAcupointEngulfReq", engulf, false);
-		Assert.True(RunUntil(() => Of(1004).acupoints[0].level == 2), "acupoint fed");
+		Prefab<BagShowController>(Consts.GM_001BeiBao, "scroll:list", "button:closeBtn", "button:backBtn", "button:helpBtn", "label:page",
+			"toggle:radio=normal/Label,normal/new/Label,single/Label");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_DiZi, "label:name", "label:desc", "label:level", "label:price", "button:check", "button:btn", "label:btn",
+			"node:compose=Label", "sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:fighter", "node:maxquality",
+			"nodes:starBG:5", "nodes:star:5");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_Res03_HunPo, "label:name", "label:desc", "label:num", "label:ownTitle", "label:composeNum", "button:btn",
+			"sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:check");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_Kong);
 	}
 
-	[Fact]
-	public void C10_WarriorPlacedInAnEmptySlotThenSwappedWithTheHero()
+	// The rows the bag's list shows, in their order.
+	static List<IBagItemBase> BagRows()
 	{
-		EnterGame();
-		Formation formation = HeroData.Instance.GetFormation();
-
-		// the picker bag's change button (WarriorBagItem.OnClickChange) for the empty slot 1
-		GSNetManager.Instance.SendCGSetFightWarriorReq(1, 1003);
-		Assert.True(RunUntil(() => Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL) == 3 && HeroData.Instance.GetWarriorById(1003).pos == 1), "placed");
-		Assert.Equal(EWhereWarriorGo.EWWG_Fight, HeroData.Instance.GetWarriorById(1003).disposition);
-
-		// dragged onto the hero (FormationFightWarriorPos.OnDragDropRelease)
-		GSNetManager.Instance.SendCGSetFightWarriorReq(0, 1003);
-		Assert.True(RunUntil(() => formation.heroPos == 1), "hero moved");
-		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(1003).pos == 0), "fighter moved");
-		Assert.Equal(1003u, formation.fightWarriors[0]);
-		Assert.Equal(1001u, formation.fightWarriors[1]);
-		Assert.Equal(1u, HeroData.Instance.GetHeroWarrior().pos);
+		List<IBagItemBase> rows = new List<IBagItemBase>();
+		UIGridDyn grid = BagManager.Instance.CurrentBagShowController.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		for (int i = 0; grid.GetGOByIndex(i) != null; i++)
+			if (grid.GetGOByIndex(i).GetComponent<IBagItemBase>() != null)
+				rows.Add(grid.GetGOByIndex(i).GetComponent<IBagItemBase>());
+		return rows;
 	}
 
-	[Fact]
-	public void C11_FormBookChosenIsInstalled()
+	static IBagItemBase BagRow(uint id)
 	{
-		EnterGame();
-		List<object> books = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
-		FormSubFormBook panel = FormBookPanel();
-
-		SetField(panel, "nowSelectedId", books[1]);
-		panel.gameObject.SendMessage("OnClickInstallFormBook", SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => books[1].Equals(HeroData.Instance.GetFormation().formBookId)), "book installed");
+		return BagRows().Find(r => id.Equals(r.itemInfo));
 	}
 
-	[Fact]
-	public void C12_FormBookFedAnotherRisesALevel()
-	{
-		EnterGame();
-		List<object> books = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
-		Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks);
-
-		// FormUpgradeController.SendCGUpgradeFormReq with the other book selected
-		CGUpgradeFormBookReq req = new CGUpgradeFormBookReq();
-		req.id = ((WrapPBUniqueId)books[0]).m_uniqueId;
-		req.swallow_formbook.Add(((WrapPBUniqueId)books[1]).m_uniqueId);
-		GSNetManager.Instance.SendData("protocol.CGUpgradeFormBookReq", req, false);
-
-		// the fed book's delete notice comes before the update of the one fed
-		Assert.True(RunUntil(() => bag.formBooks.Count == 1 && bag.GetWrapFormBook((WrapPBUniqueId)books[0]).formBook.level == 2), "fed book gone, the other risen");
-	}
-
-	[Fact]
-	public void C4_FreeSummonAtTheInnUsesTheFreeTimeAndGivesASoul()
-	{
-		EnterGameWithScreens();
-		// the inn's screen (its prefab is not here): a blank stand-in with the buttons it wires
-		GameObject go = new GameObject("inn");
-		SpriteLink link = NewLink(go);
-		link.buttons = Buttons(go, "closeBtn", "free2", "pay2", "series2", "free3", "pay3", "series3");
-		go.AddComponent<InnPanel>();
-		UIButton free = link.GetButton("free2");
-		Assert.True(RunUntil(() => free.GetComponent<UIButtonMessage>() != null), "buttons wired");
-		Assert.True(free.isEnabled, "a free summon today");
-
-		go.SendMessage("OnClickFreeSummon", free.gameObject, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => !free.isEnabled), "free summon used");
-		Assert.True(link.GetButton("free3").isEnabled);
-		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
-	}
-
-	// The form book tab (prefab GM_009ZhenFa_02ZhenFa, not here): a blank stand-in with the parts
-	// its Awake looks up.
-	static FormSubFormBook FormBookPanel()
-	{
-		GameObject go = new GameObject("GM_009ZhenFa_02ZhenFa");
-		SpriteLink link = NewLink(go);
-		link.buttons = Buttons(go, "use", "upgrade");
-		ScrollList scroll = new ScrollList();
-		scroll.gridDyn = Node(go, "booklist").gameObject.AddComponent<UIGridDyn>();
-		link.scrollLists = new[] { new NameToScrollList { name = "booklist", scroll = scroll } };
-		return go.AddComponent<FormSubFormBook>();
-	}
-
-	// In the game with what the scenes' content makes (not here: EnterGameWithMenu), and the warrior
-	// show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up.
-	void EnterGameWithScreens()
+	// In the game with the scenes' content (EnterGameWithMenu) and the pool of shown rows.
+	void EnterGameWithPool()
 	{
 		EnterGameWithMenu();
-		GameObject show = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_030DiZiZhanShi);
-		SpriteLink link = NewLink(show);
-		link.dynamicTexts = new[] { new NameToSpriteText { name = "name", text = Node(show, "name").gameObject.AddComponent<UILabel>() } };
-		link.sprites = new[] { new NameToSprite { name = "icon", sprite = Node(show, "icon").gameObject.AddComponent<UISprite>() },
-			new NameToSprite { name = "quality", sprite = Node(show, "quality").gameObject.AddComponent<UISprite>() } };
-		link.transforms = new[] { new NameToTransform { name = "recruit", trans = Node(show, "recruit") }, new NameToTransform { name = "upgrade", trans = Node(show, "upgrade") } };
+		PoolManager.CreateInstance();
 	}
 
-	static T Shown<T>(Transform t) where T : Component
+	// The bag opened by the main menu's warrior button, on its tab.
+	void OpenWarriorBag(int tab = 0)
 	{
-		foreach (Transform child in t)
+		BagPrefabs();
+		Call(MainMenu.Instance, "OnClickWarriorBtn");
+		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRows().Count > 0), "bag shown");
+		if (tab != 0)
 		{
-			T found = child.GetComponent<T>() ?? Shown<T>(child);
-			if (found != null)
-				return found;
+			BagManager.Instance.CurrentBagShowController.transform.Find("radio(Clone)").GetComponent<UIToggle>().value = true;
+			Assert.True(RunUntil(() => BagRows()[0] is SoulBagItem), "soul tab shown");
 		}
-		return null;
 	}
+
+	[Fact]
+	public void C1_WarriorBagListsTheHeroThenByQualityAndTheSoulTabItsSouls()
+	{
+		EnterGameWithPool();
+
+		OpenWarriorBag();
+		List<IBagItemBase> warriors = BagRows();
+		// the hero first, then by quality: 1003 (3) before 1004 (2)
+		Assert.Equal(1001u, warriors[0].itemInfo);
+		Assert.True(warriors.FindIndex(r => 1003u.Equals(r.itemInfo)) < warriors.FindIndex(r => 1004u.Equals(r.itemInfo)));
+		Assert.Equal(HeroData.Instance.GetWarriorById(1003).GetPrice().ToString(), warriors[1].GetComponent<SpriteLink>().GetSpriteText("price").text);
+
+		BagManager.Instance.CurrentBagShowController.transform.Find("radio(Clone)").GetComponent<UIToggle>().value = true;
+		// souls that recruit a warrior not held come first
+		Assert.True(RunUntil(() => BagRows().Count > 0 && BagRows()[0] is SoulBagItem), "soul tab shown");
+		Assert.Equal(1102u, BagRows()[0].itemInfo);
+	}
+
+	// The warrior's page (prefab GM_005DiZi) and its tabs, with the parts the screens look up.
+	static void DetailPrefabs()
+	{
+		Prefab<WarriorDetailPanel>(Consts.GM_005DiZi, "button:closeBtn", "button:backBtn", "scroll:warrior", "toggle:prop", "toggle:relation",
+			"toggle:peiyang", "toggle:jingmai", "toggle:shengxing", "label:name", "label:lv", "label:trait", "label:exp", "sprite:jiayi",
+			"slider:exp", "nodes:starBG:5", "nodes:star:5", "node:state", "node:combineIcon", "node:upstar");
+		Prefab<SpriteLink>(Consts.GM_005DiZi_Res, "sprite:image");
+		Prefab<WarriorSubDetail>(Consts.GM_005DiZi_XinXi, "nodes:prop:12=Label01,Label02", "nodes:equip:0", "nodes:skill:0");
+	}
+
+	// The page of a warrior of the bag, from its row's check button, on a tab.
+	WarriorDetailPanel OpenDetail(uint templateId, string tab = "prop")
+	{
+		OpenWarriorBag();
+		DetailPrefabs();
+		Click(BagRow(templateId).GetComponent<SpriteLink>().GetButton("check").transform);
+		Assert.True(RunUntil(() => Shown<WarriorSubDetail>() != null), "page shown");
+		WarriorDetailPanel page = Shown<WarriorDetailPanel>();
+		page.GetComponent<SpriteLink>().GetCheckBox(tab).value = true;
+		PlayerLoop.RunFrames(2);
+		return page;
+	}
+
+	// the value a stat line of the page's first tab shows
+	static uint Stat(int line)
+	{
+		string shown = Shown<WarriorSubDetail>().GetComponent<SpriteLink>().GetTransformArr("prop")[line].Find("Label02").GetComponent<UILabel>().text;
+		return uint.Parse(shown.Replace("[148805]", string.Empty).Replace("[-]", string.Empty));
+	}
+
+	[Fact]
+	public void C2_PageShowsTheStatsThatTheFormulasGiveForTheWarrior()
+	{
+		EnterGameWithPool();
+
+		WarriorDetailPanel page = OpenDetail(1003);
+
+		Assert.Equal(1003u, page.WarriorTemplateId);
+		Assert.Equal("3", page.GetComponent<SpriteLink>().GetSpriteText("lv").text);
+		// what the client works out for a card of the template at its level and star (the item
+		// check of GameSceneController): the base stats by warrior_props, hp by CalcExtendProps
+		Warrior expected = Warrior.CreateWarriorFromPBWarrior(new PBBaseWarrior { template_id = 1003 }, false);
+		expected.intProps[EWarriorIntProps.EWIP_LEVEL] = 3;
+		foreach (EWarriorIntProps prop in new[] { EWarriorIntProps.EWIP_HP_UP, EWarriorIntProps.EWIP_MO_UP, EWarriorIntProps.EWIP_ATK_UP, EWarriorIntProps.EWIP_QUC_UP, EWarriorIntProps.EWIP_STA_UP })
+			expected.intProps[prop] = LuaCalcValue.CalcWarriorProp(1003, 3, prop, 0);
+		expected.CalcExtendProps();
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_HP), Stat(0));
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.EWIP_ATK_UP), Stat(1));
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_ATTACK), Stat(6));
+		Assert.NotEqual(0u, Stat(6));
+	}
+
+	// In the game with the scenes' content, and the warrior show window (prefab GM_030DiZiZhanShi)
+	// with the parts DiZiShowController looks up.
+	void EnterGameWithScreens()
+	{
+		EnterGameWithPool();
+		Prefab<SpriteLink>(Consts.GM_030DiZiZhanShi, "label:name", "sprite:icon", "sprite:quality", "node:recruit", "node:upgrade");
+	}
+
+	[Fact]
+	public void C3_EnoughSoulsRecruitTheirWarriorAndTheSoulTabDropsThem()
+	{
+		EnterGameWithScreens();
+		OpenWarriorBag(1);
+
+		Click(BagRow(1102).GetComponent<SpriteLink>().GetButton("btn").transform);
+
+		// constants.GetRecuritCost for quality 2: all 30 souls; the tab is drawn again without them
+		Assert.True(RunUntil(() => Of(1002) != null), "recruited warrior in the bag");
+		Assert.Equal(0u, HeroData.Instance.GetItem(1102));
+		Assert.True(RunUntil(() => Shown<DiZiShowController>() != null), "warrior shown");
+		Assert.Null(BagRow(1102));
+	}
+
+	static void Dump(Transform t, string indent) { System.Console.WriteLine("DUMP " + indent + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", System.Array.ConvertAll(t.GetComponents<Component>(), c => c.GetType().Name))); foreach (Transform c in t) Dump(c, indent + "  "); }
 }

@@ -96,7 +96,7 @@ end
 
 -- acupoints
 F["acupoint_unlockLevel"] = function(p)
-    return { value = 10 + 5 * p.index }
+    return { value = 5 + 5 * p.index }
 end
 F["acupoint_level_prop"] = function(p)
     return { value = floor(p.value + p.growth * max0(p.level - 1)) }
