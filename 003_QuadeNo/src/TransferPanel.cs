@@ -351,8 +351,7 @@ public class TransferPanel : IPanelBase
 
         //确认物品数量是否足够
         needItemId = pair.first;
-        // Pill stock is counted in the equipment bag by template id.
-        uint itemNum = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetTemplateItemNum(needItemId);
+        uint itemNum = HeroData.Instance.GetItem(needItemId);
 
         // When the stock is short, the confirm dialog is shown and the request is not sent. The
         // right button of that dialog opens the store for needItemId.

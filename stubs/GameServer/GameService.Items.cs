@@ -59,6 +59,8 @@ namespace LocalServer
 			{
 				templateItems[fragment] = 1;
 			}
+			// the warriors and the items that their jobs take
+			MakeWarriors();
 		}
 
 		private PBUniqueId NewId()

@@ -100,13 +100,14 @@ public class WarriorTests : GameSession
 		return prefab;
 	}
 
-	// The screen of a kind that is shown (the last made).
-	static T Shown<T>() where T : Component
+	// The screen of a kind that is shown (the last made), of the prefab named when one is.
+	static T Shown<T>(string prefab = null) where T : Component
 	{
 		GameObject screens = (GameObject)typeof(GameSceneController).GetField("uiRootGO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GameSceneController.Instance);
 		List<T> all = new List<T>(GameSceneController.Instance.GetComponentsInChildren<T>());
 		if (screens.transform.parent == null)
 			all.AddRange(screens.GetComponentsInChildren<T>());
+		all.RemoveAll(c => prefab != null && c.name != prefab + "(Clone)");
 		return all.Count == 0 ? null : all[all.Count - 1];
 	}
 
@@ -251,6 +252,131 @@ public class WarriorTests : GameSession
 		Assert.True(RunUntil(() => Shown<DiZiShowController>() != null), "warrior shown");
 		Assert.Null(BagRow(1102));
 	}
+
+	[Fact]
+	public void C4_InnOfNpc2SummonsFreeThenPaidThenTenInARow()
+	{
+		EnterGameWithPool();
+		Prefab<InnPanel>("GM_007KeZhan", "button:closeBtn", "button:free2", "button:pay2", "button:series2", "button:free3", "button:pay3", "button:series3");
+		Prefab<SpriteLink>(Consts.GM_060HuoDeDaoJu, "nodes:reward:4=Icon,Quality,Num,Child/L01,Name", "button:btn", "button:okBtn");
+		// what NPC 2's dialog opens
+		OpenPanelManager.Instance.OpenPanelByID(ConfigInstance.Instance().GetNpcTemplateById(2).openPanelId);
+		Assert.True(RunUntil(() => Shown<InnPanel>() != null && Shown<InnPanel>().GetComponent<SpriteLink>().GetButton("free2").GetComponent<UIButtonMessage>() != null), "inn shown");
+		SpriteLink inn = Shown<InnPanel>().GetComponent<SpriteLink>();
+		uint gold = HeroData.Instance.GetRoleGold();
+
+		// pool 2 rolls loot row 71 (a soul 1104); its free summon is used
+		Click(inn.GetButton("free2").transform);
+		Assert.True(RunUntil(() => !inn.GetButton("free2").isEnabled), "free summon used");
+		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
+		Assert.EndsWith(ConfigInstance.Instance().GetItem(1104).m_ItemName + "[-]", Shown<SpriteLink>(Consts.GM_060HuoDeDaoJu).GetTransformArr("reward")[0].Find("Name").GetComponent<UILabel>().text);
+		Assert.True(inn.GetButton("free3").isEnabled);
+		// a paid one costs consumption row 76 (20 gold)
+		Click(inn.GetButton("pay2").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1104) == 12), "paid summon");
+		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
+		// ten of pool 3 (row 77, 50 gold each; loot row 72 always gives a soul 1102)
+		Click(inn.GetButton("series3").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 40), "ten summons");
+		Assert.Equal(gold - 520, HeroData.Instance.GetRoleGold());
+	}
+
+	[Fact]
+	public void C5_StarUpgradeTakesTheTablesCostAndRaisesTheStats()
+	{
+		EnterGameWithPool();
+		Prefab<WarriorSubShengXing>(Consts.GM_005DiZi_shengxing, "node:before=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01",
+			"node:after=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01", "label:maxStar", "node:compose", "button:UpgradeBtn",
+			"node:compose1=soul,Quality,Icon,cover,Label", "node:compose2=soul,Quality,Icon,cover,Label", "node:compose3=soul,Quality,Icon,cover,Label");
+		Prefab<HideDestroyGameObject>(Consts.GM_005DiZi_ShengXin_Ani, "node:star").transform.Find("star").gameObject.AddComponent<TweenPosition>();
+		Prefab<SpriteLink>(Consts.Ani002_TiaoShuZi, "label:text");
+		WarriorDetailPanel page = OpenDetail(1004);
+		uint attack = Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT);
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+
+		// the page's star mark (1004 is at the star's unlock level and has what the star costs)
+		Click(page.GetComponent<SpriteLink>().GetTransform("upstar"));
+		Assert.True(RunUntil(() => Shown<WarriorSubShengXing>() != null && Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetButton("UpgradeBtn").isEnabled), "star tab");
+		Click(Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetButton("UpgradeBtn").transform);
+
+		// quality 2 at star 0 (warriorupgradestar.txt row 0): a star pill, 3 souls 1104, 300 coin
+		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "star raised");
+		Assert.Equal(1u, HeroData.Instance.GetItem(WarriorStarPill));
+		Assert.Equal(7u, HeroData.Instance.GetItem(1104));
+		Assert.Equal(coin - 300, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.True(Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT) > attack);
+		// the star flies in, then the tab shows the new attack
+		Label before = () => Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetTransform("before").Find("L01_01").GetComponent<UILabel>().text;
+		Assert.True(RunUntil(() => before() == Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT).ToString()), "tab drawn again");
+	}
+
+	[Fact]
+	public void C6_HeroRisesToTheNextTemplateOfItsChainForItsPill()
+	{
+		EnterGameWithPool();
+		Prefab<WarriorUpQualitypanel>(Consts.GM_WarriorUpQualityModal, "sprite:icon", "sprite:bg", "label:itemname", "label:num", "label:desc",
+			"button:closeBtn", "button:item", "button:useBtn");
+		Prefab<WarriorUpQualityPropDetail>(Consts.GM_WarriorUpQualityPropModal, "sprite:lasticon", "sprite:lastbg", "sprite:aftericon", "sprite:afterbg",
+			"nodes:props:6=Label01,Label02,Label03", "button:closeBtn");
+		Prefab<SpriteLink>(Consts.Ani001_ChengGong, "label:text");
+		OpenWarriorBag();
+		uint price = HeroData.Instance.GetHeroWarrior().GetPrice();
+
+		// the hero's row raises its quality: the dialog shows the pill that constant 535 names
+		Click(BagRow(1001).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null && Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").GetComponent<UIButtonMessage>() != null), "dialog wired");
+		Assert.Equal("[00ff00]2[-]/1", Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetSpriteText("num").text);
+		Click(Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").transform);
+
+		// 1001 (quality 2) becomes 1006, where it stood; a pill 5008 is taken; the result shows the worth
+		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1006), "hero of the next quality");
+		Assert.Null(Of(1001));
+		Assert.Equal(1006u, HeroData.Instance.GetFormation().fightWarriors[HeroData.Instance.GetFormation().heroPos]);
+		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
+		Assert.True(RunUntil(() => Shown<WarriorUpQualityPropDetail>() != null), "result shown");
+		Transform worth = Shown<WarriorUpQualityPropDetail>().GetComponent<SpriteLink>().GetTransformArr("props")[5];
+		Assert.Equal(price.ToString(), worth.Find("Label02").GetComponent<UILabel>().text);
+		Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), worth.Find("Label03").GetComponent<UILabel>().text);
+		Assert.True(HeroData.Instance.GetHeroWarrior().GetPrice() > price);
+	}
+
+	[Fact]
+	public void C7_TransferPassesTheSourcesExpForThePillChosen()
+	{
+		EnterGameWithPool();
+		string[] warrior = { "DiZi/Name", "DiZi/LV/Level", "DiZi/Icon/Icon", "DiZi/Icon/Quality", "DiZi/JiaYi", "BG/QualityBG" };
+		Prefab<TransferPanel>(Consts.GM_036ChuanGong, "node:leftNoWarrior", "node:leftItems", "node:leftResult", "node:rightNoWarrior", "node:rightWarriorList",
+			"node:successorWarrior=" + string.Join(",", warrior), "node:disappearWarrior=" + string.Join(",", warrior), "node:noSwallowedWarrior",
+			"button:closeBtn", "button:backBtn", "button:transferBtn", "labels:beforeLabel:5", "labels:afterLabel:5", "labels:beforeValue:5", "labels:afterValue:5",
+			"scroll:warriorList", "scroll:itemList", "label:newLevel", "label:nowExp", "slider:nowExp");
+		Prefab<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior, "label:name", "label:level", "sprite:icon", "sprite:quality", "sprite:jiayi", "toggle:select");
+		Prefab<SpriteLink>(Consts.GM_036ChuanGong_Res_Item, "label:name", "label:desc", "label:own", "label:exp", "label:origLevel", "label:destLevel",
+			"sprite:icon", "sprite:quality", "toggle:btn");
+		Prefab<HideDestroyGameObject>(Consts.GM_036ChuanGong_Ani);
+		OpenWarriorBag();
+
+		// 1003 (level 3, below the hero) takes power: the list offers 1004 (level 5; not the hero,
+		// who fights, nor 1005 at level 1)
+		Click(BagRow(1003).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<TransferPanel>() != null && Shown<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior) != null), "transfer shown");
+		Shown<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior).GetCheckBox("select").value = true;
+		// the pills of constants 7005-7007 are offered, the dearest one held chosen
+		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftItems").gameObject.activeSelf), "pills shown");
+		PlayerLoop.RunFrames(2);
+		Click(Shown<TransferPanel>().GetComponent<SpriteLink>().GetButton("transferBtn").transform);
+
+		// the ultra pill (constant 7003: all of it) passes 1004's 850 exp (50 and levels 1-4 at
+		// quality 2) to 1003's 30: levels 3 and 4 at quality 3 take 300 and 400, up to the hero's level
+		Assert.True(RunUntil(() => Of(1004) == null), "source gone");
+		Assert.Equal(5u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL));
+		Assert.Equal(180u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_EXP));
+		Assert.Equal(1u, HeroData.Instance.GetItem(5011));
+		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftResult").gameObject.activeSelf), "result shown");
+		Assert.Equal(Of(1003).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString(), Shown<TransferPanel>().GetComponent<SpriteLink>().GetLableArr("afterValue")[0].text);
+	}
+
+	delegate string Label();
+	const uint WarriorStarPill = 30020;
 
 	static void Dump(Transform t, string indent) { System.Console.WriteLine("DUMP " + indent + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", System.Array.ConvertAll(t.GetComponents<Component>(), c => c.GetType().Name))); foreach (Transform c in t) Dump(c, indent + "  "); }
 }
