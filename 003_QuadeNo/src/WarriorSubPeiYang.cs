@@ -4,8 +4,8 @@ using data;
 
 /// <summary>
 /// The cultivation tab of the player's own warrior: a cultivation (by one of the recipes, from the
-/// plain one to the dearer ones) draws new values for the warrior's qualities, which the player
-/// then keeps or drops.
+/// plain one to the dearer ones) draws new values for the warrior's qualities; the server sends the
+/// warrior with them, and the tab shows them until the player keeps or drops them.
 /// </summary>
 public class WarriorSubPeiYang : IPanelBase
 {
@@ -17,6 +17,9 @@ public class WarriorSubPeiYang : IPanelBase
             return instance;
         }
     }
+
+    // The qualities a cultivation draws again, shown by the labels "props" in this order.
+    private static readonly EWarriorIntProps[] developProps = { EWarriorIntProps.EWIP_HP_UP, EWarriorIntProps.EWIP_ATK_UP, EWarriorIntProps.EWIP_MO_UP };
 
     private SpriteLink spriteLink;
     // The recipe chosen, by the toggles "recipe1", "recipe2" ... in order.
@@ -73,6 +76,11 @@ public class WarriorSubPeiYang : IPanelBase
         if (item != null)
         {
             LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("name"), Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + item.m_ItemName + "[-]");
+        }
+        UILabel[] values = spriteLink.GetLableArr("props");
+        for (int i = 0; i < values.Length && i < developProps.Length; i++)
+        {
+            values[i].text = string.Empty + WarriorDetailPanel.Instance.NowWarrior.warrior.GetIntProp(developProps[i]);
         }
     }
 

@@ -23,6 +23,9 @@ public class WarriorSubTelvarelMai : IPanelBase
     /// detail shown.
     /// </summary>
     uint nowSelectIndex = 0;
+    // The acupoint drawn for the selected place and not kept yet (shown by the label "drawn"); 0
+    // when none.
+    uint drawnId = 0;
     GameObject selectOneAcupointAnim = null;
     public WarriorSubTelvarelMai()
     {
@@ -198,6 +201,10 @@ public class WarriorSubTelvarelMai : IPanelBase
         if (!warrior_info.warrior.acupoints.ContainsKey(index))
             return;
 
+        if (index != nowSelectIndex)
+        {
+            drawnId = 0;
+        }
         nowSelectIndex = index;
         OnSelectOneAcupointIndex(nowSelectIndex);
     }
@@ -227,6 +234,19 @@ public class WarriorSubTelvarelMai : IPanelBase
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("effect"), GetEffectByIdAndLevel(pbacuapoint.id, pbacuapoint.level));
 
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("desc"), template.desc);
+
+        // The drawn acupoint, until it is kept in the place.
+        AcupointTemplate drawn = drawnId == 0 ? null : ConfigInstance.Instance().GetAcupointByID(drawnId);
+        if (drawn == null || drawnId == pbacuapoint.id)
+        {
+            drawnId = 0;
+            spriteLink.GetSpriteText("drawn").text = string.Empty;
+        }
+        else
+        {
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("drawn"), Consts.ItemQualityColorStr[(data.EItemQuality)drawn.quality] + "[" + drawn.name + "] "
+                + GetEffectByIdAndLevel(drawnId, pbacuapoint.level));
+        }
     }
 
 
@@ -257,10 +277,12 @@ public class WarriorSubTelvarelMai : IPanelBase
     }
 
     /// <summary>
-    /// A new acupoint (id) was drawn for the selected place; it stays selected.
+    /// A new acupoint (id) was drawn for the selected place; it stays selected and shows the drawn
+    /// one beside it until it is kept.
     /// </summary>
     public void OnRecvChangeAcupointAck(uint id)
     {
+        drawnId = id;
         OnSelectOneAcupointIndex(nowSelectIndex);
     }
 

@@ -375,6 +375,80 @@ public class WarriorTests : GameSession
 		Assert.Equal(Of(1003).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString(), Shown<TransferPanel>().GetComponent<SpriteLink>().GetLableArr("afterValue")[0].text);
 	}
 
+	[Fact]
+	public void C8_TrainingRollIsShownThenDroppedOrKept()
+	{
+		EnterGameWithPool();
+		Prefab<WarriorSubPeiYang>(Consts.GM_005DiZi_PeiYang, "button:developBtn", "button:saveBtn", "button:cancelBtn", "toggles:recipe:2",
+			"label:name", "labels:props:3", "node:saveAnim");
+		OpenDetail(1004, "peiyang");
+		Assert.True(RunUntil(() => Shown<WarriorSubPeiYang>() != null && Shown<WarriorSubPeiYang>().GetComponent<SpriteLink>().GetButton("saveBtn").GetComponent<UIButtonMessage>() != null), "tab shown");
+		SpriteLink tab = Shown<WarriorSubPeiYang>().GetComponent<SpriteLink>();
+		Label attack = () => tab.GetLableArr("props")[1].text;
+		uint kept = Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP);
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+		Assert.Equal(kept.ToString(), attack());
+
+		// the plain recipe (warriordevelop.txt row 1: consumption row 78, 500 coin) rolls 1-5 more
+		Click(tab.GetButton("developBtn").transform);
+		Assert.True(RunUntil(() => attack() != kept.ToString()), "roll shown");
+		Assert.InRange(uint.Parse(attack()), kept + 1, kept + 5);
+		Assert.Equal(coin - 500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Click(tab.GetButton("cancelBtn").transform);
+		Assert.True(RunUntil(() => attack() == kept.ToString()), "roll dropped");
+
+		Click(tab.GetButton("developBtn").transform);
+		Assert.True(RunUntil(() => attack() != kept.ToString()), "second roll shown");
+		string rolled = attack();
+		Click(tab.GetButton("saveBtn").transform);
+		Assert.True(RunUntil(() => tab.GetTransform("saveAnim").gameObject.activeSelf && Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString() == rolled), "roll kept");
+		Assert.Equal(coin - 1000, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+	}
+
+	[Fact]
+	public void C9_AcupointDrawnIsShownAndKeptThenFedToItsLevels()
+	{
+		EnterGameWithPool();
+		GameObject meridians = Prefab<WarriorSubTelvarelMai>(Consts.GM_005DiZi_JinMai, "node:nowSelection", "button:changeBtn", "button:saveBtn", "button:upgradeBtn",
+			"node:reached", "node:notReached", "node:upgrade", "nodes:acupoints:3=Effect,Name,Lock,Quality", "label:name", "label:level", "label:effect",
+			"label:desc", "label:drawn");
+		GameObject feeding = meridians.transform.Find("upgrade").gameObject;
+		if (feeding.GetComponent<AcupointUpgrade>() == null)
+		{
+			Widgets(feeding, "scroll:warriorList", "scroll:soulList", "node:warriorItem=icon,quality,selected", "node:soulItem=icon,quality,selected", "button:okBtn", "button:closeBtn");
+			feeding.AddComponent<AcupointUpgrade>();
+		}
+		OpenDetail(1001, "jingmai");
+		SpriteLink tab = Shown<WarriorSubTelvarelMai>().GetComponent<SpriteLink>();
+		// the hero (level 5) has reached its first acupoint (acupoint_unlockLevel of index 0)
+		Assert.True(tab.GetTransform("reached").gameObject.activeSelf);
+
+		Click(tab.GetButton("changeBtn").transform);
+		Assert.True(RunUntil(() => tab.GetSpriteText("drawn").text != string.Empty), "drawn acupoint shown");
+		Click(tab.GetButton("saveBtn").transform);
+		Assert.True(RunUntil(() => Of(1001).acupoints[0].id != 1), "drawn acupoint kept");
+		uint id = Of(1001).acupoints[0].id;
+		Assert.Contains(ConfigInstance.Instance().GetAcupointByID(id).name, tab.GetSpriteText("name").text);
+		Assert.Equal(string.Empty, tab.GetSpriteText("drawn").text);
+
+		// a soul 1104 and the card 1004 (level 5) fed, each by item.swallow_exp, against acupoint_level_exp
+		Click(tab.GetButton("upgradeBtn").transform);
+		AcupointUpgrade upgrade = Shown<AcupointUpgrade>();
+		foreach (string list in new[] { "soulList", "warriorList" })
+			foreach (UIButtonMessage row in upgrade.GetComponent<SpriteLink>().GetScroll(list).gridDyn.GetComponentsInChildren<UIButtonMessage>())
+				if (1104u.Equals(row.data) || 1004u.Equals(row.data))
+					Click(row.transform);
+		Click(upgrade.GetComponent<SpriteLink>().GetButton("okBtn").transform);
+		uint exp = LuaCalcValue.GetItemSwallowExp(1104, 1) + LuaCalcValue.GetItemSwallowExp(1004, 5);
+		uint level = 1;
+		for (; exp >= LuaCalcValue.GetAcupointLevelUpNeedExp(id, level); level++)
+			exp -= LuaCalcValue.GetAcupointLevelUpNeedExp(id, level);
+		Assert.True(RunUntil(() => Of(1001).acupoints[0].level == level), "acupoint raised");
+		Assert.True(level > 1);
+		Assert.Null(Of(1004));
+		Assert.Equal(9u, HeroData.Instance.GetItem(1104));
+	}
+
 	delegate string Label();
 	const uint WarriorStarPill = 30020;
 
