@@ -24,6 +24,14 @@ public class WarriorTests : GameSession
 		button.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 	}
 
+	// a screen's button clicked once the screen has wired it
+	static void Press(Component screen, string button)
+	{
+		UIButton pressed = screen.GetComponent<SpriteLink>().GetButton(button);
+		Assert.True(RunUntil(() => pressed.GetComponent<UIButtonMessage>() != null), button + " wired");
+		Click(pressed.transform);
+	}
+
 	// a screen's button method, as its button calls it
 	static void Call(Component screen, string method, params object[] args)
 	{
@@ -147,17 +155,16 @@ public class WarriorTests : GameSession
 		PoolManager.CreateInstance();
 	}
 
-	// The bag opened by the main menu's warrior button, on its tab.
+	// The bag opened by the main menu's warrior button, on its tab (0 warriors, 1 souls).
 	void OpenWarriorBag(int tab = 0)
 	{
 		BagPrefabs();
 		Call(MainMenu.Instance, "OnClickWarriorBtn");
 		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRows().Count > 0), "bag shown");
-		if (tab != 0)
-		{
-			BagManager.Instance.CurrentBagShowController.transform.Find("radio(Clone)").GetComponent<UIToggle>().value = true;
-			Assert.True(RunUntil(() => BagRows()[0] is SoulBagItem), "soul tab shown");
-		}
+		PlayerLoop.RunFrames(2);
+		BagShowController bag = BagManager.Instance.CurrentBagShowController;
+		(tab == 0 ? bag.GetComponent<SpriteLink>().GetCheckBox("radio").transform : bag.transform.Find("radio(Clone)")).GetComponent<UIToggle>().value = true;
+		Assert.True(RunUntil(() => BagRows().Count > 0 && BagRows()[0] is SoulBagItem == (tab == 1)), "tab shown");
 	}
 
 	[Fact]
@@ -174,7 +181,7 @@ public class WarriorTests : GameSession
 
 		BagManager.Instance.CurrentBagShowController.transform.Find("radio(Clone)").GetComponent<UIToggle>().value = true;
 		// souls that recruit a warrior not held come first
-		Assert.True(RunUntil(() => BagRows().Count > 0 && BagRows()[0] is SoulBagItem), "soul tab shown");
+		Assert.True(RunUntil(() => BagRows()[0] is SoulBagItem), "soul tab shown");
 		Assert.Equal(1102u, BagRows()[0].itemInfo);
 	}
 
@@ -279,6 +286,11 @@ public class WarriorTests : GameSession
 		Click(inn.GetButton("series3").transform);
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 40), "ten summons");
 		Assert.Equal(gold - 520, HeroData.Instance.GetRoleGold());
+		// ten more cost more gold than is left: refused, nothing taken or given
+		Click(inn.GetButton("series3").transform);
+		Click(inn.GetButton("pay2").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1104) > 12 && HeroData.Instance.GetRoleGold() == gold - 540), "later summon answered");
+		Assert.Equal(40u, HeroData.Instance.GetItem(1102));
 	}
 
 	[Fact]
@@ -338,6 +350,16 @@ public class WarriorTests : GameSession
 		Assert.Equal(price.ToString(), worth.Find("Label02").GetComponent<UILabel>().text);
 		Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), worth.Find("Label03").GetComponent<UILabel>().text);
 		Assert.True(HeroData.Instance.GetHeroWarrior().GetPrice() > price);
+
+		// quality 3 takes two pills (constant 536): with one left the server refuses
+		Press(Shown<WarriorUpQualityPropDetail>(), "closeBtn");
+		Assert.True(RunUntil(() => Shown<WarriorUpQualityPropDetail>() == null), "result closed");
+		Click(BagRow(1006).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null && Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetSpriteText("num").text == "[ff0000]1[-]/2"), "second dialog");
+		Click(Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() == null), "answered");
+		Assert.Equal(1006u, HeroData.Instance.GetHeroWarrior().warrior.templateId);
+		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
 	}
 
 	[Fact]
@@ -447,6 +469,144 @@ public class WarriorTests : GameSession
 		Assert.True(level > 1);
 		Assert.Null(Of(1004));
 		Assert.Equal(9u, HeroData.Instance.GetItem(1104));
+	}
+
+	// The formation screen (prefab GM_009ZhenFa), its formation and form book tabs and the book rows.
+	static void FormationPrefabs()
+	{
+		Prefab<FormationPanel>(Consts.GM_009ZhenFa, "button:closeBtn", "button:backBtn", "toggle:formation", "toggle:formBook", "toggle:assistWarrior", "toggle:words");
+		Prefab<FormSubFormation>(Consts.GM_009ZhenFa_01BuZhen, "nodes:allRecvEventTrans:9", "nodes:allWarriorTrans:9=Name,Icon,Quality,compose/text,compose/Ani,compose/Label",
+			"button:checkFormBook", "label:formInfoBtnLabel", "label:figterNum", "label:totalPrice", "label:titleEffect", "label:tips", "label:none",
+			"label:formbestuselevel", "label:nowopenratio", "label:forminstruction", "node:formbook=Icon,Quality,type,L01,Name",
+			"node:formBookInfo=00,01,02,03,04,05,06,07,08");
+		Prefab<FormSubFormBook>(Consts.GM_009ZhenFa_02ZhenFa, "button:use", "button:upgrade", "scroll:booklist", "sprite:type", "label:name", "label:lv",
+			"label:btnlabel", "node:currentSign", "labels:props:9");
+		Prefab<SpriteLink>(Consts.GM_009ZhenFa_02ZhenFa_Res, "label:name", "label:lv", "label:exp", "sprite:icon", "sprite:bg", "node:select", "node:information");
+	}
+
+	// The formation screen from the main menu's button.
+	FormationPanel OpenFormation()
+	{
+		FormationPrefabs();
+		Call(MainMenu.Instance, "OnClickFormationBtn");
+		Assert.True(RunUntil(() => Shown<FormSubFormation>() != null), "formation shown");
+		return Shown<FormationPanel>();
+	}
+
+	[Fact]
+	public void C10_PickerFillsAnEmptySlotThenADragSwapsWithTheHero()
+	{
+		EnterGameWithPool();
+		BagPrefabs();
+		OpenFormation();
+		SpriteLink formation = Shown<FormSubFormation>().GetComponent<SpriteLink>();
+
+		// the empty slot 1 opens the picker, whose row of 1003 puts it there
+		Click(formation.GetTransformArr("allRecvEventTrans")[1]);
+		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRow(1003) != null), "picker lists the bag's warriors");
+		Assert.Null(BagRow(1001));
+		Click(BagRow(1003).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(1003).pos == 1), "placed");
+		Assert.Equal(EWhereWarriorGo.EWWG_Fight, HeroData.Instance.GetWarriorById(1003).disposition);
+		// two of the three fighters that level 5 allows; the worth of both
+		Assert.True(RunUntil(() => formation.GetSpriteText("figterNum").text == "2/3"), "formation drawn again");
+		Assert.Equal((HeroData.Instance.GetHeroWarrior().GetPrice() + HeroData.Instance.GetWarriorById(1003).GetPrice()).ToString(), formation.GetSpriteText("totalPrice").text);
+
+		// 1003 dragged onto the hero: they change places
+		Transform[] slots = formation.GetTransformArr("allWarriorTrans");
+		slots[1].GetComponent<FormationFightWarriorPos>().GetType().GetMethod("OnDragDropRelease", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(slots[1].GetComponent<FormationFightWarriorPos>(), new object[] { slots[0].gameObject });
+		Formation now = HeroData.Instance.GetFormation();
+		Assert.True(RunUntil(() => now.heroPos == 1 && HeroData.Instance.GetWarriorById(1003).pos == 0), "swapped");
+		Assert.Equal(1003u, now.fightWarriors[0]);
+		Assert.Equal(1001u, now.fightWarriors[1]);
+	}
+
+	// The formation screen on its form book tab, with the book rows drawn.
+	FormSubFormBook OpenFormBooks()
+	{
+		OpenFormation().GetComponent<SpriteLink>().GetCheckBox("formBook").value = true;
+		Assert.True(RunUntil(() => Shown<FormSubFormBook>() != null && BookRows().Count == 3), "book rows shown");
+		return Shown<FormSubFormBook>();
+	}
+
+	static List<Transform> BookRows()
+	{
+		List<Transform> rows = new List<Transform>();
+		UIGridDyn grid = Shown<FormSubFormBook>().GetComponent<SpriteLink>().GetScroll("booklist").gridDyn;
+		for (int i = 0; grid.GetGOByIndex(i) != null; i++)
+			rows.Add(grid.GetGOByIndex(i).transform);
+		return rows;
+	}
+
+	[Fact]
+	public void C11_BookRowChosenIsInstalledWithTheFormation()
+	{
+		EnterGameWithPool();
+		FormSubFormBook books = OpenFormBooks();
+		WrapPBUniqueId chosen = (WrapPBUniqueId)BookRows()[2].GetComponent<UIButtonMessage>().data;
+
+		Click(BookRows()[2]);
+		Click(books.GetComponent<SpriteLink>().GetButton("use").transform);
+
+		Assert.True(RunUntil(() => chosen.Equals(HeroData.Instance.GetFormation().formBookId)), "book installed");
+		Assert.True(RunUntil(() => BookRows().Find(r => chosen.Equals(r.GetComponent<UIButtonMessage>().data)).Find("information").gameObject.activeSelf), "row marked");
+		Assert.False(books.GetComponent<SpriteLink>().GetButton("use").isEnabled);
+	}
+
+	[Fact]
+	public void C12_BookFedTheOthersRisesByTheirSwallowExp()
+	{
+		EnterGameWithPool();
+		Prefab<FormUpgradeController>(Consts.GM_009ZhenFaZhenJueShengJi, "label:formName", "button:closeBtn", "button:backBtn", "button:okBtn", "button:cancelBtn",
+			"scroll:formList", "label:mycoin", "label:mygold", "label:lv", "label:nowPercent", "label:destLevel", "sprite:icon", "node:currentSign", "slider:nowExp",
+			"nodes:props:9=prop1/Label01,prop1/Label02,prop1/JT01,prop2/Label03,prop2/Label04,prop2/JT02", "node:tipTrans", "node:afterEffect");
+		Prefab<SpriteLink>(Consts.GM_009ZhenFaZhenJueShengJi_Res, "label:formName", "label:formLv", "label:formExp", "sprite:icon", "sprite:quality", "toggle:select");
+		Prefab<HideDestroyGameObject>(Consts.Ani005_WuGongShengJi);
+		Prefab<SpriteLink>(Consts.Ani001_ChengGong, "label:text");
+		FormSubFormBook books = OpenFormBooks();
+		WrapPBUniqueId fed = (WrapPBUniqueId)BookRows()[0].GetComponent<UIButtonMessage>().data;
+
+		// the first book (6001, quality 1) takes the other 6001 and the 6002 (quality 3)
+		Click(books.GetComponent<SpriteLink>().GetButton("upgrade").transform);
+		Assert.True(RunUntil(() => Shown<FormUpgradeController>() != null && Shown<SpriteLink>(Consts.GM_009ZhenFaZhenJueShengJi_Res) != null), "upgrade shown");
+		foreach (UIToggle select in Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetScroll("formList").gridDyn.GetComponentsInChildren<UIToggle>())
+			select.value = true;
+		PlayerLoop.RunFrames(2);
+		Click(Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetButton("okBtn").transform);
+
+		// item.swallow_exp 100 + 200 against item.level_up_exp 200 at level 1: level 2, 100 towards 400
+		Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks);
+		Assert.True(RunUntil(() => bag.formBooks.Count == 1 && bag.GetWrapFormBook(fed).formBook.level == 2), "fed books gone, the book risen");
+		Assert.Equal(100u, bag.GetWrapFormBook(fed).formBook.exp);
+		Assert.True(RunUntil(() => Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetSpriteText("nowPercent").text == "100/400"), "upgrade drawn again");
+	}
+
+	// Requests for what the role lacks or the tables refuse change nothing: a star below the
+	// star's unlock level (1003 at level 3) or of a warrior not held, a recruit of a warrior held
+	// (1104 recruits 1004), a fighter past what the hero's level allows.
+	[Fact]
+	public void RefusedWarriorRequestsChangeNothing()
+	{
+		EnterGameWithMenu();
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+
+		GSNetManager.Instance.SendCGStarUpgradeReq(1003);
+		GSNetManager.Instance.SendCGStarUpgradeReq(9999);
+		GSNetManager.Instance.SendCGSoulRecuitReq(1104);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(1, 1003);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(2, 1004);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(3, 1005);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(4, 9999);
+		GSNetManager.Instance.SendCGStarUpgradeReq(1004);
+
+		// the last request is answered after the others
+		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "last request answered");
+		Assert.Equal(0u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_Star));
+		Assert.Equal(10u - 3, HeroData.Instance.GetItem(1104));
+		Assert.Equal(coin - 300, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.Equal(3, HeroData.Instance.GetFormation().fightWarriors.Count);
+		Assert.Equal((int)Consts.INVALID_WARRIORPOSITION, (int)HeroData.Instance.GetWarriorById(1005).pos);
 	}
 
 	delegate string Label();
