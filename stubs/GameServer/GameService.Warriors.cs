@@ -74,6 +74,8 @@ namespace LocalServer
 			{
 				PBFormBook book = new PBFormBook();
 				book.id = NewId();
+				// the client keeps a formation's book only with every part of its id set
+				book.id.server_init_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 				book.template_id = template;
 				book.level = 1;
 				formBooks.Add(book);

@@ -111,10 +111,7 @@ public class WarriorTests : GameSession
 	// The screen of a kind that is shown (the last made), of the prefab named when one is.
 	static T Shown<T>(string prefab = null) where T : Component
 	{
-		GameObject screens = (GameObject)typeof(GameSceneController).GetField("uiRootGO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GameSceneController.Instance);
 		List<T> all = new List<T>(GameSceneController.Instance.GetComponentsInChildren<T>());
-		if (screens.transform.parent == null)
-			all.AddRange(screens.GetComponentsInChildren<T>());
 		all.RemoveAll(c => prefab != null && c.name != prefab + "(Clone)");
 		return all.Count == 0 ? null : all[all.Count - 1];
 	}
@@ -148,13 +145,6 @@ public class WarriorTests : GameSession
 		return BagRows().Find(r => id.Equals(r.itemInfo));
 	}
 
-	// In the game with the scenes' content (EnterGameWithMenu) and the pool of shown rows.
-	void EnterGameWithPool()
-	{
-		EnterGameWithMenu();
-		PoolManager.CreateInstance();
-	}
-
 	// The bag opened by the main menu's warrior button, on its tab (0 warriors, 1 souls).
 	void OpenWarriorBag(int tab = 0)
 	{
@@ -170,7 +160,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C1_WarriorBagListsTheHeroThenByQualityAndTheSoulTabItsSouls()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 
 		OpenWarriorBag();
 		List<IBagItemBase> warriors = BagRows();
@@ -218,7 +208,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C2_PageShowsTheStatsThatTheFormulasGiveForTheWarrior()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 
 		WarriorDetailPanel page = OpenDetail(1003);
 
@@ -237,18 +227,12 @@ public class WarriorTests : GameSession
 		Assert.NotEqual(0u, Stat(6));
 	}
 
-	// In the game with the scenes' content, and the warrior show window (prefab GM_030DiZiZhanShi)
-	// with the parts DiZiShowController looks up.
-	void EnterGameWithScreens()
-	{
-		EnterGameWithPool();
-		Prefab<SpriteLink>(Consts.GM_030DiZiZhanShi, "label:name", "sprite:icon", "sprite:quality", "node:recruit", "node:upgrade");
-	}
-
 	[Fact]
 	public void C3_EnoughSoulsRecruitTheirWarriorAndTheSoulTabDropsThem()
 	{
-		EnterGameWithScreens();
+		EnterGameWithMenu();
+		// the warrior show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up
+		Prefab<SpriteLink>(Consts.GM_030DiZiZhanShi, "label:name", "sprite:icon", "sprite:quality", "node:recruit", "node:upgrade");
 		OpenWarriorBag(1);
 
 		Click(BagRow(1102).GetComponent<SpriteLink>().GetButton("btn").transform);
@@ -263,7 +247,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C4_InnOfNpc2SummonsFreeThenPaidThenTenInARow()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		Prefab<InnPanel>("GM_007KeZhan", "button:closeBtn", "button:free2", "button:pay2", "button:series2", "button:free3", "button:pay3", "button:series3");
 		Prefab<SpriteLink>(Consts.GM_060HuoDeDaoJu, "nodes:reward:4=Icon,Quality,Num,Child/L01,Name", "button:btn", "button:okBtn");
 		// what NPC 2's dialog opens
@@ -296,7 +280,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C5_StarUpgradeTakesTheTablesCostAndRaisesTheStats()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		Prefab<WarriorSubShengXing>(Consts.GM_005DiZi_shengxing, "node:before=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01",
 			"node:after=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01", "label:maxStar", "node:compose", "button:UpgradeBtn",
 			"node:compose1=soul,Quality,Icon,cover,Label", "node:compose2=soul,Quality,Icon,cover,Label", "node:compose3=soul,Quality,Icon,cover,Label");
@@ -325,7 +309,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C6_HeroRisesToTheNextTemplateOfItsChainForItsPill()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		Prefab<WarriorUpQualitypanel>(Consts.GM_WarriorUpQualityModal, "sprite:icon", "sprite:bg", "label:itemname", "label:num", "label:desc",
 			"button:closeBtn", "button:item", "button:useBtn");
 		Prefab<WarriorUpQualityPropDetail>(Consts.GM_WarriorUpQualityPropModal, "sprite:lasticon", "sprite:lastbg", "sprite:aftericon", "sprite:afterbg",
@@ -365,7 +349,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C7_TransferPassesTheSourcesExpForThePillChosen()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		string[] warrior = { "DiZi/Name", "DiZi/LV/Level", "DiZi/Icon/Icon", "DiZi/Icon/Quality", "DiZi/JiaYi", "BG/QualityBG" };
 		Prefab<TransferPanel>(Consts.GM_036ChuanGong, "node:leftNoWarrior", "node:leftItems", "node:leftResult", "node:rightNoWarrior", "node:rightWarriorList",
 			"node:successorWarrior=" + string.Join(",", warrior), "node:disappearWarrior=" + string.Join(",", warrior), "node:noSwallowedWarrior",
@@ -400,7 +384,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C8_TrainingRollIsShownThenDroppedOrKept()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		Prefab<WarriorSubPeiYang>(Consts.GM_005DiZi_PeiYang, "button:developBtn", "button:saveBtn", "button:cancelBtn", "toggles:recipe:2",
 			"label:name", "labels:props:3", "node:saveAnim");
 		OpenDetail(1004, "peiyang");
@@ -430,7 +414,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C9_AcupointDrawnIsShownAndKeptThenFedToItsLevels()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		GameObject meridians = Prefab<WarriorSubTelvarelMai>(Consts.GM_005DiZi_JinMai, "node:nowSelection", "button:changeBtn", "button:saveBtn", "button:upgradeBtn",
 			"node:reached", "node:notReached", "node:upgrade", "nodes:acupoints:3=Effect,Name,Lock,Quality", "label:name", "label:level", "label:effect",
 			"label:desc", "label:drawn");
@@ -496,7 +480,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C10_PickerFillsAnEmptySlotThenADragSwapsWithTheHero()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		BagPrefabs();
 		OpenFormation();
 		SpriteLink formation = Shown<FormSubFormation>().GetComponent<SpriteLink>();
@@ -542,7 +526,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C11_BookRowChosenIsInstalledWithTheFormation()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		FormSubFormBook books = OpenFormBooks();
 		WrapPBUniqueId chosen = (WrapPBUniqueId)BookRows()[2].GetComponent<UIButtonMessage>().data;
 
@@ -552,12 +536,17 @@ public class WarriorTests : GameSession
 		Assert.True(RunUntil(() => chosen.Equals(HeroData.Instance.GetFormation().formBookId)), "book installed");
 		Assert.True(RunUntil(() => BookRows().Find(r => chosen.Equals(r.GetComponent<UIButtonMessage>().data)).Find("information").gameObject.activeSelf), "row marked");
 		Assert.False(books.GetComponent<SpriteLink>().GetButton("use").isEnabled);
+		// the formation keeps it: the role data loaded again holds it
+		Formation before = HeroData.Instance.GetFormation();
+		GSNetManager.Instance.SendCGLoadRoleDataReq();
+		Assert.True(RunUntil(() => HeroData.Instance.GetFormation() != before), "role data loaded again");
+		Assert.Equal(chosen, HeroData.Instance.GetFormation().formBookId);
 	}
 
 	[Fact]
 	public void C12_BookFedTheOthersRisesByTheirSwallowExp()
 	{
-		EnterGameWithPool();
+		EnterGameWithMenu();
 		Prefab<FormUpgradeController>(Consts.GM_009ZhenFaZhenJueShengJi, "label:formName", "button:closeBtn", "button:backBtn", "button:okBtn", "button:cancelBtn",
 			"scroll:formList", "label:mycoin", "label:mygold", "label:lv", "label:nowPercent", "label:destLevel", "sprite:icon", "node:currentSign", "slider:nowExp",
 			"nodes:props:9=prop1/Label01,prop1/Label02,prop1/JT01,prop2/Label03,prop2/Label04,prop2/JT02", "node:tipTrans", "node:afterEffect");
