@@ -151,9 +151,8 @@ public class WarriorTests : GameSession
 		BagPrefabs();
 		Call(MainMenu.Instance, "OnClickWarriorBtn");
 		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRows().Count > 0), "bag shown");
-		PlayerLoop.RunFrames(2);
-		BagShowController bag = BagManager.Instance.CurrentBagShowController;
-		(tab == 0 ? bag.GetComponent<SpriteLink>().GetCheckBox("radio").transform : bag.transform.Find("radio(Clone)")).GetComponent<UIToggle>().value = true;
+		if (tab == 1)
+			Tabs(BagManager.Instance.CurrentBagShowController)[1].GetComponent<UIToggle>().value = true;
 		Assert.True(RunUntil(() => BagRows().Count > 0 && BagRows()[0] is SoulBagItem == (tab == 1)), "tab shown");
 	}
 
@@ -169,9 +168,8 @@ public class WarriorTests : GameSession
 		Assert.True(warriors.FindIndex(r => 1003u.Equals(r.itemInfo)) < warriors.FindIndex(r => 1004u.Equals(r.itemInfo)));
 		Assert.Equal(HeroData.Instance.GetWarriorById(1003).GetPrice().ToString(), warriors[1].GetComponent<SpriteLink>().GetSpriteText("price").text);
 
-		BagManager.Instance.CurrentBagShowController.transform.Find("radio(Clone)").GetComponent<UIToggle>().value = true;
 		// souls that recruit a warrior not held come first
-		Assert.True(RunUntil(() => BagRows()[0] is SoulBagItem), "soul tab shown");
+		OpenWarriorBag(1);
 		Assert.Equal(1102u, BagRows()[0].itemInfo);
 	}
 
@@ -252,12 +250,12 @@ public class WarriorTests : GameSession
 		Prefab<SpriteLink>(Consts.GM_060HuoDeDaoJu, "nodes:reward:4=Icon,Quality,Num,Child/L01,Name", "button:btn", "button:okBtn");
 		// what NPC 2's dialog opens
 		OpenPanelManager.Instance.OpenPanelByID(ConfigInstance.Instance().GetNpcTemplateById(2).openPanelId);
-		Assert.True(RunUntil(() => Shown<InnPanel>() != null && Shown<InnPanel>().GetComponent<SpriteLink>().GetButton("free2").GetComponent<UIButtonMessage>() != null), "inn shown");
+		Assert.True(RunUntil(() => Shown<InnPanel>() != null), "inn shown");
 		SpriteLink inn = Shown<InnPanel>().GetComponent<SpriteLink>();
 		uint gold = HeroData.Instance.GetRoleGold();
 
 		// pool 2 rolls loot row 71 (a soul 1104); its free summon is used
-		Click(inn.GetButton("free2").transform);
+		Press(inn, "free2");
 		Assert.True(RunUntil(() => !inn.GetButton("free2").isEnabled), "free summon used");
 		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
 		Assert.EndsWith(ConfigInstance.Instance().GetItem(1104).m_ItemName + "[-]", Shown<SpriteLink>(Consts.GM_060HuoDeDaoJu).GetTransformArr("reward")[0].Find("Name").GetComponent<UILabel>().text);
@@ -293,7 +291,7 @@ public class WarriorTests : GameSession
 		// the page's star mark (1004 is at the star's unlock level and has what the star costs)
 		Click(page.GetComponent<SpriteLink>().GetTransform("upstar"));
 		Assert.True(RunUntil(() => Shown<WarriorSubShengXing>() != null && Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetButton("UpgradeBtn").isEnabled), "star tab");
-		Click(Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetButton("UpgradeBtn").transform);
+		Press(Shown<WarriorSubShengXing>(), "UpgradeBtn");
 
 		// quality 2 at star 0 (warriorupgradestar.txt row 0): a star pill, 3 souls 1104, 300 coin
 		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "star raised");
@@ -320,9 +318,9 @@ public class WarriorTests : GameSession
 
 		// the hero's row raises its quality: the dialog shows the pill that constant 535 names
 		Click(BagRow(1001).GetComponent<SpriteLink>().GetButton("btn").transform);
-		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null && Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").GetComponent<UIButtonMessage>() != null), "dialog wired");
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null), "dialog shown");
+		Press(Shown<WarriorUpQualitypanel>(), "useBtn");
 		Assert.Equal("[00ff00]2[-]/1", Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetSpriteText("num").text);
-		Click(Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").transform);
 
 		// 1001 (quality 2) becomes 1006, where it stood; a pill 5008 is taken; the result shows the worth
 		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1006), "hero of the next quality");
@@ -388,7 +386,6 @@ public class WarriorTests : GameSession
 		Prefab<WarriorSubPeiYang>(Consts.GM_005DiZi_PeiYang, "button:developBtn", "button:saveBtn", "button:cancelBtn", "toggles:recipe:2",
 			"label:name", "labels:props:3", "node:saveAnim");
 		OpenDetail(1004, "peiyang");
-		Assert.True(RunUntil(() => Shown<WarriorSubPeiYang>() != null && Shown<WarriorSubPeiYang>().GetComponent<SpriteLink>().GetButton("saveBtn").GetComponent<UIButtonMessage>() != null), "tab shown");
 		SpriteLink tab = Shown<WarriorSubPeiYang>().GetComponent<SpriteLink>();
 		Label attack = () => tab.GetLableArr("props")[1].text;
 		uint kept = Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP);
@@ -396,7 +393,7 @@ public class WarriorTests : GameSession
 		Assert.Equal(kept.ToString(), attack());
 
 		// the plain recipe (warriordevelop.txt row 1: consumption row 78, 500 coin) rolls 1-5 more
-		Click(tab.GetButton("developBtn").transform);
+		Press(tab, "developBtn");
 		Assert.True(RunUntil(() => attack() != kept.ToString()), "roll shown");
 		Assert.InRange(uint.Parse(attack()), kept + 1, kept + 5);
 		Assert.Equal(coin - 500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
