@@ -1,14 +1,15 @@
 using System.Collections.Generic;
+using System.Reflection;
 using data;
-using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs C1–C12: warriors and formation. The role of the stand-in server holds, among other things,
-// the hero 1001 (level 5, position 0), the cards 1003 (level 3) and 1004 (level 1) in the bag, 30
-// souls 1102 (they recruit 1002), 10 souls 1104, two form books and two inn pools with a free summon
-// each. Each test does below its screen what the screen's button does and reads the state that the
-// acks and notices change.
+// Jobs C1–C12: warriors and formation, each started at the method its button calls, on the
+// screen's own script with the parts its prefab would hold, against the stand-in server. The role
+// holds the hero 1001 (level 5, quality 2, position 0), the cards 1003 (level 3), 1004 (level 5) and
+// 1005 (level 1) in the bag, 30 souls 1102 (they recruit 1002), 10 souls 1101 and 1104, two star
+// pills, two of each quality and transfer pill, three form books and two inn pools with a free
+// summon each.
 [Collection("Engine")]
 public class WarriorTests : GameSession
 {
@@ -18,236 +19,584 @@ public class WarriorTests : GameSession
 		return w == null ? null : w.warrior;
 	}
 
+	static void Click(Transform button)
+	{
+		button.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+	}
+
+	// a screen's button clicked once the screen has wired it
+	static void Press(Component screen, string button)
+	{
+		UIButton pressed = screen.GetComponent<SpriteLink>().GetButton(button);
+		Assert.True(RunUntil(() => pressed.GetComponent<UIButtonMessage>() != null), button + " wired");
+		Click(pressed.transform);
+	}
+
+	// a screen's button method, as its button calls it
+	static void Call(Component screen, string method, params object[] args)
+	{
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(screen, args);
+	}
+
+	// The parts of a screen's prefab, each "kind:name" (label, sprite, button, node, toggle, slider,
+	// scroll) or "kinds:name:count" for the arrays (labels, nodes, toggles, named name0, name1 ...),
+	// with "=a,b/c" for the children (with a label and a sprite) that each part holds.
+	static SpriteLink Widgets(GameObject go, params string[] specs)
+	{
+		SpriteLink link = go.GetComponent<SpriteLink>() ?? NewLink(go);
+		foreach (string spec in specs)
+		{
+			string[] parts = spec.Split('=');
+			string[] p = parts[0].Split(':');
+			int count = p.Length > 2 ? int.Parse(p[2]) : 1;
+			Transform[] nodes = new Transform[count];
+			for (int i = 0; i < count; i++)
+			{
+				nodes[i] = Widget(go, p.Length > 2 ? p[1] + i : p[1]);
+				foreach (string child in parts.Length > 1 ? parts[1].Split(',') : new string[0])
+					Widget(nodes[i].gameObject, child);
+			}
+			GameObject n = count > 0 ? nodes[0].gameObject : null;
+			switch (p[0])
+			{
+			case "label": link.dynamicTexts = Add(link.dynamicTexts, new NameToSpriteText { name = p[1], text = n.GetComponent<UILabel>() }); break;
+			case "sprite": link.sprites = Add(link.sprites, new NameToSprite { name = p[1], sprite = n.GetComponent<UISprite>() }); break;
+			case "button": link.buttons = Add(link.buttons, Buttons(go, p[1])[0]); break;
+			case "node": link.transforms = Add(link.transforms, new NameToTransform { name = p[1], trans = nodes[0] }); break;
+			case "toggle": link.radioBtns = Add(link.radioBtns, new NameToRadioButton { name = p[1], radioBtn = n.AddComponent<UIToggle>() }); break;
+			case "slider": link.sliders = Add(link.sliders, new NameToSlider { name = p[1], slider = n.AddComponent<UISlider>() }); break;
+			case "scroll":
+				ScrollList scroll = new ScrollList { panel = n.AddComponent<UIScrollView>(), gridDyn = Node(n, "grid").gameObject.AddComponent<UIGridDyn>() };
+				link.scrollLists = Add(link.scrollLists, new NameToScrollList { name = p[1], scroll = scroll });
+				break;
+			case "labels": link.labArr = Add(link.labArr, new NameLableArr { name = p[1], lables = System.Array.ConvertAll(nodes, t => t.GetComponent<UILabel>()) }); break;
+			case "nodes": link.transArr = Add(link.transArr, new NameTransformArr { name = p[1], transforms = nodes }); break;
+			case "toggles": link.checksArr = Add(link.checksArr, new NameUICheckboxArr { name = p[1], checkBoxes = System.Array.ConvertAll(nodes, t => t.gameObject.AddComponent<UIToggle>()) }); break;
+			}
+		}
+		return link;
+	}
+
+	static Transform Widget(GameObject root, string path)
+	{
+		Transform t = Node(root, path);
+		if (t.GetComponent<UILabel>() == null)
+		{
+			t.gameObject.AddComponent<UILabel>();
+			t.gameObject.AddComponent<UISprite>();
+		}
+		return t;
+	}
+
+	static T[] Add<T>(T[] all, T one)
+	{
+		List<T> list = new List<T>(all);
+		list.Add(one);
+		return list.ToArray();
+	}
+
+	// A prefab of the game's screens (not here), given its parts and its script once.
+	static GameObject Prefab<T>(string name, params string[] specs) where T : Component
+	{
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+		if (prefab.GetComponent<SpriteLink>() == null)
+		{
+			Widgets(prefab, specs);
+			if (typeof(T) != typeof(SpriteLink))
+				prefab.AddComponent<T>();
+		}
+		return prefab;
+	}
+
+	// The screen of a kind that is shown (the last made), of the prefab named when one is.
+	static T Shown<T>(string prefab = null) where T : Component
+	{
+		List<T> all = new List<T>(GameSceneController.Instance.GetComponentsInChildren<T>());
+		all.RemoveAll(c => prefab != null && c.name != prefab + "(Clone)");
+		return all.Count == 0 ? null : all[all.Count - 1];
+	}
+
+	// The warrior bag (prefab GM_001BeiBao) with its warrior and soul rows.
+	static void BagPrefabs()
+	{
+		Prefab<BagShowController>(Consts.GM_001BeiBao, "scroll:list", "button:closeBtn", "button:backBtn", "button:helpBtn", "label:page",
+			"toggle:radio=normal/Label,normal/new/Label,single/Label");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_DiZi, "label:name", "label:desc", "label:level", "label:price", "button:check", "button:btn", "label:btn",
+			"node:compose=Label", "sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:fighter", "node:maxquality",
+			"nodes:starBG:5", "nodes:star:5");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_Res03_HunPo, "label:name", "label:desc", "label:num", "label:ownTitle", "label:composeNum", "button:btn",
+			"sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:check");
+		Prefab<SpriteLink>(Consts.GM_001BeiBao_Kong);
+	}
+
+	// The rows the bag's list shows, in their order.
+	static List<IBagItemBase> BagRows()
+	{
+		List<IBagItemBase> rows = new List<IBagItemBase>();
+		UIGridDyn grid = BagManager.Instance.CurrentBagShowController.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		for (int i = 0; grid.GetGOByIndex(i) != null; i++)
+			if (grid.GetGOByIndex(i).GetComponent<IBagItemBase>() != null)
+				rows.Add(grid.GetGOByIndex(i).GetComponent<IBagItemBase>());
+		return rows;
+	}
+
+	static IBagItemBase BagRow(uint id)
+	{
+		return BagRows().Find(r => id.Equals(r.itemInfo));
+	}
+
+	// The bag opened by the main menu's warrior button, on its tab (0 warriors, 1 souls).
+	void OpenWarriorBag(int tab = 0)
+	{
+		BagPrefabs();
+		Call(MainMenu.Instance, "OnClickWarriorBtn");
+		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRows().Count > 0), "bag shown");
+		if (tab == 1)
+			Tabs(BagManager.Instance.CurrentBagShowController)[1].GetComponent<UIToggle>().value = true;
+		Assert.True(RunUntil(() => BagRows().Count > 0 && BagRows()[0] is SoulBagItem == (tab == 1)), "tab shown");
+	}
+
 	[Fact]
-	public void C1_WarriorBagOpensOnItsWarriorAndSoulTabsInTheirOrder()
+	public void C1_WarriorBagListsTheHeroThenByQualityAndTheSoulTabItsSouls()
 	{
 		EnterGameWithMenu();
-		// no soul new since the last look (what closing this bag clears)
-		ExistInfoManager.Instance.ClearCheckSoulIds();
-		BagShowController bag = OpenBag(MainMenu.Instance, "OnClickWarriorBtn");
 
-		Assert.Equal(new[] { LanguageManager.Instance.GetTextById("bag.tab.all"), LanguageManager.Instance.GetTextById("bag.tab.soul") }, TabNames(bag));
-		// the soul tab's "new" marker drawn (hidden: no new soul)
-		Assert.Equal(Vector3.zero, Tabs(bag)[1].transform.Find("normal/new").localScale);
-		// it opens on the warriors: the hero, then by quality: 1003 (3) before 1004 (2)
-		List<object> warriors = Rows(bag);
-		Assert.Equal(1001u, warriors[0]);
-		Assert.True(warriors.IndexOf(1003u) < warriors.IndexOf(1004u));
-		// souls that can recruit a warrior not held come first
-		Assert.Equal(1102u, ShowTab(bag, 1)[0]);
+		OpenWarriorBag();
+		List<IBagItemBase> warriors = BagRows();
+		// the hero first, then by quality: 1003 (3) before 1004 (2)
+		Assert.Equal(1001u, warriors[0].itemInfo);
+		Assert.True(warriors.FindIndex(r => 1003u.Equals(r.itemInfo)) < warriors.FindIndex(r => 1004u.Equals(r.itemInfo)));
+		Assert.Equal(HeroData.Instance.GetWarriorById(1003).GetPrice().ToString(), warriors[1].GetComponent<SpriteLink>().GetSpriteText("price").text);
+
+		// souls that recruit a warrior not held come first
+		OpenWarriorBag(1);
+		Assert.Equal(1102u, BagRows()[0].itemInfo);
+	}
+
+	// The warrior's page (prefab GM_005DiZi) and its tabs, with the parts the screens look up.
+	static void DetailPrefabs()
+	{
+		Prefab<WarriorDetailPanel>(Consts.GM_005DiZi, "button:closeBtn", "button:backBtn", "scroll:warrior", "toggle:prop", "toggle:relation",
+			"toggle:peiyang", "toggle:jingmai", "toggle:shengxing", "label:name", "label:lv", "label:trait", "label:exp", "sprite:jiayi",
+			"slider:exp", "nodes:starBG:5", "nodes:star:5", "node:state", "node:combineIcon", "node:upstar");
+		Prefab<SpriteLink>(Consts.GM_005DiZi_Res, "sprite:image");
+		Prefab<WarriorSubDetail>(Consts.GM_005DiZi_XinXi, "nodes:prop:12=Label01,Label02", "nodes:equip:0", "nodes:skill:0");
+	}
+
+	// The page of a warrior of the bag, from its row's check button, on a tab.
+	WarriorDetailPanel OpenDetail(uint templateId, string tab = "prop")
+	{
+		OpenWarriorBag();
+		DetailPrefabs();
+		Click(BagRow(templateId).GetComponent<SpriteLink>().GetButton("check").transform);
+		Assert.True(RunUntil(() => Shown<WarriorSubDetail>() != null), "page shown");
+		WarriorDetailPanel page = Shown<WarriorDetailPanel>();
+		page.GetComponent<SpriteLink>().GetCheckBox(tab).value = true;
+		PlayerLoop.RunFrames(2);
+		return page;
+	}
+
+	// the value a stat line of the page's first tab shows
+	static uint Stat(int line)
+	{
+		string shown = Shown<WarriorSubDetail>().GetComponent<SpriteLink>().GetTransformArr("prop")[line].Find("Label02").GetComponent<UILabel>().text;
+		return uint.Parse(shown.Replace("[148805]", string.Empty).Replace("[-]", string.Empty));
 	}
 
 	[Fact]
-	public void C2_C5_DetailStatsAndTheNextStarPreviewFollowTheFormula()
+	public void C2_PageShowsTheStatsThatTheFormulasGiveForTheWarrior()
 	{
-		EnterGame();
-		WrapWarrior hero = HeroData.Instance.GetHeroWarrior();
+		EnterGameWithMenu();
 
-		// hp base 1000, growth 1.5, level 5, quality 1: (1000 + 1.5*4) * (1 + 0.1*stars) * 1.05
-		Assert.Equal(1056u, LuaCalcValue.CalcWarriorProp(hero, EWarriorIntProps.EWIP_HP_UP, true));
-		Assert.Equal(1161u, LuaCalcValue.CalcWarriorProp(hero, EWarriorIntProps.EWIP_HP_UP));
+		WarriorDetailPanel page = OpenDetail(1003);
+
+		Assert.Equal(1003u, page.WarriorTemplateId);
+		Assert.Equal("3", page.GetComponent<SpriteLink>().GetSpriteText("lv").text);
+		// what the client works out for a card of the template at its level and star (the item
+		// check of GameSceneController): the base stats by warrior_props, hp by CalcExtendProps
+		Warrior expected = Warrior.CreateWarriorFromPBWarrior(new PBBaseWarrior { template_id = 1003 }, false);
+		expected.intProps[EWarriorIntProps.EWIP_LEVEL] = 3;
+		foreach (EWarriorIntProps prop in new[] { EWarriorIntProps.EWIP_HP_UP, EWarriorIntProps.EWIP_MO_UP, EWarriorIntProps.EWIP_ATK_UP, EWarriorIntProps.EWIP_QUC_UP, EWarriorIntProps.EWIP_STA_UP })
+			expected.intProps[prop] = LuaCalcValue.CalcWarriorProp(1003, 3, prop, 0);
+		expected.CalcExtendProps();
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_HP), Stat(0));
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.EWIP_ATK_UP), Stat(1));
+		Assert.Equal(expected.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_ATTACK), Stat(6));
+		Assert.NotEqual(0u, Stat(6));
 	}
 
 	[Fact]
-	public void C3_EnoughSoulsRecruitTheirWarrior()
+	public void C3_EnoughSoulsRecruitTheirWarriorAndTheSoulTabDropsThem()
 	{
-		EnterGameWithScreens();
-		SoulBagItem soul = new GameObject("soul").AddComponent<SoulBagItem>();
-		SetField(soul, "id", 1102u);
+		EnterGameWithMenu();
+		// the warrior show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up
+		Prefab<SpriteLink>(Consts.GM_030DiZiZhanShi, "label:name", "sprite:icon", "sprite:quality", "node:recruit", "node:upgrade");
+		OpenWarriorBag(1);
 
-		soul.gameObject.SendMessage("OnClickRecurit", soul.gameObject, SendMessageOptions.RequireReceiver);
+		Click(BagRow(1102).GetComponent<SpriteLink>().GetButton("btn").transform);
 
+		// constants.GetRecuritCost for quality 2: all 30 souls; the tab is drawn again without them
 		Assert.True(RunUntil(() => Of(1002) != null), "recruited warrior in the bag");
 		Assert.Equal(0u, HeroData.Instance.GetItem(1102));
-		Assert.NotNull(Shown<DiZiShowController>(GameSceneController.Instance.transform));
+		Assert.True(RunUntil(() => Shown<DiZiShowController>() != null), "warrior shown");
+		Assert.Null(BagRow(1102));
 	}
 
 	[Fact]
-	public void C5_StarUpgradeRaisesTheWarriorsStar()
-	{
-		EnterGame();
-
-		GSNetManager.Instance.SendCGStarUpgradeReq(1004);
-
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "star raised");
-	}
-
-	[Fact]
-	public void C6_UpQualityTurnsTheHeroIntoTheNextTemplateInPlace()
-	{
-		EnterGame();
-		Assert.Equal(1002u, (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetNextWarriorTemplateId(1001));
-
-		// WarriorUpQualitypanel.OnClickUpQuality
-		GSNetManager.Instance.SendData("protocol.CGUpQualityReq", new CGUpQualityReq());
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1002), "hero of the next quality");
-		Assert.Null(Of(1001));
-		Assert.Equal(1002u, HeroData.Instance.GetFormation().fightWarriors[HeroData.Instance.GetFormation().heroPos]);
-	}
-
-	[Fact]
-	public void C7_TransferPassesTheExpAndTakesTheSourceWarrior()
-	{
-		EnterGame();
-
-		// TransferPanel.SendCGWarriorEngulfReq with a pill chosen
-		CGWarriorEngulfReq req = new CGWarriorEngulfReq();
-		req.template_id = 1004;
-		req.src_warrior = 1003;
-		req.transmission_type = (uint)ETransmissionType.ETT_PILL;
-		GSNetManager.Instance.SendData("protocol.CGWarriorEngulfReq", req, false);
-
-		Assert.True(RunUntil(() => Of(1003) == null), "source warrior gone");
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_EXP) == 40), "exp passed on");
-	}
-
-	[Fact]
-	public void C8_TrainingKeptRaisesTheQualities()
-	{
-		EnterGame();
-
-		// WarriorSubPeiYang: the develop button, then save
-		CGWarriorDevelopReq develop = new CGWarriorDevelopReq();
-		develop.warrior = 1004;
-		develop.recipe = 1;
-		GSNetManager.Instance.SendData("protocol.CGWarriorDevelopReq", develop, false);
-		CGSaveWarriorDevelopReq save = new CGSaveWarriorDevelopReq();
-		save.warrior = 1004;
-		GSNetManager.Instance.SendData("protocol.CGSaveWarriorDevelopReq", save, false);
-
-		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP) > 10), "trained value kept");
-	}
-
-	[Fact]
-	public void C9_AcupointDrawnAndSavedThenFed()
-	{
-		EnterGame();
-		Assert.Equal(1u, Of(1004).acupoints[0].id);
-
-		// WarriorSubTelvarelMai.OnClickChange, OnClickSave; AcupointUpgrade.OnClickEngulf
-		CGChangeAcupointReq change = new CGChangeAcupointReq();
-		change.warrior_template_id = 1004;
-		GSNetManager.Instance.SendData("protocol.CGChangeAcupointReq", change, false);
-		CGAcupointSaveReq save = new CGAcupointSaveReq();
-		save.warrior_template_id = 1004;
-		GSNetManager.Instance.SendData("protocol.CGAcupointSaveReq", save, false);
-		Assert.True(RunUntil(() => Of(1004).acupoints[0].id == 2), "drawn acupoint saved");
-
-		CGAcupointEngulfReq engulf = new CGAcupointEngulfReq();
-		engulf.template_id = 1004;
-		ItemAcupointEngulf item = new ItemAcupointEngulf();
-		item.item_id = 1104;
-		item.num = 1;
-		engulf.items.Add(item);
-		GSNetManager.Instance.SendData("protocol.CGAcupointEngulfReq", engulf, false);
-		Assert.True(RunUntil(() => Of(1004).acupoints[0].level == 2), "acupoint fed");
-	}
-
-	[Fact]
-	public void C10_WarriorPlacedInAnEmptySlotThenSwappedWithTheHero()
-	{
-		EnterGame();
-		Formation formation = HeroData.Instance.GetFormation();
-
-		// the picker bag's change button (WarriorBagItem.OnClickChange) for the empty slot 1
-		GSNetManager.Instance.SendCGSetFightWarriorReq(1, 1003);
-		Assert.True(RunUntil(() => Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL) == 3 && HeroData.Instance.GetWarriorById(1003).pos == 1), "placed");
-		Assert.Equal(EWhereWarriorGo.EWWG_Fight, HeroData.Instance.GetWarriorById(1003).disposition);
-
-		// dragged onto the hero (FormationFightWarriorPos.OnDragDropRelease)
-		GSNetManager.Instance.SendCGSetFightWarriorReq(0, 1003);
-		Assert.True(RunUntil(() => formation.heroPos == 1), "hero moved");
-		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(1003).pos == 0), "fighter moved");
-		Assert.Equal(1003u, formation.fightWarriors[0]);
-		Assert.Equal(1001u, formation.fightWarriors[1]);
-		Assert.Equal(1u, HeroData.Instance.GetHeroWarrior().pos);
-	}
-
-	[Fact]
-	public void C11_FormBookChosenIsInstalled()
-	{
-		EnterGame();
-		List<object> books = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
-		FormSubFormBook panel = FormBookPanel();
-
-		SetField(panel, "nowSelectedId", books[1]);
-		panel.gameObject.SendMessage("OnClickInstallFormBook", SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => books[1].Equals(HeroData.Instance.GetFormation().formBookId)), "book installed");
-	}
-
-	[Fact]
-	public void C12_FormBookFedAnotherRisesALevel()
-	{
-		EnterGame();
-		List<object> books = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
-		Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks);
-
-		// FormUpgradeController.SendCGUpgradeFormReq with the other book selected
-		CGUpgradeFormBookReq req = new CGUpgradeFormBookReq();
-		req.id = ((WrapPBUniqueId)books[0]).m_uniqueId;
-		req.swallow_formbook.Add(((WrapPBUniqueId)books[1]).m_uniqueId);
-		GSNetManager.Instance.SendData("protocol.CGUpgradeFormBookReq", req, false);
-
-		// the fed book's delete notice comes before the update of the one fed
-		Assert.True(RunUntil(() => bag.formBooks.Count == 1 && bag.GetWrapFormBook((WrapPBUniqueId)books[0]).formBook.level == 2), "fed book gone, the other risen");
-	}
-
-	[Fact]
-	public void C4_FreeSummonAtTheInnUsesTheFreeTimeAndGivesASoul()
-	{
-		EnterGameWithScreens();
-		// the inn's screen (its prefab is not here): a blank stand-in with the buttons it wires
-		GameObject go = new GameObject("inn");
-		SpriteLink link = NewLink(go);
-		link.buttons = Buttons(go, "closeBtn", "free2", "pay2", "series2", "free3", "pay3", "series3");
-		go.AddComponent<InnPanel>();
-		UIButton free = link.GetButton("free2");
-		Assert.True(RunUntil(() => free.GetComponent<UIButtonMessage>() != null), "buttons wired");
-		Assert.True(free.isEnabled, "a free summon today");
-
-		go.SendMessage("OnClickFreeSummon", free.gameObject, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => !free.isEnabled), "free summon used");
-		Assert.True(link.GetButton("free3").isEnabled);
-		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
-	}
-
-	// The form book tab (prefab GM_009ZhenFa_02ZhenFa, not here): a blank stand-in with the parts
-	// its Awake looks up.
-	static FormSubFormBook FormBookPanel()
-	{
-		GameObject go = new GameObject("GM_009ZhenFa_02ZhenFa");
-		SpriteLink link = NewLink(go);
-		link.buttons = Buttons(go, "use", "upgrade");
-		ScrollList scroll = new ScrollList();
-		scroll.gridDyn = Node(go, "booklist").gameObject.AddComponent<UIGridDyn>();
-		link.scrollLists = new[] { new NameToScrollList { name = "booklist", scroll = scroll } };
-		return go.AddComponent<FormSubFormBook>();
-	}
-
-	// In the game with what the scenes' content makes (not here: EnterGameWithMenu), and the warrior
-	// show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up.
-	void EnterGameWithScreens()
+	public void C4_InnOfNpc2SummonsFreeThenPaidThenTenInARow()
 	{
 		EnterGameWithMenu();
-		GameObject show = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_030DiZiZhanShi);
-		SpriteLink link = NewLink(show);
-		link.dynamicTexts = new[] { new NameToSpriteText { name = "name", text = Node(show, "name").gameObject.AddComponent<UILabel>() } };
-		link.sprites = new[] { new NameToSprite { name = "icon", sprite = Node(show, "icon").gameObject.AddComponent<UISprite>() },
-			new NameToSprite { name = "quality", sprite = Node(show, "quality").gameObject.AddComponent<UISprite>() } };
-		link.transforms = new[] { new NameToTransform { name = "recruit", trans = Node(show, "recruit") }, new NameToTransform { name = "upgrade", trans = Node(show, "upgrade") } };
+		Prefab<InnPanel>("GM_007KeZhan", "button:closeBtn", "button:free2", "button:pay2", "button:series2", "button:free3", "button:pay3", "button:series3");
+		Prefab<SpriteLink>(Consts.GM_060HuoDeDaoJu, "nodes:reward:4=Icon,Quality,Num,Child/L01,Name", "button:btn", "button:okBtn");
+		// what NPC 2's dialog opens
+		OpenPanelManager.Instance.OpenPanelByID(ConfigInstance.Instance().GetNpcTemplateById(2).openPanelId);
+		Assert.True(RunUntil(() => Shown<InnPanel>() != null), "inn shown");
+		SpriteLink inn = Shown<InnPanel>().GetComponent<SpriteLink>();
+		uint gold = HeroData.Instance.GetRoleGold();
+
+		// pool 2 rolls loot row 71 (a soul 1104); its free summon is used
+		Press(inn, "free2");
+		Assert.True(RunUntil(() => !inn.GetButton("free2").isEnabled), "free summon used");
+		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
+		Assert.EndsWith(ConfigInstance.Instance().GetItem(1104).m_ItemName + "[-]", Shown<SpriteLink>(Consts.GM_060HuoDeDaoJu).GetTransformArr("reward")[0].Find("Name").GetComponent<UILabel>().text);
+		Assert.True(inn.GetButton("free3").isEnabled);
+		// a paid one costs consumption row 76 (20 gold)
+		Click(inn.GetButton("pay2").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1104) == 12), "paid summon");
+		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
+		// ten of pool 3 (row 77, 50 gold each; loot row 72 always gives a soul 1102)
+		Click(inn.GetButton("series3").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 40), "ten summons");
+		Assert.Equal(gold - 520, HeroData.Instance.GetRoleGold());
+		// ten more cost more gold than is left: refused, nothing taken or given
+		Click(inn.GetButton("series3").transform);
+		Click(inn.GetButton("pay2").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1104) > 12 && HeroData.Instance.GetRoleGold() == gold - 540), "later summon answered");
+		Assert.Equal(40u, HeroData.Instance.GetItem(1102));
 	}
 
-	static T Shown<T>(Transform t) where T : Component
+	[Fact]
+	public void C5_StarUpgradeTakesTheTablesCostAndRaisesTheStats()
 	{
-		foreach (Transform child in t)
-		{
-			T found = child.GetComponent<T>() ?? Shown<T>(child);
-			if (found != null)
-				return found;
-		}
-		return null;
+		EnterGameWithMenu();
+		Prefab<WarriorSubShengXing>(Consts.GM_005DiZi_shengxing, "node:before=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01",
+			"node:after=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01", "label:maxStar", "node:compose", "button:UpgradeBtn",
+			"node:compose1=soul,Quality,Icon,cover,Label", "node:compose2=soul,Quality,Icon,cover,Label", "node:compose3=soul,Quality,Icon,cover,Label");
+		Prefab<HideDestroyGameObject>(Consts.GM_005DiZi_ShengXin_Ani, "node:star").transform.Find("star").gameObject.AddComponent<TweenPosition>();
+		Prefab<SpriteLink>(Consts.Ani002_TiaoShuZi, "label:text");
+		WarriorDetailPanel page = OpenDetail(1004);
+		uint attack = Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT);
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+
+		// the page's star mark (1004 is at the star's unlock level and has what the star costs)
+		Click(page.GetComponent<SpriteLink>().GetTransform("upstar"));
+		Assert.True(RunUntil(() => Shown<WarriorSubShengXing>() != null && Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetButton("UpgradeBtn").isEnabled), "star tab");
+		Press(Shown<WarriorSubShengXing>(), "UpgradeBtn");
+
+		// quality 2 at star 0 (warriorupgradestar.txt row 0): a star pill, 3 souls 1104, 300 coin
+		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "star raised");
+		Assert.Equal(1u, HeroData.Instance.GetItem(WarriorStarPill));
+		Assert.Equal(7u, HeroData.Instance.GetItem(1104));
+		Assert.Equal(coin - 300, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.True(Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT) > attack);
+		// the star flies in, then the tab shows the new attack
+		Label before = () => Shown<WarriorSubShengXing>().GetComponent<SpriteLink>().GetTransform("before").Find("L01_01").GetComponent<UILabel>().text;
+		Assert.True(RunUntil(() => before() == Of(1004).GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_BASE_ATT).ToString()), "tab drawn again");
 	}
+
+	[Fact]
+	public void C6_HeroRisesToTheNextTemplateOfItsChainForItsPill()
+	{
+		EnterGameWithMenu();
+		Prefab<WarriorUpQualitypanel>(Consts.GM_WarriorUpQualityModal, "sprite:icon", "sprite:bg", "label:itemname", "label:num", "label:desc",
+			"button:closeBtn", "button:item", "button:useBtn");
+		Prefab<WarriorUpQualityPropDetail>(Consts.GM_WarriorUpQualityPropModal, "sprite:lasticon", "sprite:lastbg", "sprite:aftericon", "sprite:afterbg",
+			"nodes:props:6=Label01,Label02,Label03", "button:closeBtn");
+		Prefab<SpriteLink>(Consts.Ani001_ChengGong, "label:text");
+		OpenWarriorBag();
+		uint price = HeroData.Instance.GetHeroWarrior().GetPrice();
+
+		// the hero's row raises its quality: the dialog shows the pill that constant 535 names
+		Click(BagRow(1001).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null), "dialog shown");
+		Press(Shown<WarriorUpQualitypanel>(), "useBtn");
+		Assert.Equal("[00ff00]2[-]/1", Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetSpriteText("num").text);
+
+		// 1001 (quality 2) becomes 1006, where it stood; a pill 5008 is taken; the result shows the worth
+		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1006), "hero of the next quality");
+		Assert.Null(Of(1001));
+		Assert.Equal(1006u, HeroData.Instance.GetFormation().fightWarriors[HeroData.Instance.GetFormation().heroPos]);
+		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
+		Assert.True(RunUntil(() => Shown<WarriorUpQualityPropDetail>() != null), "result shown");
+		Transform worth = Shown<WarriorUpQualityPropDetail>().GetComponent<SpriteLink>().GetTransformArr("props")[5];
+		Assert.Equal(price.ToString(), worth.Find("Label02").GetComponent<UILabel>().text);
+		Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), worth.Find("Label03").GetComponent<UILabel>().text);
+		Assert.True(HeroData.Instance.GetHeroWarrior().GetPrice() > price);
+
+		// quality 3 takes two pills (constant 536): with one left the server refuses
+		Press(Shown<WarriorUpQualityPropDetail>(), "closeBtn");
+		Assert.True(RunUntil(() => Shown<WarriorUpQualityPropDetail>() == null), "result closed");
+		Click(BagRow(1006).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() != null && Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetSpriteText("num").text == "[ff0000]1[-]/2"), "second dialog");
+		Click(Shown<WarriorUpQualitypanel>().GetComponent<SpriteLink>().GetButton("useBtn").transform);
+		Assert.True(RunUntil(() => Shown<WarriorUpQualitypanel>() == null), "answered");
+		Assert.Equal(1006u, HeroData.Instance.GetHeroWarrior().warrior.templateId);
+		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
+	}
+
+	[Fact]
+	public void C7_TransferPassesTheSourcesExpForThePillChosen()
+	{
+		EnterGameWithMenu();
+		string[] warrior = { "DiZi/Name", "DiZi/LV/Level", "DiZi/Icon/Icon", "DiZi/Icon/Quality", "DiZi/JiaYi", "BG/QualityBG" };
+		Prefab<TransferPanel>(Consts.GM_036ChuanGong, "node:leftNoWarrior", "node:leftItems", "node:leftResult", "node:rightNoWarrior", "node:rightWarriorList",
+			"node:successorWarrior=" + string.Join(",", warrior), "node:disappearWarrior=" + string.Join(",", warrior), "node:noSwallowedWarrior",
+			"button:closeBtn", "button:backBtn", "button:transferBtn", "labels:beforeLabel:5", "labels:afterLabel:5", "labels:beforeValue:5", "labels:afterValue:5",
+			"scroll:warriorList", "scroll:itemList", "label:newLevel", "label:nowExp", "slider:nowExp");
+		Prefab<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior, "label:name", "label:level", "sprite:icon", "sprite:quality", "sprite:jiayi", "toggle:select");
+		Prefab<SpriteLink>(Consts.GM_036ChuanGong_Res_Item, "label:name", "label:desc", "label:own", "label:exp", "label:origLevel", "label:destLevel",
+			"sprite:icon", "sprite:quality", "toggle:btn");
+		Prefab<HideDestroyGameObject>(Consts.GM_036ChuanGong_Ani);
+		OpenWarriorBag();
+
+		// 1003 (level 3, below the hero) takes power: the list offers 1004 (level 5; not the hero,
+		// who fights, nor 1005 at level 1)
+		Click(BagRow(1003).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => Shown<TransferPanel>() != null && Shown<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior) != null), "transfer shown");
+		Shown<SpriteLink>(Consts.GM_036ChuanGong_Res_Warrior).GetCheckBox("select").value = true;
+		// the pills of constants 7005-7007 are offered, the dearest one held chosen
+		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftItems").gameObject.activeSelf), "pills shown");
+		PlayerLoop.RunFrames(2);
+		Click(Shown<TransferPanel>().GetComponent<SpriteLink>().GetButton("transferBtn").transform);
+
+		// the ultra pill (constant 7003: all of it) passes 1004's 850 exp (50 and levels 1-4 at
+		// quality 2) to 1003's 30: levels 3 and 4 at quality 3 take 300 and 400, up to the hero's level
+		Assert.True(RunUntil(() => Of(1004) == null), "source gone");
+		Assert.Equal(5u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL));
+		Assert.Equal(180u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_EXP));
+		Assert.Equal(1u, HeroData.Instance.GetItem(5011));
+		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftResult").gameObject.activeSelf), "result shown");
+		Assert.Equal(Of(1003).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString(), Shown<TransferPanel>().GetComponent<SpriteLink>().GetLableArr("afterValue")[0].text);
+	}
+
+	[Fact]
+	public void C8_TrainingRollIsShownThenDroppedOrKept()
+	{
+		EnterGameWithMenu();
+		Prefab<WarriorSubPeiYang>(Consts.GM_005DiZi_PeiYang, "button:developBtn", "button:saveBtn", "button:cancelBtn", "toggles:recipe:2",
+			"label:name", "labels:props:3", "node:saveAnim");
+		OpenDetail(1004, "peiyang");
+		SpriteLink tab = Shown<WarriorSubPeiYang>().GetComponent<SpriteLink>();
+		Label attack = () => tab.GetLableArr("props")[1].text;
+		uint kept = Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP);
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+		Assert.Equal(kept.ToString(), attack());
+
+		// the plain recipe (warriordevelop.txt row 1: consumption row 78, 500 coin) rolls 1-5 more
+		Press(tab, "developBtn");
+		Assert.True(RunUntil(() => attack() != kept.ToString()), "roll shown");
+		Assert.InRange(uint.Parse(attack()), kept + 1, kept + 5);
+		Assert.Equal(coin - 500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Click(tab.GetButton("cancelBtn").transform);
+		Assert.True(RunUntil(() => attack() == kept.ToString()), "roll dropped");
+
+		Click(tab.GetButton("developBtn").transform);
+		Assert.True(RunUntil(() => attack() != kept.ToString()), "second roll shown");
+		string rolled = attack();
+		Click(tab.GetButton("saveBtn").transform);
+		Assert.True(RunUntil(() => tab.GetTransform("saveAnim").gameObject.activeSelf && Of(1004).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString() == rolled), "roll kept");
+		Assert.Equal(coin - 1000, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+	}
+
+	[Fact]
+	public void C9_AcupointDrawnIsShownAndKeptThenFedToItsLevels()
+	{
+		EnterGameWithMenu();
+		GameObject meridians = Prefab<WarriorSubTelvarelMai>(Consts.GM_005DiZi_JinMai, "node:nowSelection", "button:changeBtn", "button:saveBtn", "button:upgradeBtn",
+			"node:reached", "node:notReached", "node:upgrade", "nodes:acupoints:3=Effect,Name,Lock,Quality", "label:name", "label:level", "label:effect",
+			"label:desc", "label:drawn");
+		GameObject feeding = meridians.transform.Find("upgrade").gameObject;
+		if (feeding.GetComponent<AcupointUpgrade>() == null)
+		{
+			Widgets(feeding, "scroll:warriorList", "scroll:soulList", "node:warriorItem=icon,quality,selected", "node:soulItem=icon,quality,selected", "button:okBtn", "button:closeBtn");
+			feeding.AddComponent<AcupointUpgrade>();
+		}
+		OpenDetail(1001, "jingmai");
+		SpriteLink tab = Shown<WarriorSubTelvarelMai>().GetComponent<SpriteLink>();
+		// the hero (level 5) has reached its first acupoint (acupoint_unlockLevel of index 0)
+		Assert.True(tab.GetTransform("reached").gameObject.activeSelf);
+
+		Click(tab.GetButton("changeBtn").transform);
+		Assert.True(RunUntil(() => tab.GetSpriteText("drawn").text != string.Empty), "drawn acupoint shown");
+		Click(tab.GetButton("saveBtn").transform);
+		Assert.True(RunUntil(() => Of(1001).acupoints[0].id != 1), "drawn acupoint kept");
+		uint id = Of(1001).acupoints[0].id;
+		Assert.Contains(ConfigInstance.Instance().GetAcupointByID(id).name, tab.GetSpriteText("name").text);
+		Assert.Equal(string.Empty, tab.GetSpriteText("drawn").text);
+
+		// a soul 1104 and the card 1004 (level 5) fed, each by item.swallow_exp, against acupoint_level_exp
+		Click(tab.GetButton("upgradeBtn").transform);
+		AcupointUpgrade upgrade = Shown<AcupointUpgrade>();
+		foreach (string list in new[] { "soulList", "warriorList" })
+			foreach (UIButtonMessage row in upgrade.GetComponent<SpriteLink>().GetScroll(list).gridDyn.GetComponentsInChildren<UIButtonMessage>())
+				if (1104u.Equals(row.data) || 1004u.Equals(row.data))
+					Click(row.transform);
+		Click(upgrade.GetComponent<SpriteLink>().GetButton("okBtn").transform);
+		uint exp = LuaCalcValue.GetItemSwallowExp(1104, 1) + LuaCalcValue.GetItemSwallowExp(1004, 5);
+		uint level = 1;
+		for (; exp >= LuaCalcValue.GetAcupointLevelUpNeedExp(id, level); level++)
+			exp -= LuaCalcValue.GetAcupointLevelUpNeedExp(id, level);
+		Assert.True(RunUntil(() => Of(1001).acupoints[0].level == level), "acupoint raised");
+		Assert.True(level > 1);
+		Assert.Null(Of(1004));
+		Assert.Equal(9u, HeroData.Instance.GetItem(1104));
+	}
+
+	// The formation screen (prefab GM_009ZhenFa), its formation and form book tabs and the book rows.
+	static void FormationPrefabs()
+	{
+		Prefab<FormationPanel>(Consts.GM_009ZhenFa, "button:closeBtn", "button:backBtn", "toggle:formation", "toggle:formBook", "toggle:assistWarrior", "toggle:words");
+		Prefab<FormSubFormation>(Consts.GM_009ZhenFa_01BuZhen, "nodes:allRecvEventTrans:9", "nodes:allWarriorTrans:9=Name,Icon,Quality,compose/text,compose/Ani,compose/Label",
+			"button:checkFormBook", "label:formInfoBtnLabel", "label:figterNum", "label:totalPrice", "label:titleEffect", "label:tips", "label:none",
+			"label:formbestuselevel", "label:nowopenratio", "label:forminstruction", "node:formbook=Icon,Quality,type,L01,Name",
+			"node:formBookInfo=00,01,02,03,04,05,06,07,08");
+		Prefab<FormSubFormBook>(Consts.GM_009ZhenFa_02ZhenFa, "button:use", "button:upgrade", "scroll:booklist", "sprite:type", "label:name", "label:lv",
+			"label:btnlabel", "node:currentSign", "labels:props:9");
+		Prefab<SpriteLink>(Consts.GM_009ZhenFa_02ZhenFa_Res, "label:name", "label:lv", "label:exp", "sprite:icon", "sprite:bg", "node:select", "node:information");
+	}
+
+	// The formation screen from the main menu's button.
+	FormationPanel OpenFormation()
+	{
+		FormationPrefabs();
+		Call(MainMenu.Instance, "OnClickFormationBtn");
+		Assert.True(RunUntil(() => Shown<FormSubFormation>() != null), "formation shown");
+		return Shown<FormationPanel>();
+	}
+
+	[Fact]
+	public void C10_PickerFillsAnEmptySlotThenADragSwapsWithTheHero()
+	{
+		EnterGameWithMenu();
+		BagPrefabs();
+		OpenFormation();
+		SpriteLink formation = Shown<FormSubFormation>().GetComponent<SpriteLink>();
+
+		// the empty slot 1 opens the picker, whose row of 1003 puts it there
+		Click(formation.GetTransformArr("allRecvEventTrans")[1]);
+		Assert.True(RunUntil(() => BagManager.Instance.CurrentBagShowController != null && BagRow(1003) != null), "picker lists the bag's warriors");
+		Assert.Null(BagRow(1001));
+		Click(BagRow(1003).GetComponent<SpriteLink>().GetButton("btn").transform);
+		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(1003).pos == 1), "placed");
+		Assert.Equal(EWhereWarriorGo.EWWG_Fight, HeroData.Instance.GetWarriorById(1003).disposition);
+		// two of the three fighters that level 5 allows; the worth of both
+		Assert.True(RunUntil(() => formation.GetSpriteText("figterNum").text == "2/3"), "formation drawn again");
+		Assert.Equal((HeroData.Instance.GetHeroWarrior().GetPrice() + HeroData.Instance.GetWarriorById(1003).GetPrice()).ToString(), formation.GetSpriteText("totalPrice").text);
+
+		// 1003 dragged onto the hero: they change places
+		Transform[] slots = formation.GetTransformArr("allWarriorTrans");
+		slots[1].GetComponent<FormationFightWarriorPos>().GetType().GetMethod("OnDragDropRelease", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(slots[1].GetComponent<FormationFightWarriorPos>(), new object[] { slots[0].gameObject });
+		Formation now = HeroData.Instance.GetFormation();
+		Assert.True(RunUntil(() => now.heroPos == 1 && HeroData.Instance.GetWarriorById(1003).pos == 0), "swapped");
+		Assert.Equal(1003u, now.fightWarriors[0]);
+		Assert.Equal(1001u, now.fightWarriors[1]);
+	}
+
+	// The formation screen on its form book tab, with the book rows drawn.
+	FormSubFormBook OpenFormBooks()
+	{
+		OpenFormation().GetComponent<SpriteLink>().GetCheckBox("formBook").value = true;
+		Assert.True(RunUntil(() => Shown<FormSubFormBook>() != null && BookRows().Count == 3), "book rows shown");
+		return Shown<FormSubFormBook>();
+	}
+
+	static List<Transform> BookRows()
+	{
+		List<Transform> rows = new List<Transform>();
+		UIGridDyn grid = Shown<FormSubFormBook>().GetComponent<SpriteLink>().GetScroll("booklist").gridDyn;
+		for (int i = 0; grid.GetGOByIndex(i) != null; i++)
+			rows.Add(grid.GetGOByIndex(i).transform);
+		return rows;
+	}
+
+	[Fact]
+	public void C11_BookRowChosenIsInstalledWithTheFormation()
+	{
+		EnterGameWithMenu();
+		FormSubFormBook books = OpenFormBooks();
+		WrapPBUniqueId chosen = (WrapPBUniqueId)BookRows()[2].GetComponent<UIButtonMessage>().data;
+
+		Click(BookRows()[2]);
+		Click(books.GetComponent<SpriteLink>().GetButton("use").transform);
+
+		Assert.True(RunUntil(() => chosen.Equals(HeroData.Instance.GetFormation().formBookId)), "book installed");
+		Assert.True(RunUntil(() => BookRows().Find(r => chosen.Equals(r.GetComponent<UIButtonMessage>().data)).Find("information").gameObject.activeSelf), "row marked");
+		Assert.False(books.GetComponent<SpriteLink>().GetButton("use").isEnabled);
+		// the formation keeps it: the role data loaded again holds it
+		Formation before = HeroData.Instance.GetFormation();
+		GSNetManager.Instance.SendCGLoadRoleDataReq();
+		Assert.True(RunUntil(() => HeroData.Instance.GetFormation() != before), "role data loaded again");
+		Assert.Equal(chosen, HeroData.Instance.GetFormation().formBookId);
+	}
+
+	[Fact]
+	public void C12_BookFedTheOthersRisesByTheirSwallowExp()
+	{
+		EnterGameWithMenu();
+		Prefab<FormUpgradeController>(Consts.GM_009ZhenFaZhenJueShengJi, "label:formName", "button:closeBtn", "button:backBtn", "button:okBtn", "button:cancelBtn",
+			"scroll:formList", "label:mycoin", "label:mygold", "label:lv", "label:nowPercent", "label:destLevel", "sprite:icon", "node:currentSign", "slider:nowExp",
+			"nodes:props:9=prop1/Label01,prop1/Label02,prop1/JT01,prop2/Label03,prop2/Label04,prop2/JT02", "node:tipTrans", "node:afterEffect");
+		Prefab<SpriteLink>(Consts.GM_009ZhenFaZhenJueShengJi_Res, "label:formName", "label:formLv", "label:formExp", "sprite:icon", "sprite:quality", "toggle:select");
+		Prefab<HideDestroyGameObject>(Consts.Ani005_WuGongShengJi);
+		Prefab<SpriteLink>(Consts.Ani001_ChengGong, "label:text");
+		FormSubFormBook books = OpenFormBooks();
+		WrapPBUniqueId fed = (WrapPBUniqueId)BookRows()[0].GetComponent<UIButtonMessage>().data;
+
+		// the first book (6001, quality 1) takes the other 6001 and the 6002 (quality 3)
+		Click(books.GetComponent<SpriteLink>().GetButton("upgrade").transform);
+		Assert.True(RunUntil(() => Shown<FormUpgradeController>() != null && Shown<SpriteLink>(Consts.GM_009ZhenFaZhenJueShengJi_Res) != null), "upgrade shown");
+		foreach (UIToggle select in Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetScroll("formList").gridDyn.GetComponentsInChildren<UIToggle>())
+			select.value = true;
+		PlayerLoop.RunFrames(2);
+		Click(Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetButton("okBtn").transform);
+
+		// item.swallow_exp 100 + 200 against item.level_up_exp 200 at level 1: level 2, 100 towards 400
+		Bag bag = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks);
+		Assert.True(RunUntil(() => bag.formBooks.Count == 1 && bag.GetWrapFormBook(fed).formBook.level == 2), "fed books gone, the book risen");
+		Assert.Equal(100u, bag.GetWrapFormBook(fed).formBook.exp);
+		Assert.True(RunUntil(() => Shown<FormUpgradeController>().GetComponent<SpriteLink>().GetSpriteText("nowPercent").text == "100/400"), "upgrade drawn again");
+	}
+
+	// Requests for what the role lacks or the tables refuse change nothing: a star below the
+	// star's unlock level (1003 at level 3) or of a warrior not held, a recruit of a warrior held
+	// (1104 recruits 1004), a fighter past what the hero's level allows.
+	[Fact]
+	public void RefusedWarriorRequestsChangeNothing()
+	{
+		EnterGameWithMenu();
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+
+		GSNetManager.Instance.SendCGStarUpgradeReq(1003);
+		GSNetManager.Instance.SendCGStarUpgradeReq(9999);
+		GSNetManager.Instance.SendCGSoulRecuitReq(1104);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(1, 1003);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(2, 1004);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(3, 1005);
+		GSNetManager.Instance.SendCGSetFightWarriorReq(4, 9999);
+		GSNetManager.Instance.SendCGStarUpgradeReq(1004);
+
+		// the last request is answered after the others
+		Assert.True(RunUntil(() => Of(1004).GetIntProp(EWarriorIntProps.EWIP_Star) == 1), "last request answered");
+		Assert.Equal(0u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_Star));
+		Assert.Equal(10u - 3, HeroData.Instance.GetItem(1104));
+		Assert.Equal(coin - 300, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.Equal(3, HeroData.Instance.GetFormation().fightWarriors.Count);
+		Assert.Equal((int)Consts.INVALID_WARRIORPOSITION, (int)HeroData.Instance.GetWarriorById(1005).pos);
+	}
+
+	delegate string Label();
+	const uint WarriorStarPill = 30020;
+
+	static void Dump(Transform t, string indent) { System.Console.WriteLine("DUMP " + indent + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", System.Array.ConvertAll(t.GetComponents<Component>(), c => c.GetType().Name))); foreach (Transform c in t) Dump(c, indent + "  "); }
 }
