@@ -12,6 +12,7 @@ namespace LocalServer
 	public partial class GameService
 	{
 		// template ids of the item table (003_QuadeNo/Resources/config/item.txt) that the role starts with
+		public const uint ITEM_CARD = 1005;			// a warrior card (the Warriors piece's)
 		public const uint ITEM_EQUIP = 2001;			// a weapon, two held
 		public const uint ITEM_CLOTHES = 2002;		// blue clothes
 		public const uint ITEM_EQUIP_FRAGMENT = 2101;
@@ -30,8 +31,7 @@ namespace LocalServer
 		private const uint RENAME_COST = 2304;
 		private const uint ICON_COST = 2305;
 		private const uint MAX_USE = 12;
-		// what a refined warrior's star pills and training potential come back as
-		private const uint ITEM_STAR_PILL = 30020;
+		// what a refined warrior's training potential comes back as (its star pills as STAR_PILL)
 		private const uint ITEM_DEVELOP_PILL = 30004;
 		// the star-up table's columns by warrior quality (丙 2, 乙 3, 甲 4)
 		private static readonly string[] starUpColumns = { null, null, "丙级", "乙级", "甲级" };
@@ -49,7 +49,6 @@ namespace LocalServer
 
 		private void MakeItems()
 		{
-			MakeWarriors();
 			if (itemsMade)
 			{
 				return;
@@ -79,6 +78,8 @@ namespace LocalServer
 			{
 				templateItems[fragment] = 1;
 			}
+			// the warriors and the items that their jobs take
+			MakeWarriors();
 		}
 
 		private PBUniqueId NewId()
@@ -190,11 +191,6 @@ namespace LocalServer
 			return Tables.Row("item", templateId);
 		}
 
-		private static uint Quality(uint templateId)
-		{
-			return Tables.U(ItemRow(templateId), "品质");
-		}
-
 		// the row of the equipment table, and the slot type, of an equipment template; 0 when it is none
 		private static uint EquipType(uint templateId)
 		{
@@ -207,17 +203,6 @@ namespace LocalServer
 		{
 			Dictionary<string, string> item = ItemRow(templateId);
 			return Tables.U(item, "物品类型") == (uint)EItemType.EIT_Gem ? Tables.Row("gem", Tables.U(item, "子表ID")) : null;
-		}
-
-		// a formula's output for named inputs given in pairs: ("level", 1, "quality", 2)
-		private static uint Calc(string formula, string output, params object[] args)
-		{
-			Dictionary<string, double> inputs = new Dictionary<string, double>();
-			for (int i = 0; i < args.Length; i += 2)
-			{
-				inputs[(string)args[i]] = Convert.ToDouble(args[i + 1]);
-			}
-			return (uint)Tables.Formula(formula, inputs)[output];
 		}
 
 		private PBEquip AnyEquip(PBUniqueId id)
@@ -870,7 +855,7 @@ namespace LocalServer
 			}
 			if (starPills > 0)
 			{
-				Give(ITEM_STAR_PILL, starPills, ack.oLootReward, answers);
+				Give(STAR_PILL, starPills, ack.oLootReward, answers);
 			}
 			if (developPills > 0)
 			{
@@ -920,7 +905,7 @@ namespace LocalServer
 			{
 				return Refuse(ack);
 			}
-			account.RoleNick = req.name;
+			account.Chosen.Nick = req.name;
 			hero.base_warrior.string_props.RemoveAll(p => p.prop_id == (uint)EWarriorStringProps.EWSP_Name);
 			PBWarriorStringProp name = new PBWarriorStringProp();
 			name.prop_id = (uint)EWarriorStringProps.EWSP_Name;

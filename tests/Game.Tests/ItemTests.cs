@@ -19,7 +19,7 @@ public class ItemTests : GameSession
 	}
 
 	// the copy of a prefab that a screen shows; null when none is
-	static GameObject Shown(string prefab)
+	static GameObject Copy(string prefab)
 	{
 		return FindShown(prefab + "(Clone)");
 	}
@@ -146,7 +146,7 @@ public class ItemTests : GameSession
 
 	static SpriteLink ShownModal()
 	{
-		return Shown(Modal().name).GetComponent<SpriteLink>();
+		return Copy(Modal().name).GetComponent<SpriteLink>();
 	}
 
 	// the confirm button of the two-button dialog that is open
@@ -270,7 +270,7 @@ public class ItemTests : GameSession
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_GIFT_BOX).GetComponent<SpriteLink>().GetButton("item"));
 		PlayerLoop.RunFrames(2);
-		GameObject preview = Shown(Consts.GM_014LiBaoYuLan);
+		GameObject preview = Copy(Consts.GM_014LiBaoYuLan);
 		Assert.Equal(3, preview.GetComponentsInChildren<SpriteLink>().Count(l => l.gameObject.name.StartsWith(Consts.GM_014LiBaoYuLan_Res)));
 		Click(preview.GetComponent<SpriteLink>().GetButton("getBtn"));
 
@@ -323,7 +323,8 @@ public class ItemTests : GameSession
 		Assert.Equal("400", screen.GetSpriteText("cost").text);
 		Assert.Equal(200u, EquipOf(id).equip.cost);
 
-		// one-key (the role's VIP level 3 opens it) goes up to the hero's level, each level for its coin
+		// one-key (VIP level 2 opens it, by vipcontrol.txt) goes up to the hero's level, each level for its coin
+		Vip3();
 		uint cap = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL);
 		uint cost = 0;
 		for (uint level = 2; level < cap; ++level)
@@ -331,6 +332,7 @@ public class ItemTests : GameSession
 		Click(screen.GetButton("oneKeyStrengthenBtn"));
 		Assert.True(RunUntil(() => EquipOf(id).equip.level == cap), "up to the hero's level");
 		Assert.True(RunUntil(() => Coin() == coin - 200 - cost), "each level paid");
+		Assert.Equal(cost, EquipOf(id).equip.cost - 200);
 		Assert.False(screen.GetButton("strengthenBtn").isEnabled);
 	}
 
@@ -386,7 +388,7 @@ public class ItemTests : GameSession
 		uint coin = Coin();
 
 		Click(Cell<EquipItem>(bag, new WrapPBUniqueId(weapon.equip.id)).GetComponent<SpriteLink>().GetButton("item"));
-		Click(Shown(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
+		Click(Copy(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
 		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.sellEquip.desc", price), ShownModal().GetSpriteText("desc").text);
 		Confirm();
 
@@ -505,7 +507,7 @@ public class ItemTests : GameSession
 
 		Assert.True(RunUntil(() => Gold() == gold + 600), "its money");
 		Assert.Empty(Equips(GameService.ITEM_CLOTHES));
-		Assert.Equal("600", Shown(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
+		Assert.Equal("600", Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
 		Assert.True(screen.GetTransformArr("items")[0].FindChild("nothing").gameObject.activeSelf);
 	}
 
@@ -523,7 +525,7 @@ public class ItemTests : GameSession
 		Click(screen.GetButton("addsoul"));
 		Click(screen.GetButton("refine"));
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 0 && HeroData.Instance.GetItem(1104) == 0), "souls refined");
-		Assert.Equal("240", Shown(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
+		Assert.Equal("240", Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
 		Assert.Equal(10u, HeroData.Instance.GetItem(GameService.ITEM_SOUL));
 
 		Click(screen.GetButton("addCard"));
@@ -587,7 +589,7 @@ public class ItemTests : GameSession
 			SpriteLink shown = ChangeNameController.Instance.GetComponent<SpriteLink>();
 			shown.GetTextField("newNick").value = nick;
 			Click(shown.GetButton("useBtn"));
-			if (Shown(Modal().name) != null)
+			if (Copy(Modal().name) != null)
 				Confirm();
 			PlayerLoop.RunFrames(20);
 			Assert.Equal(nick == "Tester" ? 1u : 0u, HeroData.Instance.GetItem(GameService.ITEM_RENAME_CARD));
@@ -663,7 +665,7 @@ public class ItemTests : GameSession
 	static void LongPress(Transform button)
 	{
 		button.gameObject.SendMessage("OnPress", true, SendMessageOptions.RequireReceiver);
-		Assert.True(RunUntil(() => Shown(Modal().name) != null, 5), "long pressed");
+		Assert.True(RunUntil(() => Copy(Modal().name) != null, 5), "long pressed");
 		button.gameObject.SendMessage("OnPress", false, SendMessageOptions.RequireReceiver);
 	}
 
@@ -698,7 +700,7 @@ public class ItemTests : GameSession
 		Assert.Equal(hero, EquipOf(first).cardId);
 
 		Click(weaponSlot);
-		Click(Shown(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
+		Click(Copy(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
 		bag = InstallBag();
 		Assert.Single(Cells<EquipItem>(bag));
 		PBUniqueId second = ((WrapPBUniqueId)Cells<EquipItem>(bag)[0].itemInfo).m_uniqueId;
@@ -737,7 +739,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => SlotName(page, "skill", 0) != string.Empty), "shown in its slot");
 
 		Click(slot);
-		Click(Shown(Consts.GM_SkillInfo).GetComponent<SpriteLink>().GetButton("rightBtn"));
+		Click(Copy(Consts.GM_SkillInfo).GetComponent<SpriteLink>().GetButton("rightBtn"));
 		bag = InstallBag();
 		SkillItem other = Cells<SkillItem>(bag)[0];
 		Click(other.GetComponent<SpriteLink>().GetButton("use"));
@@ -777,7 +779,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => socket.gameObject.activeInHierarchy), "the screen back once the bag closes");
 
 		Click(socket);
-		Click(Shown(Consts.GM_013Equip_GemInfo).GetComponent<SpriteLink>().GetButton("right"));
+		Click(Copy(Consts.GM_013Equip_GemInfo).GetComponent<SpriteLink>().GetButton("right"));
 		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == 4002), "upgraded");
 		Assert.Equal(3u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
 		Assert.True(RunUntil(() => Coin() == coin - 1000), "its price paid");
@@ -803,7 +805,7 @@ public class ItemTests : GameSession
 		uint coin = Coin();
 
 		Click(Cell<GemBagItem>(bag, GameService.ITEM_GEM).GetComponent<SpriteLink>().GetButton("btn"));
-		Click(Shown(Consts.GM_035ConsumeModal).GetComponent<SpriteLink>().GetButton("okBtn"));
+		Click(Copy(Consts.GM_035ConsumeModal).GetComponent<SpriteLink>().GetButton("okBtn"));
 
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(4002) == 2), "combined");
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
