@@ -97,6 +97,12 @@ namespace LocalServer
 			SetProp(w, EWarriorIntProps.EWIP_LEVEL, level);
 			SetProp(w, EWarriorIntProps.EWIP_Star, 0);
 			SetProp(w, EWarriorIntProps.EWIP_EXP, 10 * level);
+			// what the warrior's page reads beside its stats, none yet: training potential, hit ratios
+			foreach (EWarriorIntProps none in new[] { EWarriorIntProps.WarriorIntProps_WarriorPoint, EWarriorIntProps.EWarrior_DoublingRatio,
+				EWarriorIntProps.EWarrior_MissRatio, EWarriorIntProps.EWarrior_HitRatio, EWarriorIntProps.EWarrior_EvadeRatio })
+			{
+				SetProp(w, none, 0);
+			}
 			w.equip_slots = new PBEquipsSlots();
 			w.skill_slots = new PBSkillSlots();
 			w.skill_slots.size = Tables.U(WarriorRow(templateId), "技能装备槽数量");

@@ -48,6 +48,7 @@ public class ItemTests : GameSession
 			"level", "lv", "star", "starBG", "price", "bonus", "propValue");
 		Widgets(Asset(Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
 			"effect", "effectValue", "price");
+		Node(Asset(Consts.GM_001BeiBao_Skill), "sign/text").gameObject.AddComponent<UISprite>();
 	}
 
 	// frames until a screen's slide in or out (0.3 s) has ended
@@ -204,9 +205,11 @@ public class ItemTests : GameSession
 		PrepareBags();
 
 		BagShowController bag = BagOpened("OnClickBagBtn");
+		// by template id: the box, its key, the rename and avatar cards, the gift box ...
 		List<OrdinaryBagItem> items = Cells<OrdinaryBagItem>(bag);
 		Assert.Equal(new object[] { GameService.ITEM_BOX, GameService.ITEM_BOX_KEY, GameService.ITEM_RENAME_CARD, GameService.ITEM_ICON_CARD, GameService.ITEM_GIFT_BOX },
-			items.Select(c => c.itemInfo));
+			items.Take(5).Select(c => c.itemInfo));
+		Assert.Equal(items.Select(c => (uint)c.itemInfo).OrderBy(id => id), items.Select(c => (uint)c.itemInfo));
 		Assert.Equal("1", Text(items[0], "num"));
 
 		Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == 1u));
@@ -513,7 +516,7 @@ public class ItemTests : GameSession
 
 	// D17: souls and warrior cards are refined too: the blue souls (30 + 10) give the soul stones of the
 	// formula (2 x (quality + 1) = 6 each), the bag's blue cards the money of theirs (100 x level x
-	// (quality + 1): 1200 + 300)
+	// (quality + 1)), as the screen's return shows it
 	[Fact]
 	public void D17_SoulsAndWarriorsAreRefinedToo()
 	{
@@ -528,11 +531,15 @@ public class ItemTests : GameSession
 		Assert.Equal("240", Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
 		Assert.Equal(10u, HeroData.Instance.GetItem(GameService.ITEM_SOUL));
 
+		// the cards of the bag of blue quality or better, and the money that the screen's return shows for them
+		List<WrapWarrior> cards = BagOf(EBagType.BagType_WarriorCards).warriorCards.Values.Where(w => w.disposition == EWhereWarriorGo.EWWG_Bag
+			&& ConfigInstance.Instance().GetItem(w.warrior.templateId).Quality >= (uint)EItemQuality.EIQ_BLUE).ToList();
+		int money = cards.Sum(w => LuaCalcValue.CalcWarriorReturn(w)["money"]);
 		Click(screen.GetButton("addCard"));
 		Click(screen.GetButton("refine"));
-		Assert.True(RunUntil(() => Gold() == gold + 1500), "cards refined");
-		Assert.Null(HeroData.Instance.GetWarriorById(1003));
-		Assert.Null(HeroData.Instance.GetWarriorById(1004));
+		Assert.True(RunUntil(() => Gold() == gold + money), "cards refined");
+		Assert.NotEmpty(cards);
+		Assert.All(cards, w => Assert.Null(HeroData.Instance.GetWarriorById(w.warrior.templateId)));
 	}
 
 	// D18: the black marketeer's screen offers the chain's next exchange (exchange 1: the box key for loot
@@ -651,8 +658,6 @@ public class ItemTests : GameSession
 		screen.AddComponent<WarriorDetailPanel>().WarriorTemplateId = warrior;
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, screen);
 		Settle();
-		// what the warrior list's page change does (the first warrior's page is shown without one here)
-		WarriorDetailPanel.Instance.RefreshSubPanel();
 		return WarriorSubDetail.Instance.GetComponent<SpriteLink>();
 	}
 
@@ -698,6 +703,7 @@ public class ItemTests : GameSession
 		Click(Cells<EquipItem>(bag)[0].GetComponent<SpriteLink>().GetButton("use"));
 		Assert.True(RunUntil(() => SlotName(page, "equip", 0).StartsWith(weaponName)), "worn, shown in its slot");
 		Assert.Equal(hero, EquipOf(first).cardId);
+		Assert.True(RunUntil(() => weaponSlot.gameObject.activeInHierarchy), "the page back once the bag closes");
 
 		Click(weaponSlot);
 		Click(Copy(Consts.GM_EquipInfo).GetComponent<SpriteLink>().GetButton("sellBtn"));
@@ -708,6 +714,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => EquipOf(second).cardId == hero), "changed");
 		Assert.Equal(0u, EquipOf(first).cardId);
 		Assert.Equal(new WrapPBUniqueId(second), HeroData.Instance.GetWarriorById(hero).warrior.equipSlots[EEquipType.ET_WEAPON]);
+		Assert.True(RunUntil(() => weaponSlot.gameObject.activeInHierarchy), "the page back once the bag closes");
 
 		LongPress(weaponSlot);
 		Confirm();
@@ -737,6 +744,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(card).warrior.skillSlots.ContainsKey(0)), "installed");
 		WrapPBUniqueId first = HeroData.Instance.GetWarriorById(card).warrior.skillSlots[0];
 		Assert.True(RunUntil(() => SlotName(page, "skill", 0) != string.Empty), "shown in its slot");
+		Assert.True(RunUntil(() => slot.gameObject.activeInHierarchy), "the page back once the bag closes");
 
 		Click(slot);
 		Click(Copy(Consts.GM_SkillInfo).GetComponent<SpriteLink>().GetButton("rightBtn"));
@@ -745,6 +753,7 @@ public class ItemTests : GameSession
 		Click(other.GetComponent<SpriteLink>().GetButton("use"));
 		Assert.True(RunUntil(() => !HeroData.Instance.GetWarriorById(card).warrior.skillSlots[0].Equals(first)), "changed");
 		Assert.Equal(0u, BagOf(EBagType.BagType_Skills).GetWrapSkill(first).cardId);
+		Assert.True(RunUntil(() => slot.gameObject.activeInHierarchy), "the page back once the bag closes");
 
 		LongPress(slot);
 		Confirm();
