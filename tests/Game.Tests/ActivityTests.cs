@@ -499,11 +499,12 @@ public class ActivityTests : GameSession
 		ScrollList goods = Link(MysteriousStore.Instance.gameObject).GetScroll("itemList");
 		Assert.True(RunUntil(() => goods.gridDyn.GetGOByIndex(0) != null), "goods");
 		UIButton buy = Link(goods.gridDyn.GetGOByIndex(0)).GetButton("buy");
-		Assert.Equal("188", Link(goods.gridDyn.GetGOByIndex(0)).GetSpriteText("price").text);
+		uint price = uint.Parse(Link(goods.gridDyn.GetGOByIndex(0)).GetSpriteText("price").text);
+		Assert.Equal(200u, price);		// the row's price: no VIP discount at VIP 0
 		Click(buy);
 
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5006) == pills + 1), "bought");
-		Assert.Equal(coin - 188, Role(ERoleIntVars.ERIV_Coin));
+		Assert.Equal(coin - price, Role(ERoleIntVars.ERIV_Coin));
 		Assert.True(RunUntil(() => !buy.isEnabled), "sold out");
 		Click(Link(MysteriousStore.Instance.gameObject).GetButton("refreshBtn"));
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5002) == tokens - 1), "refresh paid");
