@@ -339,14 +339,14 @@ public class Consts
 	public const string RelationIcon_Stranger = "RelationStranger";
 	public const string Star = "Star";
 	public const string StatusPath = "Status/";
-	public const uint TiLiDan = 3001;								//体力丹
+	public const uint TiLiDan = 5006;								//体力丹
 	public const string UI01_AtlasPath = "Atlas/UI01";
 	public const string UMengPage_System_Config = "System_Config";
-	public const uint ZhenQiDan = 3004;								//真气丹
-	public const uint biggerTiLiDan = 3002;
-	public const uint biggerZhenQiDan = 3005;
-	public const uint biggestTiLiDan = 3003;
-	public const uint biggestZhenQiDan = 3006;
+	public const uint ZhenQiDan = 5103;								//真气丹
+	public const uint biggerTiLiDan = 5101;
+	public const uint biggerZhenQiDan = 5104;
+	public const uint biggestTiLiDan = 5102;
+	public const uint biggestZhenQiDan = 5105;
 	// warrior property shown at each place of the formation's property list
 	public static readonly System.Collections.Generic.Dictionary<int, data.EWarriorIntProps> pos2Prop = new System.Collections.Generic.Dictionary<int, data.EWarriorIntProps>()
 	{

@@ -20,8 +20,9 @@ public class GambleLuckyDraw : IPanelBase
     }
 
     /// <summary>
-    /// Cleared by a failed refresh's answer (GSNetManager.6). A draw needs no flag: the screen is
-    /// blocked from its request to its answer (BlockManager).
+    /// The board is being dealt again: from the refresh sent until its new prizes are shown (or its
+    /// failed answer, GSNetManager.6); no place is drawn meanwhile. A draw needs no flag: the screen
+    /// is blocked from its request to its answer (BlockManager).
     /// </summary>
     public bool IsChanging = false;
 
@@ -135,7 +136,7 @@ public class GambleLuckyDraw : IPanelBase
 
     private void OnClickPos(GameObject go)
     {
-        if (raffleInfo == null || IsRefreshing)
+        if (raffleInfo == null || IsChanging)
         {
             return;
         }
@@ -154,6 +155,7 @@ public class GambleLuckyDraw : IPanelBase
             return;
         }
         IsRefreshing = true;
+        IsChanging = true;
         GSNetManager.Instance.SendCGGambleRaffleRefreshReq();
     }
 
@@ -203,6 +205,7 @@ public class GambleLuckyDraw : IPanelBase
         raffleInfo.index.Clear();
         raffleInfo.day_refresh_times++;
         RefreshSpec();
+        IsChanging = false;
     }
 
     /// <summary>

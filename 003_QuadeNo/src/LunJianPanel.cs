@@ -58,9 +58,10 @@ public class LunJianPanel : IPanelBase
         {
             return;
         }
-        spriteLink.GetSpriteText("myRank").text = string.Empty + challengeInfo.my_rank;
-        spriteLink.GetSpriteText("highest").text = string.Empty + challengeInfo.history_highest;
-        spriteLink.GetSpriteText("nextRank").text = string.Empty + challengeInfo.next_reward_rank;
+        // Ranks are zero-based: one is added for display, as the rank reward popup does.
+        spriteLink.GetSpriteText("myRank").text = string.Empty + (challengeInfo.my_rank + 1);
+        spriteLink.GetSpriteText("highest").text = string.Empty + (challengeInfo.history_highest + 1);
+        spriteLink.GetSpriteText("nextRank").text = string.Empty + (challengeInfo.next_reward_rank + 1);
         spriteLink.GetSpriteText("nextGold").text = string.Empty + challengeInfo.next_reward_gold;
 
         Transform[] rows = spriteLink.GetTransformArr("challenger");
@@ -73,7 +74,7 @@ public class LunJianPanel : IPanelBase
             }
             PBSwordArenaChallengeListItem item = challengeInfo.challenge_list[i];
             rows[i].gameObject.SetActive(true);
-            rows[i].FindChild("rank").GetComponent<UILabel>().text = string.Empty + item.rank;
+            rows[i].FindChild("rank").GetComponent<UILabel>().text = string.Empty + (item.rank + 1);
             UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(rows[i].gameObject);
             msg.target = gameObject;
             msg.functionName = "OnClickChallenger";

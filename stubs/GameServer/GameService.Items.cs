@@ -59,6 +59,7 @@ namespace LocalServer
 			{
 				templateItems[fragment] = 1;
 			}
+			templateItems[STAMINA_PILL] = 2;
 		}
 
 		private PBUniqueId NewId()
@@ -195,6 +196,15 @@ namespace LocalServer
 		private IEnumerable<object> Answer_CGUseItemReq(CGUseItemReq req)
 		{
 			MakeItems();
+			List<object> recovered = UseRecovery(req);
+			if (recovered != null)
+			{
+				foreach (object answer in recovered)
+				{
+					yield return answer;
+				}
+				yield break;
+			}
 			object ack = AckOf("protocol.CGUseItemReq", req);
 			object del = DelItem(req.template_id, req.num);
 			if (del == null)

@@ -1,4 +1,4 @@
-// Stand-in for the game server's role store: the role's coin, gold, VIP level, stamina and energy, what a row of the
+// Stand-in for the game server's role store: the role's coin, gold, VIP level, open-server day, points (积分), stamina and energy, what a row of the
 // consumption table costs it, and what a row of the loot table gives it, each change sent as its notice.
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ namespace LocalServer
 			{ ERoleIntVars.ERIV_Coin, 5000 },
 			{ ERoleIntVars.ERIV_Gold, 1000 },
 			{ ERoleIntVars.ERIV_VipLevel, 0 },
+			{ ERoleIntVars.ERIV_OpenServiceGiftDay, 2 },
 		};
 		private readonly Dictionary<ERoleTimedRecoverVars, uint> roleTimed = new Dictionary<ERoleTimedRecoverVars, uint>
 		{
@@ -104,6 +105,11 @@ namespace LocalServer
 				return GetProp(hero.base_warrior, EWarriorIntProps.EWIP_LEVEL);
 			case EConsumptionParams.ECP_VIP_LEVEL:
 				return RoleInt(ERoleIntVars.ERIV_VipLevel);
+			case EConsumptionParams.ECP_OpenServerGiftDay:
+				return RoleInt(ERoleIntVars.ERIV_OpenServiceGiftDay);
+			case EConsumptionParams.CONSUMPTION_POINT:
+				MakeWarriors();
+				return GetProp(hero.base_warrior, EWarriorIntProps.Point);
 			default:
 				return 0;
 			}
@@ -130,6 +136,9 @@ namespace LocalServer
 				break;
 			case EConsumptionParams.ECP_GOLD:
 				notices.Add(SetRoleInt(ERoleIntVars.ERIV_Gold, Has(kind) - amount));
+				break;
+			case EConsumptionParams.CONSUMPTION_POINT:
+				notices.Add(SetPoints(Has(kind) - amount));
 				break;
 			}
 			return true;
@@ -238,6 +247,18 @@ namespace LocalServer
 			{
 				notices.Add(SetRoleInt(var, RoleInt(var) + value));
 			}
+			else if (type == EParamAwardType.EBA_JiFen)
+			{
+				notices.Add(SetPoints(Has(EConsumptionParams.CONSUMPTION_POINT) + value));
+			}
+		}
+
+		// the role's points (积分: the arena's, which its exchange spends), a property of the hero, and its notice
+		private object SetPoints(uint points)
+		{
+			MakeWarriors();
+			SetProp(hero.base_warrior, EWarriorIntProps.Point, points);
+			return UpdateOf(hero.base_warrior.template_id);
 		}
 
 		// items of a template given to the role, each kind into its own bag, and into the reward

@@ -7,8 +7,9 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the robbed fragments of the skill ITEM_SKILL (item type EIT_Skill, flag ITEM_SKILL), one of each held
-		public static readonly uint[] ROBBED_FRAGMENTS = { 3201, 3202, 3203 };
+		// the robbed fragments held, one of each: the three of the skill ITEM_SKILL (item type EIT_Skill, flag ITEM_SKILL),
+		// and one of the skill 3002's (the other players hold the others: GameService.Pvp)
+		public static readonly uint[] ROBBED_FRAGMENTS = { 3201, 3202, 3203, 3211 };
 
 		private void FillRole_Screens(PBRole role)
 		{
@@ -22,24 +23,22 @@ namespace LocalServer
 			}
 		}
 
-		// F15: one of each robbed fragment makes the skill
+		// F15: the fragments of a skill (the items of the type asked whose flag is the skill), each as many as its
+		// compose count, make the skill
 		private IEnumerable<object> ComposeRobbedSkill(CGFragmentComposeReq req, GCFragmentComposeAck ack)
 		{
-			foreach (uint fragment in ROBBED_FRAGMENTS)
+			List<Dictionary<string, string>> fragments = Tables.Rows("item").FindAll(r => Tables.U(r, "物品类型") == req.type && Tables.U(r, "等同标志") == req.equality_id);
+			if (fragments.Count == 0 || fragments.Exists(f => !templateItems.ContainsKey(Tables.U(f, "ID")) || templateItems[Tables.U(f, "ID")] < Tables.U(f, "合成数量")))
 			{
-				uint had;
-				if (req.equality_id != ITEM_SKILL || !templateItems.TryGetValue(fragment, out had) || had == 0)
-				{
-					yield return Failed(ack);
-					yield break;
-				}
+				yield return Failed(ack);
+				yield break;
 			}
-			foreach (uint fragment in ROBBED_FRAGMENTS)
+			foreach (Dictionary<string, string> fragment in fragments)
 			{
-				yield return DelItem(fragment, 1);
+				yield return DelItem(Tables.U(fragment, "ID"), Tables.U(fragment, "合成数量"));
 			}
 			GCBagsAddSkillNtf add = new GCBagsAddSkillNtf();
-			add.skill = NewSkill(ITEM_SKILL);
+			add.skill = NewSkill(req.equality_id);
 			yield return add;
 			ack.reward.skill.Add(add.skill);
 			yield return ack;

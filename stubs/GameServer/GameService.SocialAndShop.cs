@@ -35,11 +35,28 @@ namespace LocalServer
 		private const uint STORE_GOODS_ID = 1;
 		private const uint STORE_ITEM = 1001;
 
-		// the one CD-key issued, good once
-		private readonly List<string> cdKeys = new List<string> { "LOCAL-GIFT-1" };
+		// the one CD-key issued, good once, and the loot row it gives
+		private readonly Dictionary<string, uint> cdKeys = new Dictionary<string, uint> { { "LOCAL-GIFT-1", 2131 } };
 
-		// times each quick-buy was made today
-		private readonly Dictionary<uint, uint> fastBuys = new Dictionary<uint, uint>();
+		// times each quick-buy was made today (by kind, and by stage for the kinds that buy a stage's kills); the daily
+		// var that counts each other kind (EFastBuyType), and the timed var that a stamina or energy buy raises
+		private readonly Dictionary<string, uint> fastBuys = new Dictionary<string, uint>();
+		private static readonly Dictionary<uint, ERoleDailyVars> fastBuyCounts = new Dictionary<uint, ERoleDailyVars>
+		{
+			{ 1, ERoleDailyVars.ERDV_OnlineForcedanCount }, { 2, ERoleDailyVars.ERDV_AoeDrugCount }, { 3, ERoleDailyVars.ERDV_ArenaForcedanCount },
+			{ 5, ERoleDailyVars.ERDV_DungeonForcedanCount }, { 7, ERoleDailyVars.ERDV_KingMatchForcedanCount },
+		};
+		private static readonly Dictionary<uint, ERoleTimedRecoverVars> fastBuyRaises = new Dictionary<uint, ERoleTimedRecoverVars>
+		{
+			{ 1, ERoleTimedRecoverVars.RV_TIMED_ActionForce }, { 2, ERoleTimedRecoverVars.RV_TIMED_AuthenticAir },
+		};
+		// the stage kills bought today: stage → kills
+		private readonly Dictionary<uint, uint> boughtKills = new Dictionary<uint, uint>();
+		// the stamina pill the role holds two of (a recovery item: item.txt type 101 whose sub-table row is in recover.txt)
+		public const uint STAMINA_PILL = 5006;
+
+		// the gifts of gift.txt taken (a pack of type 2 can be bought again)
+		private readonly List<uint> giftsTaken = new List<uint>();
 
 		private void FillRole_SocialAndShop(PBRole role)
 		{
@@ -242,54 +259,155 @@ namespace LocalServer
 			return new object[] { ack, ItemNtf(STORE_ITEM, req.num) };
 		}
 
-		// a quick-buy is counted in today's count of its kind
+		// a quick-buy of a kind (of a stage's kills, the stage named): the row of fastbuy.txt for that kind and the times
+		// bought today prices it (refused with the client's "gold not enough" when short); at most the buys a day that
+		// vipcontrol.txt gives the role's VIP level; stamina or energy rise by the row's value, or the stage's kills; then
+		// today's count
 		private IEnumerable<object> Answer_CGFastBuyReq(CGFastBuyReq req)
 		{
-			object ack = AckOf("protocol.CGFastBuyReq", req);
+			GCFastBuyAck ack = (GCFastBuyAck)AckOf("protocol.CGFastBuyReq", req);
+			bool kills = req.fast_buy_type == (uint)EFastBuyType.EBT_DailyKillMonster || req.fast_buy_type == (uint)EFastBuyType.EBT_TreasureMonster;
+			Dictionary<string, string> stage = kills && req.param.Count > 0 ? Tables.Row("dungeon", req.param[0]) : null;
+			string kind = req.fast_buy_type + (kills ? "/" + Tables.U(stage, "ID") : string.Empty);
 			uint times;
-			fastBuys.TryGetValue(req.fast_buy_type, out times);
-			fastBuys[req.fast_buy_type] = ++times;
-			if (req.fast_buy_type != (uint)EFastBuyType.EBT_Dungeon)
+			fastBuys.TryGetValue(kind, out times);
+			Dictionary<string, string> row = null;
+			foreach (Dictionary<string, string> r in Tables.Rows("fastbuy"))
 			{
-				return new[] { ack };
+				if (Tables.U(r, "类型") == req.fast_buy_type && Tables.U(r, "次数") <= times && (row == null || Tables.U(r, "次数") > Tables.U(row, "次数")))
+				{
+					row = r;
+				}
 			}
-			GCSyncPropNtf ntf = new GCSyncPropNtf();
-			ntf.props = new PBRolePropertiesTransfer();
-			PBDailyRoleVar count = new PBDailyRoleVar();
-			count.id = (uint)ERoleDailyVars.ERDV_DungeonForcedanCount;
-			count.val = times;
-			count.last_reset_timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-			ntf.props.daily_vars.Add(count);
-			return new[] { ack, ntf };
-		}
-
-		// the reward of a daily target done and not yet rewarded
-		private IEnumerable<object> Answer_CGDailyTargetRewardReq(CGDailyTargetRewardReq req)
-		{
-			GCDailyTargetRewardAck ack = (GCDailyTargetRewardAck)AckOf("protocol.CGDailyTargetRewardReq", req);
-			PBDailyTargetUnit unit;
-			if (!dailyTargets.TryGetValue(req.type, out unit) || unit.rewarded)
+			Dictionary<string, string> vip = null;
+			foreach (Dictionary<string, string> r in Tables.Rows("vipcontrol"))
+			{
+				if (Tables.U(r, "功能") == req.fast_buy_type && Tables.U(r, "VIPLevel") <= RoleInt(ERoleIntVars.ERIV_VipLevel) && (vip == null || Tables.U(r, "VIPLevel") > Tables.U(vip, "VIPLevel")))
+				{
+					vip = r;
+				}
+			}
+			List<object> answers = new List<object>();
+			if (row == null || (kills ? stage == null : !fastBuyCounts.ContainsKey(req.fast_buy_type)) || times >= Tables.U(vip, "参数"))
 			{
 				ack.err_code = ERR_FAILED;
 				return new object[] { ack };
 			}
-			unit.rewarded = true;
-			GCDailyTargetNtf ntf = new GCDailyTargetNtf();
-			ntf.unit = unit;
-			return new object[] { ack, ntf };
+			if (!Pay(Tables.U(row, "消耗ID"), 1, answers))
+			{
+				ack.err_code = ERR_GOLD_SHORT;
+				return new object[] { ack };
+			}
+			fastBuys[kind] = ++times;
+			ERoleTimedRecoverVars raised;
+			if (fastBuyRaises.TryGetValue(req.fast_buy_type, out raised))
+			{
+				answers.Add(SetRoleTimed(raised, roleTimed[raised] + Tables.U(row, "值")));
+			}
+			if (kills)
+			{
+				uint bought;
+				boughtKills.TryGetValue(req.param[0], out bought);
+				boughtKills[req.param[0]] = bought + Tables.U(row, "值");
+				GCSyncInstanceMonsterAdditionalKillCountNtf killNtf = new GCSyncInstanceMonsterAdditionalKillCountNtf();
+				killNtf.instance_type = Tables.U(stage, "类型");
+				killNtf.id = req.param[0];
+				killNtf.addtional_kill_count = boughtKills[req.param[0]];
+				killNtf.buy_times = times;
+				answers.Add(killNtf);
+			}
+			else
+			{
+				GCSyncPropNtf ntf = new GCSyncPropNtf();
+				ntf.props = new PBRolePropertiesTransfer();
+				PBDailyRoleVar daily = new PBDailyRoleVar();
+				daily.id = (uint)fastBuyCounts[req.fast_buy_type];
+				daily.val = times;
+				daily.last_reset_timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				ntf.props.daily_vars.Add(daily);
+				answers.Add(ntf);
+			}
+			answers.Add(ack);
+			return answers;
 		}
 
+		// a recovery item used (the quick-buy's other way): its timed var rises by its recover.txt row's value for each
+		// one; null for an item that is no recovery item
+		private List<object> UseRecovery(CGUseItemReq req)
+		{
+			Dictionary<string, string> item = Tables.Row("item", req.template_id);
+			Dictionary<string, string> recover = Tables.U(item, "物品类型") == 101 ? Tables.Row("recover", Tables.U(item, "子表ID")) : null;
+			if (recover == null)
+			{
+				return null;
+			}
+			object ack = AckOf("protocol.CGUseItemReq", req);
+			object del = DelItem(req.template_id, req.num);
+			if (del == null)
+			{
+				SetErrCode(ack, ERR_FAILED);
+				return new List<object> { ack };
+			}
+			ERoleTimedRecoverVars raised = (ERoleTimedRecoverVars)Tables.U(recover, "属性ID");
+			return new List<object> { del, SetRoleTimed(raised, roleTimed[raised] + req.num * Tables.U(recover, "回复值")), ack };
+		}
+
+		// a gift of gift.txt (a pack, a VIP gift, an open-server gift): once (a pack of type 2 again and again), at its
+		// VIP level, its consumption row paid (a price, or the open-server day it waits for), its loot row given
+		private IEnumerable<object> Answer_CGGetGiftReq(CGGetGiftReq req)
+		{
+			GCGetGiftAck ack = (GCGetGiftAck)AckOf("protocol.CGGetGiftReq", req);
+			Dictionary<string, string> gift = Tables.Row("gift", req.id);
+			List<object> answers = new List<object>();
+			if (gift == null || (Tables.U(gift, "类型") != 2 && giftsTaken.Contains(req.id))
+				|| Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(gift, "VIP等级") || !Pay(Tables.U(gift, "消耗ID"), 1, answers))
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			giftsTaken.Add(req.id);
+			ack.loot_reward = Loot(Tables.U(gift, "掉落ID"), answers);
+			answers.Add(ack);
+			return answers;
+		}
+
+		// the reward of a daily target done (its dailytarget.txt row's times) and not yet rewarded: its loot row
+		private IEnumerable<object> Answer_CGDailyTargetRewardReq(CGDailyTargetRewardReq req)
+		{
+			GCDailyTargetRewardAck ack = (GCDailyTargetRewardAck)AckOf("protocol.CGDailyTargetRewardReq", req);
+			Dictionary<string, string> row = Tables.Row("dailytarget", req.type);
+			PBDailyTargetUnit unit;
+			if (row == null || !dailyTargets.TryGetValue(req.type, out unit) || unit.rewarded || unit.done_times < Tables.U(row, "次数"))
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			List<object> answers = new List<object>();
+			unit.rewarded = true;
+			ack.rewards = Loot(Tables.U(row, "奖励LootID"), answers);
+			GCDailyTargetNtf ntf = new GCDailyTargetNtf();
+			ntf.unit = unit;
+			answers.Add(ntf);
+			answers.Add(ack);
+			return answers;
+		}
+
+		// a CD-key issued and not used yet gives its loot row
 		private IEnumerable<object> Answer_CGGetCdKeyGiftReq(CGGetCdKeyGiftReq req)
 		{
 			GCGetCdKeyGiftAck ack = new GCGetCdKeyGiftAck();
-			if (!cdKeys.Remove(req.cd_key ?? string.Empty))
+			uint loot;
+			if (!cdKeys.TryGetValue(req.cd_key ?? string.Empty, out loot))
 			{
 				ack.err_code = ERR_FAILED;
 				ack.reward = new PBLootReward();
 				return new object[] { ack };
 			}
-			ack.reward = ItemLoot(STORE_ITEM, 1);
-			return new object[] { ack, ItemNtf(STORE_ITEM, 1) };
+			cdKeys.Remove(req.cd_key);
+			List<object> answers = new List<object>();
+			ack.reward = Loot(loot, answers);
+			answers.Add(ack);
+			return answers;
 		}
 
 		// the one recharge option; paying it goes through a platform, which never pays here
