@@ -3,18 +3,13 @@ using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs F1–F22: the timed activities and the PvP entries of the adventure board, against the
-// stand-in servers started in process on free ports, with a role in the game scene. Screens are
-// prefabs that are not here, so each test sends what the screen's button sends and reads the state
-// that the acks change; a PvP challenge is followed up to its fight data being taken, not played.
+// Jobs F1–F11: the timed activities of the adventure board (the PvP jobs F12–F22 are in PvpTests),
+// against the stand-in servers started in process on free ports, with a role in the game scene.
+// Screens are prefabs that are not here, so each test sends what the screen's button sends and reads
+// the state that the acks change.
 [Collection("Engine")]
 public class ActivityTests : GameSession
 {
-	static void Send(string name, object req)
-	{
-		GSNetManager.Instance.SendData(name, req, false);
-	}
-
 	// the fight of that kind has been taken from its ack
 	static bool Fighting(FightType type)
 	{
@@ -116,122 +111,6 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => Fighting(FightType.WrestSlot)), "slot fight taken");
 	}
 
-	[Fact]
-	public void F12_SwordArenaChallengeTakesItsFight()
-	{
-		EnterGame();
-		// the arena screen (its prefab is not here) with one challenger row
-		GameObject screen = new GameObject("LunJian");
-		SpriteLink link = NewLink(screen);
-		link.buttons = Buttons(screen, "closeBtn", "rewardBtn");
-		string[] texts = { "myRank", "highest", "nextRank", "nextGold", "refreshTime" };
-		link.dynamicTexts = System.Array.ConvertAll(texts, t => new NameToSpriteText { name = t, text = Node(screen, t).gameObject.AddComponent<UILabel>() });
-		link.transArr = new[] { new NameTransformArr { name = "challenger", transforms = new[] { Node(screen, "row0") } } };
-		Node(screen, "row0/rank").gameObject.AddComponent<UILabel>();
-		Node(screen, "row0/challengeBtn");
-		screen.AddComponent<LunJianPanel>();
-		Assert.True(RunUntil(() => Node(screen, "row0/rank").GetComponent<UILabel>().text == "1"), "challenger listed");
-
-		// the challenger row's challenge button
-		Node(screen, "row0/challengeBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => Fighting(FightType.SwordArena)), "arena fight taken");
-	}
-
-	[Fact]
-	public void F14_RobbingAHolderTakesItsFight()
-	{
-		EnterGame();
-		PBHero holder = new PBHero();
-		holder.id = 6;
-		holder.type = 1;
-
-		// the rob list's rob button on a fragment's holder
-		GSNetManager.Instance.SendCGRobReq(7001, holder);
-
-		Assert.True(RunUntil(() => Fighting(FightType.Rob)), "rob fight taken");
-	}
-
-	[Fact]
-	public void F16_CounterAttackFromAReportTakesItsFight()
-	{
-		EnterGame();
-		PBHero attacker = new PBHero();
-		attacker.id = 8;
-		attacker.type = 1;
-
-		// the fight report's counter-attack button
-		FightController.Instance.StartFight(FightType.CounterAttack, attacker);
-
-		Assert.True(RunUntil(() => Fighting(FightType.CounterAttack)), "counter-attack taken");
-	}
-
-	[Fact]
-	public void F17_RevengeOnAnEnemyTakesItsFight()
-	{
-		EnterGame();
-
-		// the enemy list's revenge button
-		FightController.Instance.StartFight(FightType.Revenge, 9u);
-
-		Assert.True(RunUntil(() => Fighting(FightType.Revenge)), "revenge taken");
-	}
-
-	[Fact]
-	public void F18_CapturedPlayerBecomesASlave()
-	{
-		EnterGame();
-
-		// the guess on the free list's player
-		CaptureSlave(77);
-
-		Assert.Equal(77u, HeroData.Instance.mSlaveData.slavers[0].role_id);
-	}
-
-	// the slave data that the role load asks for (the load stops before, at the main menu's
-	// screen, which is not here)
-	static void LoadSlaveData()
-	{
-		GSNetManager.Instance.SendCGSlaveDataReq();
-		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData != null), "slave data");
-	}
-
-	void CaptureSlave(uint roleId)
-	{
-		LoadSlaveData();
-		CGGetSlaverReq req = new CGGetSlaverReq();
-		req.role_id = roleId;
-		Send("protocol.CGGetSlaverReq", req);
-		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData.slavers.Count == 1), "slave taken");
-	}
-
-	[Fact]
-	public void F19_SlaveIsWhippedAndItsIncomeCollected()
-	{
-		EnterGame();
-		CaptureSlave(78);
-
-		// the slave row's whip and collect buttons
-		Send("protocol.CGFlogReq", new CGFlogReq());
-		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData.slavers[0].end_flog_time > LocalServerTimeManager.Instance.GetNowTime()), "slave whipped");
-		Send("protocol.CGCollectReq", new CGCollectReq());
-
-		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData.slavers[0].cur_income == 0), "income collected");
-	}
-
-	[Fact]
-	public void F20_RevoltFreesTheSlaveFromItsMaster()
-	{
-		EnterGame();
-		LoadSlaveData();
-		Assert.Equal(2u, HeroData.Instance.mSlaveData.slaveholder_roleid);
-
-		// my status page's revolt button
-		Send("protocol.CGGainstReq", new CGGainstReq());
-
-		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData.slaveholder_roleid == 0), "free of the master");
-	}
-
 	// the item of an ack's notice is in the bag
 	static void AssertItemGiven(uint templateId, uint before)
 	{
@@ -248,43 +127,5 @@ public class ActivityTests : GameSession
 		GSNetManager.Instance.SendCGBuyNpcShopReq(1, 0, 1);
 
 		AssertItemGiven(1001, before);
-	}
-
-	[Fact]
-	public void F13_ArenaPointsAreExchangedForAReward()
-	{
-		EnterGameWithMenu();
-		uint before = HeroData.Instance.GetItem(1002);
-
-		// the exchange list's button
-		GSNetManager.Instance.SendCGSwordExchangeReq(1);
-
-		AssertItemGiven(1002, before);
-	}
-
-	[Fact]
-	public void F21_WeaponDrawGivesItsPrize()
-	{
-		EnterGameWithMenu();
-		uint before = HeroData.Instance.GetItem(1003);
-
-		// a covered place of the draw
-		GSNetManager.Instance.SendCGGambleRaffleGoReq(2);
-
-		AssertItemGiven(1003, before);
-	}
-
-	[Fact]
-	public void F22_LoginRafflePlaceGivesItsPrize()
-	{
-		EnterGameWithMenu();
-		uint before = HeroData.Instance.GetItem(1004);
-
-		// a covered place of the login raffle (LoginRafflePanel.OnClickPos)
-		CGGetLoginRaffleLootReq req = new CGGetLoginRaffleLootReq();
-		req.pos = 1;
-		Send("protocol.CGGetLoginRaffleLootReq", req);
-
-		AssertItemGiven(1004, before);
 	}
 }

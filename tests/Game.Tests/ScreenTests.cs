@@ -195,8 +195,10 @@ public class ScreenTests : GameSession
 		rob.GetType().GetMethod("OnClickComposite", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rob, new object[] { compose.gameObject });
 
 		Assert.True(RunUntil(() => screen.GetComponentsInChildren<TweenPosition>(true).Any(t => t.data is PBLootReward)), "fragments fly to the treasure");
-		foreach (uint fragment in GameService.ROBBED_FRAGMENTS)
+		// the three fragments of the skill (flag 3001) are taken; the fragment of another set stays
+		foreach (uint fragment in new uint[] { 3201, 3202, 3203 })
 			Assert.Equal(0u, HeroData.Instance.GetBagByType(EBagType.BagType_SkillFragment).GetTemplateItemNum(fragment));
+		Assert.Equal(1u, HeroData.Instance.GetBagByType(EBagType.BagType_SkillFragment).GetTemplateItemNum(3211));
 	}
 
 	// the main menu's named parts (prefab GM_00MainMenu)
