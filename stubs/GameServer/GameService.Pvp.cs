@@ -462,6 +462,18 @@ namespace LocalServer
 		private List<Dictionary<string, string>> loginPrizes;
 		private readonly GCLoginRaffleInfoAck loginRaffle = new GCLoginRaffleInfoAck();
 
+		// the system icon asked about: the weapon draw's (1) is shown, as its raffle is run here; any other is not run
+		// here and stays hidden (type 0)
+		private const uint SYS_ICON_GAMBLE = 1;
+
+		private IEnumerable<object> Answer_CGSysIconShowReq(CGSysIconShowReq req)
+		{
+			GCSysIconShowAck ack = new GCSysIconShowAck();
+			ack.id = req.id;
+			ack.type = req.id == SYS_ICON_GAMBLE ? 1u : 0u;
+			yield return ack;
+		}
+
 		// the prizes of a raffle in a new order
 		private List<Dictionary<string, string>> DealPrizes(uint type)
 		{
