@@ -363,12 +363,11 @@ namespace LocalServer
 				yield return ack;
 				yield break;
 			}
-			slaveData.today_get_slaver_num++;
 			if (PvpFight(req.role_id).camp1_win)
 			{
 				ack.result = 1;
 				slaveData.slavers.Add(NewSlave(req.role_id, ActivityClock()));
-				slaveData.become_slaveholder_num++;
+				slaveData.today_get_slaver_num++;
 			}
 			yield return SlaveDataNtf();
 			yield return ack;

@@ -15,7 +15,7 @@ using Xunit;
 public class PvpTests : GameSession
 {
 	// for each name a part holding the label, sprite and button that the screen may ask for by it
-	static SpriteLink Widgets(GameObject root, params string[] names)
+	internal static SpriteLink Widgets(GameObject root, params string[] names)
 	{
 		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
 		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).GetComponent<UILabel>() ?? Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
@@ -32,7 +32,7 @@ public class PvpTests : GameSession
 	}
 
 	// count rows under root, each with the named parts
-	static Transform[] Rows(GameObject root, string name, int count, params string[] parts)
+	internal static Transform[] Rows(GameObject root, string name, int count, params string[] parts)
 	{
 		Transform[] rows = new Transform[count];
 		for (int i = 0; i < count; ++i)
@@ -43,7 +43,7 @@ public class PvpTests : GameSession
 		return rows;
 	}
 
-	static NameToScrollList Scroll(GameObject root, string name)
+	internal static NameToScrollList Scroll(GameObject root, string name)
 	{
 		GameObject go = Node(root, name).gameObject;
 		go.AddComponent<UIPanel>();
@@ -51,7 +51,7 @@ public class PvpTests : GameSession
 	}
 
 	// the prefab (a placeholder here) with the named parts, built once
-	static GameObject Prefab(string name, params string[] parts)
+	internal static GameObject Prefab(string name, params string[] parts)
 	{
 		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
 		if (prefab.GetComponent<SpriteLink>() == null)
@@ -68,7 +68,7 @@ public class PvpTests : GameSession
 
 	// the popups that the answers show (prefabs not here): the reward cells (GM_060HuoDeDaoJu), the
 	// floating notice and the success animation
-	static void Popups()
+	internal static void Popups()
 	{
 		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu, "btn", "okBtn");
 		rewards.GetComponent<SpriteLink>().transArr = new[] { new NameTransformArr { name = "reward", transforms = Rows(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child", "Child/L01") } };
@@ -76,7 +76,7 @@ public class PvpTests : GameSession
 		Prefab(Consts.Ani001_ChengGong, "text");
 	}
 
-	static void Click(Component widget)
+	internal static void Click(Component widget)
 	{
 		widget.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 	}
@@ -104,7 +104,7 @@ public class PvpTests : GameSession
 	}
 
 	// the error text the client shows for a refusal (error.txt's text of the code); cleared once seen
-	static void AssertRefused(uint code)
+	internal static void AssertRefused(uint code)
 	{
 		string text = LanguageManager.Instance.GetTextById(ConfigInstance.Instance().GetError(code).stringId);
 		System.Func<UILabel[]> shown = () => ISceneController.Instance.GetComponentsInChildren<UILabel>(true).Where(l => l.name == "ErrorGO" && l.text == text).ToArray();

@@ -304,80 +304,120 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(total, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VipLevel));
 	}
 
-	[Fact]
-	public void H5_QuickBuyOfDungeonAttemptsIsCounted()
+	static uint Coin
 	{
-		Enter();
-		// "don't remind me again": the buy goes through without its dialog
-		SystemConfigSave.Instance().CloseRemindTip(ERemindTipType.FB_Dungeon_Action);
-		try
-		{
-			FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Dungeon, ERemindTipType.FB_Dungeon_Action, null);
-
-			Assert.True(RunUntil(() => HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_DungeonForcedanCount) == 1));
-		}
-		finally
-		{
-			SystemConfigSave.Instance().ResetRemindConfig();
-		}
+		get { return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin); }
 	}
 
-	[Fact]
-	public void H6_OpenServerGiftIsClaimed()
+	static uint Stamina
 	{
-		Enter();
-
-		Click(Panel<SignInGiftController>(), "OnClickGetReward", Button(5u));
-
-		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(5)));
+		get { return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce); }
 	}
 
+	// H5: the quick-buy that a stage's fight button opens on too little stamina: its buy button
+	// pays fastbuy.txt's first price (20 gold) for its 20 stamina; opened again, its use button (the
+	// role holds two stamina pills) uses one for recover.txt's 20
 	[Fact]
-	public void H7_DoneDailyTargetIsRewarded()
+	public void H5_StaminaIsBoughtWithGoldOrRestoredByAPill()
 	{
 		Enter();
-		AssistantSubDailyTarget daily = Panel<AssistantSubDailyTarget>();
-		System.Collections.Generic.List<uint> shown = new System.Collections.Generic.List<uint>();
-		SetField(daily, "allDailyTargets", shown);
-		SetField(daily, "spriteLink", NewLink(new GameObject(Consts.GM_048XiaoZhuShou)));
-		Click(daily, "GetDailyTargetList");
-		// the done one first
-		Assert.Equal(new uint[] { 1, 12 }, shown);
+		PvpTests.Popups();
+		SpriteLink prefab = PvpTests.Prefab(Consts.GM_052KuaiJieGouMai, "closeBtn", "useBtn", "buyBtn", "otheroperation", "useBtnLabel", "desc", "times").GetComponent<SpriteLink>();
+		prefab.radioBtns = new[] { new NameToRadioButton { name = "radioBtn", radioBtn = Node(prefab.gameObject, "radioBtn").gameObject.AddComponent<UIToggle>() } };
+		FieldInfo dialog = typeof(FastBuyController).GetField("nowBuyGO", BindingFlags.NonPublic | BindingFlags.Instance);
+		uint gold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold);
+		uint stamina = Stamina;
 
-		Click(daily, "SendCGDailyTargetRewardReq", 1u);
+		FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
+		PvpTests.Click(((GameObject)dialog.GetValue(FastBuyController.Instance)).GetComponent<SpriteLink>().GetButton("buyBtn"));
+		Assert.True(RunUntil(() => Stamina == stamina + 20), "stamina bought");
+		Assert.Equal(gold - 20, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold));
+		Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_OnlineForcedanCount));
+		FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
+		SpriteLink shown = ((GameObject)dialog.GetValue(FastBuyController.Instance)).GetComponent<SpriteLink>();
+		Assert.True(shown.GetButton("useBtn").gameObject.activeSelf);
+		PvpTests.Click(shown.GetButton("useBtn"));
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetNotRewardedDailyTarget() == 0));
-		Click(daily, "GetDailyTargetList");
-		// done and rewarded: off the list
-		Assert.Equal(new uint[] { 12 }, shown);
+		Assert.True(RunUntil(() => Stamina == stamina + 40), "pill used");
+		Assert.Equal(1u, HeroData.Instance.GetItem(Consts.TiLiDan));
 	}
 
-	// a wrong code gives nothing; the right one (trimmed) gives its gift
+	// H6: the open-server gifts in the order of their days; the day-2 gift (the role's second day)
+	// is claimed from its preview for its loot row, the day-5 one's preview only closes
 	[Fact]
-	public void H8_CdKeyGivesItsGift()
+	public void H6_OpenServerGiftOfADayReachedIsClaimed()
 	{
 		Enter();
-		uint had = HeroData.Instance.GetItem(1001);
-		CD_KeyModal modal = Panel<CD_KeyModal>();
+		PvpTests.Popups();
+		SpriteLink preview = PvpTests.Prefab(Consts.GM_063KaiFuLibao_Res, "btn", "days").GetComponent<SpriteLink>();
+		preview.transArr = new[] { new NameTransformArr { name = "reward", transforms = PvpTests.Rows(preview.gameObject, "reward", 3, "Icon", "Quality", "name", "Num", "Child", "Child/L01") } };
+		GameObject screen = new GameObject(Consts.GM_063KaiFuLibao);
+		SpriteLink link = PvpTests.Widgets(screen, "desc");
+		Transform[] gifts = PvpTests.Rows(screen, "gift", 3, "Label01", "Label02", "Label03", "Ani", "03");
+		link.transArr = new[] { new NameTransformArr { name = "gifts", transforms = gifts } };
+		screen.AddComponent<SignInGiftController>();
+		Assert.True(RunUntil(() => gifts[2].GetComponent<UIButtonMessage>() != null), "gifts shown");
+		uint coin = Coin;
+
+		PvpTests.Click(gifts[1]);
+		FieldInfo shown = typeof(SignInGiftController).GetField("nowRewardGO", BindingFlags.NonPublic | BindingFlags.Instance);
+		UIButtonMessage btn = ((GameObject)shown.GetValue(SignInGiftController.Instance)).GetComponent<SpriteLink>().GetButton("btn").GetComponent<UIButtonMessage>();
+		Assert.Equal(11u, btn.data);
+		PvpTests.Click(btn);
+
+		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(11)), "claimed");
+		Assert.True(RunUntil(() => Coin == coin + 2000), "its loot");
+		Assert.Equal(1u, HeroData.Instance.GetItem(Consts.biggerTiLiDan));
+		PvpTests.Click(gifts[2]);
+		btn = ((GameObject)shown.GetValue(SignInGiftController.Instance)).GetComponent<SpriteLink>().GetButton("btn").GetComponent<UIButtonMessage>();
+		Assert.Equal("OnClickCloseRewardGO", btn.functionName);
+	}
+
+	// H7: the daily targets, the done one first; its reward button gives its loot row, and the target
+	// done and rewarded leaves the list
+	[Fact]
+	public void H7_DoneDailyTargetIsRewardedWithItsLoot()
+	{
+		Enter();
+		PvpTests.Popups();
+		PvpTests.Prefab(Consts.GM_048XiaoZhuShou_02MeiRi_Res, "title", "desc", "gotoBtnName", "rewards", "procedure", "rewardBtnName", "icon", "goto", "reward");
+		GameObject screen = new GameObject(Consts.GM_048XiaoZhuShou);
+		SpriteLink link = PvpTests.Widgets(screen, "procedure");
+		link.scrollLists = new[] { PvpTests.Scroll(screen, "list") };
+		AssistantSubDailyTarget daily = screen.AddComponent<AssistantSubDailyTarget>();
+		UIGridDyn list = link.GetScroll("list").gridDyn;
+		Assert.True(RunUntil(() => list.GetGOByIndex(1) != null), "targets listed");
+		Assert.Equal("1", list.GetGOByIndex(0).GetComponent<SpriteLink>().GetButton("reward").GetComponent<UIButtonMessage>().data.ToString());
+		uint coin = Coin;
+
+		PvpTests.Click(list.GetGOByIndex(0).GetComponent<SpriteLink>().GetButton("reward"));
+
+		Assert.True(RunUntil(() => daily.GetContentCount() == 1), "rewarded target off the list");
+		Assert.Equal(coin + 1000, Coin);
+		Assert.Equal(0, HeroData.Instance.GetNotRewardedDailyTarget());
+	}
+
+	// H8: a wrong code is refused; the right one (trimmed) gives its loot row, once
+	[Fact]
+	public void H8_CdKeyGivesItsLootOnce()
+	{
+		Enter();
+		PvpTests.Popups();
+		uint keys = HeroData.Instance.GetItem(5002);
+		uint coin = Coin;
 		UIInput code = Input("WRONG");
-		SetField(modal, "spriteLink", CodeField(code));
+		GameObject modal = new GameObject("GM_010SheZhi_Res02");
+		PvpTests.Widgets(modal, "okBtn", "closeBtn").textFields = new[] { new NameToTextField { name = "cdkey", textField = code } };
+		modal.AddComponent<CD_KeyModal>();
+		UIButton ok = modal.GetComponent<SpriteLink>().GetButton("okBtn");
 
-		Click(modal, "OnClickOk", new object[] { null });
+		PvpTests.Click(ok);
+		PvpTests.AssertRefused(LocalServer.GameService.ERR_FAILED);
 		code.value = " LOCAL-GIFT-1 ";
-		Click(modal, "OnClickOk", new object[] { null });
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1001) != had));
-		Assert.Equal(had + 1, HeroData.Instance.GetItem(1001));
-	}
-
-	// the dialog's link with its one text field, "cdkey"
-	static SpriteLink CodeField(UIInput input)
-	{
-		SpriteLink link = NewLink(new GameObject("GM_010SheZhi_Res02"));
-		NameToTextField field = new NameToTextField();
-		field.name = "cdkey";
-		field.textField = input;
-		link.textFields = new[] { field };
-		return link;
+		PvpTests.Click(ok);
+		Assert.True(RunUntil(() => Coin == coin + 888), "its loot");
+		Assert.Equal(keys + 1, HeroData.Instance.GetItem(5002));
+		PvpTests.Click(ok);
+		PvpTests.AssertRefused(LocalServer.GameService.ERR_FAILED);
 	}
 }
