@@ -55,8 +55,9 @@ namespace LocalServer
 		// the stamina pill the role holds two of (a recovery item: item.txt type 101 whose sub-table row is in recover.txt)
 		public const uint STAMINA_PILL = 5006;
 
-		// the gifts of gift.txt taken (a pack of type 2 can be bought again)
-		private readonly List<uint> giftsTaken = new List<uint>();
+		// the gift packs bought (gift.txt); packs of type 2 are bought again and again
+		private readonly List<uint> boughtGifts = new List<uint>();
+		public const uint GIFT_TYPE_AGAIN = 2;
 
 		private void FillRole_SocialAndShop(PBRole role)
 		{
@@ -352,20 +353,20 @@ namespace LocalServer
 			return new List<object> { del, SetRoleTimed(raised, roleTimed[raised] + req.num * Tables.U(recover, "回复值")), ack };
 		}
 
-		// a gift of gift.txt (a pack, a VIP gift, an open-server gift): once (a pack of type 2 again and again), at its
-		// VIP level, its consumption row paid (a price, or the open-server day it waits for), its loot row given
+		// a gift pack of gift.txt, from its VIP level, once unless of a type bought again: its
+		// consumption row paid (a price, or the open-server day it waits for), its loot given
 		private IEnumerable<object> Answer_CGGetGiftReq(CGGetGiftReq req)
 		{
 			GCGetGiftAck ack = (GCGetGiftAck)AckOf("protocol.CGGetGiftReq", req);
 			Dictionary<string, string> gift = Tables.Row("gift", req.id);
 			List<object> answers = new List<object>();
-			if (gift == null || (Tables.U(gift, "类型") != 2 && giftsTaken.Contains(req.id))
+			if (gift == null || (Tables.U(gift, "类型") != GIFT_TYPE_AGAIN && boughtGifts.Contains(req.id))
 				|| Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(gift, "VIP等级") || !Pay(Tables.U(gift, "消耗ID"), 1, answers))
 			{
 				ack.err_code = ERR_FAILED;
 				return new object[] { ack };
 			}
-			giftsTaken.Add(req.id);
+			boughtGifts.Add(req.id);
 			ack.loot_reward = Loot(Tables.U(gift, "掉落ID"), answers);
 			answers.Add(ack);
 			return answers;
