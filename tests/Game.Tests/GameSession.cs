@@ -9,11 +9,12 @@ using UnityEngine;
 using Xunit;
 
 // The way the tests run the program: the stand-in servers in process on free ports, the player booted
-// at Entrance, the login steps run below their screens, frames run at the player's pace.
+// at Entrance, the login scene run from its screens' buttons, frames run at the player's pace.
 public class GameSession : IDisposable
 {
 	protected readonly int httpPort = FreePort();
 	protected readonly int tcpPort = FreePort();
+	protected readonly ServerSettings settings = new ServerSettings();
 	protected GameServer server;
 
 	public void Dispose()
@@ -102,10 +103,9 @@ public class GameSession : IDisposable
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the
-	// login scene's steps run until the server list is in.
+	// login scene's steps run until the server list is in and the start button is up.
 	protected void BootToServerList(bool withRole)
 	{
-		ServerSettings settings = new ServerSettings();
 		settings.RoleNick = withRole ? "Tester" : string.Empty;
 		server = new GameServer(settings);
 		server.Start(httpPort, tcpPort);
@@ -116,54 +116,91 @@ public class GameSession : IDisposable
 		INetManager.m_ReConnectSessionId = string.Empty;
 
 		SceneTable.Boot();
-		ToServerList();
-	}
-
-	// In the login scene: lets its steps run until the server list is in.
-	protected void ToServerList()
-	{
+		PrepareLoginScreens();
 		new GameObject("ServerUrlChecker").AddComponent<ServerUrlChecker>().ServerUrl = Http("/server?");
-		Assert.True(RunUntil(() => LoginSceneController.Instance != null), "login scene");
-		// the progress bar of the login screen (prefab LG_01Login, not here) that the loading
-		// steps move
-		SetField(LoginSceneController.Instance, "progress", new GameObject("progress").AddComponent<UISlider>());
-		SetField(LoginSceneController.Instance, "progressText", new GameObject("progressText").AddComponent<UILabel>());
-		LoginSceneController.Instance.SwitchState();
-		Assert.True(RunUntil(() => ServerManager.Instance().ServerList.Count > 0), "server list");
+		Assert.True(RunUntil(() => Shown("startBtn") != null && Shown("startBtn").activeSelf), "server list");
 	}
 
-	// A server chosen (what OnSelectOneServer does; the login scene, stopped at its missing
-	// screens, is at Step06 already), its state checked (Step06 past its screen), configs, script
-	// and packs loaded, and the connection made.
+	// The login screen's start button (the last server, else the recommended one): the server's
+	// state, configs, script and packs loaded, the connection made, the account panel up.
 	protected void Connect()
 	{
-		ServerManager.Instance().ConnectOneServer(0);
-		new GameObject("serverState").AddComponent<ServerStateChecker>().StartCheckServerState();
-		Assert.True(RunUntil(() => CSocket.Instance.IsConnect(), 120), "connected");
-		PlayerLoop.RunFrames(3);
+		Shown("startBtn").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => CSocket.Instance.IsConnect() && Shown(Consts.LG_04Account + "(Clone)") != null, 120), "connected");
 	}
 
-	// Connected, then the account panel's "yes" with the test account.
+	// Connected, then the account panel's "yes" with the test account typed in.
 	protected void ConnectAndLogin()
 	{
 		Connect();
-
-		GameObject panel = new GameObject("LG_04Account");
-		SpriteLink link = NewLink(panel);
-		link.textFields = new[] { TextField(panel, "name", "test"), TextField(panel, "password", "test") };
-		GameObject yes = new GameObject("yes");
-		yes.transform.parent = panel.transform;
-		LoginSceneController.Instance.gameObject.SendMessage("SendAccountAndPassword", yes, SendMessageOptions.RequireReceiver);
-
+		SpriteLink panel = Shown(Consts.LG_04Account + "(Clone)").GetComponent<SpriteLink>();
+		panel.GetTextField("name").text = "test";
+		panel.GetTextField("password").text = "test";
+		Shown("yes").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => StoredData.Instance().RoleList != null), "role list");
 	}
 
-	// What the role choice's ack does once its loading screen is up: the game scene.
+	// What the role choice's ack does: the game scene, with the role's data loaded there.
 	protected void EnterGameScene()
 	{
-		Assert.True(RunUntil(() => ISceneController.Instance.transform.Find(Consts.LG_05LoadMapAni + "(Clone)") != null), "role chosen, loading shown");
-		Application.LoadLevel(Consts.SCENE_GAME);
-		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
+		HeroData before = HeroData.Instance;
+		Assert.True(RunUntil(() => GSNetManager.Instance != null && HeroData.Instance != before && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleId) != 0), "role data");
+	}
+
+	// The login scene's prefabs (engine content, not here) with the parts its code looks up: the
+	// login screen (LG_01Login), the account panel (LG_04Account) and the loading screen (LG_05LoadMapAni).
+	static void PrepareLoginScreens()
+	{
+		GameObject screen = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_01Login);
+		if (screen.GetComponent<SpriteLink>() != null)
+			return;
+		SpriteLink link = NewLink(screen);
+		link.buttons = Buttons(screen, "startBtn", "serverBtn", "logoutBtn", "replayBtn", "thankBtn");
+		Node(screen, "startBtn").gameObject.AddComponent<iTweenEvent>();
+		Node(screen, "serverBtn").gameObject.AddComponent<iTweenEvent>();
+		link.dynamicTexts = Labels(screen, "version", "account", "lastserver", "newserver", "progressText");
+		link.transforms = new[] { new NameToTransform { name = "thankslist", trans = Node(screen, "thankslist") } };
+		Node(screen, "thankslist").localScale = Vector3.zero;
+		Node(screen, "thankslist/GameObject/bg").gameObject.AddComponent<UISprite>();
+		Node(screen, "thankslist/label").gameObject.AddComponent<UILabel>();
+		Node(screen, "thankslist/list1");
+		Node(screen, "thankslist/list2");
+		link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(screen, "progress").gameObject.AddComponent<UISlider>() } };
+
+		GameObject account = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_04Account);
+		link = NewLink(account);
+		link.textFields = new[] { TextField(account, "name"), TextField(account, "password") };
+		link.buttons = Buttons(account, "yes", "no");
+		link.radioBtns = new[] { new NameToRadioButton { name = "remember", radioBtn = Node(account, "remember").gameObject.AddComponent<UIToggle>() } };
+
+		GameObject loading = (GameObject)Resources.Load(Consts.LoginPrefabPath + Consts.LG_05LoadMapAni);
+		NewLink(loading).dynamicTexts = Labels(loading, "prompt");
+	}
+
+	// The main menu's prefab (GM_00MainMenu, not here) with its script and, for each name it asks
+	// for, a part holding the label, sprite, button and place it may look up by it.
+	protected static void PrepareMainMenu()
+	{
+		GameObject menu = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_00MainMenu);
+		Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		menu.AddComponent<MainMenu>();
+	}
+
+	// the main menu's named parts (prefab GM_00MainMenu)
+	protected static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
+
+	// The shown object of that name in the scene now loaded (a screen's clone or one of its parts).
+	protected static GameObject Shown(string name)
+	{
+		return ISceneController.Instance == null ? null : FindDeep(ISceneController.Instance.transform, name);
+	}
+
+	// the named children as labels
+	protected static NameToSpriteText[] Labels(GameObject root, params string[] names)
+	{
+		return Array.ConvertAll(names, n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() });
 	}
 
 	protected static void SetField(object target, string name, object value)
@@ -211,15 +248,231 @@ public class GameSession : IDisposable
 		return all;
 	}
 
-	static NameToTextField TextField(GameObject panel, string name, string text)
+	// for each name a part holding the label, sprite and button that the screen may ask for by it
+	protected static SpriteLink Widgets(GameObject root, params string[] names)
 	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = panel.transform;
-		NameToTextField field = new NameToTextField();
-		field.name = name;
-		field.textField = go.AddComponent<UIInput>();
-		field.textField.text = text;
-		return field;
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.dynamicTexts = new NameToSpriteText[names.Length];
+		link.sprites = new NameToSprite[names.Length];
+		link.transforms = new NameToTransform[names.Length];
+		link.buttons = Buttons(root, names);
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Transform t = Node(root, names[i]);
+			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
+			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
+			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
+		}
+		return link;
+	}
+
+	protected static NameToRadioButton[] Toggles(GameObject root, params string[] names)
+	{
+		NameToRadioButton[] all = new NameToRadioButton[names.Length];
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Node(root, names[i]).gameObject.AddComponent<BoxCollider>();
+			all[i] = new NameToRadioButton { name = names[i], radioBtn = Node(root, names[i]).gameObject.AddComponent<UIToggle>() };
+		}
+		return all;
+	}
+
+	protected static NameToScrollList Scroll(GameObject root, string name, bool dynamic)
+	{
+		GameObject go = Node(root, name).gameObject;
+		ScrollList scroll = new ScrollList { panel = go.AddComponent<UIScrollView>() };
+		go.AddComponent<UIPanel>();
+		if (dynamic)
+			scroll.gridDyn = go.AddComponent<UIGridDyn>();
+		else
+			scroll.grid = go.AddComponent<UIGrid>();
+		return new NameToScrollList { name = name, scroll = scroll };
+	}
+
+	// The recharge screen (prefab GM_043ChongZhi, not here, with its two option rows) opened from the
+	// main menu, and the option of that row tapped: the client asks the option's bill.
+	protected static void AskRecharge(int slot)
+	{
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi);
+		if (prefab.GetComponent<RechargeController>() == null)
+		{
+			SpriteLink link = Widgets(prefab, "tip", "closeBtn", "vip", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
+			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
+			foreach (string option in new[] { "option0", "option1" })
+				Widgets(Node(prefab, option).gameObject, "icon", "gold", "name", "symbol", "money", "btn");
+			link.transArr = new[] { new NameTransformArr { name = "recharge", transforms = new[] { Node(prefab, "option0"), Node(prefab, "option1") } } };
+			prefab.AddComponent<RechargeController>();
+		}
+		if (RechargeController.Instance == null)
+			typeof(MainMenu).GetMethod("OnClickRechargeBtn", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainMenu.Instance, new object[] { null });
+		Assert.True(RunUntil(() => RechargeController.Instance != null), "recharge screen");
+		SpriteLink row = Link(Node(RechargeController.Instance.gameObject, "option" + slot).gameObject);
+		Assert.True(RunUntil(() => row.GetSpriteText("gold").text != string.Empty), "option listed");
+		Click(row.GetButton("btn"));
+	}
+
+	// The platform paid for the bills asked (the test's own call: the stand-in pays nothing else) and,
+	// as the platform's payment callback does, the client asks each one's status; the bills paid.
+	protected System.Collections.Generic.List<string> PayRecharges()
+	{
+		System.Collections.Generic.List<string> bills = null;
+		Assert.True(RunUntil(() => (bills = server.PayBills()).Count > 0), "bill asked");
+		foreach (string bill in bills)
+			OrderManager.Instance().SendStatusCheckReq(bill, null);
+		return bills;
+	}
+
+	// VIP level 3, from a paid recharge of 500 gold
+	protected void Vip3()
+	{
+		AskRecharge(1);
+		PayRecharges();
+		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == 3), "VIP 3");
+	}
+
+	// an int var of the role, as the client holds it
+	protected static uint Role(data.ERoleIntVars v)
+	{
+		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(v);
+	}
+
+	// a widget clicked, as the player taps it
+	protected static void Click(Component widget)
+	{
+		widget.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+	}
+
+	protected static SpriteLink Link(GameObject go)
+	{
+		return go.GetComponent<SpriteLink>();
+	}
+
+	// a prefab that a screen shows, with the parts its code reads
+	protected static SpriteLink Prefab(string name, params string[] parts)
+	{
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+		return prefab.GetComponent<SpriteLink>() ?? Widgets(prefab, parts);
+	}
+
+	// The popups that many answers show, as their prefabs (not here) hold them: the reward list
+	// (GM_060HuoDeDaoJu, four cells), the floating notice (GM_RewardGO) and the success animation.
+	protected static void PreparePopups()
+	{
+		GameObject rewards = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu);
+		if (rewards.GetComponent<SpriteLink>() != null)
+			return;
+		SpriteLink link = NewLink(rewards);
+		link.buttons = Buttons(rewards, "btn", "okBtn");
+		Transform[] cells = new Transform[4];
+		for (int i = 0; i < cells.Length; ++i)
+		{
+			cells[i] = Node(rewards, "reward" + i);
+			foreach (string part in new[] { "Icon", "Quality" })
+				Node(cells[i].gameObject, part).gameObject.AddComponent<UISprite>();
+			foreach (string part in new[] { "Num", "Name", "Child/L01" })
+				Node(cells[i].gameObject, part).gameObject.AddComponent<UILabel>();
+		}
+		link.transArr = new[] { new NameTransformArr { name = "reward", transforms = cells } };
+		Node(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_RewardGO), "text").gameObject.AddComponent<UILabel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong), "text");
+	}
+
+	// The fight screen, its start animation and its result panel are prefabs (engine content that
+	// is not here): their blank stand-ins get the named parts that the fight code looks up.
+	protected static void PrepareFightPrefabs()
+	{
+		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
+		SpriteLink link = NewLink(fight);
+		link.transforms = Transforms(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "fightRoot/self", "fightRoot/other");
+		Node(fight, "fightUI/TopUI");
+		foreach (string label in new[] { "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV" })
+			Node(fight, label).gameObject.AddComponent<UILabel>();
+		link.buttons = Buttons(fight, "endFightBtn");
+		link.sprites = new[] { Sprite(fight, "fight"), Sprite(fight, "speed") };
+
+		GameObject start = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_StartAnim);
+		start.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+
+		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
+		SpriteLink valuateLink = NewLink(valuate);
+		valuateLink.transforms = Transforms(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars");
+		foreach (string star in new[] { "stars/Xin01", "stars/Xin02", "stars/Xin03" })
+			Node(valuate, star);
+		valuateLink.dynamicTexts = new[] { Text(valuate, "valuate"), Text(valuate, "reward"), Text(valuate, "rewardVal") };
+		valuateLink.buttons = Buttons(valuate, "review", "continue", "voice", "exit");
+		valuateLink.transArr = new[] { new NameTransformArr { name = "rewards", transforms = new Transform[0] }, new NameTransformArr { name = "warriors", transforms = new Transform[0] } };
+
+		// the helper screen (its list, skip and close buttons, page count) and its formation dialog
+		// (nine drop places, nine slots with icon, quality and combo badge)
+		GameObject helpers = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
+		SpriteLink helpersLink = NewLink(helpers);
+		Transform list = Node(helpers, "list");
+		helpersLink.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { gridDyn = list.gameObject.AddComponent<UIGridDyn>(), panel = list.gameObject.AddComponent<UIScrollView>() } } };
+		helpersLink.buttons = Buttons(helpers, "closeBtn", "backBtn");
+		helpersLink.dynamicTexts = new[] { Text(helpers, "page") };
+		helpers.AddComponent<CompanionController>();
+		GameObject place = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu_BuZhen);
+		SpriteLink placeLink = NewLink(place);
+		Transform[] drops = new Transform[9];
+		Transform[] slots = new Transform[9];
+		for (int i = 0; i < 9; ++i)
+		{
+			drops[i] = Node(place, "drop" + i);
+			slots[i] = Node(place, "slot" + i);
+			foreach (string part in new[] { "Icon", "Quality", "compose/text" })
+				Node(place, "slot" + i + "/" + part).gameObject.AddComponent<UISprite>();
+		}
+		placeLink.transArr = new[] { new NameTransformArr { name = "allRecvEventTrans", transforms = drops }, new NameTransformArr { name = "allWarriorTrans", transforms = slots } };
+		placeLink.buttons = Buttons(place, "closebtn", "challenge");
+		place.AddComponent<CompanionFormationController>();
+	}
+
+	protected static NameToTransform[] Transforms(GameObject root, params string[] paths)
+	{
+		NameToTransform[] all = new NameToTransform[paths.Length];
+		for (int i = 0; i < paths.Length; ++i)
+			all[i] = new NameToTransform { name = paths[i].Substring(paths[i].LastIndexOf('/') + 1), trans = Node(root, paths[i]) };
+		return all;
+	}
+
+	protected static NameToSprite Sprite(GameObject root, string name)
+	{
+		return new NameToSprite { name = name, sprite = Node(root, name).gameObject.AddComponent<UISprite>() };
+	}
+
+	protected static NameToSpriteText Text(GameObject root, string name)
+	{
+		return new NameToSpriteText { name = name, text = Node(root, "texts/" + name).gameObject.AddComponent<UILabel>() };
+	}
+
+	// a screen that the game scene shows on one of its anchors
+	protected static GameObject FindShown(string name)
+	{
+		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
+		{
+			GameObject found = FindDeep(anchor.transform, name);
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+
+	protected static GameObject FindDeep(Transform t, string name)
+	{
+		if (t.name == name)
+			return t.gameObject;
+		foreach (Transform child in t)
+		{
+			GameObject found = FindDeep(child, name);
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+
+	static NameToTextField TextField(GameObject panel, string name)
+	{
+		return new NameToTextField { name = name, textField = Node(panel, name).gameObject.AddComponent<UIInput>() };
 	}
 
 	protected string Http(string path)

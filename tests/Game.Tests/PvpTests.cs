@@ -14,23 +14,6 @@ using Xunit;
 [Collection("Engine")]
 public class PvpTests : GameSession
 {
-	// for each name a part holding the label, sprite and button that the screen may ask for by it
-	internal static SpriteLink Widgets(GameObject root, params string[] names)
-	{
-		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
-		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).GetComponent<UILabel>() ?? Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
-		link.sprites = names.Select(n => new NameToSprite { name = n, sprite = Node(root, n).GetComponent<UISprite>() ?? Node(root, n).gameObject.AddComponent<UISprite>() }).ToArray();
-		link.transforms = names.Select(n => new NameToTransform { name = n, trans = Node(root, n) }).ToArray();
-		link.buttons = names.Select(n => new NameToButton { name = n, btn = Node(root, n).GetComponent<UIButton>() ?? Button(Node(root, n)) }).ToArray();
-		return link;
-	}
-
-	static UIButton Button(Transform t)
-	{
-		t.gameObject.AddComponent<BoxCollider>();
-		return t.gameObject.AddComponent<UIButton>();
-	}
-
 	// count rows under root, each with the named parts
 	internal static Transform[] Rows(GameObject root, string name, int count, params string[] parts)
 	{
@@ -43,57 +26,16 @@ public class PvpTests : GameSession
 		return rows;
 	}
 
-	internal static NameToScrollList Scroll(GameObject root, string name)
-	{
-		GameObject go = Node(root, name).gameObject;
-		go.AddComponent<UIPanel>();
-		return new NameToScrollList { name = name, scroll = new ScrollList { panel = go.AddComponent<UIScrollView>(), gridDyn = go.AddComponent<UIGridDyn>() } };
-	}
-
-	// the prefab (a placeholder here) with the named parts, built once
-	internal static GameObject Prefab(string name, params string[] parts)
-	{
-		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
-		if (prefab.GetComponent<SpriteLink>() == null)
-			Widgets(prefab, parts);
-		return prefab;
-	}
-
 	// in the game (EnterGameWithMenu) with the popups that the answers show
 	void Enter()
 	{
 		EnterGameWithMenu();
-		Popups();
+		PreparePopups();
 	}
 
-	// the popups that the answers show (prefabs not here): the reward cells (GM_060HuoDeDaoJu), the
-	// floating notice and the success animation
-	internal static void Popups()
-	{
-		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu, "btn", "okBtn");
-		rewards.GetComponent<SpriteLink>().transArr = new[] { new NameTransformArr { name = "reward", transforms = Rows(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child", "Child/L01") } };
-		Prefab(Consts.GM_RewardGO, "text");
-		Prefab(Consts.Ani001_ChengGong, "text");
-	}
-
-	internal static void Click(Component widget)
-	{
-		widget.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-	}
-
-	static string Text(SpriteLink link, string name)
+	static string TextOf(SpriteLink link, string name)
 	{
 		return link.GetSpriteText(name).text;
-	}
-
-	static uint Gold
-	{
-		get { return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Gold); }
-	}
-
-	static uint Coin
-	{
-		get { return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin); }
 	}
 
 	// the fight taken from the ack of that kind
@@ -117,7 +59,7 @@ public class PvpTests : GameSession
 	// (prefab GM_03Fight) with the parts that a fight taken looks up
 	SpriteLink ArenaScreen(out Transform[] rows, out SpriteLink exchange)
 	{
-		Prefab(Consts.GM_03Fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "endFightBtn", "speed");
+		PrepareFightPrefabs();
 		GameObject screen = new GameObject("GM_015LunJian");
 		SpriteLink link = Widgets(screen, "closeBtn", "rewardBtn", "myRank", "highest", "nextRank", "nextGold", "refreshTime", "rewardPanel");
 		rows = Rows(screen, "row", 4, "rank", "challengeBtn");
@@ -129,7 +71,7 @@ public class PvpTests : GameSession
 		part.AddComponent<LunJianRewardPanel>();
 		screen.AddComponent<LunJianPanel>();
 		Transform last = rows[3];
-		Assert.True(RunUntil(() => Text(link, "refreshTime") != string.Empty && last.Find("rank").GetComponent<UILabel>().text == "4"), "ranks and points");
+		Assert.True(RunUntil(() => TextOf(link, "refreshTime") != string.Empty && last.Find("rank").GetComponent<UILabel>().text == "4"), "ranks and points");
 		return link;
 	}
 
@@ -143,10 +85,10 @@ public class PvpTests : GameSession
 		Transform[] rows;
 		SpriteLink exchange;
 		SpriteLink arena = ArenaScreen(out rows, out exchange);
-		Assert.Equal("5", Text(arena, "myRank"));
-		Assert.Equal("4", Text(arena, "nextRank"));
-		Assert.Equal("30", Text(arena, "nextGold"));
-		uint gold = Gold;
+		Assert.Equal("5", TextOf(arena, "myRank"));
+		Assert.Equal("4", TextOf(arena, "nextRank"));
+		Assert.Equal("30", TextOf(arena, "nextGold"));
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
 
 		Click(rows[1].Find("challengeBtn"));
 		PBFightProcedure lost = Fought(FightType.SwordArena);
@@ -154,10 +96,10 @@ public class PvpTests : GameSession
 		Assert.False(lost.camp1_win);
 		Click(rows[3].Find("challengeBtn"));
 
-		Assert.True(RunUntil(() => Text(arena, "myRank") == "4"), "rank taken");
-		Assert.Equal("4", Text(arena, "highest"));
-		Assert.Equal("2", Text(arena, "nextRank"));
-		Assert.Equal(gold + 30, Gold);
+		Assert.True(RunUntil(() => TextOf(arena, "myRank") == "4"), "rank taken");
+		Assert.Equal("4", TextOf(arena, "highest"));
+		Assert.Equal("2", TextOf(arena, "nextRank"));
+		Assert.Equal(gold + 30, Role(ERoleIntVars.ERIV_Gold));
 	}
 
 	// F13: the points of the role's rank (20 by swordrank.txt) are counted when the arena opens; the
@@ -194,7 +136,7 @@ public class PvpTests : GameSession
 		Enter();
 		PoolManager.CreateInstance();
 		Prefab(Consts.GM_032Rob_Res, "icon", "bg", "qualitybg", "itemName", "notfull", "main");
-		GameObject people = Prefab(Consts.GM_032Rob_People, "closeBtn");
+		GameObject people = Prefab(Consts.GM_032Rob_People, "closeBtn").gameObject;
 		if (people.GetComponent<RobPeopleController>() == null)
 		{
 			people.GetComponent<SpriteLink>().transArr = new[] { new NameTransformArr { name = "people", transforms = Rows(people, "man", 3, "robBtn", "name", "level") } };
@@ -207,7 +149,7 @@ public class PvpTests : GameSession
 		link.radioBtns = new[] { "skill", "formbook", "word" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(screen, n).gameObject.AddComponent<UIToggle>() }).ToArray();
 		foreach (NameToRadioButton r in link.radioBtns)
 			r.radioBtn.gameObject.AddComponent<BoxCollider>();
-		link.scrollLists = new[] { Scroll(screen, "flags") };
+		link.scrollLists = new[] { Scroll(screen, "flags", true) };
 		RobInfoListController rob = screen.AddComponent<RobInfoListController>();
 		rob.Init(3211);
 		PlayerLoop.RunFrames(3);
@@ -275,7 +217,7 @@ public class PvpTests : GameSession
 		mine = Widgets(minePart, "slaverItem", "freeItem");
 		Widgets(Node(minePart, "slaverItem").gameObject, "name", "income", "flogBtn", "collectBtn", "releaseBtn");
 		Widgets(Node(minePart, "freeItem").gameObject, "getBtn");
-		mine.scrollLists = new[] { Scroll(minePart, "list") };
+		mine.scrollLists = new[] { Scroll(minePart, "list", true) };
 		minePart.AddComponent<SlaverMineList>();
 		GameObject myPart = Node(screen, "my").gameObject;
 		SpriteLink my = Widgets(myPart, "gainstBtn", "master", "masterName", "overTime", "gainstNum", "msg");
@@ -294,14 +236,14 @@ public class PvpTests : GameSession
 		Enter();
 		PoolManager.CreateInstance();
 		Prefab(Consts.GM_071NuLi_FreeList_Res, "getBtn", "roleBtn", "name", "level", "info", "icon", "slaverSign");
-		GameObject freeList = Prefab(Consts.GM_071NuLi_FreeList, "refreshBtn", "closeBtn", "times");
+		GameObject freeList = Prefab(Consts.GM_071NuLi_FreeList, "refreshBtn", "closeBtn", "times").gameObject;
 		if (freeList.GetComponent<SlaverFreeList>() == null)
 		{
-			freeList.GetComponent<SpriteLink>().scrollLists = new[] { Scroll(freeList, "list") };
+			freeList.GetComponent<SpriteLink>().scrollLists = new[] { Scroll(freeList, "list", true) };
 			freeList.AddComponent<SlaverFreeList>();
 		}
 		Prefab(Consts.GM_071NuLi_CaiQuan, "item1", "item2", "item3", "close");
-		Prefab(Consts.GM_071NuLi_CaiQuan02, "myName", "otherName").GetComponent<SpriteLink>().sprites = new NameToSprite[0];
+		Prefab(Consts.GM_071NuLi_CaiQuan02, "myName", "otherName").sprites = new NameToSprite[0];
 		SpriteLink mine;
 		SlaveScreen(out mine);
 
@@ -330,7 +272,7 @@ public class PvpTests : GameSession
 		SlaveScreen(out mine);
 		Transform row = mine.GetScroll("list").gridDyn.GetGOByIndex(0).transform;
 		Assert.Equal("6000", row.Find("income").GetComponent<UILabel>().text);
-		uint coin = Coin;
+		uint coin = Role(ERoleIntVars.ERIV_Coin);
 
 		Click(row.Find("flogBtn"));
 		Assert.True(RunUntil(() => HeroData.Instance.mSlaveData.slavers[0].end_flog_time > LocalServerTimeManager.Instance.GetNowTime()), "flogged");
@@ -338,7 +280,7 @@ public class PvpTests : GameSession
 		Assert.False(row.Find("flogBtn").GetComponent<UIButton>().isEnabled);
 		Click(row.Find("collectBtn"));
 
-		Assert.True(RunUntil(() => Coin == coin + 6000), "income collected");
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 6000), "income collected");
 		Assert.Equal("0", mine.GetScroll("list").gridDyn.GetGOByIndex(0).transform.Find("income").GetComponent<UILabel>().text);
 	}
 
@@ -350,12 +292,12 @@ public class PvpTests : GameSession
 		SpriteLink mine;
 		SpriteLink my = SlaveScreen(out mine);
 		Assert.True(my.GetTransform("master").gameObject.activeSelf);
-		Assert.Equal("Follower", Text(my, "masterName"));
+		Assert.Equal("Follower", TextOf(my, "masterName"));
 
 		Click(my.GetButton("gainstBtn"));
 
 		Assert.True(RunUntil(() => !my.GetTransform("master").gameObject.activeSelf), "free of the master");
-		Assert.Equal("1", Text(my, "gainstNum"));
+		Assert.Equal("1", TextOf(my, "gainstNum"));
 		Assert.False(my.GetButton("gainstBtn").isEnabled);
 	}
 
@@ -379,21 +321,21 @@ public class PvpTests : GameSession
 		Transform[] places = Rows(screen, "pos", 6, "back", "name");
 		link.transArr = new[] { new NameTransformArr { name = "pos", transforms = places } };
 		screen.AddComponent<GambleLuckyDraw>();
-		Assert.True(RunUntil(() => Text(link, "freeTimes") == "1"), "board shown");
+		Assert.True(RunUntil(() => TextOf(link, "freeTimes") == "1"), "board shown");
 		uint prizes = Prizes(1);
-		uint gold = Gold;
+		uint gold = Role(ERoleIntVars.ERIV_Gold);
 
 		Click(places[2]);
 		Assert.True(RunUntil(() => !places[2].Find("back").gameObject.activeSelf), "first place uncovered");
 		Assert.NotEqual(string.Empty, places[2].Find("name").GetComponent<UILabel>().text);
 		Assert.Equal(prizes + 1, Prizes(1));
-		Assert.Equal("20", Text(link, "cost"));
+		Assert.Equal("20", TextOf(link, "cost"));
 		Click(places[4]);
-		Assert.True(RunUntil(() => Gold == gold - 20), "second draw paid");
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) == gold - 20), "second draw paid");
 		Assert.Equal(prizes + 2, Prizes(1));
 		Click(link.GetButton("refreshBtn"));
 
-		Assert.True(RunUntil(() => Text(link, "refreshTimes") == "1"), "board dealt again");
+		Assert.True(RunUntil(() => TextOf(link, "refreshTimes") == "1"), "board dealt again");
 		Assert.True(places.All(p => p.Find("back").gameObject.activeSelf));
 		Assert.False(GambleLuckyDraw.Instance.IsChanging);
 	}
