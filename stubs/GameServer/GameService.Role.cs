@@ -1,5 +1,6 @@
-// Stand-in for the game server's role store: the role's coin, gold, VIP level, open-server day, points (积分), stamina and energy, what a row of the
-// consumption table costs it, and what a row of the loot table gives it, each change sent as its notice.
+// Stand-in for the game server's role store: the role's coin, gold, VIP level, open-server day, points (积分),
+// stamina and energy, what a row of the consumption table costs it, and what a row of the loot table gives it, each
+// change sent as its notice.
 using System;
 using System.Collections.Generic;
 using data;
