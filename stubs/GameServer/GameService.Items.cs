@@ -78,6 +78,7 @@ namespace LocalServer
 			{
 				templateItems[fragment] = 1;
 			}
+			templateItems[STAMINA_PILL] = 2;
 			// the warriors and the items that their jobs take
 			MakeWarriors();
 		}
@@ -316,10 +317,15 @@ namespace LocalServer
 		}
 
 		// D2/D3: a box (or the key of one) opens it with its key: both are used up, and the box's loot row is
-		// rolled once for each; nothing else is used this way
+		// rolled once for each; a recovery item is the store's piece's; nothing else is used this way
 		private IEnumerable<object> Answer_CGUseItemReq(CGUseItemReq req)
 		{
 			MakeItems();
+			List<object> recovered = UseRecovery(req);
+			if (recovered != null)
+			{
+				return recovered;
+			}
 			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGUseItemReq", req);
 			uint box = req.template_id;
