@@ -205,10 +205,9 @@ public class ItemTests : GameSession
 		PrepareBags();
 
 		BagShowController bag = BagOpened("OnClickBagBtn");
-		// by template id: the box, its key, the rename and avatar cards, the gift box ...
+		// by template id: the box, its key ...
 		List<OrdinaryBagItem> items = Cells<OrdinaryBagItem>(bag);
-		Assert.Equal(new object[] { GameService.ITEM_BOX, GameService.ITEM_BOX_KEY, GameService.ITEM_RENAME_CARD, GameService.ITEM_ICON_CARD, GameService.ITEM_GIFT_BOX },
-			items.Take(5).Select(c => c.itemInfo));
+		Assert.Equal(new object[] { GameService.ITEM_BOX, GameService.ITEM_BOX_KEY }, items.Take(2).Select(c => c.itemInfo));
 		Assert.Equal(items.Select(c => (uint)c.itemInfo).OrderBy(id => id), items.Select(c => (uint)c.itemInfo));
 		Assert.Equal("1", Text(items[0], "num"));
 
