@@ -1,9 +1,10 @@
 using UnityEngine;
-using protocol;
+using data;
 
 /// <summary>
-/// The contest of inner power within a fight: while it runs the player taps to push the own side;
-/// when the time is up the taps go to the server, which answers who won (the fight shows it).
+/// The contest of inner power that ends a fight no side won in its rounds: the screen shows both
+/// sides' hp and inner power for a while, then the fight goes on to its end, where the result is
+/// sent to the server (FightController.OnClickEndFight) and the server's word is shown.
 /// </summary>
 public class CompareInnerPowerController : MonoBehaviour
 {
@@ -16,25 +17,16 @@ public class CompareInnerPowerController : MonoBehaviour
         }
     }
 
-    // Seconds the player may tap (set in the prefab).
-    public float interveneTime = 3f;
+    // Seconds the contest shows (set in the prefab).
+    public float interveneTime = 2f;
 
     private SpriteLink spriteLink;
-    private uint taps = 0;
-    private bool sent = false;
+    private System.Action onOver;
 
     void Awake()
     {
         instance = this;
         spriteLink = gameObject.GetComponent<SpriteLink>();
-        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("pushBtn").gameObject);
-        msg.target = gameObject;
-        msg.functionName = "OnClickPush";
-    }
-
-    void Start()
-    {
-        Invoke("SendIntervene", interveneTime);
     }
 
     void OnDestroy()
@@ -42,27 +34,29 @@ public class CompareInnerPowerController : MonoBehaviour
         instance = null;
     }
 
-    private void OnClickPush(GameObject go)
+    /// <summary>
+    /// Shows the contest; over is called when its time is up.
+    /// </summary>
+    public void Init(PBCompareInnerPower contest, System.Action over)
     {
-        if (sent)
-        {
-            return;
-        }
-        taps++;
-        spriteLink.GetSpriteText("num").text = string.Empty + taps;
+        onOver = over;
+        spriteLink.GetSpriteText("blood1").text = string.Empty + contest.blood1;
+        spriteLink.GetSpriteText("innerPower1").text = string.Empty + contest.inner_power1;
+        spriteLink.GetSpriteText("blood2").text = string.Empty + contest.blood2;
+        spriteLink.GetSpriteText("innerPower2").text = string.Empty + contest.inner_power2;
+        Invoke("Over", interveneTime);
     }
 
-    private void SendIntervene()
+    private void Over()
     {
-        sent = true;
-        spriteLink.GetButton("pushBtn").isEnabled = false;
-        CGFightInterveneReq req = new CGFightInterveneReq();
-        req.des_value = taps;
-        GSNetManager.Instance.SendData("protocol.CGFightInterveneReq", req, false);
+        if (onOver != null)
+        {
+            onOver();
+        }
     }
 
     /// <summary>
-    /// The server has the taps; the contest is over.
+    /// The server has decided the contest; the screen goes.
     /// </summary>
     public void OnRecvInterveneAck()
     {

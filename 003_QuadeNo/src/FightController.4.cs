@@ -321,6 +321,8 @@ public partial class FightController : MonoBehaviour
 			errCode = monsterAck.error_code;
 			procedure = monsterAck.fight_procedure;
 			loot = monsterAck.rewards;
+			// The ack names its dungeon, also when it comes without StartFight.
+			startFightData = new object[] { monsterAck.monster_id, monsterAck.instance_type };
 			break;
 		case FightType.JoustFight:
 			GCRoleJoustAck joustAck = (GCRoleJoustAck)obj;
@@ -404,6 +406,8 @@ public partial class FightController : MonoBehaviour
 		reviewNow = false;
 		isFighting = true;
 
+		// The screens under the fight are put aside while it shows (OnClose brings them back).
+		GameSceneController.Instance.HideAllUI();
 		nowFightSenceGO = (GameObject)Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight));
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_FIGHT, nowFightSenceGO);
 		spriteLink = nowFightSenceGO.GetComponent<SpriteLink>();
@@ -690,7 +694,11 @@ public partial class FightController : MonoBehaviour
 		if (nowRoundIdx >= nowSequence.rounds.Count)
 		{
 			++nowSequenceIndex;
-			SetCurrentFightState(EFightState.EFS_NewSequence);
+			// A sequence that no side won in its rounds ends with the inner-power contest.
+			if (nowSequence.compare_inner_power != null)
+				ShowCompareInnerPower();
+			else
+				SetCurrentFightState(EFightState.EFS_NewSequence);
 			return;
 		}
 
@@ -702,6 +710,18 @@ public partial class FightController : MonoBehaviour
 		ApplyStatusBalances(nowRound.status_balances2);
 		nowAttackIdx = 0;
 		SetCurrentFightState(EFightState.EFS_NewAttackPrimitive);
+	}
+
+	/// <summary>
+	/// The contest screen shows both sides' hp and inner power; the next sequence comes when it is over.
+	/// </summary>
+	private void ShowCompareInnerPower()
+	{
+		nowCompareInnerPowerGO = UIHelper.AddChild(fightUI.gameObject, ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_ComposeInnerPowerStartAnim));
+		nowCompareInnerPowerGO.GetComponent<CompareInnerPowerController>().Init(nowSequence.compare_inner_power, delegate()
+		{
+			SetCurrentFightState(EFightState.EFS_NewSequence);
+		});
 	}
 
 	/// <summary>
@@ -1002,6 +1022,7 @@ public partial class FightController : MonoBehaviour
 		if (nowFightSenceGO != null)
 			Destroy(nowFightSenceGO);
 		nowFightSenceGO = null;
+		GameSceneController.Instance.ShowOldUI();
 		SoundManager.Instance().PlayGameSceneMusic();
 
 		FightEndDelegate del = fightEndDel;

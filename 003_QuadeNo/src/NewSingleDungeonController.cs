@@ -441,10 +441,11 @@ public class NewSingleDungeonController : IPanelBase
 			transform.FindChild("XinBG").gameObject.SetActive(value: false);
 			transform.FindChild("Xin").gameObject.SetActive(value: false);
 			// Locked cells lose their click handler so they cannot be selected; the handler is
-			// attached again the next time the cell is initialised.
+			// attached again the next time the cell is initialised. It goes at once: a pooled cell
+			// may be taken again in the same frame.
 			if (gOByIndex.GetComponent<UIButtonMessage>() != null)
 			{
-				Object.Destroy(gOByIndex.GetComponent<UIButtonMessage>());
+				Object.DestroyImmediate(gOByIndex.GetComponent<UIButtonMessage>());
 			}
 		}
 		// With no stage picked yet, the current progress dungeon is auto-selected; when progress

@@ -1,4 +1,8 @@
-// Stand-in for the game server's dungeons and fights: a stage's fight (a short fight procedure built from the role's formation and the stage's monster), its stars and loot, the sweep, the helper lent for a stage fight, the star boxes, the joust with the player met in a dungeon and the expert's advice.
+// Stand-in for the game server's dungeons and fights: the stages of dungeon.txt, each fought against its monsters
+// (monster.txt) in a fight simulated from both sides' stats, only when reached and with attempts left, for the stamina
+// that server constant 702 names; its stars from how the fight went, its loot, kill count and progress; the sweep of a
+// 3-star stage; the chapter star boxes; the helper lent for a stage fight; the inner-power contest of a fight that no
+// side wins in time; and what a won stage meets (its 奇遇 column): a player to joust, an expert's advice, the merchant.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,54 +13,135 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the silver a won stage fight or a sweep round gives
-		public const uint STAGE_SILVER = 100;
-		// the rounds a fight lasts at most; a fight that no side wins in them is camp2's
-		public const int MAX_ROUNDS = 30;
-		// the first stage of the normal dungeon, where the role stands
-		public const uint FIRST_STAGE = 101;
-		// the other player met in the dungeons (one of GameService.SocialAndShop's), and the warrior it fights with
-		public const uint MET_ROLE_ID = 2;
+		// the rounds a fight lasts at most; after them an inner-power contest decides it
+		public const int MAX_ROUNDS = 10;
+		// server constants that name consumption rows: a stage fight or sweep round, an all-out joust,
+		// the doubled advice of an expert of type 1 (types 2 and 3 follow)
+		public const uint STAGE_COST = 702;
+		public const uint ALL_OUT_COST = 709;
+		public const uint DOUBLE_ADVICE_COST = 20000;
+		// an all-out joust raises the role's attack to this share (in hundredths)
+		public const uint ALL_OUT_ATTACK = 150;
+		// the coin a joust wins or loses for each level of the player met
+		public const uint JOUST_COIN_PER_LEVEL = 10;
+		// the warrior and level the players met in the dungeons fight with
 		public const uint MET_ROLE_WARRIOR = 1003;
-		// the exp an expert's advice gives (twice that when doubled)
-		public const uint ADVICE_EXP = 100;
+		public const uint MET_ROLE_LEVEL = 10;
+		// seconds the merchant met stays
+		public const uint MERCHANT_STAYS = 3600;
+		// what a won stage meets (the kinds of its 奇遇 column)
+		public const uint MEET_JOUST = 1;
+		public const uint MEET_EXPERT = 2;
+		public const uint MEET_MERCHANT = 3;
 
 		// the helper another player lends for a stage fight (its offer id, its owner and warrior)
 		public const uint HELPER_ID = 1;
+		public const uint HELPER_OWNER = 2;
 		public const uint HELPER_WARRIOR = 1004;
 
-		// the stars won per stage and the star boxes taken
+		// the stage reached of each instance type, the stars and kills of each stage, the star boxes taken
+		private readonly Dictionary<uint, uint> currentStage = new Dictionary<uint, uint>();
 		private readonly Dictionary<uint, uint> stageStars = new Dictionary<uint, uint>();
+		private readonly Dictionary<uint, uint> stageKills = new Dictionary<uint, uint>();
 		private readonly List<uint> starBoxes = new List<uint>();
-		// the attack of each fighter built here
+		// the attack and inner power of each fighter built here
 		private readonly Dictionary<PBFighter, uint> fighterAttack = new Dictionary<PBFighter, uint>();
-		// the helper invited for the next stage fight, and the fight position it stands at
+		private readonly Dictionary<PBFighter, uint> fighterInner = new Dictionary<PBFighter, uint>();
+		// the helper invited for the next stage fight, where it stands, and where the role's fighters stand beside it
 		private PBRelyOnCard helper;
 		private uint helperPos;
+		private readonly Dictionary<uint, uint> relyPos = new Dictionary<uint, uint>();
+		// the last fight's contest, its result and loot, until the client asks for it
+		private GCFightInterveneAck contest;
+		// the player met and not jousted yet, the experts' advices not taken
+		private GCAddJoustRoleNtf joustMet;
+		private readonly Dictionary<uint, PBExpertAdvice> advices = new Dictionary<uint, PBExpertAdvice>();
+		private uint lastAdviceId;
 
 		private void FillRole_Fights(PBRole role)
 		{
 			role.instances = new PBInstances();
-			role.instances.normal_instance = new PBInstance();
-			role.instances.hard_instance = new PBInstance();
-			role.instances.hero_instance = new PBInstance();
-			role.instances.normal_instance.current_instance_object_id = FIRST_STAGE;
-			lock (stageStars)
-			{
-				foreach (KeyValuePair<uint, uint> stars in stageStars)
-				{
-					PBInstanceStarInfo info = new PBInstanceStarInfo();
-					info.id = stars.Key;
-					info.star = stars.Value;
-					role.instances.normal_instance.star_infos.Add(info);
-				}
-				role.instances.normal_instance.rewarded_gift.AddRange(starBoxes);
-			}
+			role.instances.normal_instance = Instance(1);
+			role.instances.hard_instance = Instance(2);
+			role.instances.hero_instance = Instance(3);
+			role.expert_advices = new PBExpertAdvices();
+			role.expert_advices.advices.AddRange(advices.Values);
 		}
 
-		// one fighter of a formation at full hp. Its hp and attack grow with its level from its warrior's
-		// rows (item.txt → warrior.txt → warriorprops.txt, blood and outer power) by the formula
-		// fight_base_prop; a template with no warrior row stands with no hp.
+		// the role's progress in the stages of a type: the one reached, stars, kills and boxes
+		private PBInstance Instance(uint type)
+		{
+			PBInstance instance = new PBInstance();
+			instance.current_instance_object_id = CurrentStage(type);
+			foreach (Dictionary<string, string> stage in Stages(type))
+			{
+				uint id = Tables.U(stage, "ID");
+				uint stars;
+				if (stageStars.TryGetValue(id, out stars))
+				{
+					PBInstanceStarInfo info = new PBInstanceStarInfo();
+					info.id = id;
+					info.star = stars;
+					instance.star_infos.Add(info);
+				}
+				uint kills;
+				if (stageKills.TryGetValue(id, out kills))
+				{
+					PBInstanceMonster monster = new PBInstanceMonster();
+					monster.id = id;
+					monster.kill_times = kills;
+					instance.monsters.Add(monster);
+				}
+			}
+			instance.rewarded_gift.AddRange(starBoxes.Where(box => box / 100 % 100 == type));
+			return instance;
+		}
+
+		// the stages of an instance type (1 normal, 2 hard, 3 hero: by their id, as the client ranges them), in order
+		private static List<Dictionary<string, string>> Stages(uint type)
+		{
+			return Tables.Rows("dungeon").Where(s => Tables.U(s, "类型") == 1 && StageType(Tables.U(s, "ID")) == type).OrderBy(s => Tables.U(s, "ID")).ToList();
+		}
+
+		private static uint StageType(uint id)
+		{
+			return id < 1000000 ? 1u : id < 2000000 ? 2u : 3u;
+		}
+
+		// the stage the role has reached in a type: at first the type's first stage
+		private uint CurrentStage(uint type)
+		{
+			uint id;
+			if (!currentStage.TryGetValue(type, out id))
+			{
+				List<Dictionary<string, string>> stages = Stages(type);
+				id = stages.Count > 0 ? Tables.U(stages[0], "ID") : 0;
+			}
+			return id;
+		}
+
+		// the row of a stage of the type that the role has reached; null when there is none
+		private Dictionary<string, string> ReachedStage(uint type, uint id)
+		{
+			Dictionary<string, string> stage = Tables.Row("dungeon", id);
+			return stage != null && Tables.U(stage, "类型") == 1 && StageType(id) == type && id <= CurrentStage(type) ? stage : null;
+		}
+
+		private static uint Constant(uint id)
+		{
+			return Tables.U(Tables.Row("serverconstants", id), "值");
+		}
+
+		private uint Kills(uint id)
+		{
+			uint kills;
+			stageKills.TryGetValue(id, out kills);
+			return kills;
+		}
+
+		// one fighter of a formation at full hp. Its hp, attack and inner power grow with its level from its
+		// warrior's rows (item.txt → warrior.txt → warriorprops.txt) by the formula fight_base_prop; a template
+		// with no warrior row stands with no hp.
 		private PBFighter Fighter(uint templateId, uint pos, string nick, uint level)
 		{
 			PBFighter f = new PBFighter();
@@ -69,6 +154,7 @@ namespace LocalServer
 			f.max_hp = BaseProp(props, "气血", warrior, "气血成长", level);
 			f.hp = f.max_hp;
 			fighterAttack[f] = BaseProp(props, "外功", warrior, "外功成长", level);
+			fighterInner[f] = BaseProp(props, "内功", warrior, "内功成长", level);
 			return f;
 		}
 
@@ -102,13 +188,13 @@ namespace LocalServer
 			return formation;
 		}
 
-		// the helper offered: the warrior of the other player met in the dungeons
+		// the helper offered: a warrior of another player
 		private static PBRelyOnCard HelperOffer()
 		{
 			PBRelyOnCard offer = new PBRelyOnCard();
 			offer.id = HELPER_ID;
-			offer.master_id = MET_ROLE_ID;
-			offer.master_nick = otherNicks[MET_ROLE_ID];
+			offer.master_id = HELPER_OWNER;
+			offer.master_nick = otherNicks[HELPER_OWNER];
 			offer.card = new PBCardWarriorBase();
 			offer.card.template_id = HELPER_WARRIOR;
 			PBWarriorIntProp level = new PBWarriorIntProp();
@@ -126,7 +212,7 @@ namespace LocalServer
 			yield return ack;
 		}
 
-		// a helper offered is invited: it stands at the first fight position free
+		// a helper offered is invited: it stands at the first fight position free, the role's fighters at theirs
 		private IEnumerable<object> Answer_CGSetRelyOnCardReq(CGSetRelyOnCardReq req)
 		{
 			MakeWarriors();
@@ -138,8 +224,14 @@ namespace LocalServer
 				yield break;
 			}
 			helper = HelperOffer();
+			relyPos.Clear();
+			relyPos[hero.base_warrior.template_id] = heroPos;
+			foreach (KeyValuePair<uint, uint> fighter in fightPos)
+			{
+				relyPos[fighter.Key] = fighter.Value;
+			}
 			helperPos = 0;
-			while (helperPos == heroPos || fightPos.ContainsValue(helperPos))
+			while (relyPos.ContainsValue(helperPos))
 			{
 				helperPos++;
 			}
@@ -147,27 +239,65 @@ namespace LocalServer
 			yield return ack;
 		}
 
-		// the invited helper is moved to another fight position
+		// a fighter of the helper's formation goes to a position: the helper there, the role's fighter that
+		// stood there taking its old place; or a fighter of the role to the helper's place, the helper to its
 		private IEnumerable<object> Answer_CGRelyOnSetFormationReq(CGRelyOnSetFormationReq req)
 		{
 			GCRelyOnSetFormationAck ack = (GCRelyOnSetFormationAck)AckOf("protocol.CGRelyOnSetFormationReq", req);
-			if (helper == null)
+			uint occupant = relyPos.FirstOrDefault(p => p.Value == req.pos).Key;
+			if (helper != null && req.pos < 9 && helper.card.template_id == req.templateid)
+			{
+				if (occupant != 0)
+				{
+					relyPos[occupant] = helperPos;
+				}
+				helperPos = req.pos;
+			}
+			else if (helper != null && req.pos == helperPos && relyPos.ContainsKey(req.templateid))
+			{
+				helperPos = relyPos[req.templateid];
+				relyPos[req.templateid] = req.pos;
+			}
+			else
 			{
 				ack.err_code = ERR_FAILED;
-			}
-			else if (helper.card.template_id == req.templateid)
-			{
-				helperPos = req.pos;
 			}
 			yield return ack;
 		}
 
-		// a formation of one monster in the middle of the grid
-		private PBFightFormation MonsterFormation(uint templateId)
+		// the role's formation for a stage fight, with the helper invited (once) where it was placed
+		private PBFightFormation HelpedFormation()
 		{
+			PBFightFormation formation = RoleFormation();
+			if (helper != null)
+			{
+				foreach (PBFighter f in formation.fighters)
+				{
+					uint pos;
+					if (relyPos.TryGetValue(f.template_id, out pos))
+					{
+						f.pos = pos;
+					}
+				}
+				formation.fighters.Add(Fighter(helper.card.template_id, helperPos, helper.master_nick, 10));
+				helper = null;
+			}
+			return formation;
+		}
+
+		// the monsters of a row of monster.txt, each at its position and level, its leader as the hero
+		private PBFightFormation MonsterFormation(uint monsterId)
+		{
+			Dictionary<string, string> monster = Tables.Row("monster", monsterId);
 			PBFightFormation formation = new PBFightFormation();
-			formation.hero = templateId;
-			formation.fighters.Add(Fighter(templateId, 4, string.Empty, 1));
+			foreach (uint[] m in Tables.Lists(monster, "侠客"))
+			{
+				if (m[0] == Tables.U(monster, "主将位置"))
+				{
+					formation.hero = m[1];
+				}
+				formation.fighters.Add(Fighter(m[1], m[0], string.Empty, m[2]));
+			}
 			return formation;
 		}
 
@@ -180,13 +310,14 @@ namespace LocalServer
 			formation.hero = warrior;
 			formation.master = new PBHero();
 			formation.master.id = roleId;
-			formation.fighters.Add(Fighter(warrior, 4, nick ?? string.Empty, 10));
+			formation.fighters.Add(Fighter(warrior, 4, nick ?? string.Empty, MET_ROLE_LEVEL));
 			return formation;
 		}
 
-		// the fight of the two sides. Round after round each living fighter, camp1's first and each side
-		// by its positions, strikes the living enemy of the lowest position for its attack; the side left
-		// standing wins, and a fight that lasts MAX_ROUNDS is camp2's.
+		// the fight of the two sides. Round after round each living fighter with an attack, camp1's first and each
+		// side by its positions, strikes the living enemy of the lowest position for it; the side left standing wins.
+		// When both stand after MAX_ROUNDS, their inner powers contend: the side with more hp and inner power
+		// left wins it (camp2 on a tie), and the contest is kept for the client's CGFightInterveneReq.
 		private PBFightProcedure FightProcedure(PBFightFormation camp1, PBFightFormation camp2)
 		{
 			PBFightProcedure procedure = new PBFightProcedure();
@@ -207,12 +338,12 @@ namespace LocalServer
 					foreach (PBFighter f in side.fighters.OrderBy(x => x.pos))
 					{
 						PBFighter target = Standing(other, hp);
-						if (hp[f] == 0 || target == null)
+						uint attack;
+						fighterAttack.TryGetValue(f, out attack);
+						if (hp[f] == 0 || target == null || attack == 0)
 						{
 							continue;
 						}
-						uint attack;
-						fighterAttack.TryGetValue(f, out attack);
 						uint hurt = Math.Min(attack, hp[target]);
 						hp[target] -= hurt;
 						PBAttackPrimitive primitive = new PBAttackPrimitive();
@@ -232,11 +363,26 @@ namespace LocalServer
 				}
 				sequence.rounds.Add(round);
 			}
+			sequence.camp1_win = Standing(camp2, hp) == null && Standing(camp1, hp) != null;
+			contest = null;
+			if (Standing(camp1, hp) != null && Standing(camp2, hp) != null)
+			{
+				PBCompareInnerPower power = new PBCompareInnerPower();
+				power.blood1 = (uint)camp1.fighters.Sum(f => hp[f]);
+				power.inner_power1 = (uint)camp1.fighters.Where(f => hp[f] > 0).Sum(f => fighterInner[f]);
+				power.blood2 = (uint)camp2.fighters.Sum(f => hp[f]);
+				power.inner_power2 = (uint)camp2.fighters.Where(f => hp[f] > 0).Sum(f => fighterInner[f]);
+				power.intervene = 1;
+				sequence.compare_inner_power = power;
+				sequence.camp1_win = power.blood1 + power.inner_power1 > power.blood2 + power.inner_power2;
+				contest = new GCFightInterveneAck();
+				contest.camp1_win = sequence.camp1_win ? 1u : 0u;
+			}
 			foreach (PBFighter f in hp.Keys)
 			{
 				fighterAttack.Remove(f);
+				fighterInner.Remove(f);
 			}
-			sequence.camp1_win = Standing(camp2, hp) == null && Standing(camp1, hp) != null;
 			procedure.sequences.Add(sequence);
 			procedure.camp1_win = sequence.camp1_win;
 			return procedure;
@@ -248,110 +394,269 @@ namespace LocalServer
 			return side.fighters.Where(f => hp[f] > 0).OrderBy(f => f.pos).FirstOrDefault();
 		}
 
-		private static PBLootReward SilverReward(uint silver)
+		// the word on the last fight's inner-power contest, as the fight decided it, with its loot; once
+		private IEnumerable<object> Answer_CGFightInterveneReq(CGFightInterveneReq req)
 		{
-			PBLootReward reward = new PBLootReward();
-			PBParamLootAward award = new PBParamLootAward();
-			award.param_award_type = (uint)EParamAwardType.PARAM_AWARD_SILVER;
-			award.value = silver;
-			reward.param_awards.Add(award);
-			return reward;
+			GCFightInterveneAck ack = contest ?? new GCFightInterveneAck();
+			if (contest == null)
+			{
+				ack.err_code = ERR_FAILED;
+			}
+			ack.loot_reward = ack.loot_reward ?? new PBLootReward();
+			contest = null;
+			yield return ack;
 		}
 
-		// the role's coin raised by the loot, sent as a property change
-		private GCSyncPropNtf AddCoin(uint silver)
+		// a won stage fight or sweep round: the stars (kept when better), the kill, the stage's loot, and the next
+		// stage reached when this was the last one; the loot given
+		private PBLootReward StageWon(Dictionary<string, string> stage, uint stars, List<object> notices)
 		{
-			return SetRoleInt(ERoleIntVars.ERIV_Coin, RoleInt(ERoleIntVars.ERIV_Coin) + silver);
+			uint id = Tables.U(stage, "ID");
+			uint type = StageType(id);
+			uint had;
+			stageStars.TryGetValue(id, out had);
+			if (stars > had)
+			{
+				stageStars[id] = stars;
+				GCSyncInstanceStarInfoNtf star = new GCSyncInstanceStarInfoNtf();
+				star.instance_type = type;
+				star.id = id;
+				star.star = stars;
+				notices.Add(star);
+			}
+			stageKills[id] = Kills(id) + 1;
+			GCSyncMonsterKillTimesNtf kill = new GCSyncMonsterKillTimesNtf();
+			kill.instance_type = type;
+			kill.id = id;
+			kill.kill_times = stageKills[id];
+			notices.Add(kill);
+			PBLootReward loot = Loot(Tables.U(stage, "掉落ID"), notices) ?? new PBLootReward();
+			Dictionary<string, string> next = Stages(type).FirstOrDefault(s => Tables.U(s, "ID") > id);
+			if (id == CurrentStage(type) && next != null)
+			{
+				currentStage[type] = Tables.U(next, "ID");
+				GCSyncCurrentInstanceObjectIdNtf progress = new GCSyncCurrentInstanceObjectIdNtf();
+				progress.instance_type = type;
+				progress.current_instance_object_id = currentStage[type];
+				notices.Add(progress);
+			}
+			return loot;
 		}
 
-		// a stage fought: the fight (won, 3 stars), then the stars and the loot
+		// the stars of a won fight, as the client rates it: 1 after a contest, 3 in up to 3 rounds, 2 in up to 5, else 1
+		private static uint Stars(PBFightProcedure procedure)
+		{
+			PBFightSequence last = procedure.sequences[procedure.sequences.Count - 1];
+			return last.compare_inner_power != null || last.rounds.Count > 5 ? 1u : last.rounds.Count > 3 ? 2u : 3u;
+		}
+
+		// a stage fought: refused when unknown, not reached, above the hero's level, out of attempts or of stamina;
+		// else the stamina is taken and the role's formation (with the helper invited) fights the stage's monsters.
+		// A won fight gives the stars, loot and progress, then the ack, then what the stage meets.
 		private IEnumerable<object> Answer_CGInstanceMonsterReq(CGInstanceMonsterReq req)
 		{
 			GCInstanceMonsterAck ack = new GCInstanceMonsterAck();
-			ack.error_code = ERR_OK;
 			ack.instance_type = req.instance_type;
 			ack.monster_id = req.id;
-			lock (stageStars)
+			List<object> notices = new List<object>();
+			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
+			if (stage == null || Has(EConsumptionParams.ECP_HERO_LEVEL) < Tables.U(stage, "等级限制") || Kills(req.id) >= Tables.U(stage, "击杀次数")
+				|| !Pay(Constant(STAGE_COST), 1, notices))
 			{
-				uint stars;
-				ack.is_first = !stageStars.TryGetValue(req.id, out stars) || stars == 0;
-				stageStars[req.id] = 3;
+				ack.error_code = ERR_FAILED;
+				yield return ack;
+				yield break;
 			}
-			ack.rewards = SilverReward(STAGE_SILVER);
-			PBFightFormation camp1 = RoleFormation();
-			if (helper != null)
+			uint stars;
+			stageStars.TryGetValue(req.id, out stars);
+			ack.is_first = stars == 0;
+			ack.fight_procedure = FightProcedure(HelpedFormation(), MonsterFormation(Tables.U(stage, "对象ID")));
+			ack.rewards = ack.fight_procedure.camp1_win ? StageWon(stage, Stars(ack.fight_procedure), notices) : new PBLootReward();
+			if (contest != null)
 			{
-				// the helper takes its position (from a warrior of the role standing there)
-				camp1.fighters.RemoveAll(f => f.pos == helperPos);
-				camp1.fighters.Add(Fighter(helper.card.template_id, helperPos, helper.master_nick, 10));
-				helper = null;
+				contest.loot_reward = ack.rewards;
 			}
-			ack.fight_procedure = FightProcedure(camp1, MonsterFormation(req.id));
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			yield return ack;
-			GCSyncInstanceStarInfoNtf star = new GCSyncInstanceStarInfoNtf();
-			star.instance_type = req.instance_type;
-			star.id = req.id;
-			star.star = 3;
-			yield return star;
-			yield return AddCoin(STAGE_SILVER);
+			if (ack.fight_procedure.camp1_win)
+			{
+				foreach (uint[] meet in Tables.Lists(stage, "奇遇"))
+				{
+					yield return Meet(meet[0], meet.Length > 1 ? meet[1] : 0);
+				}
+			}
 		}
 
-		// one round of a sweep: won, with the stage's loot
+		// what a won stage meets: another player to joust, an expert whose advice comes after its cooldown, or
+		// the merchant of a shop type
+		private object Meet(uint kind, uint type)
+		{
+			uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			if (kind == MEET_JOUST)
+			{
+				uint met = otherNicks.Keys.ElementAt(dice.Next(otherNicks.Count));
+				joustMet = new GCAddJoustRoleNtf();
+				joustMet.role_base = new PBRoleBaseInfo();
+				joustMet.role_base.role_id = met;
+				joustMet.role_base.nick = otherNicks[met];
+				joustMet.role_base.level = MET_ROLE_LEVEL;
+				joustMet.win_coin = JOUST_COIN_PER_LEVEL * MET_ROLE_LEVEL;
+				joustMet.lost_coin = JOUST_COIN_PER_LEVEL * MET_ROLE_LEVEL / 2;
+				return joustMet;
+			}
+			if (kind == MEET_EXPERT)
+			{
+				PBExpertAdvice advice = new PBExpertAdvice();
+				advice.id = ++lastAdviceId;
+				advice.type = type;
+				advice.left_time = now + (uint)AdviceInfo(type)["cd"];
+				advices[advice.id] = advice;
+				GCExpertAdviceGiftNtf expert = new GCExpertAdviceGiftNtf();
+				expert.advice = advice;
+				return expert;
+			}
+			GCAppearNpcShopNtf merchant = new GCAppearNpcShopNtf();
+			merchant.type = type;
+			merchant.end_time = now + MERCHANT_STAYS;
+			return merchant;
+		}
+
+		// an expert's advice by its type at the hero's level (formula expert_advice.get_info_by_type): its cd and exp
+		private Dictionary<string, double> AdviceInfo(uint type)
+		{
+			MakeWarriors();
+			Dictionary<string, double> args = new Dictionary<string, double>();
+			args["level"] = GetProp(hero.base_warrior, EWarriorIntProps.EWIP_LEVEL);
+			args["type"] = type;
+			return Tables.Formula("expert_advice.get_info_by_type", args);
+		}
+
+		// one round of a sweep of a 3-star stage, for its stamina and an attempt: the role's formation fights the
+		// stage's monsters; a won round gives the kill and the loot
 		private IEnumerable<object> Answer_CGInstanceMonsterMopUpReq(CGInstanceMonsterMopUpReq req)
 		{
 			GCInstanceMonsterMopUpAck ack = (GCInstanceMonsterMopUpAck)AckOf("protocol.CGInstanceMonsterMopUpReq", req);
-			ack.error_code = ERR_OK;
-			ack.win = true;
-			ack.rewards = SilverReward(STAGE_SILVER);
+			List<object> notices = new List<object>();
+			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
+			uint stars;
+			stageStars.TryGetValue(req.id, out stars);
+			if (stage == null || stars < 3 || Kills(req.id) >= Tables.U(stage, "击杀次数") || !Pay(Constant(STAGE_COST), 1, notices))
+			{
+				ack.error_code = ERR_FAILED;
+				yield return ack;
+				yield break;
+			}
+			ack.win = FightProcedure(RoleFormation(), MonsterFormation(Tables.U(stage, "对象ID"))).camp1_win;
+			contest = null;
+			ack.rewards = ack.win ? StageWon(stage, 0, notices) : new PBLootReward();
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			yield return ack;
-			yield return AddCoin(STAGE_SILVER);
 		}
 
-		// a star box of a map: once; the box is noted, then the ack with its loot
+		// a star box of a chapter (gift id = chapter * 10000 + type * 100 + box index): its loot once, when the
+		// chapter's stages of the type have the stars the box asks (dungeonmain.txt [[loot, stars], ...])
 		private IEnumerable<object> Answer_CGMapFightStarGiftReq(CGMapFightStarGiftReq req)
 		{
 			GCMapFightStarGiftAck ack = (GCMapFightStarGiftAck)AckOf("protocol.CGMapFightStarGiftReq", req);
-			bool taken;
-			lock (stageStars)
+			uint map = req.gift_id / 10000;
+			uint type = req.gift_id / 100 % 100;
+			int index = (int)(req.gift_id % 100);
+			List<uint[]> boxes = Tables.Lists(Tables.Row("dungeonmain", map), type == 1 ? "普通奖励" : "困难奖励");
+			uint stars = 0;
+			foreach (Dictionary<string, string> stage in Stages(type).Where(s => Tables.U(s, "dungeonMainId") == map))
 			{
-				taken = starBoxes.Contains(req.gift_id);
-				if (!taken)
-				{
-					starBoxes.Add(req.gift_id);
-				}
+				uint got;
+				stageStars.TryGetValue(Tables.U(stage, "ID"), out got);
+				stars += got;
 			}
-			if (taken)
+			if ((type != 1 && type != 2) || index >= boxes.Count || stars < boxes[index][1] || starBoxes.Contains(req.gift_id))
 			{
 				ack.err_code = ERR_FAILED;
 				yield return ack;
 				yield break;
 			}
+			starBoxes.Add(req.gift_id);
+			List<object> notices = new List<object>();
+			ack.loot_reward = Loot(boxes[index][0], notices) ?? new PBLootReward();
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			GCMapFightStarGiftNtf ntf = new GCMapFightStarGiftNtf();
 			ntf.gift_id = req.gift_id;
 			yield return ntf;
-			ack.loot_reward = SilverReward(STAGE_SILVER);
 			yield return ack;
-			yield return AddCoin(STAGE_SILVER);
 		}
 
-		// the joust with the player met in the dungeon: won, with its loot
+		// the joust with the player met in the dungeon, once: all-out pays its cost and raises the role's attack;
+		// a won joust gives the coin the meeting named, a lost one takes its lost coin
 		private IEnumerable<object> Answer_CGRoleJoustReq(CGRoleJoustReq req)
 		{
 			GCRoleJoustAck ack = (GCRoleJoustAck)AckOf("protocol.CGRoleJoustReq", req);
-			ack.err_code = ERR_OK;
-			ack.procedure = FightProcedure(RoleFormation(), OtherRoleFormation(MET_ROLE_ID, MET_ROLE_WARRIOR));
-			ack.loot_reward = SilverReward(STAGE_SILVER);
+			List<object> notices = new List<object>();
+			if (joustMet == null || (req.add_attack_rate && !Pay(Constant(ALL_OUT_COST), 1, notices)))
+			{
+				ack.err_code = ERR_FAILED;
+				yield return ack;
+				yield break;
+			}
+			PBFightFormation camp1 = RoleFormation();
+			if (req.add_attack_rate)
+			{
+				foreach (PBFighter f in camp1.fighters)
+				{
+					fighterAttack[f] = fighterAttack[f] * ALL_OUT_ATTACK / 100;
+				}
+			}
+			ack.procedure = FightProcedure(camp1, OtherRoleFormation(joustMet.role_base.role_id, MET_ROLE_WARRIOR));
+			ack.loot_reward = new PBLootReward();
+			if (ack.procedure.camp1_win)
+			{
+				GiveParam(EParamAwardType.PARAM_AWARD_SILVER, joustMet.win_coin, ack.loot_reward, notices);
+			}
+			else
+			{
+				PayParam(EConsumptionParams.ECP_COIN, Math.Min(joustMet.lost_coin, RoleInt(ERoleIntVars.ERIV_Coin)), notices);
+			}
+			if (contest != null)
+			{
+				contest.loot_reward = ack.loot_reward;
+			}
+			joustMet = null;
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			yield return ack;
-			yield return AddCoin(STAGE_SILVER);
 		}
 
-		// an expert's advice taken: its exp (doubled when chosen so) goes to the hero
+		// an expert's advice taken, once: its exp at the hero's level (doubled for the cost of the expert's type)
+		// goes to the hero
 		private IEnumerable<object> Answer_CGExpertAdviceGiftReq(CGExpertAdviceGiftReq req)
 		{
 			MakeWarriors();
 			GCExpertAdviceGiftAck ack = (GCExpertAdviceGiftAck)AckOf("protocol.CGExpertAdviceGiftReq", req);
-			ack.exp = req.choose_type == 1 ? 2 * ADVICE_EXP : ADVICE_EXP;
+			List<object> notices = new List<object>();
+			PBExpertAdvice advice;
+			if (!advices.TryGetValue(req.id, out advice) || (req.choose_type == 1 && !Pay(Constant(DOUBLE_ADVICE_COST + advice.type - 1), 1, notices)))
+			{
+				ack.err_code = ERR_FAILED;
+				yield return ack;
+				yield break;
+			}
+			advices.Remove(req.id);
+			ack.exp = (uint)AdviceInfo(advice.type)["exp"] * (req.choose_type == 1 ? 2u : 1u);
 			SetProp(hero.base_warrior, EWarriorIntProps.EWIP_EXP, GetProp(hero.base_warrior, EWarriorIntProps.EWIP_EXP) + ack.exp);
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			yield return UpdateOf(hero.base_warrior.template_id);
 			yield return ack;
 		}

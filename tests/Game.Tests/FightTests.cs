@@ -1,61 +1,80 @@
-using System.Reflection;
+using System.Linq;
 using data;
 using protocol;
 using UnityEngine;
 using Xunit;
 
 // Jobs E1–E11 (fights and dungeons), against the stand-in servers started in process on free ports,
-// with a role in the game scene. The stand-in server offers one helper before each stage fight and
-// wins every fight for the role in one round. What the server sends on its own during a fight (a
-// player, an expert or the merchant met) is handed to the client's packet dealer as the network would.
+// with a role in the game scene. Each job starts where its button does: the dungeon NPC reached, a
+// chapter or a stage of the screens it opens, the dialogs and buttons of a fight. The stages are the
+// shipped dungeon.txt: chapter 1 holds 101 (a bandit, the story, an expert met, wine in the loot) and
+// 102 (a wooden dummy the hero cannot fell in time: the inner-power contest, then a player met);
+// chapter 2 opens after them with 201 (the merchant met); the hard chapter 1 opens with chapter 2.
 [Collection("Engine")]
 public class FightTests : GameSession
 {
-	const uint StageId = 102;			// a normal stage of dungeon.txt with no story talk
-	const uint NormalDungeon = 1;
+	const uint Normal = 1, Hard = 2;
 
 	[Fact]
-	public void E1_TheReachedNormalChapterIsOpenAndKeptAsTheLast()
+	public void E1_ChaptersOpenAsTheirStagesAreWonAndTheHardOneAfterTheNormal()
 	{
-		EnterGame();
+		EnterDungeonMap();
+		SpriteLink map = NewDungeonMapController.Instance.GetComponent<SpriteLink>();
+		Transform[] chapters = map.GetTransformArr("maps");
+		Assert.False(chapters[0].Find("Shuo").gameObject.activeSelf);
+		Assert.True(chapters[1].Find("Shuo").gameObject.activeSelf);
+		Assert.True(map.GetCheckBox("hard").transform.Find("lock").gameObject.activeSelf);
 
-		// the role stands on stage 101 of chapter 1: that normal chapter is open, its hard one
-		// stays shut until the normal chapters go past it
-		Assert.Equal(1u, HeroData.Instance.GetLastDungeonMainId((uint)EInstanceType.Easy));
-		Assert.False(HeroData.Instance.HardDungeonMapOpen(1));
+		// chapter 1: its first stage open, the next one shown locked
+		OpenChapter(0);
+		Assert.Equal(new[] { 101u, 102u }, Cells().Select(c => (uint)c.GetComponent<UIButtonMessage>().data));
+		Fight(101);
+		Fight(102);
+		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
 
-		// what NewDungeonMapController.Refresh sends for a newly reached chapter
-		GSNetManager.Instance.SendCGSetGameSettingReq(3000u, 1, string.Empty);
-		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue(EClientSaveData.LastDungeon) != null), "last chapter kept");
-		Assert.Equal(1u, HeroData.Instance.GameSettingGetValue(EClientSaveData.LastDungeon).int_val);
+		// back on the map: chapter 2 and the hard mode are open; the hard chapter 1 and its first stage
+		Click(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetButton("closebtn"));
+		Assert.True(RunUntil(() => !chapters[1].Find("Shuo").gameObject.activeSelf), "chapter 2 open");
+		Assert.False(map.GetCheckBox("hard").transform.Find("lock").gameObject.activeSelf);
+		Click(map.GetCheckBox("hard"));
+		Assert.False(chapters[0].Find("Shuo").gameObject.activeSelf);
+		Assert.False(chapters[1].gameObject.activeSelf);
+		OpenChapter(0);
+		Assert.True(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetTransform("hard").gameObject.activeSelf);
+		Assert.Equal(1000101u, (uint)Cells()[0].GetComponent<UIButtonMessage>().data);
 	}
 
 	[Fact]
-	public void E2_E4_StageFightIsPlayedToItsResultAndClosed()
+	public void E2_AStageFoughtFromItsButtonTellsItsStoryAndGivesStarsLootAndTheNextStage()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		int ended = 0;
+		EnterDungeonMap();
+		OpenChapter(0);
+		uint coin = Coin(), stamina = Stamina();
+		int talks = 0;
 
-		FightController.Instance.SetFightEndDel(delegate() { ++ended; });
-
-		// the stage's fight button, the helpers skipped; the stage's request, its ack, then the
-		// playback round by round to the result panel and its continue button
-		FightStage();
-		GameObject result = PlayedToResult();
-		Assert.Equal(0, ended);
+		// its opening lines, the fight, its closing line, the result with three stars
+		GameObject result = Fight(101, false, () => talks++);
+		Assert.Equal(3, talks);
+		Assert.True(result.GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
+		Assert.True(Node(result, "stars/Xin03").gameObject.activeSelf);
 		Continue(result);
-		Assert.False(FightController.Instance.IsFighting);
-		Assert.Equal(1, ended);
-		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterStar(StageId) == 3), "stars of the won stage");
+
+		// stars, the kill, the stamina and silver of consumption 702, the loot of loot 101
+		Assert.Equal(3u, HeroData.Instance.GetMonsterStar(101));
+		Assert.Equal(1u, HeroData.Instance.GetMonsterKillTimes(101));
+		Assert.Equal(stamina - 5, Stamina());
+		Assert.Equal(coin - 5 + 100, Coin());
+		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
+		// the next stage is open on the screen
+		Assert.True(RunUntil(() => Cells().Count == 2 && Cells()[1].GetComponent<SpriteLink>().GetSpriteText("name").text != string.Empty), "stage 102 open");
 	}
 
 	[Fact]
-	public void E3_AHelperInvitedAndPlacedFightsInTheStage()
+	public void E3_AHelperSwappedWithTheHeroFightsAtItsPlace()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		FightController.Instance.StartFight(FightType.Common, new object[] { StageId, NormalDungeon });
+		EnterDungeonMap();
+		OpenChapter(0);
+		Click(Select(101).GetButton("fightBtn"));
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
 
 		// the offer's invite button: the helper comes to the first free position (1)
@@ -66,317 +85,515 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => CompanionFormationController.Instance != null
 			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[1].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
 
-		// the helper dragged to the empty position 2, then the challenge button
-		Transform drop = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allRecvEventTrans")[2];
-		slots[1].gameObject.SendMessage("OnDragDropRelease", drop.gameObject, SendMessageOptions.RequireReceiver);
+		// the helper dragged onto the hero, then the challenge button
+		slots[1].gameObject.SendMessage("OnDragDropRelease", slots[0].gameObject, SendMessageOptions.RequireReceiver);
 		CompanionFormationController.Instance.gameObject.SendMessage("OnClickChallenge", SendMessageOptions.RequireReceiver);
 
-		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
-		PBFightProcedure fight = (PBFightProcedure)typeof(FightController).GetField("_procedure", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FightController.Instance);
-		Assert.Contains(fight.camp1[0].fighters, f => f.template_id == 1004 && f.pos == 2);
+		Assert.True(RunUntil(() => Charactors(true).Count == 2), "fight shown");
+		Assert.Equal(FieldPos(0), Charactors(true).Single(c => c.templateId == 1004).pos);
+		Assert.Equal(FieldPos(1), Charactors(true).Single(c => c.templateId == 1001).pos);
 	}
 
 	[Fact]
-	public void E8_SweepGivesTheStageLootToThePlayer()
+	public void E4_ALostJoustIsWatchedFasterReplayedAndPointsToGetStronger()
 	{
-		EnterGame();
-		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Coin);
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		Fight(102);
+		uint coin = Coin();
 
-		// what one round of the sweep sends (SaoDangController.SendMop)
-		GSNetManager.Instance.SendCGInstanceMonsterMopUpReq(StageId, NormalDungeon);
+		// the joust dialog's normal fight: the player met at level 10 fells the hero
+		Click(Shown(Consts.GM_03Fight_JoustModal).GetComponent<SpriteLink>().GetButton("normalBtn"));
+		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
+		Assert.Equal(3f, Time.timeScale);
+		// the end button comes after the first round
+		UIButton end = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetButton("endFightBtn");
+		Assert.True(RunUntil(() => end.isEnabled, 60), "end button");
+		Click(end);
+		GameObject result = Shown(Consts.GM_03FightValuate);
+		Assert.True(result.GetComponent<SpriteLink>().GetTransform("lose").gameObject.activeSelf);
+		Assert.True(RunUntil(() => Coin() == coin - 50), "lost coin taken");
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Coin) > coin), "loot's coin in the role's data");
+		// replayed to its end, then the suggestion to fill the formation
+		Click(result.GetComponent<SpriteLink>().GetButton("review"));
+		Assert.True(RunUntil(() => { GameObject again = Shown(Consts.GM_03FightValuate); return again != null && again != result && (result = again) != null; }, 60), "replayed");
+		Click(result.GetComponent<SpriteLink>().GetButton("installcard"));
+		Assert.NotNull(Shown(Consts.GM_009ZhenFa));
+		Assert.False(FightController.Instance.IsFighting);
 	}
 
 	[Fact]
-	public void E5_TheInnerPowerContestResultIsSentAndTheServersWordRemakesTheResult()
+	public void E5_AFightNoSideWinsInTimeEndsInTheContestTheServerDecides()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-
-		// what an all-out joust before leaves: a test fight comes without StartFight and has no
-		// joust power-up
-		SetField(FightController.Instance, "allOutInJoust", true);
-
-		// a fight with an inner-power contest the player stepped in, as a test fight's ack brings it
-		GCTestMonsterFightAck ack = new GCTestMonsterFightAck();
-		ack.procedure = OneBlowFight();
-		ack.procedure.sequences[0].compare_inner_power = new PBCompareInnerPower();
-		ack.procedure.sequences[0].compare_inner_power.intervene = 1;
-		GSNetManager.Instance.DealPacket("protocol.GCTestMonsterFightAck", ack);
-
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
 		GameObject first = null;
-		Assert.True(RunUntil(() => (first = FindShown(Consts.GM_03FightValuate + "(Clone)")) != null, 60), "played to the result panel");
-		// CGFightInterveneReq went with the result; its ack makes the result panel again
-		Assert.True(RunUntil(() => { GameObject now = FindShown(Consts.GM_03FightValuate + "(Clone)"); return now != null && now != first; }), "result remade");
-	}
+		bool contestShown = false;
 
-	[Fact]
-	public void E4_AComboOfTwoShowsBothHeroesWithTheHpBarsKept()
-	{
-		EnterGame();
-		PrepareFightPrefabs();
-		// the combo's hero animation (a prefab not here): shown a while, its hero at 01/01 with
-		// the tweens the combo starts
-		GameObject heroAnim = ResourceLoader.GetPrefab(Consts.SkillPrefabPath + Consts.RS_ComposeHeroAnim);
-		heroAnim.AddComponent<HideDestroyGameObject>().hideTime = 0.5f;
-		GameObject hero = Node(heroAnim, "01/01").gameObject;
-		hero.AddComponent<TweenAlpha>().tweenName = "ta";
-		hero.AddComponent<TweenScale>();
-		hero.AddComponent<TweenAlpha>().tweenName = "animEnd";
-
-		// a test fight whose one blow is a combo of the hero and a second warrior
-		GCTestMonsterFightAck ack = new GCTestMonsterFightAck();
-		ack.procedure = OneBlowFight();
-		ack.procedure.camp1[0].fighters.Add(new PBFighter { template_id = 1004, pos = 1, hp = 100, max_hp = 100 });
-		PBAttackPrimitive combo = ack.procedure.sequences[0].rounds[0].attacks[0];
-		combo.compose_skill_id = 1;
-		combo.attackers.Add(new PBAttacker { camp = 1, pos = 1, major_target_camp = 2, major_target_pos = 4 });
-		GSNetManager.Instance.DealPacket("protocol.GCTestMonsterFightAck", ack);
-
-		// each warrior of the combo shows its hero, its hp bar still shown
-		Assert.True(RunUntil(() =>
+		// the dummy stands after the rounds: the contest shows both sides, the result goes to the
+		// server and its word makes the result panel again
+		Fight(102, false, null, () =>
 		{
-			OneFighter left = (OneFighter)typeof(FightController).GetField("leftNowFighter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FightController.Instance);
-			if (left == null || left.fightCharactors.Count < 2)
-				return false;
-			foreach (OneCharactor c in left.fightCharactors.Values)
-				if (c.statusAnchorBack.transform.Find("CSHEROANIM") == null || !c.transform.Find("hp").gameObject.activeSelf)
-					return false;
-			return true;
-		}, 60), "both heroes of the combo shown, hp bars kept");
-		PlayedToResult();
+			contestShown |= CompareInnerPowerController.Instance != null && CompareInnerPowerController.Instance.GetComponent<SpriteLink>().GetSpriteText("blood2").text == "41";
+			GameObject now = Shown(Consts.GM_03FightValuate);
+			if (first == null)
+				first = now;
+			return now != null && now != first;
+		});
+		Assert.True(contestShown);
+		Assert.True(Shown(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
+		Assert.Equal(1u, HeroData.Instance.GetMonsterStar(102));
+		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
 	}
 
 	[Fact]
-	public void E6_AVoiceTauntGoesToTheOpponentAsAPrivateMessage()
+	public void E6_E9_APlayerMetIsJoustedAllOutAndTauntedAfterwards()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		// the "sent" animation shown after it
-		GameObject sentAnim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
-		NewLink(sentAnim).dynamicTexts = new[] { Text(sentAnim, "text") };
-		int sent = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2);
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		Fight(102);
+		uint coin = Coin(), gold = HeroData.Instance.GetRoleGold();
+		SpriteLink joust = Shown(Consts.GM_03Fight_JoustModal).GetComponent<SpriteLink>();
+		string met = joust.GetSpriteText("name").text;
 
-		// what the voice upload does once the web took the file (NdInterface.UploadFileCo), with the
-		// type the taunt records with (FightController.3)
-		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, 2);
+		// all out, for consumption 709's gold: the hero's blows fell the player met
+		Click(joust.GetButton("allOutBtn"));
+		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
+		Assert.Equal(met, Shown(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text);
+		GameObject result = PlayedToResult();
+		Assert.True(result.GetComponent<SpriteLink>().GetTransform("joustWin").gameObject.activeSelf);
+		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
+		Assert.Equal(coin + 100, Coin());
 
-		// the opponent's card is asked for, then the message is sent and kept
-		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2) == sent + 1), "taunt sent");
+		// the taunt: the voice button held and let go, then (once the device recorded and the web
+		// took the file) the voice goes to the player met
+		UIEventListener voice = UIEventListener.Get(result.GetComponent<SpriteLink>().GetButton("voice").gameObject);
+		voice.onPress(voice.gameObject, true);
+		voice.onPress(voice.gameObject, false);
+		Assert.True(RunUntil(() => !result.GetComponent<SpriteLink>().GetButton("voice").isEnabled), "recorded");
+		uint metId = FightController.Instance.JoustRole.role_base.role_id;
+		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, metId, (uint)ENChatChannel.Private);
+		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, metId) == 1), "taunt sent");
 	}
 
 	[Fact]
-	public void E7_AStarBoxTakenIsKeptInTheRolesData()
+	public void E7_AStarBoxOpensWithTheStarsItAsks()
 	{
-		EnterGame();
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		uint gold = HeroData.Instance.GetRoleGold();
+		Transform[] boxes = NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetTransformArr("gifts");
 
-		// NewSingleDungeonController.OnClickGetReward on the first box of chapter 1
-		GSNetManager.Instance.SendCGGetDungeonGiftReq(1, NormalDungeon, 0);
-
-		Assert.True(RunUntil(() => HeroData.Instance.CheckIfBoxHasGot(1, NormalDungeon, 0)), "box taken");
+		// the first box asks 3 stars: its dialog's button takes it, with loot 4
+		Click(boxes[0]);
+		Click(Shown(Consts.GM_063KaiFuLibao_Res).GetComponent<SpriteLink>().GetButton("btn"));
+		Assert.True(RunUntil(() => HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0)), "box taken");
+		Assert.Equal(gold + 20, HeroData.Instance.GetRoleGold());
+		Assert.True(boxes[0].Find("openIcon").gameObject.activeSelf);
 	}
 
 	[Fact]
-	public void E9_APlayerMetInTheDungeonIsJoustedAfterTheFight()
+	public void E8_AThreeStarStageIsSweptForItsStaminaAndLoot()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		PrepareModal(Consts.GM_03Fight_JoustModal, "closeBtn", "allOutBtn", "normalBtn").AddComponent<JoustModal>();
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		uint coin = Coin(), stamina = Stamina();
 
-		FightStage();
-		GCAddJoustRoleNtf met = new GCAddJoustRoleNtf();
-		met.role_base = new PBRoleBaseInfo();
-		met.role_base.role_id = 2;
-		met.role_base.nick = "Wanderer";
-		GSNetManager.Instance.DealPacket("protocol.GCAddJoustRoleNtf", met);
-		Assert.Same(met, FightController.Instance.JoustRole);
+		// the sweep button, half of the 4 attempts left on the slider, start
+		Click(Select(101).GetButton("mopup"));
+		SpriteLink set = Shown(Consts.GM_SaoDangSet).GetComponent<SpriteLink>();
+		Assert.Equal("4", set.GetSpriteText("limitTimes").text);
+		set.GetSlider("times").sliderValue = 0.5f;
+		Click(set.GetButton("start"));
 
-		// after the fight the joust dialog comes; its normal fight button
-		Continue(PlayedToResult());
-		GameObject shown = FindShown(Consts.GM_03Fight_JoustModal + "(Clone)");
-		Assert.NotNull(shown);
-		shown.SendMessage("OnClickNormalFightBtn", shown, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => FightController.Instance.IsFighting && FightController.Instance.fightType == FightType.JoustFight), "joust fight taken");
+		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterKillTimes(101) == 3), "two rounds swept");
+		Assert.Equal(stamina - 10, Stamina());
+		Assert.Equal(coin - 10 + 200, Coin());
+		Assert.Equal(3u, HeroData.Instance.GetItem(5008));
 	}
 
 	[Fact]
-	public void E10_AnExpertMetInAFightGivesItsAdviceExp()
+	public void E10_AnExpertsAdviceIsTakenOnceForItsExpDoubledForWine()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		PrepareModal(Consts.GM_03Fight_MeetExpert, "sure", "close").AddComponent<MeetExpertModal>();
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		Assert.NotNull(Shown(Consts.GM_03Fight_MeetExpert));
 
-		FightStage();
-		GCExpertAdviceGiftNtf ntf = new GCExpertAdviceGiftNtf();
-		ntf.advice = new PBExpertAdvice();
-		ntf.advice.id = 7;
-		ntf.advice.type = (uint)EExpertAdviceType.EEAT_ROSE;
-		GSNetManager.Instance.DealPacket("protocol.GCExpertAdviceGiftNtf", ntf);
-		Assert.Equal(7u, AdventureDataManager.Instance.GetLastAdviceData().Idx);
-
-		// after the fight the expert's dialog; the advice then claimed on the adventure board
-		// (ExpertAdvice.OnClickNormalBtn)
-		Continue(PlayedToResult());
-		Assert.NotNull(FindShown(Consts.GM_03Fight_MeetExpert + "(Clone)"));
+		// the advice on the adventure board: its exp by the Lua formula at the hero's level 5
+		ExpertAdvice advice = AdviceEntry();
+		Assert.Equal("500", advice.GetComponent<SpriteLink>().GetSpriteText("exp").text);
 		uint exp = HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
-		CGExpertAdviceGiftReq req = new CGExpertAdviceGiftReq();
-		req.id = 7;
-		GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", req, false);
+		advice.gameObject.SendMessage("OnClickDoubleRewardBtn", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) == exp + 1000), "doubled exp");
+		Assert.Equal(0u, HeroData.Instance.GetItem(5008));
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) > exp), "advice exp got");
+		// taken once: the normal button again gives nothing
+		advice.gameObject.SendMessage("OnClickNormalBtn", SendMessageOptions.RequireReceiver);
+		Barrier();
+		Assert.Equal(exp + 1000, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP));
 	}
 
 	[Fact]
-	public void E11_TheMerchantMetInAFightIsShownAfterIt()
+	public void E11_TheMerchantMetInAFightLeadsToTheAdventureBoardsStore()
 	{
-		EnterGame();
-		PrepareFightPrefabs();
-		PrepareModal(Consts.GM_03Fight_MeetMysteriousStore, "close", "jump").AddComponent<MeetMysteriousStoreModal>();
+		EnterDungeonMap();
+		OpenChapter(0);
+		Fight(101);
+		Fight(102);
+		Click(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetButton("closebtn"));
+		RunUntil(() => NewSingleDungeonController.Instance == null, 2);
+		OpenChapter(1);
+		Fight(201);
 
-		FightStage();
-		GCAppearNpcShopNtf ntf = new GCAppearNpcShopNtf();
-		ntf.type = (uint)ENpcShopType.ENST_LOW;
-		GSNetManager.Instance.DealPacket("protocol.GCAppearNpcShopNtf", ntf);
-		Assert.True(FightController.Instance.hasModal);
-
-		Continue(PlayedToResult());
-		Assert.NotNull(FindShown(Consts.GM_03Fight_MeetMysteriousStore + "(Clone)"));
+		SpriteLink merchant = Shown(Consts.GM_03Fight_MeetMysteriousStore).GetComponent<SpriteLink>();
+		Assert.Equal(LanguageManager.Instance.GetTextById("static.mysteriousStore.desc01"), merchant.GetSpriteText("desc").text);
+		Click(merchant.GetButton("jump"));
+		Assert.NotNull(Shown(Consts.GM_011QiYu));
+		Assert.True(RunUntil(() => AdventureDataManager.Instance.hasOpenMysteriousStorePanel), "store shown");
 	}
 
-	// a stage fought with no helper: what the stage's fight button does
-	// (NewSingleDungeonController.OnClickFight), then the helper screen's back button
-	void FightStage()
+	[Fact]
+	public void E_WhatTheRoleLacksIsRefused()
 	{
-		FightController.Instance.StartFight(FightType.Common, new object[] { StageId, NormalDungeon });
+		EnterDungeonMap();
+		OpenChapter(0);
+		uint stamina = Stamina(), gold = HeroData.Instance.GetRoleGold();
+
+		// a stage not reached, one of another type, a sweep and a box without the stars, an advice, a
+		// joust and a contest that never came, a taunt to a player that does not exist
+		GSNetManager.Instance.SendCGInstanceMonsterReq(Normal, 102);
+		GSNetManager.Instance.SendCGInstanceMonsterReq(Hard, 101);
+		GSNetManager.Instance.SendCGInstanceMonsterMopUpReq(101, Normal);
+		GSNetManager.Instance.SendCGGetDungeonGiftReq(1, Normal, 0);
+		GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", new CGExpertAdviceGiftReq { id = 1 }, false);
+		GSNetManager.Instance.SendCGRoleJoustReq(true);
+		GSNetManager.Instance.SendData("protocol.CGFightInterveneReq", new CGFightInterveneReq { camp1_win = 1 }, false);
+		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 99, (uint)ENChatChannel.Private);
+		Barrier();
+
+		Assert.False(FightController.Instance.IsFighting);
+		Assert.Equal(stamina, Stamina());
+		Assert.Equal(gold, HeroData.Instance.GetRoleGold());
+		Assert.Equal(0u, HeroData.Instance.GetMonsterKillTimes(101));
+		Assert.False(HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0));
+		Assert.Equal(0, ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 99) + ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 0));
+	}
+
+	static uint Coin()
+	{
+		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+	}
+
+	static uint Stamina()
+	{
+		return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
+	}
+
+	// the answers to all that was sent before are in: a game setting asked after them is kept
+	void Barrier()
+	{
+		uint mark = (uint)System.Environment.TickCount & 0xffff;
+		GSNetManager.Instance.SendCGSetGameSettingReq(3001u, mark, string.Empty);
+		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue((EClientSaveData)3001) != null && HeroData.Instance.GameSettingGetValue((EClientSaveData)3001).int_val == mark), "answers in");
+	}
+
+	// In the game with the screens of the dungeons, then the dungeon NPC reached (what MainMenu's
+	// dungeon button walks the hero to): the chapter map.
+	void EnterDungeonMap()
+	{
+		EnterGameWithMenu();
+		PrepareScreens();
+		MapController.Instance.gameObject.SendMessage("OnReachNPC", ConfigInstance.Instance().GetNpcTemplateById(8), SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => NewDungeonMapController.Instance != null && NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[0].GetComponent<UIButtonMessage>() != null), "chapter map");
+	}
+
+	// a chapter of the map clicked: its stage screen, with its opening story told
+	void OpenChapter(int index)
+	{
+		Click(NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[index]);
+		Assert.True(RunUntil(() => !Talk() && NewSingleDungeonController.Instance != null && Cells().Count > 0), "stages shown");
+	}
+
+	// the stage cells of the open chapter
+	static System.Collections.Generic.List<GameObject> Cells()
+	{
+		Transform grid = NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.transform;
+		return grid.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf && g.GetComponent<UIButtonMessage>() != null).ToList();
+	}
+
+	// a stage's cell clicked (chosen)
+	static SpriteLink Select(uint stage)
+	{
+		GameObject cell = Cells().Single(c => (uint)c.GetComponent<UIButtonMessage>().data == stage);
+		if (!cell.GetComponent<SpriteLink>().GetPackedSprite("selectedBg").gameObject.activeSelf)
+			Click(cell);
+		return cell.GetComponent<SpriteLink>();
+	}
+
+	// A stage fought from its cell's fight button, the helpers skipped, at the fastest speed, its
+	// story lines read; played until its result panel (or until done) and, unless kept, closed.
+	GameObject Fight(uint stage, bool keep = false, System.Action talked = null, System.Func<bool> done = null)
+	{
+		Click(Select(stage).GetButton("fightBtn"));
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
 		CompanionController.Instance.gameObject.SendMessage("OnClickJump", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
+		SpriteLink screen = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>();
+		while (Time.timeScale < 3f)
+			Click(screen.GetPackedSprite("speed"));
+		GameObject result = null;
+		Assert.True(RunUntil(() =>
+		{
+			if (Talk() && talked != null)
+				talked();
+			result = Shown(Consts.GM_03FightValuate);
+			return done != null ? done() : result != null;
+		}, 60), "played to the result panel");
+		result = Shown(Consts.GM_03FightValuate);
+		if (!keep && done == null)
+			Continue(result);
+		return result;
+	}
+
+	// the story line shown, if any, read (its click); true when there was one
+	static bool Talk()
+	{
+		foreach (string talk in new[] { Consts.GM_018FB_StoryTalkLeft, Consts.GM_018FB_StoryTalkRight })
+		{
+			GameObject shown = Shown(talk);
+			if (shown != null && shown.activeInHierarchy && shown.GetComponent<UIButtonMessage>() != null)
+			{
+				shown.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+				return true;
+			}
+		}
+		return false;
 	}
 
 	// the result panel of the fight being played
 	GameObject PlayedToResult()
 	{
 		GameObject result = null;
-		Assert.True(RunUntil(() => (result = FindShown(Consts.GM_03FightValuate + "(Clone)")) != null, 60), "played to the result panel");
+		Assert.True(RunUntil(() => (result = Shown(Consts.GM_03FightValuate)) != null, 60), "played to the result panel");
 		return result;
 	}
 
 	// the result panel's continue button
 	static void Continue(GameObject result)
 	{
-		result.GetComponent<SpriteLink>().GetButton("continue").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Click(result.GetComponent<SpriteLink>().GetButton("continue"));
 	}
 
-	// a won fight of one blow: the hero against a monster
-	static PBFightProcedure OneBlowFight()
+	static void Click(Component button)
 	{
-		PBFightProcedure p = new PBFightProcedure();
-		p.camp1.Add(new PBFightFormation());
-		p.camp1[0].fighters.Add(new PBFighter { template_id = 1001, pos = 0, hp = 100, max_hp = 100 });
-		p.camp2.Add(new PBFightFormation());
-		p.camp2[0].fighters.Add(new PBFighter { template_id = 1003, pos = 4, hp = 100, max_hp = 100 });
-		PBAttackPrimitive blow = new PBAttackPrimitive();
-		blow.attackers.Add(new PBAttacker { camp = 1, pos = 0, major_target_camp = 2, major_target_pos = 4 });
-		blow.defenders.Add(new PBDefender { camp = 2, pos = 4, hurt = 100 });
-		PBRound round = new PBRound();
-		round.attacks.Add(blow);
-		PBFightSequence sequence = new PBFightSequence();
-		sequence.rounds.Add(round);
-		sequence.camp1_win = true;
-		p.sequences.Add(sequence);
-		p.camp1_win = true;
-		return p;
+		Click(button.gameObject);
 	}
 
-	// a dialog met in a fight (a prefab not here): its blank stand-in with its buttons
-	static GameObject PrepareModal(string name, params string[] buttons)
+	static void Click(GameObject button)
 	{
-		GameObject modal = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
-		NewLink(modal).buttons = Buttons(modal, buttons);
+		button.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+	}
+
+	// the warriors of one side on the fight screen
+	static System.Collections.Generic.List<OneCharactor> Charactors(bool left)
+	{
+		GameObject screen = Shown(Consts.GM_03Fight);
+		return screen == null ? new System.Collections.Generic.List<OneCharactor>()
+			: screen.GetComponentsInChildren<OneCharactor>().Where(c => c.belongToFighter != null && c.belongToFighter.isLeft == left).ToList();
+	}
+
+	// where a formation position of the left side stands on the field (the screen's self at 0)
+	static Vector3 FieldPos(uint pos)
+	{
+		return pos == 0 ? Vector3.zero : new Vector3(-30f, -70f, -10f);
+	}
+
+	// the entry of the last advice on the adventure board (prefab part, not here: a blank stand-in
+	// with the parts the entry reads)
+	static ExpertAdvice AdviceEntry()
+	{
+		GameObject entry = new GameObject("Teach");
+		Widgets(entry, "normalBtn", "doubleRewardBtn", "exp", "cd", "cdtext", "btnlabel", "image", "warriorName", "btnTrans", "cdTrans");
+		ExpertAdvice advice = entry.AddComponent<ExpertAdvice>();
+		PlayerLoop.RunFrame();
+		advice.SetDataAndRefresh(AdventureDataManager.Instance.GetLastAdviceData());
+		return advice;
+	}
+
+	static GameObject Prefab(string name)
+	{
+		return ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
+	}
+
+	// the named parts of a prefab, each a label, a sprite, a button and a transform at once
+	static SpriteLink Widgets(GameObject root, params string[] names)
+	{
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.buttons = Buttons(root, names);
+		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
+		link.sprites = names.Select(n => new NameToSprite { name = n, sprite = Node(root, n).gameObject.AddComponent<UISprite>() }).ToArray();
+		link.transforms = names.Select(n => new NameToTransform { name = n, trans = Node(root, n) }).ToArray();
+		return link;
+	}
+
+	// children at the paths, each a label and a sprite
+	static void Parts(GameObject root, params string[] paths)
+	{
+		foreach (string path in paths)
+		{
+			GameObject part = Node(root, path).gameObject;
+			part.AddComponent<UILabel>();
+			part.AddComponent<UISprite>();
+		}
+	}
+
+	// a scroll list: a clipping scroll view with a dynamic grid in it
+	static NameToScrollList Scroll(GameObject root, string name)
+	{
+		Transform view = Node(root, name);
+		view.gameObject.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, 0f, 1000f, 600f);
+		ScrollList scroll = new ScrollList { panel = view.gameObject.AddComponent<UIScrollView>() };
+		scroll.grid = Node(view.gameObject, "grid").gameObject.AddComponent<UIGrid>();
+		scroll.gridDyn = scroll.grid.gameObject.AddComponent<UIGridDyn>();
+		return new NameToScrollList { name = name, scroll = scroll };
+	}
+
+	// count slots named name0.. under name, each with the parts at the paths
+	static NameTransformArr Slots(GameObject root, string name, int count, params string[] paths)
+	{
+		Transform[] slots = new Transform[count];
+		for (int i = 0; i < count; ++i)
+		{
+			slots[i] = Node(root, name + "/" + name + i);
+			Parts(slots[i].gameObject, paths);
+		}
+		return new NameTransformArr { name = name, transforms = slots };
+	}
+
+	// a dialog met in a fight (a prefab not here): its blank stand-in with its parts
+	static GameObject PrepareModal(string name, params string[] parts)
+	{
+		GameObject modal = Prefab(name);
+		Widgets(modal, parts);
 		return modal;
 	}
 
-	// The fight screen, its start animation and its result panel are prefabs (engine content that
-	// is not here): their blank stand-ins get the named parts that the fight code looks up.
-	static void PrepareFightPrefabs()
+	// The screens of the dungeons and fights are prefabs (engine content that is not here): their
+	// blank stand-ins get the named parts that the code looks up, and the controllers they carry.
+	static void PrepareScreens()
 	{
-		// the login scene's camera is not here either: what its OnAwake makes after it
-		SoundManager.CreateInstance();
-		PoolManager.CreateInstance();
-		AddGameSceneCamera();
+		Widgets((GameObject)ResourceLoader.LoadResourceByName(Consts.LoginPrefabPath + Consts.LG_05LoadMapAni), "prompt");
+		Widgets(Prefab(Consts.Ani001_ChengGong), "text");
 
-		GameObject fight = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight);
-		SpriteLink link = NewLink(fight);
-		link.transforms = Transforms(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "fightRoot/self", "fightRoot/other");
+		// the chapter map: two chapters, the normal and hard toggles
+		GameObject map = Prefab("06Map");
+		SpriteLink mapLink = Widgets(map, "closeBtn", "nowpos", "leftSign", "rightSign");
+		mapLink.scrollLists = new[] { Scroll(map, "list") };
+		mapLink.transArr = new[] { Slots(map, "maps", 2, "Name/Name", "00/KLJ", "kuang", "00/star/01", "00/star/02", "00/star/03", "Shuo", "Background") };
+		UIToggle normal = Node(map, "normal").gameObject.AddComponent<UIToggle>(), hard = Node(map, "hard").gameObject.AddComponent<UIToggle>();
+		normal.group = hard.group = 1;
+		hard.gameObject.AddComponent<BoxCollider>();
+		Node(map, "hard/lock");
+		mapLink.radioBtns = new[] { new NameToRadioButton { name = "normal", radioBtn = normal }, new NameToRadioButton { name = "hard", radioBtn = hard } };
+		map.AddComponent<NewDungeonMapController>();
+
+		// the stage screen, its stage cells and its star boxes with their dialog
+		GameObject stages = Prefab(Consts.GM_018FB);
+		SpriteLink stagesLink = Widgets(stages, "closebtn", "backBtn", "respect", "hard", "loot", "limit", "fbName", "hardName", "star", "tili", "coin", "exp", "respectdesc",
+			"fbBG", "item0", "item1", "item2", "itemBG0", "itemBG1", "itemBG2");
+		Parts(stages, "loot/Item01/Sign/Label", "loot/Item02/Sign/Label", "loot/Item03/Sign/Label");
+		stagesLink.scrollLists = new[] { Scroll(stages, "list") };
+		stagesLink.transArr = new[] { Slots(stages, "gifts", 2, "Label", "giftIcon", "openIcon", "Ani") };
+		stages.AddComponent<NewSingleDungeonController>();
+		// the copy the scene pooled before the prefab had its parts
+		Object.Destroy(PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_018FB));
+		GameObject cell = Prefab(Consts.GM_FB_Res);
+		Widgets(cell, "selectedBg", "icon", "boss", "kuang", "mopup", "fightBtn", "getBtn", "main", "boxAni", "box", "index", "name");
+		Parts(cell, "main/BoxStar", "main/hasGot", "main/XinBG", "main/Xin/Star1", "main/Xin/Star2", "main/Xin/Star3");
+		Prefab(Consts.GM_018NextFB);
+		GameObject box = Prefab(Consts.GM_063KaiFuLibao_Res);
+		Widgets(box, "btn", "days").transArr = new[] { Slots(box, "reward", 4, "Icon", "Quality", "name", "Num", "Child/L01") };
+		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu);
+		Widgets(rewards, "btn", "okBtn").transArr = new[] { Slots(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child/L01") };
+		foreach (string talk in new[] { Consts.GM_018FB_StoryTalkLeft, Consts.GM_018FB_StoryTalkRight })
+			Widgets(Prefab(talk), "image", "talk");
+
+		// the sweep dialogs and the rows of the sweep
+		GameObject sweepSet = Prefab(Consts.GM_SaoDangSet);
+		Widgets(sweepSet, "closebtn", "start", "curtimes", "cost", "maxtimes", "myaction", "limitTimes").sliders = new[] { new NameToSlider { name = "times", slider = Node(sweepSet, "times").gameObject.AddComponent<UISlider>() } };
+		sweepSet.AddComponent<SaoDangSetController>();
+		GameObject sweep = Prefab(Consts.GM_SaoDang);
+		Widgets(sweep, "closebtn", "start").scrollLists = new[] { Scroll(sweep, "list") };
+				GameObject sweepRow = Prefab(Consts.GM_SaoDangRes01);
+		Widgets(sweepRow, "dropText", "point", "dropItem");
+		Parts(sweepRow, "dropText/exp", "point/num");
+		for (int i = 0; i < 4; ++i)
+			Widgets(Node(sweepRow, "dropItem/Item" + i).gameObject, "icon", "quality", "num", "name", "hun");
+
+		// the fight screen, its start animation, its contest and its result panel
+		GameObject fight = Prefab(Consts.GM_03Fight);
+		SpriteLink link = Widgets(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "endFightBtn", "fight", "speed");
+		link.transforms = link.transforms.Concat(new[] { new NameToTransform { name = "self", trans = Node(fight, "fightRoot/self") }, new NameToTransform { name = "other", trans = Node(fight, "fightRoot/other") } }).ToArray();
 		Node(fight, "fightUI/TopUI");
-		foreach (string label in new[] { "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV" })
-			Node(fight, label).gameObject.AddComponent<UILabel>();
-		link.buttons = Buttons(fight, "endFightBtn");
-		link.sprites = new[] { Sprite(fight, "fight"), Sprite(fight, "speed") };
-
-		GameObject start = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_StartAnim);
-		start.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
-
-		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
-		SpriteLink valuateLink = NewLink(valuate);
-		valuateLink.transforms = Transforms(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars");
-		foreach (string star in new[] { "stars/Xin01", "stars/Xin02", "stars/Xin03" })
-			Node(valuate, star);
-		valuateLink.dynamicTexts = new[] { Text(valuate, "valuate"), Text(valuate, "reward"), Text(valuate, "rewardVal") };
-		valuateLink.buttons = Buttons(valuate, "review", "continue", "voice", "exit");
+		Parts(fight, "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV");
+		Prefab(Consts.GM_03Fight_StartAnim).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		GameObject contest = Prefab(Consts.GM_03Fight_ComposeInnerPowerStartAnim);
+		Widgets(contest, "blood1", "innerPower1", "blood2", "innerPower2");
+		contest.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
+		GameObject valuate = Prefab(Consts.GM_03FightValuate);
+		SpriteLink valuateLink = Widgets(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars", "valuate", "rewardVal",
+			"review", "continue", "voice", "exit", "installcard", "installequip", "installskill", "equipstrengthen", "skillupgrade", "develop", "acupointupgrade");
+		Parts(valuate, "stars/Xin01", "stars/Xin02", "stars/Xin03");
 		valuateLink.transArr = new[] { new NameTransformArr { name = "rewards", transforms = new Transform[0] }, new NameTransformArr { name = "warriors", transforms = new Transform[0] } };
+		Widgets(Node(valuate, "lose").gameObject, "reminderLabel", "other", "blood", "coin");
+		Widgets(Node(valuate, "joustWin").gameObject, "stars", "normal", "roleName");
+		Parts(Node(valuate, "joustWin").gameObject, "stars/Xin01", "stars/Xin02", "stars/Xin03");
+
+		// the dialogs met after a fight, and the adventure board the merchant's leads to
+		PrepareModal(Consts.GM_03Fight_JoustModal, "closeBtn", "allOutBtn", "normalBtn", "name", "worth", "allOutDesc", "winDesc", "myWorth", "image").AddComponent<JoustModal>();
+		PrepareModal(Consts.GM_03Fight_MeetExpert, "sure", "close", "cd", "image", "warriorName").AddComponent<MeetExpertModal>();
+		PrepareModal(Consts.GM_03Fight_MeetMysteriousStore, "close", "jump", "desc", "left", "time", "warriorName").AddComponent<MeetMysteriousStoreModal>();
+		GameObject board = Prefab(Consts.GM_011QiYu);
+		Widgets(board, "closeBtn", "item", "MysteriousStore", "Teach").scrollLists = new[] { Scroll(board, "list") };
+		Parts(board, "item/icon", "item/open");
+		Node(board, "MysteriousStore").gameObject.AddComponent<MysteriousStoreBase>();
+		board.AddComponent<AdventurePanel>();
 
 		// the helper screen (its list, skip and close buttons, page count) and its formation dialog
 		// (nine drop places, nine slots with icon, quality and combo badge)
-		GameObject helpers = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
-		SpriteLink helpersLink = NewLink(helpers);
-		Transform list = Node(helpers, "list");
-		helpersLink.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { gridDyn = list.gameObject.AddComponent<UIGridDyn>(), panel = list.gameObject.AddComponent<UIScrollView>() } } };
-		helpersLink.buttons = Buttons(helpers, "closeBtn", "backBtn");
-		helpersLink.dynamicTexts = new[] { Text(helpers, "page") };
+		GameObject helpers = Prefab(Consts.GM_058DaXiaXiangZhu);
+		Widgets(helpers, "closeBtn", "backBtn", "page").scrollLists = new[] { Scroll(helpers, "list") };
 		helpers.AddComponent<CompanionController>();
-		GameObject place = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu_BuZhen);
-		SpriteLink placeLink = NewLink(place);
+		GameObject helper = Prefab(Consts.GM_058DaXiaXiangZhu_Res);
+		Widgets(helper, "maxLevel", "heji", "name", "roleName", "level", "price", "check", "btn", "warrior", "quality", "qualityBG", "jiayi", "fighter");
+		Parts(helper, "fighter/Fighter");
+		helper.GetComponent<SpriteLink>().transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] }, new NameTransformArr { name = "starBG", transforms = new Transform[0] } };
+		GameObject place = Prefab(Consts.GM_058DaXiaXiangZhu_BuZhen);
+		SpriteLink placeLink = Widgets(place, "closebtn", "challenge");
 		Transform[] drops = new Transform[9];
 		Transform[] slots = new Transform[9];
 		for (int i = 0; i < 9; ++i)
 		{
 			drops[i] = Node(place, "drop" + i);
 			slots[i] = Node(place, "slot" + i);
-			foreach (string part in new[] { "Icon", "Quality", "compose/text" })
-				Node(place, "slot" + i + "/" + part).gameObject.AddComponent<UISprite>();
+			Parts(slots[i].gameObject, "Icon", "Quality", "compose/text");
 		}
 		placeLink.transArr = new[] { new NameTransformArr { name = "allRecvEventTrans", transforms = drops }, new NameTransformArr { name = "allWarriorTrans", transforms = slots } };
-		placeLink.buttons = Buttons(place, "closebtn", "challenge");
 		place.AddComponent<CompanionFormationController>();
 	}
 
-	static NameToTransform[] Transforms(GameObject root, params string[] paths)
-	{
-		NameToTransform[] all = new NameToTransform[paths.Length];
-		for (int i = 0; i < paths.Length; ++i)
-			all[i] = new NameToTransform { name = paths[i].Substring(paths[i].LastIndexOf('/') + 1), trans = Node(root, paths[i]) };
-		return all;
-	}
-
-	static NameToSprite Sprite(GameObject root, string name)
-	{
-		return new NameToSprite { name = name, sprite = Node(root, name).gameObject.AddComponent<UISprite>() };
-	}
-
-	static NameToSpriteText Text(GameObject root, string name)
-	{
-		return new NameToSpriteText { name = name, text = Node(root, "texts/" + name).gameObject.AddComponent<UILabel>() };
-	}
-
 	// a screen that the game scene shows on one of its anchors
-	static GameObject FindShown(string name)
+	static GameObject Shown(string name)
 	{
 		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
 		{
-			GameObject found = FindDeep(anchor.transform, name);
+			GameObject found = FindDeep(anchor.transform, name + "(Clone)");
 			if (found != null)
 				return found;
 		}
