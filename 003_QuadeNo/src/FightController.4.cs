@@ -1005,8 +1005,8 @@ public partial class FightController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Closes the fight: its screen goes, the map's music comes back and what waited for the
-	/// fight's end is called.
+	/// Closes the fight: its screen goes, the screens under it and the map's music come back and
+	/// what waited for the fight's end is called.
 	/// </summary>
 	private void OnClose()
 	{
@@ -1022,7 +1022,10 @@ public partial class FightController : MonoBehaviour
 		if (nowFightSenceGO != null)
 			Destroy(nowFightSenceGO);
 		nowFightSenceGO = null;
+		// The screens under the fight come back, the top one shown again if it was closed down to
+		// while the fight played.
 		GameSceneController.Instance.ShowOldUI();
+		GameSceneController.Instance.ShowNowPanel();
 		SoundManager.Instance().PlayGameSceneMusic();
 
 		FightEndDelegate del = fightEndDel;

@@ -51,8 +51,9 @@ namespace LocalServer
 		private PBRelyOnCard helper;
 		private uint helperPos;
 		private readonly Dictionary<uint, uint> relyPos = new Dictionary<uint, uint>();
-		// the last fight's contest, its result and loot, until the client asks for it
+		// the last fight's inner-power contest: its word, and what a won one gives when the client asks for it
 		private GCFightInterveneAck contest;
+		private Func<List<object>, PBLootReward> contestAward;
 		// the player met and not jousted yet, the experts' advices not taken
 		private GCAddJoustRoleNtf joustMet;
 		private readonly Dictionary<uint, PBExpertAdvice> advices = new Dictionary<uint, PBExpertAdvice>();
@@ -317,7 +318,8 @@ namespace LocalServer
 		// the fight of the two sides. Round after round each living fighter with an attack, camp1's first and each
 		// side by its positions, strikes the living enemy of the lowest position for it; the side left standing wins.
 		// When both stand after MAX_ROUNDS, their inner powers contend: the side with more hp and inner power
-		// left wins it (camp2 on a tie), and the contest is kept for the client's CGFightInterveneReq.
+		// left wins it (camp2 on a tie), and the contest is kept for the client's CGFightInterveneReq; a caller
+		// whose fight gives something sets contestAward, given when the client asks.
 		private PBFightProcedure FightProcedure(PBFightFormation camp1, PBFightFormation camp2)
 		{
 			PBFightProcedure procedure = new PBFightProcedure();
@@ -365,6 +367,7 @@ namespace LocalServer
 			}
 			sequence.camp1_win = Standing(camp2, hp) == null && Standing(camp1, hp) != null;
 			contest = null;
+			contestAward = null;
 			if (Standing(camp1, hp) != null && Standing(camp2, hp) != null)
 			{
 				PBCompareInnerPower power = new PBCompareInnerPower();
@@ -394,16 +397,22 @@ namespace LocalServer
 			return side.fighters.Where(f => hp[f] > 0).OrderBy(f => f.pos).FirstOrDefault();
 		}
 
-		// the word on the last fight's inner-power contest, as the fight decided it, with its loot; once
+		// the word on the last fight's inner-power contest, as the fight decided it, with what it gives; once
 		private IEnumerable<object> Answer_CGFightInterveneReq(CGFightInterveneReq req)
 		{
 			GCFightInterveneAck ack = contest ?? new GCFightInterveneAck();
+			List<object> notices = new List<object>();
 			if (contest == null)
 			{
 				ack.err_code = ERR_FAILED;
 			}
-			ack.loot_reward = ack.loot_reward ?? new PBLootReward();
+			ack.loot_reward = contestAward != null ? contestAward(notices) : new PBLootReward();
 			contest = null;
+			contestAward = null;
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			yield return ack;
 		}
 
@@ -452,7 +461,8 @@ namespace LocalServer
 
 		// a stage fought: refused when unknown, not reached, above the hero's level, out of attempts or of stamina;
 		// else the stamina is taken and the role's formation (with the helper invited) fights the stage's monsters.
-		// A won fight gives the stars, loot and progress, then the ack, then what the stage meets.
+		// A won fight gives the stars, loot and progress (after a contest, when the client asks for its word),
+		// then the ack, then what the stage meets.
 		private IEnumerable<object> Answer_CGInstanceMonsterReq(CGInstanceMonsterReq req)
 		{
 			GCInstanceMonsterAck ack = new GCInstanceMonsterAck();
@@ -467,14 +477,16 @@ namespace LocalServer
 				yield return ack;
 				yield break;
 			}
-			uint stars;
-			stageStars.TryGetValue(req.id, out stars);
-			ack.is_first = stars == 0;
+			uint had;
+			stageStars.TryGetValue(req.id, out had);
+			ack.is_first = had == 0;
 			ack.fight_procedure = FightProcedure(HelpedFormation(), MonsterFormation(Tables.U(stage, "对象ID")));
-			ack.rewards = ack.fight_procedure.camp1_win ? StageWon(stage, Stars(ack.fight_procedure), notices) : new PBLootReward();
-			if (contest != null)
+			bool won = ack.fight_procedure.camp1_win;
+			uint stars = Stars(ack.fight_procedure);
+			ack.rewards = won && contest == null ? StageWon(stage, stars, notices) : new PBLootReward();
+			if (contest != null && won)
 			{
-				contest.loot_reward = ack.rewards;
+				contestAward = n => StageWon(stage, stars, n);
 			}
 			foreach (object notice in notices)
 			{
@@ -534,8 +546,8 @@ namespace LocalServer
 			return Tables.Formula("expert_advice.get_info_by_type", args);
 		}
 
-		// one round of a sweep of a 3-star stage, for its stamina and an attempt: the role's formation fights the
-		// stage's monsters; a won round gives the kill and the loot
+		// one round of a sweep of a 3-star stage, at the VIP level that vipcontrol.txt opens it at, for its cost and
+		// an attempt: the role's formation fights the stage's monsters; a won round gives the kill and the loot
 		private IEnumerable<object> Answer_CGInstanceMonsterMopUpReq(CGInstanceMonsterMopUpReq req)
 		{
 			GCInstanceMonsterMopUpAck ack = (GCInstanceMonsterMopUpAck)AckOf("protocol.CGInstanceMonsterMopUpReq", req);
@@ -543,7 +555,9 @@ namespace LocalServer
 			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
 			uint stars;
 			stageStars.TryGetValue(req.id, out stars);
-			if (stage == null || stars < 3 || Kills(req.id) >= Tables.U(stage, "击杀次数") || !Pay(Constant(STAGE_COST), 1, notices))
+			Dictionary<string, string> open = Tables.Rows("vipcontrol").FirstOrDefault(v => Tables.U(v, "功能") == (uint)EVIPControlType.MOPUP);
+			if (stage == null || stars < 3 || Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(open, "VIPLevel") || Kills(req.id) >= Tables.U(stage, "击杀次数")
+				|| !Pay(Constant(STAGE_COST), 1, notices))
 			{
 				ack.error_code = ERR_FAILED;
 				yield return ack;
@@ -551,6 +565,7 @@ namespace LocalServer
 			}
 			ack.win = FightProcedure(RoleFormation(), MonsterFormation(Tables.U(stage, "对象ID"))).camp1_win;
 			contest = null;
+			contestAward = null;
 			ack.rewards = ack.win ? StageWon(stage, 0, notices) : new PBLootReward();
 			foreach (object notice in notices)
 			{
@@ -615,18 +630,13 @@ namespace LocalServer
 				}
 			}
 			ack.procedure = FightProcedure(camp1, OtherRoleFormation(joustMet.role_base.role_id, MET_ROLE_WARRIOR));
-			ack.loot_reward = new PBLootReward();
-			if (ack.procedure.camp1_win)
-			{
-				GiveParam(EParamAwardType.PARAM_AWARD_SILVER, joustMet.win_coin, ack.loot_reward, notices);
-			}
-			else
-			{
-				PayParam(EConsumptionParams.ECP_COIN, Math.Min(joustMet.lost_coin, RoleInt(ERoleIntVars.ERIV_Coin)), notices);
-			}
+			GCAddJoustRoleNtf met = joustMet;
+			bool won = ack.procedure.camp1_win;
+			Func<List<object>, PBLootReward> award = n => JoustOver(met, won, n);
+			ack.loot_reward = contest == null ? award(notices) : new PBLootReward();
 			if (contest != null)
 			{
-				contest.loot_reward = ack.loot_reward;
+				contestAward = award;
 			}
 			joustMet = null;
 			foreach (object notice in notices)
@@ -634,6 +644,21 @@ namespace LocalServer
 				yield return notice;
 			}
 			yield return ack;
+		}
+
+		// what a joust gives: the coin the meeting named when won; its lost coin taken when lost
+		private PBLootReward JoustOver(GCAddJoustRoleNtf met, bool won, List<object> notices)
+		{
+			PBLootReward reward = new PBLootReward();
+			if (won)
+			{
+				GiveParam(EParamAwardType.PARAM_AWARD_SILVER, met.win_coin, reward, notices);
+			}
+			else
+			{
+				PayParam(EConsumptionParams.ECP_COIN, Math.Min(met.lost_coin, RoleInt(ERoleIntVars.ERIV_Coin)), notices);
+			}
+			return reward;
 		}
 
 		// an expert's advice taken, once: its exp at the hero's level (doubled for the cost of the expert's type)

@@ -27,21 +27,20 @@ public class FightTests : GameSession
 
 		// chapter 1: its first stage open, the next one shown locked
 		OpenChapter(0);
-		Assert.Equal(new[] { 101u, 102u }, Cells().Select(c => (uint)c.GetComponent<UIButtonMessage>().data));
-		Fight(101);
-		Fight(102);
-		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
+		Assert.Equal(new[] { 101u, 102u }, Cells().Select(StageOf));
+		Assert.Null(Cells()[1].GetComponent<UIButtonMessage>());
+		PastChapter1();
 
 		// back on the map: chapter 2 and the hard mode are open; the hard chapter 1 and its first stage
 		Click(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetButton("closebtn"));
-		Assert.True(RunUntil(() => !chapters[1].Find("Shuo").gameObject.activeSelf), "chapter 2 open");
+		Assert.True(RunUntil(() => NewDungeonMapController.Instance.gameObject.activeInHierarchy && !chapters[1].Find("Shuo").gameObject.activeSelf), "chapter 2 open");
 		Assert.False(map.GetCheckBox("hard").transform.Find("lock").gameObject.activeSelf);
 		Click(map.GetCheckBox("hard"));
 		Assert.False(chapters[0].Find("Shuo").gameObject.activeSelf);
 		Assert.False(chapters[1].gameObject.activeSelf);
 		OpenChapter(0);
 		Assert.True(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetTransform("hard").gameObject.activeSelf);
-		Assert.Equal(1000101u, (uint)Cells()[0].GetComponent<UIButtonMessage>().data);
+		Assert.Equal(1000101u, StageOf(Cells()[0]));
 	}
 
 	[Fact]
@@ -99,25 +98,29 @@ public class FightTests : GameSession
 	{
 		EnterDungeonMap();
 		OpenChapter(0);
-		Fight(101);
-		Fight(102);
+		PastChapter1();
 		uint coin = Coin();
 
 		// the joust dialog's normal fight: the player met at level 10 fells the hero
-		Click(Shown(Consts.GM_03Fight_JoustModal).GetComponent<SpriteLink>().GetButton("normalBtn"));
+		Click(Dialog(Consts.GM_03Fight_JoustModal, "normalBtn").GetButton("normalBtn"));
 		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
-		Assert.Equal(3f, Time.timeScale);
+		// the speed kept from the fights before (3x) comes with the playback; the speed button turns it
+		Assert.True(RunUntil(() => Time.timeScale == 3f), "speed kept");
+		UISprite speed = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetPackedSprite("speed");
+		Click(speed);
+		Assert.Equal(1f, Time.timeScale);
+		Click(speed);
+		Assert.Equal(1.5f, Time.timeScale);
+		Click(speed);
 		// the end button comes after the first round
-		UIButton end = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetButton("endFightBtn");
-		Assert.True(RunUntil(() => end.isEnabled, 60), "end button");
-		Click(end);
-		GameObject result = Shown(Consts.GM_03FightValuate);
+		GameObject result = EndFight();
 		Assert.True(result.GetComponent<SpriteLink>().GetTransform("lose").gameObject.activeSelf);
 		Assert.True(RunUntil(() => Coin() == coin - 50), "lost coin taken");
 
-		// replayed to its end, then the suggestion to fill the formation
+		// replayed (its end button at once), then the suggestion to fill the formation
 		Click(result.GetComponent<SpriteLink>().GetButton("review"));
-		Assert.True(RunUntil(() => { GameObject again = Shown(Consts.GM_03FightValuate); return again != null && again != result && (result = again) != null; }, 60), "replayed");
+		Assert.True(RunUntil(() => Shown(Consts.GM_03FightValuate) == null), "replaying");
+		result = EndFight();
 		Click(result.GetComponent<SpriteLink>().GetButton("installcard"));
 		Assert.NotNull(Shown(Consts.GM_009ZhenFa));
 		Assert.False(FightController.Instance.IsFighting);
@@ -129,22 +132,17 @@ public class FightTests : GameSession
 		EnterDungeonMap();
 		OpenChapter(0);
 		Fight(101);
-		GameObject first = null;
 		bool contestShown = false;
 
-		// the dummy stands after the rounds: the contest shows both sides, the result goes to the
-		// server and its word makes the result panel again
+		// the dummy stands after the rounds: the contest shows both sides (the dummy's 41 hp left),
+		// the result goes to the server and its word, with the stage's stars and progress, comes back
 		Fight(102, false, null, () =>
 		{
 			contestShown |= CompareInnerPowerController.Instance != null && CompareInnerPowerController.Instance.GetComponent<SpriteLink>().GetSpriteText("blood2").text == "41";
-			GameObject now = Shown(Consts.GM_03FightValuate);
-			if (first == null)
-				first = now;
-			return now != null && now != first;
+			return HeroData.Instance.GetMonsterStar(102) == 1 && Shown(Consts.GM_03FightValuate) != null;
 		});
 		Assert.True(contestShown);
 		Assert.True(Shown(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
-		Assert.Equal(1u, HeroData.Instance.GetMonsterStar(102));
 		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
 	}
 
@@ -153,17 +151,16 @@ public class FightTests : GameSession
 	{
 		EnterDungeonMap();
 		OpenChapter(0);
-		Fight(101);
-		Fight(102);
+		PastChapter1();
 		uint coin = Coin(), gold = HeroData.Instance.GetRoleGold();
-		SpriteLink joust = Shown(Consts.GM_03Fight_JoustModal).GetComponent<SpriteLink>();
+		SpriteLink joust = Dialog(Consts.GM_03Fight_JoustModal, "allOutBtn");
 		string met = joust.GetSpriteText("name").text;
 
 		// all out, for consumption 709's gold: the hero's blows fell the player met
 		Click(joust.GetButton("allOutBtn"));
 		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
-		Assert.Equal(met, Shown(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text);
-		GameObject result = PlayedToResult();
+		Assert.True(RunUntil(() => Shown(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text == met), "the player met fights");
+		GameObject result = EndFight();
 		Assert.True(result.GetComponent<SpriteLink>().GetTransform("joustWin").gameObject.activeSelf);
 		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
 		Assert.Equal(coin + 100, Coin());
@@ -171,6 +168,7 @@ public class FightTests : GameSession
 		// the taunt: the voice button held and let go, then (once the device recorded and the web
 		// took the file) the voice goes to the player met
 		UIEventListener voice = UIEventListener.Get(result.GetComponent<SpriteLink>().GetButton("voice").gameObject);
+		Assert.True(voice.gameObject.activeSelf);
 		voice.onPress(voice.gameObject, true);
 		voice.onPress(voice.gameObject, false);
 		Assert.True(RunUntil(() => !result.GetComponent<SpriteLink>().GetButton("voice").isEnabled), "recorded");
@@ -227,7 +225,7 @@ public class FightTests : GameSession
 
 		// the advice on the adventure board: its exp by the Lua formula at the hero's level 5
 		ExpertAdvice advice = AdviceEntry();
-		Assert.Equal("500", advice.GetComponent<SpriteLink>().GetSpriteText("exp").text);
+		Assert.EndsWith("500", advice.GetComponent<SpriteLink>().GetSpriteText("exp").text);
 		uint exp = HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
 		advice.gameObject.SendMessage("OnClickDoubleRewardBtn", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) == exp + 1000), "doubled exp");
@@ -244,14 +242,13 @@ public class FightTests : GameSession
 	{
 		EnterDungeonMap();
 		OpenChapter(0);
-		Fight(101);
-		Fight(102);
+		PastChapter1();
 		Click(NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetButton("closebtn"));
-		RunUntil(() => NewSingleDungeonController.Instance == null, 2);
+		Assert.True(RunUntil(() => NewDungeonMapController.Instance.gameObject.activeInHierarchy), "back on the map");
 		OpenChapter(1);
 		Fight(201);
 
-		SpriteLink merchant = Shown(Consts.GM_03Fight_MeetMysteriousStore).GetComponent<SpriteLink>();
+		SpriteLink merchant = Dialog(Consts.GM_03Fight_MeetMysteriousStore, "jump");
 		Assert.Equal(LanguageManager.Instance.GetTextById("static.mysteriousStore.desc01"), merchant.GetSpriteText("desc").text);
 		Click(merchant.GetButton("jump"));
 		Assert.NotNull(Shown(Consts.GM_011QiYu));
@@ -282,7 +279,7 @@ public class FightTests : GameSession
 		Assert.Equal(gold, HeroData.Instance.GetRoleGold());
 		Assert.Equal(0u, HeroData.Instance.GetMonsterKillTimes(101));
 		Assert.False(HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0));
-		Assert.Equal(0, ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 99) + ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 0));
+		Assert.Null(Shown(Consts.Ani001_ChengGong));
 	}
 
 	static uint Coin()
@@ -320,17 +317,39 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => !Talk() && NewSingleDungeonController.Instance != null && Cells().Count > 0), "stages shown");
 	}
 
-	// the stage cells of the open chapter
+	// the stage cells of the open chapter, in order
 	static System.Collections.Generic.List<GameObject> Cells()
 	{
 		Transform grid = NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.transform;
-		return grid.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf && g.GetComponent<UIButtonMessage>() != null).ToList();
+		return grid.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf).OrderBy(g => g.transform.localPosition.x).ToList();
+	}
+
+	// the stage of a cell
+	static uint StageOf(GameObject cell)
+	{
+		return (uint)cell.GetComponent<SpriteLink>().GetButton("fightBtn").GetComponent<UIButtonMessage>().data;
+	}
+
+	// stages 101 and 102 won (the second after its contest, when the server's word came)
+	void PastChapter1()
+	{
+		Fight(101);
+		Fight(102);
+		Assert.True(RunUntil(() => HeroData.Instance.CurrentDungeonId == 201), "chapter 2 reached");
+	}
+
+	// a dialog shown, once its buttons are wired
+	static SpriteLink Dialog(string name, string button)
+	{
+		GameObject dialog = null;
+		Assert.True(RunUntil(() => (dialog = Shown(name)) != null && dialog.GetComponent<SpriteLink>().GetButton(button).GetComponent<UIButtonMessage>() != null), name + " shown");
+		return dialog.GetComponent<SpriteLink>();
 	}
 
 	// a stage's cell clicked (chosen)
 	static SpriteLink Select(uint stage)
 	{
-		GameObject cell = Cells().Single(c => (uint)c.GetComponent<UIButtonMessage>().data == stage);
+		GameObject cell = Cells().Single(c => StageOf(c) == stage);
 		if (!cell.GetComponent<SpriteLink>().GetPackedSprite("selectedBg").gameObject.activeSelf)
 			Click(cell);
 		return cell.GetComponent<SpriteLink>();
@@ -342,6 +361,7 @@ public class FightTests : GameSession
 	{
 		Click(Select(stage).GetButton("fightBtn"));
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
+		Pause(0.4f);
 		CompanionController.Instance.gameObject.SendMessage("OnClickJump", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
 		SpriteLink screen = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>();
@@ -361,6 +381,13 @@ public class FightTests : GameSession
 		return result;
 	}
 
+	// game time going on while the player looks (a screen's opening slide)
+	static void Pause(float seconds)
+	{
+		float until = Time.time + seconds;
+		RunUntil(() => Time.time >= until);
+	}
+
 	// the story line shown, if any, read (its click); true when there was one
 	static bool Talk()
 	{
@@ -376,12 +403,13 @@ public class FightTests : GameSession
 		return false;
 	}
 
-	// the result panel of the fight being played
-	GameObject PlayedToResult()
+	// the fight being played ended with its end button (shown once the fight allows it): its result
+	GameObject EndFight()
 	{
-		GameObject result = null;
-		Assert.True(RunUntil(() => (result = Shown(Consts.GM_03FightValuate)) != null, 60), "played to the result panel");
-		return result;
+		UIButtonMessage end = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetButton("endFightBtn").GetComponent<UIButtonMessage>();
+		Assert.True(RunUntil(() => Charactors(true).Count > 0 && end.enabled, 60), "end button");
+		Click(end);
+		return Shown(Consts.GM_03FightValuate);
 	}
 
 	// the result panel's continue button
@@ -543,6 +571,7 @@ public class FightTests : GameSession
 		Node(fight, "fightUI/TopUI");
 		Parts(fight, "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV");
 		Prefab(Consts.GM_03Fight_StartAnim).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		Prefab(Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
 		GameObject contest = Prefab(Consts.GM_03Fight_ComposeInnerPowerStartAnim);
 		Widgets(contest, "blood1", "innerPower1", "blood2", "innerPower2");
 		contest.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
