@@ -128,11 +128,6 @@ namespace LocalServer
 			return stage != null && Tables.U(stage, "类型") == 1 && StageType(id) == type && id <= CurrentStage(type) ? stage : null;
 		}
 
-		private static uint Constant(uint id)
-		{
-			return Tables.U(Tables.Row("serverconstants", id), "值");
-		}
-
 		private uint Kills(uint id)
 		{
 			uint kills;
@@ -282,22 +277,6 @@ namespace LocalServer
 				}
 				formation.fighters.Add(Fighter(helper.card.template_id, helperPos, helper.master_nick, 10));
 				helper = null;
-			}
-			return formation;
-		}
-
-		// the monsters of a row of monster.txt, each at its position and level, its leader as the hero
-		private PBFightFormation MonsterFormation(uint monsterId)
-		{
-			Dictionary<string, string> monster = Tables.Row("monster", monsterId);
-			PBFightFormation formation = new PBFightFormation();
-			foreach (uint[] m in Tables.Lists(monster, "侠客"))
-			{
-				if (m[0] == Tables.U(monster, "主将位置"))
-				{
-					formation.hero = m[1];
-				}
-				formation.fighters.Add(Fighter(m[1], m[0], string.Empty, m[2]));
 			}
 			return formation;
 		}
@@ -480,7 +459,7 @@ namespace LocalServer
 			uint had;
 			stageStars.TryGetValue(req.id, out had);
 			ack.is_first = had == 0;
-			ack.fight_procedure = FightProcedure(HelpedFormation(), MonsterFormation(Tables.U(stage, "对象ID")));
+			ack.fight_procedure = FightProcedure(HelpedFormation(), MonsterRowFormation(Tables.U(stage, "对象ID")));
 			bool won = ack.fight_procedure.camp1_win;
 			uint stars = Stars(ack.fight_procedure);
 			ack.rewards = won && contest == null ? StageWon(stage, stars, notices) : new PBLootReward();
@@ -563,7 +542,7 @@ namespace LocalServer
 				yield return ack;
 				yield break;
 			}
-			ack.win = FightProcedure(RoleFormation(), MonsterFormation(Tables.U(stage, "对象ID"))).camp1_win;
+			ack.win = FightProcedure(RoleFormation(), MonsterRowFormation(Tables.U(stage, "对象ID"))).camp1_win;
 			contest = null;
 			contestAward = null;
 			ack.rewards = ack.win ? StageWon(stage, 0, notices) : new PBLootReward();

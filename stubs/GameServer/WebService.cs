@@ -1,6 +1,8 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, and the platform session check (always refused).
+// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, and the platform session check (always refused).
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -12,10 +14,12 @@ namespace LocalServer
 	/// HTTP on 127.0.0.1. Paths:
 	///   /server?api=serverList|clientVersion|serverState   (the setting ServerUrl of the client)
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
+	///   /config/script.N.zip                               (the script pack of version N: Resources/lua zipped)
+	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
-	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
+	/// Every answer but the packs is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
 	{
@@ -69,9 +73,9 @@ namespace LocalServer
 				}
 				catch (Exception e)
 				{
+					// an answer that could not be made, or a service stopped under it: the connection is dropped
 					Console.WriteLine("http: " + context.Request.Url + " failed: " + e.Message);
-					context.Response.StatusCode = 500;
-					context.Response.Close();
+					context.Response.Abort();
 				}
 			}
 		}
@@ -124,18 +128,38 @@ namespace LocalServer
 				reply = new Dictionary<string, object> { { "code", 0 } };
 			}
 
-			Console.WriteLine("http: " + context.Request.Url.PathAndQuery + (reply == null ? " -> 404" : ""));
-			if (reply == null)
+			byte[] body = reply != null ? Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply)) : Pack(path);
+			Console.WriteLine("http: " + context.Request.Url.PathAndQuery + (body == null ? " -> 404" : ""));
+			if (body == null)
 			{
 				context.Response.StatusCode = 404;
 				context.Response.Close();
 				return;
 			}
-			byte[] body = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply));
-			context.Response.ContentType = "application/json";
+			context.Response.ContentType = reply != null ? "application/json" : "application/octet-stream";
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
+		}
+
+		// the script pack of the version advertised, or an asset pack that the table u3dpack lists (its file in the
+		// client's Resources); null when there is none
+		private byte[] Pack(string path)
+		{
+			if (path == "/config/script." + settings.ScriptVersion + ".zip")
+			{
+				MemoryStream zip = new MemoryStream();
+				ZipFile.CreateFromDirectory(Path.Combine(Tables.Root, "lua"), zip);
+				return zip.ToArray();
+			}
+			foreach (Dictionary<string, string> pack in Tables.Rows("u3dpack"))
+			{
+				if ("/assets/" + pack["packFilePath"] == path || "/assets/" + pack["androidPath"] == path)
+				{
+					return File.ReadAllBytes(Path.Combine(Tables.Root, path.Substring("/assets/".Length)));
+				}
+			}
+			return null;
 		}
 
 		// the one game server, in the keys ServerManager reads

@@ -106,7 +106,7 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
 		// the speed kept from the fights before (3x) comes with the playback; the speed button turns it
 		Assert.True(RunUntil(() => Time.timeScale == 3f), "speed kept");
-		UISprite speed = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetPackedSprite("speed");
+		UISprite speed = Showing(Consts.GM_03Fight).GetComponent<SpriteLink>().GetPackedSprite("speed");
 		Click(speed);
 		Assert.Equal(1f, Time.timeScale);
 		Click(speed);
@@ -119,10 +119,10 @@ public class FightTests : GameSession
 
 		// replayed (its end button at once), then the suggestion to fill the formation
 		Click(result.GetComponent<SpriteLink>().GetButton("review"));
-		Assert.True(RunUntil(() => Shown(Consts.GM_03FightValuate) == null), "replaying");
+		Assert.True(RunUntil(() => Showing(Consts.GM_03FightValuate) == null), "replaying");
 		result = EndFight();
 		Click(result.GetComponent<SpriteLink>().GetButton("installcard"));
-		Assert.NotNull(Shown(Consts.GM_009ZhenFa));
+		Assert.NotNull(Showing(Consts.GM_009ZhenFa));
 		Assert.False(FightController.Instance.IsFighting);
 	}
 
@@ -139,10 +139,10 @@ public class FightTests : GameSession
 		Fight(102, false, null, () =>
 		{
 			contestShown |= CompareInnerPowerController.Instance != null && CompareInnerPowerController.Instance.GetComponent<SpriteLink>().GetSpriteText("blood2").text == "41";
-			return HeroData.Instance.GetMonsterStar(102) == 1 && Shown(Consts.GM_03FightValuate) != null;
+			return HeroData.Instance.GetMonsterStar(102) == 1 && Showing(Consts.GM_03FightValuate) != null;
 		});
 		Assert.True(contestShown);
-		Assert.True(Shown(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
+		Assert.True(Showing(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
 		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
 	}
 
@@ -159,7 +159,7 @@ public class FightTests : GameSession
 		// all out, for consumption 709's gold: the hero's blows fell the player met
 		Click(joust.GetButton("allOutBtn"));
 		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
-		Assert.True(RunUntil(() => Shown(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text == met), "the player met fights");
+		Assert.True(RunUntil(() => Showing(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text == met), "the player met fights");
 		GameObject result = EndFight();
 		Assert.True(result.GetComponent<SpriteLink>().GetTransform("joustWin").gameObject.activeSelf);
 		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
@@ -188,7 +188,7 @@ public class FightTests : GameSession
 
 		// the first box asks 3 stars: its dialog's button takes it, with loot 4
 		Click(boxes[0]);
-		Click(Shown(Consts.GM_063KaiFuLibao_Res).GetComponent<SpriteLink>().GetButton("btn"));
+		Click(Showing(Consts.GM_063KaiFuLibao_Res).GetComponent<SpriteLink>().GetButton("btn"));
 		Assert.True(RunUntil(() => HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0)), "box taken");
 		Assert.Equal(gold + 20, HeroData.Instance.GetRoleGold());
 		Assert.True(boxes[0].Find("openIcon").gameObject.activeSelf);
@@ -204,7 +204,7 @@ public class FightTests : GameSession
 
 		// the sweep button, half of the 4 attempts left on the slider, start
 		Click(Select(101).GetButton("mopup"));
-		SpriteLink set = Shown(Consts.GM_SaoDangSet).GetComponent<SpriteLink>();
+		SpriteLink set = Showing(Consts.GM_SaoDangSet).GetComponent<SpriteLink>();
 		Assert.Equal("4", set.GetSpriteText("limitTimes").text);
 		set.GetSlider("times").sliderValue = 0.5f;
 		Click(set.GetButton("start"));
@@ -221,7 +221,7 @@ public class FightTests : GameSession
 		EnterDungeonMap();
 		OpenChapter(0);
 		Fight(101);
-		Assert.NotNull(Shown(Consts.GM_03Fight_MeetExpert));
+		Assert.NotNull(Showing(Consts.GM_03Fight_MeetExpert));
 
 		// the advice on the adventure board: its exp by the Lua formula at the hero's level 5
 		ExpertAdvice advice = AdviceEntry();
@@ -251,7 +251,7 @@ public class FightTests : GameSession
 		SpriteLink merchant = Dialog(Consts.GM_03Fight_MeetMysteriousStore, "jump");
 		Assert.Equal(LanguageManager.Instance.GetTextById("static.mysteriousStore.desc01"), merchant.GetSpriteText("desc").text);
 		Click(merchant.GetButton("jump"));
-		Assert.NotNull(Shown(Consts.GM_011QiYu));
+		Assert.NotNull(Showing(Consts.GM_011QiYu));
 		Assert.True(RunUntil(() => AdventureDataManager.Instance.hasOpenMysteriousStorePanel), "store shown");
 	}
 
@@ -279,7 +279,7 @@ public class FightTests : GameSession
 		Assert.Equal(gold, HeroData.Instance.GetRoleGold());
 		Assert.Equal(0u, HeroData.Instance.GetMonsterKillTimes(101));
 		Assert.False(HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0));
-		Assert.Null(Shown(Consts.Ani001_ChengGong));
+		Assert.Null(Showing(Consts.Ani001_ChengGong));
 	}
 
 	static uint Coin()
@@ -342,7 +342,7 @@ public class FightTests : GameSession
 	static SpriteLink Dialog(string name, string button)
 	{
 		GameObject dialog = null;
-		Assert.True(RunUntil(() => (dialog = Shown(name)) != null && dialog.GetComponent<SpriteLink>().GetButton(button).GetComponent<UIButtonMessage>() != null), name + " shown");
+		Assert.True(RunUntil(() => (dialog = Showing(name)) != null && dialog.GetComponent<SpriteLink>().GetButton(button).GetComponent<UIButtonMessage>() != null), name + " shown");
 		return dialog.GetComponent<SpriteLink>();
 	}
 
@@ -364,7 +364,7 @@ public class FightTests : GameSession
 		Pause(0.4f);
 		CompanionController.Instance.gameObject.SendMessage("OnClickJump", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight data taken");
-		SpriteLink screen = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>();
+		SpriteLink screen = Showing(Consts.GM_03Fight).GetComponent<SpriteLink>();
 		while (Time.timeScale < 3f)
 			Click(screen.GetPackedSprite("speed"));
 		GameObject result = null;
@@ -372,10 +372,10 @@ public class FightTests : GameSession
 		{
 			if (Talk() && talked != null)
 				talked();
-			result = Shown(Consts.GM_03FightValuate);
+			result = Showing(Consts.GM_03FightValuate);
 			return done != null ? done() : result != null;
 		}, 60), "played to the result panel");
-		result = Shown(Consts.GM_03FightValuate);
+		result = Showing(Consts.GM_03FightValuate);
 		if (!keep && done == null)
 			Continue(result);
 		return result;
@@ -393,7 +393,7 @@ public class FightTests : GameSession
 	{
 		foreach (string talk in new[] { Consts.GM_018FB_StoryTalkLeft, Consts.GM_018FB_StoryTalkRight })
 		{
-			GameObject shown = Shown(talk);
+			GameObject shown = Showing(talk);
 			if (shown != null && shown.activeInHierarchy && shown.GetComponent<UIButtonMessage>() != null)
 			{
 				shown.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
@@ -406,21 +406,16 @@ public class FightTests : GameSession
 	// the fight being played ended with its end button (shown once the fight allows it): its result
 	GameObject EndFight()
 	{
-		UIButtonMessage end = Shown(Consts.GM_03Fight).GetComponent<SpriteLink>().GetButton("endFightBtn").GetComponent<UIButtonMessage>();
+		UIButtonMessage end = Showing(Consts.GM_03Fight).GetComponent<SpriteLink>().GetButton("endFightBtn").GetComponent<UIButtonMessage>();
 		Assert.True(RunUntil(() => Charactors(true).Count > 0 && end.enabled, 60), "end button");
 		Click(end);
-		return Shown(Consts.GM_03FightValuate);
+		return Showing(Consts.GM_03FightValuate);
 	}
 
 	// the result panel's continue button
 	static void Continue(GameObject result)
 	{
 		Click(result.GetComponent<SpriteLink>().GetButton("continue"));
-	}
-
-	static void Click(Component button)
-	{
-		Click(button.gameObject);
 	}
 
 	static void Click(GameObject button)
@@ -431,7 +426,7 @@ public class FightTests : GameSession
 	// the warriors of one side on the fight screen
 	static System.Collections.Generic.List<OneCharactor> Charactors(bool left)
 	{
-		GameObject screen = Shown(Consts.GM_03Fight);
+		GameObject screen = Showing(Consts.GM_03Fight);
 		return screen == null ? new System.Collections.Generic.List<OneCharactor>()
 			: screen.GetComponentsInChildren<OneCharactor>().Where(c => c.belongToFighter != null && c.belongToFighter.isLeft == left).ToList();
 	}
@@ -454,20 +449,10 @@ public class FightTests : GameSession
 		return advice;
 	}
 
-	static GameObject Prefab(string name)
+	// the copy of a prefab that the scene shows
+	static GameObject Showing(string prefab)
 	{
-		return ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
-	}
-
-	// the named parts of a prefab, each a label, a sprite, a button and a transform at once
-	static SpriteLink Widgets(GameObject root, params string[] names)
-	{
-		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
-		link.buttons = Buttons(root, names);
-		link.dynamicTexts = names.Select(n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() }).ToArray();
-		link.sprites = names.Select(n => new NameToSprite { name = n, sprite = Node(root, n).gameObject.AddComponent<UISprite>() }).ToArray();
-		link.transforms = names.Select(n => new NameToTransform { name = n, trans = Node(root, n) }).ToArray();
-		return link;
+		return Shown(prefab + "(Clone)");
 	}
 
 	// children at the paths, each a label and a sprite
@@ -479,17 +464,6 @@ public class FightTests : GameSession
 			part.AddComponent<UILabel>();
 			part.AddComponent<UISprite>();
 		}
-	}
-
-	// a scroll list: a clipping scroll view with a dynamic grid in it
-	static NameToScrollList Scroll(GameObject root, string name)
-	{
-		Transform view = Node(root, name);
-		view.gameObject.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, 0f, 1000f, 600f);
-		ScrollList scroll = new ScrollList { panel = view.gameObject.AddComponent<UIScrollView>() };
-		scroll.grid = Node(view.gameObject, "grid").gameObject.AddComponent<UIGrid>();
-		scroll.gridDyn = scroll.grid.gameObject.AddComponent<UIGridDyn>();
-		return new NameToScrollList { name = name, scroll = scroll };
 	}
 
 	// count slots named name0.. under name, each with the parts at the paths
@@ -504,141 +478,74 @@ public class FightTests : GameSession
 		return new NameTransformArr { name = name, transforms = slots };
 	}
 
-	// a dialog met in a fight (a prefab not here): its blank stand-in with its parts
-	static GameObject PrepareModal(string name, params string[] parts)
-	{
-		GameObject modal = Prefab(name);
-		Widgets(modal, parts);
-		return modal;
-	}
-
 	// The screens of the dungeons and fights are prefabs (engine content that is not here): their
 	// blank stand-ins get the named parts that the code looks up, and the controllers they carry.
 	static void PrepareScreens()
 	{
+		PreparePopups();
+		PrepareFightPrefabs();
 		Widgets((GameObject)ResourceLoader.LoadResourceByName(Consts.LoginPrefabPath + Consts.LG_05LoadMapAni), "prompt");
-		Widgets(Prefab(Consts.Ani001_ChengGong), "text");
 
 		// the chapter map: two chapters, the normal and hard toggles
-		GameObject map = Prefab("06Map");
-		SpriteLink mapLink = Widgets(map, "closeBtn", "nowpos", "leftSign", "rightSign");
-		mapLink.scrollLists = new[] { Scroll(map, "list") };
-		mapLink.transArr = new[] { Slots(map, "maps", 2, "Name/Name", "00/KLJ", "kuang", "00/star/01", "00/star/02", "00/star/03", "Shuo", "Background") };
-		UIToggle normal = Node(map, "normal").gameObject.AddComponent<UIToggle>(), hard = Node(map, "hard").gameObject.AddComponent<UIToggle>();
-		normal.group = hard.group = 1;
-		hard.gameObject.AddComponent<BoxCollider>();
-		Node(map, "hard/lock");
-		mapLink.radioBtns = new[] { new NameToRadioButton { name = "normal", radioBtn = normal }, new NameToRadioButton { name = "hard", radioBtn = hard } };
-		map.AddComponent<NewDungeonMapController>();
+		SpriteLink map = Prefab("06Map", "closeBtn", "nowpos", "leftSign", "rightSign");
+		map.scrollLists = new[] { Scroll(map.gameObject, "list", true) };
+		map.transArr = new[] { Slots(map.gameObject, "maps", 2, "Name/Name", "00/KLJ", "kuang", "00/star/01", "00/star/02", "00/star/03", "Shuo", "Background") };
+		map.radioBtns = Toggles(map.gameObject, "normal", "hard");
+		map.radioBtns[0].radioBtn.group = map.radioBtns[1].radioBtn.group = 1;
+		Node(map.gameObject, "hard/lock");
+		map.gameObject.AddComponent<NewDungeonMapController>();
 
 		// the stage screen, its stage cells and its star boxes with their dialog
-		GameObject stages = Prefab(Consts.GM_018FB);
-		SpriteLink stagesLink = Widgets(stages, "closebtn", "backBtn", "respect", "hard", "loot", "limit", "fbName", "hardName", "star", "tili", "coin", "exp", "respectdesc",
+		SpriteLink stages = Prefab(Consts.GM_018FB, "closebtn", "backBtn", "respect", "hard", "loot", "limit", "fbName", "hardName", "star", "tili", "coin", "exp", "respectdesc",
 			"fbBG", "item0", "item1", "item2", "itemBG0", "itemBG1", "itemBG2");
-		Parts(stages, "loot/Item01/Sign/Label", "loot/Item02/Sign/Label", "loot/Item03/Sign/Label");
-		stagesLink.scrollLists = new[] { Scroll(stages, "list") };
-		stagesLink.transArr = new[] { Slots(stages, "gifts", 2, "Label", "giftIcon", "openIcon", "Ani") };
-		stages.AddComponent<NewSingleDungeonController>();
+		Parts(stages.gameObject, "loot/Item01/Sign/Label", "loot/Item02/Sign/Label", "loot/Item03/Sign/Label");
+		stages.scrollLists = new[] { Scroll(stages.gameObject, "list", true) };
+		stages.transArr = new[] { Slots(stages.gameObject, "gifts", 2, "Label", "giftIcon", "openIcon", "Ani") };
+		stages.gameObject.AddComponent<NewSingleDungeonController>();
 		// the copy the scene pooled before the prefab had its parts
 		Object.Destroy(PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_018FB));
-		GameObject cell = Prefab(Consts.GM_FB_Res);
-		Widgets(cell, "selectedBg", "icon", "boss", "kuang", "mopup", "fightBtn", "getBtn", "main", "boxAni", "box", "index", "name");
-		Parts(cell, "main/BoxStar", "main/hasGot", "main/XinBG", "main/Xin/Star1", "main/Xin/Star2", "main/Xin/Star3");
-		Prefab(Consts.GM_018NextFB);
-		GameObject box = Prefab(Consts.GM_063KaiFuLibao_Res);
-		Widgets(box, "btn", "days").transArr = new[] { Slots(box, "reward", 4, "Icon", "Quality", "name", "Num", "Child/L01") };
-		GameObject rewards = Prefab(Consts.GM_060HuoDeDaoJu);
-		Widgets(rewards, "btn", "okBtn").transArr = new[] { Slots(rewards, "reward", 4, "Icon", "Quality", "Num", "Name", "Child/L01") };
-		foreach (string talk in new[] { Consts.GM_018FB_StoryTalkLeft, Consts.GM_018FB_StoryTalkRight })
-			Widgets(Prefab(talk), "image", "talk");
+		SpriteLink cell = Prefab(Consts.GM_FB_Res, "selectedBg", "icon", "boss", "kuang", "mopup", "fightBtn", "getBtn", "main", "boxAni", "box", "index", "name");
+		Parts(cell.gameObject, "main/BoxStar", "main/hasGot", "main/XinBG", "main/Xin/Star1", "main/Xin/Star2", "main/Xin/Star3");
+		SpriteLink box = Prefab(Consts.GM_063KaiFuLibao_Res, "btn", "days");
+		box.transArr = new[] { Slots(box.gameObject, "reward", 4, "Icon", "Quality", "name", "Num", "Child/L01") };
+		Prefab(Consts.GM_018FB_StoryTalkLeft, "image", "talk");
+		Prefab(Consts.GM_018FB_StoryTalkRight, "image", "talk");
 
 		// the sweep dialogs and the rows of the sweep
-		GameObject sweepSet = Prefab(Consts.GM_SaoDangSet);
-		Widgets(sweepSet, "closebtn", "start", "curtimes", "cost", "maxtimes", "myaction", "limitTimes").sliders = new[] { new NameToSlider { name = "times", slider = Node(sweepSet, "times").gameObject.AddComponent<UISlider>() } };
-		sweepSet.AddComponent<SaoDangSetController>();
-		GameObject sweep = Prefab(Consts.GM_SaoDang);
-		Widgets(sweep, "closebtn", "start").scrollLists = new[] { Scroll(sweep, "list") };
-				GameObject sweepRow = Prefab(Consts.GM_SaoDangRes01);
-		Widgets(sweepRow, "dropText", "point", "dropItem");
-		Parts(sweepRow, "dropText/exp", "point/num");
+		SpriteLink sweepSet = Prefab(Consts.GM_SaoDangSet, "closebtn", "start", "curtimes", "cost", "maxtimes", "myaction", "limitTimes");
+		sweepSet.sliders = new[] { new NameToSlider { name = "times", slider = Node(sweepSet.gameObject, "times").gameObject.AddComponent<UISlider>() } };
+		sweepSet.gameObject.AddComponent<SaoDangSetController>();
+		SpriteLink sweep = Prefab(Consts.GM_SaoDang, "closebtn", "start");
+		sweep.scrollLists = new[] { Scroll(sweep.gameObject, "list", false) };
+		sweep.scrollLists[0].scroll.panel.panel.baseClipRegion = new Vector4(0f, 0f, 500f, 600f);
+		SpriteLink sweepRow = Prefab(Consts.GM_SaoDangRes01, "dropText", "point", "dropItem");
+		Parts(sweepRow.gameObject, "dropText/exp", "point/num");
 		for (int i = 0; i < 4; ++i)
-			Widgets(Node(sweepRow, "dropItem/Item" + i).gameObject, "icon", "quality", "num", "name", "hun");
+			Widgets(Node(sweepRow.gameObject, "dropItem/Item" + i).gameObject, "icon", "quality", "num", "name", "hun");
 
-		// the fight screen, its start animation, its contest and its result panel
-		GameObject fight = Prefab(Consts.GM_03Fight);
-		SpriteLink link = Widgets(fight, "fightRoot", "fightUI", "sceneBG", "leftCS", "rightCS", "top", "bottomUI", "endFightBtn", "fight", "speed");
-		link.transforms = link.transforms.Concat(new[] { new NameToTransform { name = "self", trans = Node(fight, "fightRoot/self") }, new NameToTransform { name = "other", trans = Node(fight, "fightRoot/other") } }).ToArray();
-		Node(fight, "fightUI/TopUI");
-		Parts(fight, "top/left/namelabel", "top/left/LV/Label", "top/left/VIP_LV/VIP_LV", "top/right/nameLabel", "top/right/LV/Label", "top/right/VIP_LV/VIP_LV");
-		Prefab(Consts.GM_03Fight_StartAnim).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
-		Prefab(Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
-		GameObject contest = Prefab(Consts.GM_03Fight_ComposeInnerPowerStartAnim);
-		Widgets(contest, "blood1", "innerPower1", "blood2", "innerPower2");
-		contest.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
-		GameObject valuate = Prefab(Consts.GM_03FightValuate);
-		SpriteLink valuateLink = Widgets(valuate, "bg", "bloodWin", "boss", "win", "lose", "joustWin", "reward", "stars", "valuate", "rewardVal",
-			"review", "continue", "voice", "exit", "installcard", "installequip", "installskill", "equipstrengthen", "skillupgrade", "develop", "acupointupgrade");
-		Parts(valuate, "stars/Xin01", "stars/Xin02", "stars/Xin03");
-		valuateLink.transArr = new[] { new NameTransformArr { name = "rewards", transforms = new Transform[0] }, new NameTransformArr { name = "warriors", transforms = new Transform[0] } };
+		// what the fight shows beyond the shared parts: the joust's power-up, the contest, the result
+		// panel's lose and joust parts with the buttons to get stronger
+		ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
+		SpriteLink contest = Prefab(Consts.GM_03Fight_ComposeInnerPowerStartAnim, "blood1", "innerPower1", "blood2", "innerPower2");
+		contest.gameObject.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
+		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
+		SpriteLink valuateLink = Link(valuate);
+		valuateLink.buttons = valuateLink.buttons.Concat(Buttons(valuate, "installcard", "installequip", "installskill", "equipstrengthen", "skillupgrade", "develop", "acupointupgrade")).ToArray();
 		Widgets(Node(valuate, "lose").gameObject, "reminderLabel", "other", "blood", "coin");
 		Widgets(Node(valuate, "joustWin").gameObject, "stars", "normal", "roleName");
-		Parts(Node(valuate, "joustWin").gameObject, "stars/Xin01", "stars/Xin02", "stars/Xin03");
+		Parts(valuate, "stars/Xin01", "stars/Xin02", "stars/Xin03", "joustWin/stars/Xin01", "joustWin/stars/Xin02", "joustWin/stars/Xin03");
+		SpriteLink helper = Prefab(Consts.GM_058DaXiaXiangZhu_Res, "maxLevel", "heji", "name", "roleName", "level", "price", "check", "btn", "warrior", "quality", "qualityBG", "jiayi", "fighter");
+		Parts(helper.gameObject, "fighter/Fighter");
+		helper.transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] }, new NameTransformArr { name = "starBG", transforms = new Transform[0] } };
 
 		// the dialogs met after a fight, and the adventure board the merchant's leads to
-		PrepareModal(Consts.GM_03Fight_JoustModal, "closeBtn", "allOutBtn", "normalBtn", "name", "worth", "allOutDesc", "winDesc", "myWorth", "image").AddComponent<JoustModal>();
-		PrepareModal(Consts.GM_03Fight_MeetExpert, "sure", "close", "cd", "image", "warriorName").AddComponent<MeetExpertModal>();
-		PrepareModal(Consts.GM_03Fight_MeetMysteriousStore, "close", "jump", "desc", "left", "time", "warriorName").AddComponent<MeetMysteriousStoreModal>();
-		GameObject board = Prefab(Consts.GM_011QiYu);
-		Widgets(board, "closeBtn", "item", "MysteriousStore", "Teach").scrollLists = new[] { Scroll(board, "list") };
-		Parts(board, "item/icon", "item/open");
-		Node(board, "MysteriousStore").gameObject.AddComponent<MysteriousStoreBase>();
-		board.AddComponent<AdventurePanel>();
-
-		// the helper screen (its list, skip and close buttons, page count) and its formation dialog
-		// (nine drop places, nine slots with icon, quality and combo badge)
-		GameObject helpers = Prefab(Consts.GM_058DaXiaXiangZhu);
-		Widgets(helpers, "closeBtn", "backBtn", "page").scrollLists = new[] { Scroll(helpers, "list") };
-		helpers.AddComponent<CompanionController>();
-		GameObject helper = Prefab(Consts.GM_058DaXiaXiangZhu_Res);
-		Widgets(helper, "maxLevel", "heji", "name", "roleName", "level", "price", "check", "btn", "warrior", "quality", "qualityBG", "jiayi", "fighter");
-		Parts(helper, "fighter/Fighter");
-		helper.GetComponent<SpriteLink>().transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] }, new NameTransformArr { name = "starBG", transforms = new Transform[0] } };
-		GameObject place = Prefab(Consts.GM_058DaXiaXiangZhu_BuZhen);
-		SpriteLink placeLink = Widgets(place, "closebtn", "challenge");
-		Transform[] drops = new Transform[9];
-		Transform[] slots = new Transform[9];
-		for (int i = 0; i < 9; ++i)
-		{
-			drops[i] = Node(place, "drop" + i);
-			slots[i] = Node(place, "slot" + i);
-			Parts(slots[i].gameObject, "Icon", "Quality", "compose/text");
-		}
-		placeLink.transArr = new[] { new NameTransformArr { name = "allRecvEventTrans", transforms = drops }, new NameTransformArr { name = "allWarriorTrans", transforms = slots } };
-		place.AddComponent<CompanionFormationController>();
-	}
-
-	// a screen that the game scene shows on one of its anchors
-	static GameObject Shown(string name)
-	{
-		foreach (UIAnchor anchor in GameSceneController.Instance.AllCameras[0].allAnchors)
-		{
-			GameObject found = FindDeep(anchor.transform, name + "(Clone)");
-			if (found != null)
-				return found;
-		}
-		return null;
-	}
-
-	static GameObject FindDeep(Transform t, string name)
-	{
-		if (t.name == name)
-			return t.gameObject;
-		foreach (Transform child in t)
-		{
-			GameObject found = FindDeep(child, name);
-			if (found != null)
-				return found;
-		}
-		return null;
+		Prefab(Consts.GM_03Fight_JoustModal, "closeBtn", "allOutBtn", "normalBtn", "name", "worth", "allOutDesc", "winDesc", "myWorth", "image").gameObject.AddComponent<JoustModal>();
+		Prefab(Consts.GM_03Fight_MeetExpert, "sure", "close", "cd", "image", "warriorName").gameObject.AddComponent<MeetExpertModal>();
+		Prefab(Consts.GM_03Fight_MeetMysteriousStore, "close", "jump", "desc", "left", "time", "warriorName").gameObject.AddComponent<MeetMysteriousStoreModal>();
+		SpriteLink board = Prefab(Consts.GM_011QiYu, "closeBtn", "item", "MysteriousStore", "Teach");
+		board.scrollLists = new[] { Scroll(board.gameObject, "list", true) };
+		Parts(board.gameObject, "item/icon", "item/open");
+		Node(board.gameObject, "MysteriousStore").gameObject.AddComponent<MysteriousStoreBase>();
+		board.gameObject.AddComponent<AdventurePanel>();
 	}
 }
