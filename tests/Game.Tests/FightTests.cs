@@ -63,7 +63,7 @@ public class FightTests : GameSession
 		Assert.Equal(1u, HeroData.Instance.GetMonsterKillTimes(101));
 		Assert.Equal(stamina - 5, Stamina());
 		Assert.Equal(coin - 5 + 100, Coin());
-		Assert.Equal(1u, HeroData.Instance.GetItem(5008));
+		Assert.Equal(1u, HeroData.Instance.GetItem(5020));
 		// the next stage is open on the screen
 		Assert.True(RunUntil(() => Cells().Count == 2 && Cells()[1].GetComponent<SpriteLink>().GetSpriteText("name").text != string.Empty), "stage 102 open");
 	}
@@ -212,7 +212,7 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterKillTimes(101) == 3), "two rounds swept");
 		Assert.Equal(stamina - 10, Stamina());
 		Assert.Equal(coin - 10 + 200, Coin());
-		Assert.Equal(3u, HeroData.Instance.GetItem(5008));
+		Assert.Equal(3u, HeroData.Instance.GetItem(5020));
 	}
 
 	[Fact]
@@ -229,7 +229,7 @@ public class FightTests : GameSession
 		uint exp = HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
 		advice.gameObject.SendMessage("OnClickDoubleRewardBtn", SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) == exp + 1000), "doubled exp");
-		Assert.Equal(0u, HeroData.Instance.GetItem(5008));
+		Assert.Equal(0u, HeroData.Instance.GetItem(5020));
 
 		// taken once: the normal button again gives nothing
 		advice.gameObject.SendMessage("OnClickNormalBtn", SendMessageOptions.RequireReceiver);
