@@ -1,5 +1,5 @@
 // Stand-in for the game server's dungeons and fights: the stages of dungeon.txt, each fought against its monsters
-// (monster.txt) in a fight simulated from both sides' stats, only when reached and with attempts left, for the stamina
+// (monster.txt) in a fight simulated from both sides' stats, only when reached and with attempts left, for the cost
 // that server constant 702 names; its stars from how the fight went, its loot, kill count and progress; the sweep of a
 // 3-star stage; the chapter star boxes; the helper lent for a stage fight; the inner-power contest of a fight that no
 // side wins in time; and what a won stage meets (its 奇遇 column): a player to joust, an expert's advice, the merchant.
@@ -51,7 +51,7 @@ namespace LocalServer
 		private PBRelyOnCard helper;
 		private uint helperPos;
 		private readonly Dictionary<uint, uint> relyPos = new Dictionary<uint, uint>();
-		// the last fight's inner-power contest: its word, and what a won one gives when the client asks for it
+		// the last fight's inner-power contest: its word, and what its outcome gives (or takes) when the client asks
 		private GCFightInterveneAck contest;
 		private Func<List<object>, PBLootReward> contestAward;
 		// the player met and not jousted yet, the experts' advices not taken

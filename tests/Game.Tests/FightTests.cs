@@ -77,9 +77,7 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
 
 		// the offer's invite button: the helper comes to the first free position (1)
-		GameObject invite = new GameObject("invite");
-		invite.AddComponent<UIButtonMessage>().data = new object[] { 1u, 0 };
-		CompanionController.Instance.gameObject.SendMessage("OnClickInvite", invite, SendMessageOptions.RequireReceiver);
+		Click(Link(Link(CompanionController.Instance.gameObject).GetScroll("list").gridDyn.GetGOByIndex(0)).GetButton("btn"));
 		Transform[] slots = null;
 		Assert.True(RunUntil(() => CompanionFormationController.Instance != null
 			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[1].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
@@ -124,6 +122,42 @@ public class FightTests : GameSession
 		Click(result.GetComponent<SpriteLink>().GetButton("installcard"));
 		Assert.NotNull(Showing(Consts.GM_009ZhenFa));
 		Assert.False(FightController.Instance.IsFighting);
+	}
+
+	[Fact]
+	public void E4_AComboOfTwoShowsBothHeroesWithTheHpBarsKept()
+	{
+		EnterGame();
+		PrepareFightPrefabs();
+		// the combo's hero animation (a prefab not here): shown a while, its hero at 01/01 with
+		// the tweens the combo starts
+		GameObject heroAnim = ResourceLoader.GetPrefab(Consts.SkillPrefabPath + Consts.RS_ComposeHeroAnim);
+		heroAnim.AddComponent<HideDestroyGameObject>().hideTime = 0.5f;
+		GameObject hero = Node(heroAnim, "01/01").gameObject;
+		hero.AddComponent<TweenAlpha>().tweenName = "ta";
+		hero.AddComponent<TweenScale>();
+		hero.AddComponent<TweenAlpha>().tweenName = "animEnd";
+
+		// a test fight (the stand-in server makes no combos) whose one blow is a combo of the hero
+		// and a second warrior
+		GCTestMonsterFightAck ack = new GCTestMonsterFightAck { procedure = new PBFightProcedure { camp1_win = true } };
+		ack.procedure.camp1.Add(new PBFightFormation());
+		ack.procedure.camp1[0].fighters.Add(new PBFighter { template_id = 1001, pos = 0, hp = 100, max_hp = 100 });
+		ack.procedure.camp1[0].fighters.Add(new PBFighter { template_id = 1004, pos = 1, hp = 100, max_hp = 100 });
+		ack.procedure.camp2.Add(new PBFightFormation());
+		ack.procedure.camp2[0].fighters.Add(new PBFighter { template_id = 1003, pos = 4, hp = 100, max_hp = 100 });
+		PBAttackPrimitive combo = new PBAttackPrimitive { compose_skill_id = 1 };
+		combo.attackers.Add(new PBAttacker { camp = 1, pos = 0, major_target_camp = 2, major_target_pos = 4 });
+		combo.attackers.Add(new PBAttacker { camp = 1, pos = 1, major_target_camp = 2, major_target_pos = 4 });
+		combo.defenders.Add(new PBDefender { camp = 2, pos = 4, hurt = 100 });
+		ack.procedure.sequences.Add(new PBFightSequence { camp1_win = true });
+		ack.procedure.sequences[0].rounds.Add(new PBRound());
+		ack.procedure.sequences[0].rounds[0].attacks.Add(combo);
+		GSNetManager.Instance.DealPacket("protocol.GCTestMonsterFightAck", ack);
+
+		// each warrior of the combo shows its hero, its hp bar still shown
+		Assert.True(RunUntil(() => Charactors(true).Count == 2
+			&& Charactors(true).All(c => c.statusAnchorBack.transform.Find("CSHEROANIM") != null && c.transform.Find("hp").gameObject.activeSelf), 60), "both heroes of the combo shown, hp bars kept");
 	}
 
 	[Fact]
@@ -284,7 +318,7 @@ public class FightTests : GameSession
 
 	static uint Coin()
 	{
-		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+		return Role(ERoleIntVars.ERIV_Coin);
 	}
 
 	static uint Stamina()
@@ -523,11 +557,8 @@ public class FightTests : GameSession
 		for (int i = 0; i < 4; ++i)
 			Widgets(Node(sweepRow.gameObject, "dropItem/Item" + i).gameObject, "icon", "quality", "num", "name", "hun");
 
-		// what the fight shows beyond the shared parts: the joust's power-up, the contest, the result
-		// panel's lose and joust parts with the buttons to get stronger
-		ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
-		SpriteLink contest = Prefab(Consts.GM_03Fight_ComposeInnerPowerStartAnim, "blood1", "innerPower1", "blood2", "innerPower2");
-		contest.gameObject.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
+		// what the fight shows beyond the shared parts: the result panel's lose and joust parts with
+		// the buttons to get stronger, the helpers' rows
 		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
 		SpriteLink valuateLink = Link(valuate);
 		valuateLink.buttons = valuateLink.buttons.Concat(Buttons(valuate, "installcard", "installequip", "installskill", "equipstrengthen", "skillupgrade", "develop", "acupointupgrade")).ToArray();

@@ -392,6 +392,10 @@ public class GameSession : IDisposable
 
 		GameObject start = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_StartAnim);
 		start.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		// the inner-power contest that ends a fight no side won in time, and the all-out joust's power-up
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_ComposeInnerPowerStartAnim), "blood1", "innerPower1", "blood2", "innerPower2")
+			.gameObject.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
+		ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
 
 		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
 		SpriteLink valuateLink = NewLink(valuate);
