@@ -207,8 +207,9 @@ public class FightTests : GameSession
 		voice.onPress(voice.gameObject, false);
 		Assert.True(RunUntil(() => !result.GetComponent<SpriteLink>().GetButton("voice").isEnabled), "recorded");
 		uint metId = FightController.Instance.JoustRole.role_base.role_id;
+		int said = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, metId);
 		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, metId, (uint)ENChatChannel.Private);
-		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, metId) == 1), "taunt sent");
+		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, metId) == said + 1), "taunt sent");
 	}
 
 	[Fact]
