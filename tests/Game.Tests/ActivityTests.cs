@@ -260,7 +260,7 @@ public class ActivityTests : GameSession
 	public void F6_SubstituteDollIsTakenForItsPrice()
 	{
 		EnterWithBoard();
-		Vip3();
+		Vip(1, 3);
 		Prefab(Consts.GM_011QiYu_05ZhanShenShiLian_Res02, "close", "btn", "vip", "cost");
 		GameObject page = OpenAdventure(EAdventureType.WorldBoss);
 		uint stamina = Stamina();

@@ -184,6 +184,7 @@ public class FightTests : GameSession
 	public void E6_E9_APlayerMetIsJoustedAllOutAndTauntedAfterwards()
 	{
 		EnterDungeonMap();
+		Vip(0, 1);
 		OpenChapter(0);
 		PastChapter1();
 		uint coin = Coin(), gold = HeroData.Instance.GetRoleGold();
@@ -233,6 +234,7 @@ public class FightTests : GameSession
 	public void E8_AThreeStarStageIsSweptForItsStaminaAndLoot()
 	{
 		EnterDungeonMap();
+		Vip(0, 1);
 		OpenChapter(0);
 		Fight(101);
 		uint coin = Coin(), stamina = Stamina();

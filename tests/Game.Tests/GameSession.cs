@@ -322,12 +322,15 @@ public class GameSession : IDisposable
 		return bills;
 	}
 
-	// VIP level 3, from a paid recharge of 500 gold
-	protected void Vip3()
+	// A VIP level from a paid recharge of the option in that row (row 0: 60 gold, VIP 1; row 1: 500
+	// gold, VIP 3), the recharge screen closed again.
+	protected void Vip(int row, uint level)
 	{
-		AskRecharge(1);
+		AskRecharge(row);
 		PayRecharges();
-		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == 3), "VIP 3");
+		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == level), "VIP " + level);
+		Click(Link(RechargeController.Instance.gameObject).GetButton("closeBtn"));
+		Assert.True(RunUntil(() => RechargeController.Instance == null), "recharge screen closed");
 	}
 
 	// an int var of the role, as the client holds it

@@ -327,7 +327,7 @@ public class SocialAndShopTests : GameSession
 	public void H3_VipScreenSellsTheGiftsOfTheRoleVipLevel()
 	{
 		Enter();
-		Vip3();
+		Vip(1, 3);
 		VIPLevelConfig vip = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPLevel) as VIPLevelConfig;
 		Assert.Equal(0u, vip.GetVIPLevelByRechargeNum(9));
 		Assert.Equal(1u, vip.GetVIPLevelByRechargeNum(10));
