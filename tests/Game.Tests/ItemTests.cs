@@ -309,6 +309,7 @@ public class ItemTests : GameSession
 	public void D7_EquipIsStrengthenedForItsCoinOnceThenByOneKey()
 	{
 		EnterGameWithMenu();
+		Vip(1, 3);
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
@@ -325,8 +326,8 @@ public class ItemTests : GameSession
 		Assert.Equal("400", screen.GetSpriteText("cost").text);
 		Assert.Equal(200u, EquipOf(id).equip.cost);
 
-		// one-key (VIP level 2 opens it, by vipcontrol.txt) goes up to the hero's level, each level for its coin
-		Vip3();
+		// one-key (VIP level 2 opens it, by vipcontrol.txt: the role is VIP 3) goes up to the hero's level,
+		// each level for its coin
 		uint cap = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_LEVEL);
 		uint cost = 0;
 		for (uint level = 2; level < cap; ++level)
