@@ -25,11 +25,11 @@ namespace LocalServer
 	/// </summary>
 	public partial class GameService
 	{
-		// err_code values
+		// err_code values, with the meanings that the client's error table gives them
 		public const uint ERR_OK = 0;
 		public const uint ERR_FAILED = 1;		// wrong session, no such role, role exists, ...
-		public const uint ERR_UNPAID = 2;		// the bill is not paid
-		public const uint ERR_NOT_LOGIN = 3;	// request before the login
+		public const uint ERR_UNPAID = ERR_FAILED;	// the bill is not paid
+		public const uint ERR_NOT_LOGIN = 102;	// request before the login (the login's check failed)
 
 		// platform number of the test account's web login
 		public const uint TEST_PLATFORM = 1;

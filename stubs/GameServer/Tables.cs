@@ -1,5 +1,6 @@
 // Stand-in for the game server's copy of the shipped data: the config tables (003_QuadeNo/Resources/config/<table>.txt,
-// tab-separated, header row = columns) and the Lua formulas (lua/script/formula.lua), read from the project's own files.
+// tab-separated, header row = columns) and the Lua formulas (lua/script/formula.lua), read from the project's own files;
+// and the few tables that only the server reads (stubs/GameServer/tables, in the same form).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,7 +48,9 @@ namespace LocalServer
 					return rows;
 				}
 				rows = new List<Dictionary<string, string>>();
-				string[] lines = File.ReadAllLines(Path.Combine(Root, "config", table + ".txt"));
+				// the client's shipped table, else one of the server's own (stubs/GameServer/tables, beside the program)
+				string file = Path.Combine(Root, "config", table + ".txt");
+				string[] lines = File.ReadAllLines(File.Exists(file) ? file : Path.Combine(AppContext.BaseDirectory, "tables", table + ".txt"));
 				string[] columns = lines[0].Split('\t');
 				for (int i = 1; i < lines.Length; i++)
 				{
