@@ -25,6 +25,14 @@ public class ChatDataManager
         }
     }
 
+    /// <summary>
+    /// A new login starts with no messages.
+    /// </summary>
+    public static void ClearInstance()
+    {
+        instance = null;
+    }
+
     private Dictionary<uint, List<MessageData>> messagesByType = new Dictionary<uint, List<MessageData>>();
 
     private Dictionary<uint, int> notViewedCounts = new Dictionary<uint, int>();
@@ -93,9 +101,9 @@ public class ChatDataManager
     }
 
     /// <summary>
-    /// Stores a message got from the server (or one this client sent), counts it as not looked
-    /// at unless this client sent it, and passes it to the open screen of its kind. The server's
-    /// echo of a message sent here is dropped: SendMsg kept its own copy.
+    /// Stores a message got from the server (or one this client sent), passes it to the open
+    /// screen of its kind, and counts it as not looked at unless this client sent it or that screen
+    /// shows it. The server's echo of a message sent here is dropped: SendMsg kept its own copy.
     /// </summary>
     public void ProccessRecvMessage(GCRecvMessageNtf msg, bool isSelf)
     {
@@ -119,7 +127,24 @@ public class ChatDataManager
             LastSequence = msg.seq;
         }
 
-        if (!isSelf)
+        UnityEngine.MonoBehaviour shownOn = null;
+        if (type == EMessageType.PRIVATE && SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == GetOtherRole(msg))
+        {
+            SingleChatPanel.Instance.OnRecvMessage(md, isSelf);
+            shownOn = SingleChatPanel.Instance;
+        }
+        else if (type == EMessageType.EMESSAGETYPE_WORLD && MessageSubWorld.Instance != null)
+        {
+            MessageSubWorld.Instance.OnRecvMessage(md, isSelf);
+            shownOn = MessageSubWorld.Instance;
+        }
+        else if ((int)type == MessagePanel.MSGSYS_INDEX && MessageSubSystem.Instance != null)
+        {
+            MessageSubSystem.Instance.OnRecvMessage(md);
+            shownOn = MessageSubSystem.Instance;
+        }
+
+        if (!isSelf && (shownOn == null || !shownOn.gameObject.activeInHierarchy))
         {
             int count;
             notViewedCounts.TryGetValue(msg.type, out count);
@@ -131,19 +156,6 @@ public class ChatDataManager
                 notViewedPrivateCounts.TryGetValue(other, out count);
                 notViewedPrivateCounts[other] = count + 1;
             }
-        }
-
-        if (type == EMessageType.PRIVATE && SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == GetOtherRole(msg))
-        {
-            SingleChatPanel.Instance.OnRecvMessage(md, isSelf);
-        }
-        else if (type == EMessageType.EMESSAGETYPE_WORLD && MessageSubWorld.Instance != null)
-        {
-            MessageSubWorld.Instance.OnRecvMessage(md, isSelf);
-        }
-        else if ((int)type == MessagePanel.MSGSYS_INDEX && MessageSubSystem.Instance != null)
-        {
-            MessageSubSystem.Instance.OnRecvMessage(md);
         }
     }
 

@@ -123,6 +123,7 @@ public class LSNetManager : INetManager
         {
             // Stored in the shared static for later relogin requests.
             INetManager.m_ReConnectSessionId = ack.relogin_session;
+            ChatDataManager.ClearInstance();
 
             if (Consts.CLIENTTYPE == EClientType.ClientType_I4)
             {

@@ -69,7 +69,7 @@ public class MessagePanel : ITogglePanelBase
             int count = ChatDataManager.Instance.GetNotViewedMsgCount(TAB_TYPES[i]);
             Transform num = spriteLink.GetTransform(TAB_NAMES[i] + "Num");
             num.gameObject.SetActive(count > 0);
-            num.GetComponentInChildren<UILabel>().text = string.Empty + count;
+            num.GetComponentsInChildren<UILabel>(true)[0].text = string.Empty + count;
         }
     }
 

@@ -8,7 +8,7 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the other players known here: role id → nick, level
+		// the other players known here: role id → nick
 		private static readonly Dictionary<uint, string> otherNicks = new Dictionary<uint, string>
 		{
 			{ 2, "Wanderer" },
@@ -16,6 +16,26 @@ namespace LocalServer
 			{ 4, "Raider" },
 			{ 5, "Bandit" },
 		};
+
+		// what each of them shows of itself: its job and gender (a row of role.txt), its level, the
+		// warriors that fight beside its hero, and its signature
+		private class OtherPlayer
+		{
+			public uint job;
+			public uint gender;
+			public uint level;
+			public uint[] fighters;
+			public string signature;
+		}
+		private static readonly Dictionary<uint, OtherPlayer> others = new Dictionary<uint, OtherPlayer>
+		{
+			{ 2, new OtherPlayer { job = 1, gender = 1, level = 12, fighters = new uint[] { 1003 }, signature = "Always on the road." } },
+			{ 3, new OtherPlayer { job = 2, gender = 2, level = 8, fighters = new uint[] { 1004 }, signature = string.Empty } },
+			{ 4, new OtherPlayer { job = 3, gender = 1, level = 15, fighters = new uint[] { 1003, 1004 }, signature = "Mine is mine." } },
+			{ 5, new OtherPlayer { job = 1, gender = 1, level = 5, fighters = new uint[0], signature = string.Empty } },
+		};
+		// the hero every player leads
+		private const uint OTHER_HERO = 1001;
 
 		// the role's friends: those it respects, its fans (player 3 follows it) and its enemies (player 4 robbed it)
 		private readonly List<uint> respects = new List<uint>();
@@ -25,8 +45,10 @@ namespace LocalServer
 		// a private message player 2 left while the role was offline
 		private readonly List<GCRecvMessageNtf> mailbox = new List<GCRecvMessageNtf> { Message(EMessageType.PRIVATE, 2, "hello") };
 
-		// the role's voice signature, whose file the client deletes once replaced
+		// the role's signature: its text, and its voice file on the voice centre with the voice's seconds
+		private string textSignature = string.Empty;
 		private string voiceSignature = string.Empty;
+		private uint voiceSeconds;
 
 		// today's daily targets by type: type 1 (3 times) done, type 12 not yet
 		private readonly Dictionary<uint, PBDailyTargetUnit> dailyTargets = new Dictionary<uint, PBDailyTargetUnit> { { 1, DailyTarget(1, 3) }, { 12, DailyTarget(12, 0) } };
@@ -49,6 +71,28 @@ namespace LocalServer
 			role.friends.enemies.AddRange(enemies);
 			role.dailytarget_infos = new PBDailyTargetInfos();
 			role.dailytarget_infos.units.AddRange(dailyTargets.Values);
+			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_TextSignature, textSignature));
+			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_VoiceSignature, voiceSignature));
+			role.properties.int_vars.Add(IntVar(ERoleIntVars.ERIV_VoiceTime, voiceSeconds));
+			MakeWarriors();
+			role.properties.int_vars.Add(IntVar(ERoleIntVars.ERIV_TITLE_ID, TitleOf(GetProp(hero.base_warrior, EWarriorIntProps.EWIP_LEVEL))));
+		}
+
+		// the title of a level: the title.txt row of the highest level (condition type 1) reached, 0 for none
+		private static uint TitleOf(uint level)
+		{
+			uint title = 0;
+			uint best = 0;
+			foreach (Dictionary<string, string> row in Tables.Rows("title"))
+			{
+				uint need = Tables.U(row, "条件数值");
+				if (Tables.U(row, "条件类型") == 1 && need <= level && need >= best)
+				{
+					best = need;
+					title = Tables.U(row, "ID");
+				}
+			}
+			return title;
 		}
 
 		private static PBEnemyInfo Enemy(uint roleId, bool locked)
@@ -96,7 +140,7 @@ namespace LocalServer
 			return answers;
 		}
 
-		// following a player: the role respects them from now on
+		// following a player: the role respects them from now on (the notice, then the ack that redraws)
 		private IEnumerable<object> Answer_CGRespectReq(CGRespectReq req)
 		{
 			object ack = AckOf("protocol.CGRespectReq", req);
@@ -108,7 +152,7 @@ namespace LocalServer
 			respects.Add(req.role_id);
 			GCAddRespectNtf ntf = new GCAddRespectNtf();
 			ntf.role_id = req.role_id;
-			return new[] { ack, ntf };
+			return new[] { ntf, ack };
 		}
 
 		private IEnumerable<object> Answer_CGDespiseReq(CGDespiseReq req)
@@ -121,7 +165,7 @@ namespace LocalServer
 			}
 			GCDelRespectNtf ntf = new GCDelRespectNtf();
 			ntf.role_id = req.role_id;
-			return new[] { ack, ntf };
+			return new[] { ntf, ack };
 		}
 
 		private IEnumerable<object> Answer_CGAddEnemyReq(CGAddEnemyReq req)
@@ -137,7 +181,7 @@ namespace LocalServer
 			enemies.Add(enemy);
 			GCAddEnemyNtf ntf = new GCAddEnemyNtf();
 			ntf.enemy = enemy;
-			return new[] { ack, ntf };
+			return new[] { ntf, ack };
 		}
 
 		// locking an enemy, or unlocking a locked one
@@ -153,7 +197,7 @@ namespace LocalServer
 			enemy.locked = !enemy.locked;
 			GCModEnemyNtf ntf = new GCModEnemyNtf();
 			ntf.enemy = enemy;
-			return new[] { ack, ntf };
+			return new[] { ntf, ack };
 		}
 
 		private IEnumerable<object> Answer_CGDelEnemyReq(CGDelEnemyReq req)
@@ -166,7 +210,7 @@ namespace LocalServer
 			}
 			GCDelEnemyNtf ntf = new GCDelEnemyNtf();
 			ntf.role_id = req.role_id;
-			return new[] { ack, ntf };
+			return new[] { ntf, ack };
 		}
 
 		// another player's card; a role not known here does not exist
@@ -175,45 +219,65 @@ namespace LocalServer
 			GCGetRoleBaseInfoAck ack = new GCGetRoleBaseInfoAck();
 			ack.role_base = new PBRoleBaseInfo();
 			ack.role_base.role_id = req.role_id;
-			string nick;
-			if (otherNicks.TryGetValue(req.role_id, out nick))
+			OtherPlayer other;
+			if (others.TryGetValue(req.role_id, out other))
 			{
 				ack.role_base.existance = true;
-				ack.role_base.nick = nick;
+				ack.role_base.nick = otherNicks[req.role_id];
 				ack.role_base.icon = string.Empty;
-				ack.role_base.level = 10;
+				ack.role_base.job = other.job;
+				ack.role_base.gender = other.gender;
+				ack.role_base.level = other.level;
+				ack.role_base.title_id = TitleOf(other.level);
+				ack.role_base.template_id = OTHER_HERO;
 			}
 			return new object[] { ack };
 		}
 
-		// another player's full info: their properties, the role id among them
+		// another player's full info: their properties (the role id among them), their hero at its level
+		// with the warriors that fight beside it, and their signature
 		private IEnumerable<object> Answer_CGGetRoleInfoReq(CGGetRoleInfoReq req)
 		{
 			GCGetRoleInfoAck ack = (GCGetRoleInfoAck)AckOf("protocol.CGGetRoleInfoReq", req);
-			ack.existance = otherNicks.ContainsKey(req.role_id);
+			OtherPlayer other;
+			ack.existance = others.TryGetValue(req.role_id, out other);
 			if (ack.existance)
 			{
-				PBIntRoleVar id = new PBIntRoleVar();
-				id.id = (uint)ERoleIntVars.ERIV_RoleId;
-				id.val = req.role_id;
-				ack.props.Add(id);
-				// their hero at the front
+				ack.props.Add(IntVar(ERoleIntVars.ERIV_RoleId, req.role_id));
+				ack.props.Add(IntVar(ERoleIntVars.ERIV_TITLE_ID, TitleOf(other.level)));
+				ack.str_vars.Add(StrVar(ERoleStringVars.RV_STR_TextSignature, other.signature));
 				ack.formation.hero = new PBHeroWarriorFormationPosition();
 				ack.formation.hero.hero = new PBHeroWarrior();
-				ack.formation.hero.hero.base_warrior = new PBBaseWarrior();
-				ack.formation.hero.hero.base_warrior.template_id = 1001;
-				ack.formation.hero.pos = 1;
+				ack.formation.hero.hero.base_warrior = NewWarrior(OTHER_HERO, other.level);
+				SetProp(ack.formation.hero.hero.base_warrior, EWarriorIntProps.EWIP_Sex, other.gender);
+				SetProp(ack.formation.hero.hero.base_warrior, EWarriorIntProps.PROFESSION, other.job);
+				for (int i = 0; i < other.fighters.Length; i++)
+				{
+					PBCardWarriorFormationPosition card = new PBCardWarriorFormationPosition();
+					card.card = new PBCardWarrior();
+					card.card.base_warrior = NewWarrior(other.fighters[i], other.level);
+					card.pos = (uint)i + 1;
+					ack.formation.fight_cards.Add(card);
+				}
 			}
 			return new object[] { ack };
 		}
 
-		// the voice file of the signature it replaces goes back to the client
+		// the role's signature kept (its text, its voice file and length), sent to the role as its
+		// properties; the voice file of the signature it replaces goes back to the client
 		private IEnumerable<object> Answer_CGChangeSignatureReq(CGChangeSignatureReq req)
 		{
 			GCChangeSignatureAck ack = (GCChangeSignatureAck)AckOf("protocol.CGChangeSignatureReq", req);
 			ack.old_voice_name = voiceSignature;
+			textSignature = req.text_signature ?? string.Empty;
 			voiceSignature = req.voice_signature ?? string.Empty;
-			return new object[] { ack };
+			voiceSeconds = req.voice_signature_length;
+			GCSyncPropNtf ntf = new GCSyncPropNtf();
+			ntf.props = new PBRolePropertiesTransfer();
+			ntf.props.str_vars.Add(StrVar(ERoleStringVars.RV_STR_TextSignature, textSignature));
+			ntf.props.str_vars.Add(StrVar(ERoleStringVars.RV_STR_VoiceSignature, voiceSignature));
+			ntf.props.int_vars.Add(IntVar(ERoleIntVars.ERIV_VoiceTime, voiceSeconds));
+			return new object[] { ntf, ack };
 		}
 
 		private IEnumerable<object> Answer_CGGetStoreConfigReq(CGGetStoreConfigReq req)

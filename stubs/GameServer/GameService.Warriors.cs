@@ -37,6 +37,13 @@ namespace LocalServer
 			warriorsMade = true;
 			hero = new PBHeroWarrior();
 			hero.base_warrior = NewWarrior(1001, 5);
+			// the role's own: the name, gender and job it was created with
+			PBWarriorStringProp name = new PBWarriorStringProp();
+			name.prop_id = (uint)EWarriorStringProps.EWSP_Name;
+			name.value = account.RoleNick;
+			hero.base_warrior.string_props.Add(name);
+			SetProp(hero.base_warrior, EWarriorIntProps.EWIP_Sex, account.RoleGender);
+			SetProp(hero.base_warrior, EWarriorIntProps.PROFESSION, account.RoleJob);
 			cards[1003] = new PBCardWarrior();
 			cards[1003].base_warrior = NewWarrior(1003, 3);
 			cards[1004] = new PBCardWarrior();

@@ -110,7 +110,13 @@ namespace LocalServer
 		{
 			public bool loggedIn;
 			public bool roleChosen;
+			// sends a notice to this client between the answers to its own requests
+			public Action<object> notify;
 		}
+
+		// the clients connected, and the one whose request is being answered
+		private readonly List<Session> sessions = new List<Session>();
+		private Session asking;
 
 		private void Serve(TcpClient client)
 		{
@@ -119,6 +125,21 @@ namespace LocalServer
 			try
 			{
 				NetworkStream stream = client.GetStream();
+				session.notify = msg =>
+				{
+					try
+					{
+						Write(stream, msg, serializer);
+					}
+					catch (Exception)
+					{
+						// that client is going; its own thread ends it
+					}
+				};
+				lock (account)
+				{
+					sessions.Add(session);
+				}
 				string name;
 				byte[] body;
 				while (ReadFrame(stream, out name, out body))
@@ -139,9 +160,7 @@ namespace LocalServer
 					}
 					foreach (object ack in answers)
 					{
-						byte[] frame = BuildFrame(ack.GetType().FullName, ack, serializer);
-						stream.Write(frame, 0, frame.Length);
-						Console.WriteLine("tcp: -> " + ack.GetType().FullName);
+						Write(stream, ack, serializer);
 					}
 				}
 			}
@@ -160,12 +179,29 @@ namespace LocalServer
 			{
 				clients.Remove(client);
 			}
+			lock (account)
+			{
+				sessions.Remove(session);
+				LeaveTown(session);
+			}
+		}
+
+		// one message to a client; a session's answers and the notices others cause take turns
+		private static void Write(NetworkStream stream, object msg, EmpriseSerializer serializer)
+		{
+			lock (stream)
+			{
+				byte[] frame = BuildFrame(msg.GetType().FullName, msg, serializer);
+				stream.Write(frame, 0, frame.Length);
+			}
+			Console.WriteLine("tcp: -> " + msg.GetType().FullName);
 		}
 
 		// the answers to one request, in the order they are sent
 		private List<object> Answer(Session session, string name, object req)
 		{
 			List<object> answers = new List<object>();
+			asking = session;
 			switch (name)
 			{
 			case "protocol.CGLoginReq":

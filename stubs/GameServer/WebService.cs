@@ -1,4 +1,4 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, and the platform session check (always refused).
+// Stand-in for the game's web services: the server list, client version and server state, the script version, the test account's web login, the platform session check (always refused), and the voice centre (VoiceCentre).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -15,6 +15,7 @@ namespace LocalServer
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
+	///   /voiceCenter/VoiceOp.php?api=..                    (clientVoiceUrl of the list: the voice clips, VoiceCentre)
 	/// Every answer is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
@@ -24,6 +25,7 @@ namespace LocalServer
 		private readonly HttpListener listener = new HttpListener();
 		private Thread thread;
 		private readonly List<Dictionary<string, object>> feedback = new List<Dictionary<string, object>>();
+		private readonly VoiceCentre voices = new VoiceCentre();
 
 		public WebService(ServerSettings settings, Account account)
 		{
@@ -79,6 +81,11 @@ namespace LocalServer
 		private void Answer(HttpListenerContext context)
 		{
 			string path = context.Request.Url.AbsolutePath;
+			if (path == VoiceCentre.PATH)
+			{
+				voices.Answer(context);
+				return;
+			}
 			var query = context.Request.QueryString;
 			string api = query["api"];
 			object reply = null;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine: colliders, physics, navigation and input as holders of their values (no simulation, no device).
+// Stand-in for Unity's engine: colliders, physics and input as holders of their values (no simulation, no device), and navigation over flat ground.
 namespace UnityEngine
 {
 	public class Collider : Component
@@ -27,8 +27,9 @@ namespace UnityEngine
 		}
 	}
 
-	// No navigation mesh: the agent keeps the destination it is given and does not move.
-	public class NavMeshAgent : Behaviour
+	// A flat navigation mesh: the agent walks straight over the ground (its height kept) to its destination at its
+	// speed, frame by frame, and stops within its stopping distance.
+	public class NavMeshAgent : MonoBehaviour
 	{
 		Vector3 destination;
 		bool havePath;
@@ -40,9 +41,15 @@ namespace UnityEngine
 		public Vector3 pathEndPosition { get { return havePath ? destination : transform.position; } }
 		public Vector3 steeringTarget { get { return pathEndPosition; } }
 
+		// the way left over the ground
+		Vector3 Way
+		{
+			get { return new Vector3(destination.x - transform.position.x, 0f, destination.z - transform.position.z); }
+		}
+
 		public float remainingDistance
 		{
-			get { return havePath ? Vector3.Distance(transform.position, destination) : 0f; }
+			get { return havePath ? Way.magnitude : 0f; }
 		}
 
 		public bool SetDestination(Vector3 target)
@@ -55,6 +62,13 @@ namespace UnityEngine
 		public void Stop()
 		{
 			havePath = false;
+		}
+
+		void Update()
+		{
+			float left = remainingDistance - stoppingDistance;
+			if (left > 0f)
+				transform.position += Way.normalized * System.Math.Min(left, speed * Time.deltaTime);
 		}
 	}
 

@@ -211,6 +211,57 @@ public class GameSession : IDisposable
 		return all;
 	}
 
+	// for each name a part holding the label, sprite and button that the screen may ask for by it
+	protected static SpriteLink Widgets(GameObject root, params string[] names)
+	{
+		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
+		link.dynamicTexts = new NameToSpriteText[names.Length];
+		link.sprites = new NameToSprite[names.Length];
+		link.transforms = new NameToTransform[names.Length];
+		link.buttons = Buttons(root, names);
+		for (int i = 0; i < names.Length; ++i)
+		{
+			Transform t = Node(root, names[i]);
+			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
+			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
+			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
+		}
+		return link;
+	}
+
+	// The town as the game scene holds it: the map's cameras (its scene wiring) and the parts of the
+	// characters' prefabs (GM_65MapCharactor, _NPC) that the map's scripts look up; then the map started
+	// as the role load starts it.
+	protected static MapController OpenMap()
+	{
+		MapController map = MapController.Instance;
+		map.heroCamera = new GameObject("heroCamera").AddComponent<Camera>();
+		map.heroCamera.gameObject.AddComponent<SmoothFollow>();
+		map.uiCamera = new GameObject("uiCamera").AddComponent<Camera>();
+		GameObject walker = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor);
+		if (walker.GetComponent<SpriteLink>() == null)
+		{
+			Widgets(walker, "playerTitle", "playerName", "viplv", "charAnchor", "playerHeadAnchor", "playerInfo");
+			walker.AddComponent<BoxCollider>();
+			walker.AddComponent<NavMeshAgent>();
+			GameObject npc = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor_NPC);
+			Widgets(npc, "npcName", "charAnchor", "icon", "iconGO");
+			Node(npc, "iconGO").gameObject.AddComponent<TweenPosition>();
+		}
+		map.StartInitMap();
+		return map;
+	}
+
+	// the screen of that prefab shown on that layer of the game scene
+	protected static GameObject Shown(GameSceneController.ANCHOR_LAYER layer, string prefab)
+	{
+		int idx = (int)typeof(GameSceneController).GetMethod("GetAnchorIdx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(GameSceneController.Instance, new object[] { layer });
+		foreach (Transform t in GameSceneController.Instance.AllCameras[0].allAnchors[idx].GetComponentsInChildren<Transform>(true))
+			if (t.name.StartsWith(prefab))
+				return t.gameObject;
+		return null;
+	}
+
 	static NameToTextField TextField(GameObject panel, string name, string text)
 	{
 		GameObject go = new GameObject(name);

@@ -143,26 +143,31 @@ public class ScreenTests : GameSession
 		Assert.Equal("OnClickClose", link.GetButton("start").GetComponent<UIButtonMessage>().functionName);
 	}
 
-	// B2: the hero reaching an NPC opens its dialog with its words; the dialog's enter button opens
-	// the NPC's function (NPC 1: open-panel 1, the store) as the main screen.
+	// B2: the main menu's inn shortcut walks the hero to the innkeeper (NPC 2); reaching him opens his
+	// dialog with his words, and its enter button opens his function (open-panel 5, the inn).
 	[Fact]
-	public void B2_NpcDialogEntersItsFunction()
+	public void B2_InnShortcutWalksToTheInnkeeperWhoseDialogEntersTheInn()
 	{
 		EnterGameWithMenu();
 		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
 		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
-		NPCTemplate npc = ConfigInstance.Instance().GetNpcTemplateById(1);
+		OpenMap();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		MainMenu main = menu.AddComponent<MainMenu>();
+		PlayerLoop.RunFrames(2);
 
-		// where the walk that MoveToNPC starts ends
-		MapController.Instance.GetType().GetMethod("OnReachNPC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MapController.Instance, new object[] { npc });
+		Call(main, "OnClickInnBtn");
+
+		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name) != null), "innkeeper reached");
 		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
-		Assert.Equal(LanguageManager.Instance.GetTextById("npc.1.tip"), dialog.GetSpriteText("tip").text);
+		Assert.Equal(LanguageManager.Instance.GetTextById("npc.2.tip"), dialog.GetSpriteText("tip").text);
 		UIButtonMessage enter = dialog.GetButton("enter").GetComponent<UIButtonMessage>();
-		Assert.Equal("OnClickEnterUI", enter.functionName);
 		enter.target.SendMessage(enter.functionName, enter.gameObject, SendMessageOptions.RequireReceiver);
 
 		List<GameObject> screens = (List<GameObject>)Field(GameSceneController.Instance, "panelUIChildren");
-		Assert.StartsWith((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_OpenPanel) as OpenPanelConfig).GetOpenPanelTempalteById(npc.openPanelId).path, screens[screens.Count - 1].name);
+		Assert.StartsWith("GM_012KeZhan", screens[screens.Count - 1].name);
 	}
 
 	// F15: the fragment screen opened on a robbed fragment lists its treasure with every fragment
@@ -200,10 +205,11 @@ public class ScreenTests : GameSession
 	// the main menu's named parts (prefab GM_00MainMenu)
 	static readonly string[] MenuParts = { "accountBtn", "arena", "bagBtn", "btnCommend", "chargeBtn", "dungeon", "equipBtn", "feedback", "firstRechargeBtn", "formationBtn", "friend", "gonggao", "infoBtn", "jiaohu", "kezhanBtn", "lianhuaBtn", "nvpu", "qiyu", "rob", "role", "skillBtn", "slave", "store", "system", "warriorBtn", "icon", "coin", "gold", "lastWorldChat", "lv", "name", "price", "vipLv", "xingdong", "zhenqi", "commandBtn", "dynamic", "gamble", "hand", "lineDown", "lineTop", "mail", "rowRight" };
 
-	// B4: the main menu shows the hero's level, gold and energy and the mail badge with the count
-	// of gift mails, and its command button folds the bar and unfolds it again.
+	// B4: the main menu shows the hero's name, level, gold, stamina and energy and the mail badge with
+	// the count of gift mails; a level-up notice raises the level shown and brings up the level-up
+	// popup; the command button folds the bar and unfolds it again.
 	[Fact]
-	public void B4_MainHudShowsTheStatsAndFoldsItsBar()
+	public void B4_MainHudShowsTheStatsAndTheLevelUpAndFoldsItsBar()
 	{
 		EnterGame();
 		GameObject menu = new GameObject(Consts.GM_00MainMenu);
@@ -213,12 +219,25 @@ public class ScreenTests : GameSession
 		MainMenu main = menu.AddComponent<MainMenu>();
 		PlayerLoop.RunFrames(2);
 
+		Assert.Equal("Tester", link.GetSpriteText("name").text);
 		Assert.Equal(HeroData.Instance.HeroLevel.ToString(), link.GetSpriteText("lv").text);
 		Assert.Equal(HeroData.Instance.GetRoleGold().ToString(), link.GetSpriteText("gold").text);
-		PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
-		Assert.Equal(energy.m_Current + "/" + energy.m_Max, link.GetSpriteText("xingdong").text);
+		foreach (var bar in new[] { Tuple.Create("xingdong", ERoleTimedRecoverVars.RV_TIMED_ActionForce), Tuple.Create("zhenqi", ERoleTimedRecoverVars.RV_TIMED_AuthenticAir) })
+		{
+			PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timed = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(bar.Item2);
+			Assert.True(timed.m_Max > 0);
+			Assert.Equal(timed.m_Current + "/" + timed.m_Max, link.GetSpriteText(bar.Item1).text);
+		}
 		Assert.True(link.GetTransform("mail").gameObject.activeSelf);
 		Assert.Equal(HeroData.Instance.GetSortedMailGiftIds().Count.ToString(), mails.text);
+
+		// the hero one level up, as the server sends it
+		uint level = HeroData.Instance.HeroLevel + 1;
+		PBBaseWarrior hero = new PBBaseWarrior { template_id = HeroData.Instance.GetHeroWarrior().warrior.templateId };
+		hero.int_props.Add(new PBWarriorIntProp { prop_id = (uint)EWarriorIntProps.EWIP_LEVEL, value = level });
+		GSNetManager.Instance.DealPacket("protocol.GCUpdateHeroWarriorNtf", new protocol.GCUpdateHeroWarriorNtf { hero = new PBHeroWarrior { base_warrior = hero } });
+		Assert.Equal(level.ToString(), link.GetSpriteText("lv").text);
+		Assert.NotNull(Shown(GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, Consts.GM_016LVUp));
 
 		Call(main, "OnClickCommand");
 		Assert.False(main.nowIsOpen);
@@ -311,24 +330,6 @@ public class ScreenTests : GameSession
 		Assert.Equal(Vector3.zero, account.transform.localScale);
 	}
 
-	// for each name a part holding the label, sprite and button that the screen may ask for by it
-	static SpriteLink Widgets(GameObject root, params string[] names)
-	{
-		SpriteLink link = root.GetComponent<SpriteLink>() ?? NewLink(root);
-		link.dynamicTexts = new NameToSpriteText[names.Length];
-		link.sprites = new NameToSprite[names.Length];
-		link.transforms = new NameToTransform[names.Length];
-		link.buttons = Buttons(root, names);
-		for (int i = 0; i < names.Length; ++i)
-		{
-			Transform t = Node(root, names[i]);
-			link.dynamicTexts[i] = new NameToSpriteText { name = names[i], text = t.gameObject.AddComponent<UILabel>() };
-			link.sprites[i] = new NameToSprite { name = names[i], sprite = t.gameObject.AddComponent<UISprite>() };
-			link.transforms[i] = new NameToTransform { name = names[i], trans = t };
-		}
-		return link;
-	}
-
 	static NameToRadioButton[] Toggles(GameObject root, params string[] names)
 	{
 		NameToRadioButton[] all = new NameToRadioButton[names.Length];
@@ -408,16 +409,6 @@ public class ScreenTests : GameSession
 	static object Field(object target, string name)
 	{
 		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	// the screen of that prefab shown on that layer of the game scene
-	static GameObject Shown(GameSceneController.ANCHOR_LAYER layer, string prefab)
-	{
-		int idx = (int)typeof(GameSceneController).GetMethod("GetAnchorIdx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(GameSceneController.Instance, new object[] { layer });
-		foreach (Transform t in GameSceneController.Instance.AllCameras[0].allAnchors[idx].GetComponentsInChildren<Transform>(true))
-			if (t.name.StartsWith(prefab))
-				return t.gameObject;
-		return null;
 	}
 
 	static void Call(object target, string method)

@@ -13,18 +13,41 @@ using Xunit;
 [Collection("Engine")]
 public class TownAndSettingsTests : GameSession
 {
+	// B1: the map, once up, places the hero (its name, the figure of its job and gender) and the other
+	// players in the town at the spots the server keeps for them, each with its own figure; the hero
+	// walks where it is sent.
 	[Fact]
-	public void B1_OtherRoleInTownIsPlacedAndLookedUp()
+	public void B1_HeroAndOtherPlayersAreDrawnInTheTownAndTheHeroWalks()
 	{
 		EnterGame();
-		// what the map asks once it is up (StartInitMap, which stops here at the NPCs' missing prefab)
-		GSNetManager.Instance.SendData(typeof(CGGetMapRolesCoordinateReq).FullName, new CGGetMapRolesCoordinateReq());
+		MapController map = OpenMap();
 
-		Assert.True(RunUntil(() => Positions().ContainsKey(GameService.TOWN_ROLE_ID)), "position synced");
-		// the fixed point position, negative x kept through the uint
-		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Positions()[GameService.TOWN_ROLE_ID]);
-		Assert.True(RunUntil(() => LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID) != null), "role looked up");
-		Assert.Equal("Wanderer", LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID).baseInfo.nick);
+		Assert.True(RunUntil(() => Walker("Wanderer") != null && Walker("Follower") != null), "other players drawn");
+		MapHero hero = map.NowMapHero;
+		Assert.Equal("Tester", hero.name);
+		Assert.Equal("hero01", Figure(hero));
+		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Walker("Wanderer").transform.localPosition);
+		Assert.Equal("hero02", Figure(Walker("Follower")));
+
+		// a press on the ground: the hero sets off there, the move goes to the server, and it arrives
+		Vector3 target = new Vector3(4f, 0f, -3f);
+		map.CharactorMove(hero, target, null);
+		map.SendEvent(TouchCommand.Touching, Vector2.zero);
+		Assert.True(RunUntil(() => hero.transform.localPosition == target), "hero arrived");
+	}
+
+	static MapPlayer Walker(string name)
+	{
+		foreach (MapPlayer p in MapController.Instance.GetComponentsInChildren<MapPlayer>())
+			if (p.name == name)
+				return p;
+		return null;
+	}
+
+	// the figure under a walker's anchor, named after its animation prefab
+	static string Figure(MapPlayer walker)
+	{
+		return walker.GetComponent<SpriteLink>().GetTransform("charAnchor").GetChild(0).name.Replace("(Clone)", string.Empty);
 	}
 
 	[Fact]
@@ -45,67 +68,118 @@ public class TownAndSettingsTests : GameSession
 		Assert.True(Players().ContainsKey(GameService.TOWN_ROLE_ID));
 	}
 
+	// B5: the main menu's notice button opens the login notice: a row for each activity the server
+	// runs, the first one shown at once; a row pressed shows its activity.
 	[Fact]
-	public void B5_LoginNoticeShowsTheRunningActivity()
+	public void B5_LoginNoticeListsTheRunningActivitiesAndShowsTheOneChosen()
 	{
-		EnterGame();
-		GameObject panel = new GameObject("GM_065DengLuGongGao");
-		SpriteLink link = NewLink(panel);
-		GameObject row = Child(panel, "activity");
-		Child(row, "title").AddComponent<UILabel>();
-		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = new[] { row.transform } } };
-		UILabel title = Child(panel, "title").AddComponent<UILabel>();
-		link.dynamicTexts = new[] { new NameToSpriteText { name = "title", text = title } };
-		link.buttons = new[] { new NameToButton { name = "closeBtn", btn = Child(panel, "closeBtn").AddComponent<UIButton>() } };
-		panel.AddComponent<LoginNoticePanel>();
+		EnterGameWithMenu();
+		GameObject notice = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_065DengLuGongGao);
+		SpriteLink link = Widgets(notice, "title", "closeBtn");
+		Transform[] rows = new Transform[4];
+		for (int i = 0; i < rows.Length; i++)
+		{
+			rows[i] = Node(notice, "activity" + i);
+			Node(notice, "activity" + i + "/title").gameObject.AddComponent<UILabel>();
+		}
+		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = rows } };
+		notice.AddComponent<LoginNoticePanel>();
 
-		// the activities asked at start, the first one's info asked and shown under its title
-		Assert.True(RunUntil(() => title.text == "notice.7001"), "activity shown");
-		Assert.Equal("notice.7001", row.transform.FindChild("title").GetComponent<UILabel>().text);
+		Press(MainMenu.Instance, "OnClickLoginNotice");
+
+		Assert.True(RunUntil(() => LoginNoticePanel.Instance != null && Text(LoginNoticePanel.Instance, "title") != string.Empty), "first activity shown");
+		Transform[] shown = LoginNoticePanel.Instance.GetComponent<SpriteLink>().GetTransformArr("activity");
+		Assert.Equal(new[] { true, true, true, false }, Array.ConvertAll(shown, t => t.gameObject.activeSelf));
+		Assert.Equal(RowText(shown[0]), Text(LoginNoticePanel.Instance, "title"));
+		Assert.NotEqual(RowText(shown[0]), RowText(shown[1]));
+		shown[1].gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => Text(LoginNoticePanel.Instance, "title") == RowText(shown[1])), "second activity shown");
 	}
 
-	[Fact]
-	public void B6_MailGiftIsCollected()
+	static string RowText(Transform row)
 	{
-		EnterGame();
-		Assert.NotNull(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
-		GameObject panel = new GameObject("GM_037Mail");
-		SpriteLink link = NewLink(panel);
-		ScrollList list = new ScrollList();
-		list.grid = Child(panel, "list").AddComponent<UIGrid>();
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
-		GameObject item = Child(panel, "item");
-		Child(item, "name").AddComponent<UILabel>();
-		Child(item, "content").AddComponent<UILabel>();
-		Child(item, "getBtn");
-		link.transforms = new[] { new NameToTransform { name = "item", trans = item.transform } };
-		link.buttons = new[] { new NameToButton { name = "closeBtn", btn = Child(panel, "closeBtn").AddComponent<UIButton>() } };
-		panel.AddComponent<MailController>();
-		Assert.True(RunUntil(() => list.grid.transform.childCount == 1), "the mail listed");
-
-		// the row's "get" button
-		panel.SendMessage("OnClickGet", list.grid.transform.GetChild(0).FindChild("getBtn").gameObject, SendMessageOptions.RequireReceiver);
-
-		Assert.True(RunUntil(() => HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID) == null), "gift taken");
+		return row.FindChild("title").GetComponent<UILabel>().text;
 	}
 
-	[Fact]
-	public void B7_MysteriousStoreLeavesTheBoardOnceOpened()
+	static string Text(Component screen, string name)
 	{
-		EnterGame();
-		AdventureDataManager.ClearInstance();
-		List<IAdventureDataBase> board = AdventureDataManager.Instance.GetAllAdventureData();
-		IAdventureDataBase store = board.Find(a => a.type == EAdventureType.MysteriousStore);
-		uint open = AdventureDataManager.Instance.GetNowOpenAdventureCount();
-		// open from the level of constant 32000
-		Assert.Equal(HeroData.Instance.HeroLevel >= ConfigInstance.Instance().SCGetConstantValueById(32000), store.IsOpen());
+		return screen.GetComponent<SpriteLink>().GetSpriteText(name).text;
+	}
 
-		bool wasOpen = store.IsOpen();
-		AdventureDataManager.Instance.hasOpenMysteriousStorePanel = true;
+	// a main menu button's method
+	static void Press(object screen, string method)
+	{
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+	}
 
-		Assert.False(store.IsOpen());
-		Assert.Equal(wasOpen ? open - 1 : open, AdventureDataManager.Instance.GetNowOpenAdventureCount());
-		AdventureDataManager.ClearInstance();
+	// B6: the main menu's mail button opens the mail: a row for each mail with a gift; a row's get
+	// button takes its gift, whose loot goes into the bag and the role's coin, and the reward window
+	// shows it; the mail is gone.
+	[Fact]
+	public void B6_MailGiftTakenGoesIntoTheBag()
+	{
+		EnterGameWithMenu();
+		GameObject mail = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_037Mail);
+		SpriteLink link = Widgets(mail, "closeBtn", "item", "item/name", "item/content", "item/getBtn");
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { grid = Node(mail, "list").gameObject.AddComponent<UIGrid>() } } };
+		mail.AddComponent<MailController>();
+		SpriteLink rewards = Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu), "btn", "okBtn");
+		Transform[] cells = new Transform[4];
+		for (int i = 0; i < cells.Length; i++)
+		{
+			cells[i] = Widgets(Node(rewards.gameObject, "cell" + i).gameObject, "Icon", "Quality", "Num", "Child", "Child/L01", "Name").transform;
+		}
+		rewards.transArr = new[] { new NameTransformArr { name = "reward", transforms = cells } };
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+		uint pills = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006);
+
+		Press(MainMenu.Instance, "OnClickOpenMail");
+		Assert.True(RunUntil(() => MailController.Instance != null && Rows().Count == 2), "the mails listed");
+		Assert.Equal("Welcome", Rows()[0].FindChild("name").GetComponent<UILabel>().text);
+		Rows()[0].FindChild("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => Rows().Count == 1), "gift taken");
+		Assert.Null(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
+		Assert.Equal(coin + 1000, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.Equal(pills + 1, HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006));
+		SpriteLink shown = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>();
+		Assert.Equal(new[] { "1", "1000" }, Array.ConvertAll(shown.GetTransformArr("reward"), c => c.FindChild("Num").GetComponent<UILabel>().text)[0..2]);
+	}
+
+	static List<Transform> Rows()
+	{
+		List<Transform> rows = new List<Transform>();
+		foreach (Transform row in MailController.Instance.GetComponent<SpriteLink>().GetScroll("list").grid.transform)
+			if (row.gameObject.activeSelf)
+				rows.Add(row);
+		return rows;
+	}
+
+	// B7: the main menu's adventure button opens the board: a row for each adventure the hero has
+	// reached (at level 5 before the first dungeon: the feast, the wrest slot and the mysterious store),
+	// marked where there is something to do now; the feast's page is shown first.
+	[Fact]
+	public void B7_AdventureBoardListsTheAdventuresReachedWithTheOpenOnesMarked()
+	{
+		EnterGameWithMenu();
+		GameObject board = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu);
+		SpriteLink link = Widgets(board, "item", "item/icon", "item/open", "closeBtn", "BaiJiaYan");
+		GameObject list = Node(board, "list").gameObject;
+		list.AddComponent<UIPanel>();
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		Widgets(Node(board, "BaiJiaYan").gameObject, "eatBtn", "nextTime", "stamina").gameObject.AddComponent<BaiJiaYanBase>();
+		board.AddComponent<AdventurePanel>();
+
+		Press(MainMenu.Instance, "OnClickQiYu");
+
+		Assert.True(RunUntil(() => AdventurePanel.Instance != null && AdventurePanel.Instance.GetCount() > 0), "board shown");
+		// the feast (never eaten yet), the wrest slot (open at its hours) and the mysterious store (never seen yet)
+		UIGridDyn rows = AdventurePanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		Assert.Equal(3, AdventurePanel.Instance.GetCount());
+		Assert.True(rows.GetGOByIndex(0).transform.FindChild("open").gameObject.activeSelf);
+		Assert.True(rows.GetGOByIndex(2).transform.FindChild("open").gameObject.activeSelf);
+		Assert.Equal(EAdventureType.BaiJiaYan, AdventurePanel.Instance.NowShowAdventureType);
+		Assert.True(AdventurePanel.Instance.GetComponent<SpriteLink>().GetTransform("BaiJiaYan").gameObject.activeSelf);
 	}
 
 	[Fact]
