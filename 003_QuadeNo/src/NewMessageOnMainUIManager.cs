@@ -54,6 +54,7 @@ public class NewMessageOnMainUIManager : MonoBehaviour
         {
             return;
         }
+        float elapsed = checkFrequency;
         checkFrequency = 0f;
         switch (nowState)
         {
@@ -83,7 +84,7 @@ public class NewMessageOnMainUIManager : MonoBehaviour
                 {   // 如果在新手指引中
                     return;
                 }
-                deltaTime += RealTime.deltaTime;
+                deltaTime += elapsed;
                 if (deltaTime > checkCD)
                 {
                     deltaTime = 0.0f;
@@ -103,7 +104,7 @@ public class NewMessageOnMainUIManager : MonoBehaviour
                 break;
             case NMState.Showing:
                 // 时间计算，是否要隐藏
-                nowKeepTime += RealTime.deltaTime;
+                nowKeepTime += elapsed;
                 if (nowKeepTime >= keepTime)
                 {
                     nowKeepTime = 0.0f;

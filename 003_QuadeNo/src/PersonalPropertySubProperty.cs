@@ -2,7 +2,7 @@ using UnityEngine;
 using data;
 
 /// <summary>
-/// The property tab of the player's own page: name, level, icon (a custom icon waits for the
+/// The property tab of the player's own page: name, level, title, icon (a custom icon waits for the
 /// server's check), with the buttons that open the dialogs for a new name and a new icon.
 /// </summary>
 public class PersonalPropertySubProperty : IPanelBase
@@ -46,6 +46,10 @@ public class PersonalPropertySubProperty : IPanelBase
     {
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("name"), HeroData.Instance.HeroName);
         spriteLink.GetSpriteText("level").text = string.Empty + HeroData.Instance.HeroLevel;
+        // The title the role holds (the server grants it by level); none shows nothing.
+        uint titleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_TITLE_ID);
+        TitleTemplate title = titleId == 0 ? null : (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Title) as TitleConfig).GetTitleById(titleId);
+        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("title"), title == null ? string.Empty : LanguageManager.Instance.GetTextById(title.nameStrId));
         // A new icon shows "waiting for check" until the server takes it.
         spriteLink.GetTransform("checking").gameObject.SetActive(!string.IsNullOrEmpty(HeroData.Instance.HeroNotCheckedIcon));
 

@@ -42,8 +42,20 @@ namespace LocalServer
 		private readonly List<uint> fans = new List<uint> { 3 };
 		private readonly List<PBEnemyInfo> enemies = new List<PBEnemyInfo> { Enemy(4, false) };
 
-		// a private message player 2 left while the role was offline
-		private readonly List<GCRecvMessageNtf> mailbox = new List<GCRecvMessageNtf> { Message(EMessageType.PRIVATE, 2, "hello") };
+		// what was said to the role while it was offline: player 2's private line, and the system's
+		// word that player 3 follows it and that player 5 robbed it (system messages' kinds, as the
+		// client's MessageData.SubType numbers them: a friend's, a robbery)
+		public const uint SYS_FRIEND = 2;
+		public const uint SYS_ROB = 3;
+		private readonly List<GCRecvMessageNtf> mailbox = new List<GCRecvMessageNtf>
+		{
+			Message(EMessageType.PRIVATE, 0, 2, "hello", 1),
+			Message(EMessageType.Email_Recive, SYS_FRIEND, 3, "Follower follows you now.", 2),
+			Message(EMessageType.Email_Recive, SYS_ROB, 5, "Bandit robbed you on the road.", 3),
+		};
+
+		// the number of the last line said here
+		private uint messageSeq = 3;
 
 		// the role's signature: its text, and its voice file on the voice centre with the voice's seconds
 		private string textSignature = string.Empty;
@@ -112,14 +124,15 @@ namespace LocalServer
 			return u;
 		}
 
-		private static GCRecvMessageNtf Message(EMessageType type, uint sender, string text)
+		private static GCRecvMessageNtf Message(EMessageType type, uint subType, uint sender, string text, uint seq)
 		{
 			GCRecvMessageNtf m = new GCRecvMessageNtf();
 			m.type = (uint)type;
+			m.sub_type = subType;
 			m.sender = sender;
 			m.target = type == EMessageType.PRIVATE ? 1u : 0u;
 			m.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-			m.seq = 1;
+			m.seq = seq;
 			m.nick = otherNicks[sender];
 			m.message = new PBMessageDB();
 			m.message.message = text;
@@ -137,6 +150,47 @@ namespace LocalServer
 					answers.Add(m);
 				}
 			}
+			return answers;
+		}
+
+		// a line the role says. A world line costs the consumption row that server constant 1400 names
+		// (the speaker) and goes to every client in the game, the sayer's own too; a private line goes to
+		// a player known here (the others have no client here to get it). Refused, nothing taken, when the
+		// role lacks the speaker or the target is nobody.
+		private IEnumerable<object> Answer_CGSendMessageReq(CGSendMessageReq req)
+		{
+			GCSendMessageAck ack = new GCSendMessageAck();
+			List<object> answers = new List<object>();
+			bool world = req.type == (uint)EMessageType.EMESSAGETYPE_WORLD;
+			if (world ? !Pay(Tables.U(Tables.Row("serverconstants", 1400), "值"), 1, answers) : !(req.type == (uint)EMessageType.PRIVATE && otherNicks.ContainsKey(req.target)))
+			{
+				ack.err_code = ERR_FAILED;
+				return new object[] { ack };
+			}
+			GCRecvMessageNtf line = new GCRecvMessageNtf();
+			line.type = req.type;
+			line.sender = account.RoleId;
+			line.target = req.target;
+			line.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			line.seq = ++messageSeq;
+			line.nick = account.RoleNick;
+			line.vip = RoleInt(ERoleIntVars.ERIV_VipLevel);
+			line.message = new PBMessageDB();
+			line.message.message = req.message;
+			line.message.add_info = req.add_info;
+			line.message.template_items.AddRange(req.template_item_ids);
+			if (world)
+			{
+				foreach (Session other in sessions)
+				{
+					if (other != asking && other.roleChosen)
+					{
+						other.notify(line);
+					}
+				}
+				answers.Add(line);
+			}
+			answers.Add(ack);
 			return answers;
 		}
 

@@ -18,7 +18,6 @@ namespace LocalServer
 		public const string PATH = "/voiceCenter/VoiceOp.php";
 
 		private readonly Dictionary<string, byte[]> clips = new Dictionary<string, byte[]>();
-		private int uploads;
 
 		public void Answer(HttpListenerContext context)
 		{
@@ -36,7 +35,7 @@ namespace LocalServer
 						body = Json(new Dictionary<string, object> { { "ErrCode", 1 } });
 						break;
 					}
-					name = query["roleId"] + "_" + (++uploads) + ".amr";
+					name = query["roleId"] + "_" + Guid.NewGuid().ToString("N") + ".amr";
 					clips[name] = clip;
 					body = Json(new Dictionary<string, object> { { "ErrCode", 0 }, { "Name", name } });
 					break;

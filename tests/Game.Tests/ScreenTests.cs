@@ -12,14 +12,19 @@ using Xunit;
 [Collection("Engine")]
 public class ScreenTests : GameSession
 {
-	// G4: the message screen opens on the tab it is asked for (the private chats of a new message),
-	// and a tab pressed shows its page in place of the other.
+	// G4: with messages left unread (the role load's offline messages) and a screen open, the main
+	// screen's alert comes up naming the private chat; pressed, it opens the message screen on the
+	// private tab, each tab carrying its unread count; a tab pressed shows its page in place.
 	[Fact]
-	public void G4_MessageScreenOpensOnTheTabAskedAndSwitchesPages()
+	public void G4_NewMessageAlertOpensTheMessageScreenOnTheUnreadTab()
 	{
 		EnterGame();
-		GameObject screen = new GameObject(Consts.GM_021XiaoXi);
-		SpriteLink link = NewLink(screen);
+		GameObject alert = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_NewMessageGO);
+		Widgets(alert, "close", "text");
+		// the map's loading screen, which going back to the town from the screens shows
+		Widgets((GameObject)ResourceLoader.LoadResourceByName(Consts.LoginPrefabPath + Consts.LG_05LoadMapAni), "prompt");
+		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi);
+		SpriteLink link = Widgets(screen, "closeBtn");
 		string[] tabs = { "system", "world", "private", "friend" };
 		link.radioBtns = new NameToRadioButton[tabs.Length];
 		link.transforms = new NameToTransform[tabs.Length * 2];
@@ -30,20 +35,27 @@ public class ScreenTests : GameSession
 			link.transforms[i * 2 + 1] = new NameToTransform { name = tabs[i] + "Num", trans = Node(screen, tabs[i] + "Num") };
 			Node(screen, tabs[i] + "Num/label").gameObject.AddComponent<UILabel>();
 		}
-		link.buttons = Buttons(screen, "closeBtn");
+		screen.AddComponent<MessagePanel>();
+		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
+		Assert.True(RunUntil(() => ChatDataManager.Instance.HasNotViewedMsg()), "offline messages");
+		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, new GameObject("screen"));
 
-		// what NewMessageOnMainUIManager.OnClickMessageGO does with a private message waiting
-		ITogglePanelBase panel = screen.AddComponent<MessagePanel>();
-		panel.StartPanelIndex = 2;
+		// the alert checks once a second, and shows after constant 302's seconds
+		PlayerLoop.RunFrames(30 * (int)(ConfigInstance.Instance().GetConstantFloatValue(302) + 3));
+		GameObject shown = Shown(GameSceneController.ANCHOR_LAYER.GS_MESSAGE, alert.name);
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.newmessage", LanguageManager.Instance.GetTextById("PRIVATE")), shown.GetComponentInChildren<UILabel>().text);
+		shown.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => MessagePanel.Instance != null), "message screen shown");
 		PlayerLoop.RunFrames(2);
+		SpriteLink messages = MessagePanel.Instance.GetComponent<SpriteLink>();
+		Assert.True(messages.GetTransform("privatePage").gameObject.activeSelf);
+		Assert.False(messages.GetTransform("worldPage").gameObject.activeSelf);
+		Assert.Equal(new[] { "2", null, "1", null }, Array.ConvertAll(tabs, t => messages.GetTransform(t + "Num").gameObject.activeSelf ? messages.GetTransform(t + "Num").GetComponentInChildren<UILabel>().text : null));
 
-		Assert.True(link.GetTransform("privatePage").gameObject.activeSelf);
-		Assert.False(link.GetTransform("worldPage").gameObject.activeSelf);
-
-		link.GetCheckBox("world").value = true;
-
-		Assert.True(link.GetTransform("worldPage").gameObject.activeSelf);
-		Assert.False(link.GetTransform("privatePage").gameObject.activeSelf);
+		messages.GetCheckBox("world").value = true;
+		Assert.True(messages.GetTransform("worldPage").gameObject.activeSelf);
+		Assert.False(messages.GetTransform("privatePage").gameObject.activeSelf);
 	}
 
 	// F5: the damage ranking screen asks for the ranking at start and lists each player's damage

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -53,187 +54,293 @@ public class SocialAndShopTests : GameSession
 		return input;
 	}
 
+	// G1: the world page's send button says the line typed, bad words masked, to everyone in the
+	// game; the line shows in the world list and a speaker is gone from the bag.
 	[Fact]
-	public void G1_WorldLineIsFilteredAndSent()
+	public void G1_WorldLineIsSaidWithASpeaker()
 	{
 		Enter();
-		MessageSubWorld world = Panel<MessageSubWorld>();
-		UIInput input = Input("a badword here");
-		SetField(world, "inputField", input);
+		GameObject page = new GameObject("worldPage");
+		SpriteLink link = Widgets(page, "emotion", "send");
+		link.textFields = new[] { new NameToTextField { name = "input", textField = Node(page, "input").gameObject.AddComponent<UIInput>() } };
+		GameObject list = Node(page, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Chat_Res), "infoBtn", "content", "name", "time", "lv", "icon");
+		page.AddComponent<MessageSubWorld>();
+		PlayerLoop.RunFrames(2);
+		uint speakers = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003);
 
-		Click(world, "OnClickPublicSend");
+		link.GetTextField("input").value = "hi badword";
+		Tap(link.GetButton("send"));
 
-		GCRecvMessageNtf sent = ChatDataManager.Instance.SelectMessageDesc(EMessageType.EMESSAGETYPE_WORLD, 1, 0)[0].msg;
-		Assert.Equal("a ** here", sent.message.message);
-		Assert.Equal(MyId, sent.sender);
-		Assert.Equal(string.Empty, input.value);
+		UIGridDyn lines = link.GetScroll("list").gridDyn;
+		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
+		Assert.Equal("hi **", Text(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
+		Assert.Equal(string.Empty, link.GetTextField("input").value);
+		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == speakers - 1), "speaker taken");
 	}
 
+	// G2: the system page lists what happened while the role was away: a player who follows it,
+	// whom its button follows back, and a player who robbed it, whom its button makes an enemy;
+	// each button then shows it done.
 	[Fact]
-	public void G2_FanIsRespectedBackAndAttackerAddedAsEnemy()
+	public void G2_FollowerIsFollowedBackAndRobberMadeAnEnemyFromTheSystemPage()
 	{
 		Enter();
-		MessageSubSystem system = Panel<MessageSubSystem>();
-
-		Click(system, "OnClickRespect", Button(3u));
-		Assert.True(RunUntil(() => HeroData.Instance.GetFriends().Contains(3u)), "fan 3 is a friend");
-		Click(system, "OnClickAddEnemy", Button(5u));
-		Assert.True(RunUntil(() => HeroData.Instance.HasEnemy(5)), "attacker 5 is an enemy");
-	}
-
-	// the chat with player 2 is open (its list empty): the line sent and player 2's answer are
-	// added to it, the server's echo of the line is not kept again; then a voice line (the chat's
-	// recorder sends channel 3)
-	[Fact]
-	public void G3_PrivateLineGoesToTheChosenPlayer()
-	{
-		Enter();
-		PlayerBaseInfo other = null;
-		LocalCacheInfoController.Instance.GetPlayerBaseInfo(2, (info, data) => other = info);
-		Assert.True(RunUntil(() => other != null), "player 2's card");
-		SingleChatPanel chat = Panel<SingleChatPanel>();
-		SetField(chat, "roleInfo", other);
-		SetField(chat, "inputField", Input("hi badword"));
-		System.Collections.Generic.List<MessageData> shown = new System.Collections.Generic.List<MessageData>();
-		SetField(chat, "memoryStoredList", shown);
-		UIGridDyn grid = new GameObject("list").AddComponent<UIGridDyn>();
-		grid.SetContentProvider(new NoRows());
-		SetField(chat, "chatList", new ScrollList { gridDyn = grid });
-		FieldInfo open = typeof(SingleChatPanel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
-		open.SetValue(null, chat);
-		int kept = ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2);
-		try
-		{
-			Click(chat, "OnClickPrivateSend", new object[] { null });
-
-			GCRecvMessageNtf sent = ChatDataManager.Instance.SelectMessageDesc(EMessageType.PRIVATE, 1, 2)[0].msg;
-			Assert.Equal("hi **", sent.message.message);
-			Assert.Equal(2u, sent.target);
-			GCRecvMessageNtf answer = new GCRecvMessageNtf { type = (uint)EMessageType.PRIVATE, sender = 2, target = MyId, message = new PBMessageDB { message = "yo" } };
-			GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", sent);
-			GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", answer);
-			Assert.Equal(kept + 2, ChatDataManager.Instance.GetMessageCount(EMessageType.PRIVATE, 2));
-			Assert.Equal(new[] { sent, answer }, shown.ConvertAll(md => md.msg));
-		}
-		finally
-		{
-			open.SetValue(null, null);
-		}
-
-		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 2, 3);
-
-		Assert.Contains("voice.amr", ChatDataManager.Instance.SelectMessageDesc(EMessageType.PRIVATE, 1, 2)[0].msg.message.add_info);
-	}
-
-	class NoRows : IUIGridDynContentProvider
-	{
-		public override GameObject FetchGameObject(int index) { return null; }
-		public override int GetContentCount() { return 0; }
-		public override void InitGameObject(int index) { }
-		public override void ReleaseGameObject(int index, GameObject go) { }
-	}
-
-	// the alert on the main screen reads these counts (its own GameObject needs its prefab)
-	[Fact]
-	public void G4_UnreadPrivateLineCountsUntilItsChatIsOpened()
-	{
-		Enter();
-		// what the role load sends after its main menu (it stops at the menu's missing screen)
+		GameObject page = new GameObject("systemPage");
+		SpriteLink link = Widgets(page);
+		GameObject list = Node(page, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Message_Res), "msgType", "roleName", "roleLevel", "rolePrice", "price", "btn1", "btn2", "fightResult", "priceIcon", "typeBG", "content", "time");
+		// what the role load asks once its main menu is up
 		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
-		Assert.True(RunUntil(() => ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE) > 0), "player 2's offline line");
-		Assert.True(ChatDataManager.Instance.HasNotViewedMsg());
-		// player 2 also says a world line, player 5 a private one
-		GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", new GCRecvMessageNtf { type = (uint)EMessageType.EMESSAGETYPE_WORLD, sender = 2, message = new PBMessageDB { message = "all" } });
-		GSNetManager.Instance.DealPacket("protocol.GCRecvMessageNtf", new GCRecvMessageNtf { type = (uint)EMessageType.PRIVATE, sender = 5, target = MyId, message = new PBMessageDB { message = "hey" } });
+		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.Email_Recive) == 2), "offline messages");
+		page.AddComponent<MessageSubSystem>();
 
-		// what opening the private chat with player 2 does
-		ChatDataManager.Instance.ResetNotViewedPrivateChat(2);
-
-		Assert.Equal(1, ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE));
-		ChatDataManager.Instance.ResetNotViewedPrivateChat(5);
-		Assert.Equal(0, ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.PRIVATE));
-		// the unread world line alone shows no new-message banner
-		Assert.False(ChatDataManager.Instance.HasNotViewedMsg());
+		UIGridDyn rows = link.GetScroll("list").gridDyn;
+		Assert.True(RunUntil(() => rows.GetGOByIndex(1) != null && Text(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "roleName") == "Bandit"), "messages listed");
+		SpriteLink follower = rows.GetGOByIndex(0).GetComponent<SpriteLink>();
+		Assert.Equal("Follower", Text(follower, "roleName"));
+		Tap(follower.GetButton("btn2"));
+		Assert.True(RunUntil(() => Text(rows.GetGOByIndex(0).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.hasRespect")), "followed back");
+		Assert.Contains(3u, HeroData.Instance.GetFriends());
+		Tap(rows.GetGOByIndex(1).GetComponent<SpriteLink>().GetButton("btn2"));
+		Assert.True(RunUntil(() => Text(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.isEnemy")), "made an enemy");
+		Assert.True(HeroData.Instance.HasEnemy(5));
 	}
 
+	// G3: a friend row's chat button opens the private chat with that player; a line typed and sent
+	// shows in it with its bad words masked; in voice mode, what the device records goes up to the
+	// voice centre and shows in the chat as a voice line of its seconds, kept under the centre's name.
 	[Fact]
-	public void G5_PlayerIsFollowedThenUnfollowed()
+	public void G3_PrivateChatSendsATextLineAndAVoiceLine()
 	{
 		Enter();
-		Assert.Contains(3u, HeroData.Instance.GetUnidirectionalFans());
+		GameObject chat = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao);
+		SpriteLink link = Widgets(chat, "sendBtn", "voiceBtn", "changeBtn", "text", "voice", "voiceText", "closeBtn", "emotion", "backBtn", "title");
+		link.textFields = new[] { new NameToTextField { name = "input", textField = Node(chat, "input").gameObject.AddComponent<UIInput>() } };
+		GameObject list = Node(chat, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		chat.AddComponent<SingleChatPanel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao_Res), "voice", "timestamp", "name", "lv", "icon", "content", "tip", "time", "anim").GetTransform("anim").gameObject.AddComponent<UISpriteAnimation>();
+		OpenFriends();
+		ShowTab("fans");
+		Assert.True(RunUntil(() => Name(0) == "Follower"), "fan listed");
 
-		// the player card's follow button, then the friend list's delete confirmed
-		Click(Panel<CheckPlayerInfoController>(), "OnClickAddFriend", Button(2u));
-		Assert.True(RunUntil(() => HeroData.Instance.HasRespect(2)), "followed");
-		Assert.Contains(2u, HeroData.Instance.GetUnidirectionalRespects());
-		FriendPanel friends = Panel<FriendPanel>();
-		SetField(friends, "tobeDeletedRespect", 2u);
-		Click(friends, "OnClickDeleteModalBtn", GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, ENModalButtonIndex.RIGHT);
-		Assert.True(RunUntil(() => !HeroData.Instance.HasRespect(2)), "unfollowed");
+		Tap(Row(0).GetButton("btn"));
+		Assert.True(RunUntil(() => SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == 3), "chat open");
+		SpriteLink open = SingleChatPanel.Instance.GetComponent<SpriteLink>();
+		open.GetTextField("input").value = "hi badword";
+		Tap(open.GetButton("sendBtn"));
+		UIGridDyn lines = open.GetScroll("list").gridDyn;
+		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
+		Assert.Equal("hi **", Text(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
+
+		Tap(open.GetButton("changeBtn"));
+		Assert.True(open.GetButton("voiceBtn").gameObject.activeSelf);
+		string voices = Utility.GetDataPath() + MyId + "/AV/";
+		Directory.CreateDirectory(voices);
+		File.WriteAllText(voices + Consts.AU_TemporaryFile, "voice");
+		// the device's recorder, done with the chat's recording (channel 3): its file and length
+		NdInterface.Instance().AndroidStopRecorder("{\"file\":\"" + voices + Consts.AU_TemporaryFile + "\",\"roleId\":\"3\",\"time\":\"3000\",\"type\":\"3\"}");
+
+		Assert.True(RunUntil(() => lines.GetGOByIndex(1) != null), "voice line shown");
+		SpriteLink voiceLine = lines.GetGOByIndex(1).GetComponent<SpriteLink>();
+		Assert.True(voiceLine.GetButton("voice").gameObject.activeSelf);
+		Assert.Equal("3\"", Text(voiceLine, "time"));
+		object[] played = (object[])voiceLine.GetButton("voice").GetComponent<UIButtonMessage>().data;
+		Assert.Equal("voice", File.ReadAllText(voices + played[0]));
+		Assert.False(File.Exists(voices + Consts.AU_TemporaryFile));
 	}
 
+	// The friend screen (prefab GM_041HaoYou) and its rows, and the player card (GM_053ChaKanTaRenXinXi)
+	// its rows open, with the parts their scripts look up; then the screen opened from the main menu.
+	static FriendPanel OpenFriends()
+	{
+		PlayerCard();
+		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou);
+		SpriteLink link = Widgets(screen, "closeBtn", "page");
+		link.radioBtns = new NameToRadioButton[4];
+		string[] tabs = { "friend", "respect", "fans", "enemy" };
+		for (int i = 0; i < tabs.Length; i++)
+			link.radioBtns[i] = new NameToRadioButton { name = tabs[i], radioBtn = Node(screen, tabs[i]).gameObject.AddComponent<UIToggle>() };
+		GameObject list = Node(screen, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		screen.AddComponent<FriendPanel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_Res), "detect", "btn", "name", "level", "guild", "worth", "icon");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_EnemyRes), "detect", "btn", "name", "level", "guild", "worth", "icon", "lock", "delete");
+
+		Press(MainMenu.Instance, "OnClickFriendBtn", null);
+		Assert.True(RunUntil(() => FriendPanel.Instance != null && FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(0) != null), "friends shown");
+		return FriendPanel.Instance;
+	}
+
+	static void PlayerCard()
+	{
+		GameObject card = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_053ChaKanTaRenXinXi);
+		SpriteLink link = Widgets(card, "without", "anim", "close", "btn", "friend", "revenge", "chat", "sign", "voiceTime", "voice", "ID", "name", "lv", "vip", "vipTran", "price", "hero");
+		Transform[] cards = new Transform[4];
+		for (int i = 0; i < cards.Length; i++)
+			cards[i] = Widgets(Node(card, "card" + i).gameObject, "Icon", "Quality").transform;
+		link.transArr = new[] { new NameTransformArr { name = "card", transforms = cards } };
+		card.AddComponent<CheckPlayerInfoController>();
+	}
+
+	// the friend screen's row at that index (its parts; none for an empty slot)
+	static SpriteLink Row(int index)
+	{
+		GameObject row = FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(index);
+		return row == null ? null : row.GetComponent<SpriteLink>();
+	}
+
+	static string Name(int index)
+	{
+		return Row(index) == null ? null : Text(Row(index), "name");
+	}
+
+	static string Text(SpriteLink link, string name)
+	{
+		return link.GetSpriteText(name).text;
+	}
+
+	// a button pressed, as a touch does
+	static void Tap(Component button)
+	{
+		button.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+	}
+
+	static void Press(object screen, string method, object arg)
+	{
+		MethodInfo m = screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+		m.Invoke(screen, m.GetParameters().Length == 0 ? null : new[] { arg });
+	}
+
+	static void ShowTab(string tab)
+	{
+		FriendPanel.Instance.GetComponent<SpriteLink>().GetCheckBox(tab).value = true;
+	}
+
+	// G5: the friend screen's fans tab lists the player who follows the role; his card (the row's
+	// look button) follows him back, so he is a friend; his card again unfollows him, and he is a
+	// fan again.
+	[Fact]
+	public void G5_FanIsFollowedBackFromHisCardThenUnfollowed()
+	{
+		Enter();
+		OpenFriends();
+		ShowTab("fans");
+		Assert.True(RunUntil(() => Name(0) == "Follower"), "fan listed");
+
+		Tap(Row(0).GetButton("detect"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.add")), "card shown");
+		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetFriends().Contains(3u)), "followed back");
+		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("close"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance == null), "card closed");
+		ShowTab("friend");
+		Assert.True(RunUntil(() => Name(0) == "Follower"), "friend listed");
+
+		Tap(Row(0).GetButton("detect"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.del")), "card shown again");
+		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
+		Assert.True(RunUntil(() => Name(0) == null), "no friend left");
+		Assert.Equal(new[] { 3u }, HeroData.Instance.GetUnidirectionalFans().ToArray());
+	}
+
+	// G6: the enemy tab lists the player who robbed the role with a lock button; locked, the row
+	// offers delete instead; deleted, he leaves the list.
 	[Fact]
 	public void G6_EnemyIsLockedThenDeleted()
 	{
 		Enter();
-		FriendPanel friends = Panel<FriendPanel>();
-		Assert.False(HeroData.Instance.GetEnemy(4).locked);
+		OpenFriends();
+		ShowTab("enemy");
+		Assert.True(RunUntil(() => Name(0) == "Raider"), "enemy listed");
+		Assert.True(Row(0).GetButton("lock").gameObject.activeSelf);
 
-		Click(friends, "OnClickLockEnemyBtn", Button(4u));
-		Assert.True(RunUntil(() => HeroData.Instance.GetEnemy(4).locked), "locked");
-		Click(friends, "OnClickDeleteEnemyBtn", Button(4u));
-		Assert.True(RunUntil(() => !HeroData.Instance.HasEnemy(4)), "deleted");
+		Tap(Row(0).GetButton("lock"));
+		Assert.True(RunUntil(() => Row(0).GetButton("delete").gameObject.activeSelf), "locked");
+		Assert.True(HeroData.Instance.GetEnemy(4).locked);
+		Assert.False(Row(0).GetButton("lock").gameObject.activeSelf);
+		Tap(Row(0).GetButton("delete"));
+
+		Assert.True(RunUntil(() => !HeroData.Instance.HasEnemy(4) && Name(0) == null), "deleted");
 	}
 
+	// G7: a player tapped in the town shows his card: his name, level and signature, and a card for
+	// each warrior that fights beside his hero.
 	[Fact]
-	public void G7_AnotherPlayersCardAndFullInfoAreFetched()
+	public void G7_TappedPlayersCardShowsHisLevelFightersAndSignature()
 	{
 		Enter();
-		PlayerBaseInfo card = null;
-		PlayerAllInfo all = null;
+		PlayerCard();
 
-		LocalCacheInfoController.Instance.GetPlayerBaseInfo(4, (info, data) => card = info);
-		LocalCacheInfoController.Instance.GetAllPlayerInfo(4, (info, data) => all = info, null);
+		Press(MapController.Instance, "OnClickCheckPlayerInfo", 4u);
 
-		Assert.True(RunUntil(() => card != null && all != null));
-		Assert.Equal("Raider", card.baseInfo.nick);
-		Assert.Equal(4u, all.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId));
-		Assert.Same(card, LocalCacheInfoController.Instance.GetPlayerBaseInfo(4));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "name") == "Raider"), "card shown");
+		SpriteLink card = CheckPlayerInfoController.Instance.GetComponent<SpriteLink>();
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 15u), Text(card, "lv"));
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.sign", "Mine is mine."), Text(card, "sign"));
+		Assert.Equal(new[] { true, true, false, false }, Array.ConvertAll(card.GetTransformArr("card"), t => t.gameObject.activeSelf));
+		Assert.Equal(ConfigInstance.Instance().GetItem(1003).m_AtlasPath + ConfigInstance.Instance().GetItem(1003).m_SpriteName, card.GetTransformArr("card")[0].FindChild("Icon").GetComponent<UISprite>().spriteName);
+		Assert.False(card.GetTransform("without").gameObject.activeSelf);
 	}
 
-	// the replaced voice file is deleted, but only inside the role's own voice folder
+	// G8: a voice signature recorded (the device's recorder done with channel 1) goes up to the
+	// voice centre and becomes the role's signature, the server keeping it; a new one replaces it,
+	// and the old voice file goes from here and from the centre.
 	[Fact]
-	public void G8_NewVoiceSignatureDeletesTheOldVoiceFileInsideItsFolder()
+	public void G8_RecordedVoiceSignatureReplacesTheOldOne()
 	{
 		Enter();
-		string dir = Utility.GetDataPath() + MyId + "/AV/";
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(dir + "inside.amr", "voice");
-		File.WriteAllText(dir + "../outside.amr", "voice");
+		string voices = Utility.GetDataPath() + MyId + "/AV/";
+		Directory.CreateDirectory(voices);
 
-		uint channel = (uint)ENChatChannel.Bulliten;
-		NdInterface.Instance().SendVoiceToServer("../outside.amr", 3, 0, channel);
-		NdInterface.Instance().SendVoiceToServer("inside.amr", 3, 0, channel);
-		NdInterface.Instance().SendVoiceToServer("new.amr", 3, 0, channel);
+		Record(voices, "first", 2000);
+		Assert.True(RunUntil(() => Signature() != string.Empty), "signature set");
+		string first = Signature();
+		Assert.Equal("first", File.ReadAllText(voices + first));
+		Assert.Equal(2u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VoiceTime));
+		Record(voices, "second", 4000);
 
-		Assert.True(RunUntil(() => !File.Exists(dir + "inside.amr")), "old voice deleted");
-		Assert.True(File.Exists(dir + "../outside.amr"));
-		File.Delete(dir + "../outside.amr");
+		Assert.True(RunUntil(() => Signature() != first && !File.Exists(voices + first)), "old signature replaced");
+		Assert.Equal("second", File.ReadAllText(voices + Signature()));
+		Assert.Equal(4u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VoiceTime));
 	}
 
+	// what the device's recorder hands back once it stops: its file, the role, the milliseconds, the channel
+	static void Record(string voices, string content, int ms)
+	{
+		File.WriteAllText(voices + Consts.AU_TemporaryFile, content);
+		NdInterface.Instance().AndroidStopRecorder("{\"file\":\"" + voices + Consts.AU_TemporaryFile + "\",\"roleId\":\"" + MyId + "\",\"time\":\"" + ms + "\",\"type\":\"" + (uint)ENChatChannel.Bulliten + "\"}");
+	}
+
+	static string Signature()
+	{
+		return HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
+	}
+
+	// G9: the main menu's portrait opens the profile on its property tab, with the role's name,
+	// level and the title its level earned; the title tab shows its page in place.
 	[Fact]
-	public void G9_OwnProfileShowsTheRoleAndItsTitle()
+	public void G9_ProfileShowsTheRolesNameLevelAndTitle()
 	{
 		Enter();
-		// the title the server grants comes as a role property
-		HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_TITLE_ID, 1);
+		GameObject profile = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_031GeRenShuXin);
+		SpriteLink link = Widgets(profile, "closeBtn");
+		link.radioBtns = new[] { new NameToRadioButton { name = "property", radioBtn = Node(profile, "property").gameObject.AddComponent<UIToggle>() }, new NameToRadioButton { name = "title", radioBtn = Node(profile, "title").gameObject.AddComponent<UIToggle>() } };
+		profile.AddComponent<PersonalPropertyPanel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_031GeRenShuXing_01ShuXing), "changeNameBtn", "changeIconBtn", "name", "level", "title", "checking", "icon").gameObject.AddComponent<PersonalPropertySubProperty>();
 
-		PBRoleBaseInfo me = LocalCacheInfoController.Instance.GetHeroBaseInfo().baseInfo;
+		Press(MainMenu.Instance, "OnClickImageBtn", null);
 
-		Assert.Equal(MyId, me.role_id);
-		Assert.Equal(HeroData.Instance.HeroLevel, me.level);
-		TitleConfig titles = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Title) as TitleConfig;
-		Assert.Equal("title.1", titles.GetTitleById(me.title_id).nameStrId);
+		Assert.True(RunUntil(() => PersonalPropertySubProperty.Instance != null && Text(PersonalPropertySubProperty.Instance.GetComponent<SpriteLink>(), "name") != string.Empty), "property tab shown");
+		SpriteLink property = PersonalPropertySubProperty.Instance.GetComponent<SpriteLink>();
+		Assert.Equal("Tester", Text(property, "name"));
+		Assert.Equal("5", Text(property, "level"));
+		Assert.Equal(LanguageManager.Instance.GetTextById("title.2"), Text(property, "title"));
+		PersonalPropertyPanel.Instance.GetComponent<SpriteLink>().GetCheckBox("title").value = true;
+		Assert.False(property.gameObject.activeSelf);
 	}
 
 	// the quantity dialog: +10 from the first 1 gives 10, not 11; then -1

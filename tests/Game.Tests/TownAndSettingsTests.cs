@@ -309,6 +309,8 @@ public class TownAndSettingsLocalTests : IDisposable
 		PlayerLoop.Reset();
 	}
 
+	// B3: the main menu's interaction button switches tapping the other players in the town off and
+	// on again, its sprite showing which.
 	[Fact]
 	public void B3_InteractionSwitchTogglesTappingOtherPlayers()
 	{
@@ -316,11 +318,20 @@ public class TownAndSettingsLocalTests : IDisposable
 		MapPlayer other = new GameObject("Walker").AddComponent<MapPlayer>();
 		BoxCollider tap = other.gameObject.AddComponent<BoxCollider>();
 		map.AddExistMapCharatorToList(other);
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		menu.SetActive(false);
+		MainMenu main = menu.AddComponent<MainMenu>();
+		GameObject button = new GameObject("jiaohu");
+		UISprite sprite = new GameObject("Background").AddComponent<UISprite>();
+		sprite.transform.parent = button.transform;
+		MethodInfo press = typeof(MainMenu).GetMethod("OnClickSwitchCheckRoleInfo", BindingFlags.NonPublic | BindingFlags.Instance);
 
-		Assert.False(map.SwitchCheckRoleInfo());
+		press.Invoke(main, new object[] { button });
 		Assert.False(tap.enabled);
-		Assert.True(map.SwitchCheckRoleInfo());
+		Assert.Equal("022JiaoHu_off", sprite.spriteName);
+		press.Invoke(main, new object[] { button });
 		Assert.True(tap.enabled);
+		Assert.Equal("022JiaoHu_on", sprite.spriteName);
 	}
 
 	[Fact]
