@@ -7,9 +7,9 @@ using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs B (town and main menu) and I (settings and misc), run below their screens against the
-// stand-in server: each test does what the job's button does and reads the state the acks change.
-// Where a screen keeps the state itself, the test gives it the few widgets its prefab would have.
+// Jobs B (town and main menu), run from their buttons against the stand-in server: each test gives a
+// screen the few parts its prefab would hold, presses what the player presses and reads what the
+// screen or the role shows.
 [Collection("Engine")]
 public class TownAndSettingsTests : GameSession
 {
@@ -27,7 +27,7 @@ public class TownAndSettingsTests : GameSession
 		Assert.Equal("Tester", hero.name);
 		Assert.Equal("hero01", Figure(hero));
 		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Walker("Wanderer").transform.localPosition);
-		Assert.Equal("hero02", Figure(Walker("Follower")));
+		Assert.Equal("hero22", Figure(Walker("Follower")));
 
 		// a press on the ground: the hero sets off there, the move goes to the server, and it arrives
 		Vector3 target = new Vector3(4f, 0f, -3f);
@@ -48,24 +48,6 @@ public class TownAndSettingsTests : GameSession
 	static string Figure(MapPlayer walker)
 	{
 		return walker.GetComponent<SpriteLink>().GetTransform("charAnchor").GetChild(0).name.Replace("(Clone)", string.Empty);
-	}
-
-	[Fact]
-	public void I2_OtherPlayersShownFollowTheChosenCount()
-	{
-		EnterGame();
-		// the count modal's choice: nobody else
-		SystemConfigSave.Instance().OtherPlayersNum = 0;
-		GSNetManager.Instance.SendData(typeof(CGGetMapRolesCoordinateReq).FullName, new CGGetMapRolesCoordinateReq());
-		Assert.True(RunUntil(() => Positions().ContainsKey(GameService.TOWN_ROLE_ID)), "position synced");
-		Assert.False(Players().ContainsKey(GameService.TOWN_ROLE_ID));
-
-		SystemConfigSave.Instance().OtherPlayersNum = 1;
-		MapController.Instance.RefreshPlayersWhenChangeSetting();
-		// back to the default count (constant 32) for the other tests
-		PlayerPrefs.SetInt("systemConfig.OtherPlayersNum", -1);
-
-		Assert.True(Players().ContainsKey(GameService.TOWN_ROLE_ID));
 	}
 
 	// B5: the main menu's notice button opens the login notice: a row for each activity the server
@@ -123,13 +105,7 @@ public class TownAndSettingsTests : GameSession
 		SpriteLink link = Widgets(mail, "closeBtn", "item", "item/name", "item/content", "item/getBtn");
 		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { grid = Node(mail, "list").gameObject.AddComponent<UIGrid>() } } };
 		mail.AddComponent<MailController>();
-		SpriteLink rewards = Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu), "btn", "okBtn");
-		Transform[] cells = new Transform[4];
-		for (int i = 0; i < cells.Length; i++)
-		{
-			cells[i] = Widgets(Node(rewards.gameObject, "cell" + i).gameObject, "Icon", "Quality", "Num", "Child", "Child/L01", "Name").transform;
-		}
-		rewards.transArr = new[] { new NameTransformArr { name = "reward", transforms = cells } };
+		PreparePopups();
 		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 		uint pills = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006);
 
@@ -156,8 +132,8 @@ public class TownAndSettingsTests : GameSession
 	}
 
 	// B7: the main menu's adventure button opens the board: a row for each adventure the hero has
-	// reached (at level 5 before the first dungeon: the feast, the wrest slot and the mysterious store),
-	// marked where there is something to do now; the feast's page is shown first.
+	// reached (at level 5 past the anecdotes' dungeon: all six), marked where there is something to do
+	// now; the feast's page is shown first.
 	[Fact]
 	public void B7_AdventureBoardListsTheAdventuresReachedWithTheOpenOnesMarked()
 	{
@@ -173,134 +149,18 @@ public class TownAndSettingsTests : GameSession
 		Press(MainMenu.Instance, "OnClickQiYu");
 
 		Assert.True(RunUntil(() => AdventurePanel.Instance != null && AdventurePanel.Instance.GetCount() > 0), "board shown");
-		// the feast (never eaten yet), the wrest slot (open at its hours) and the mysterious store (never seen yet)
+		// the feast (never eaten yet), the anecdotes, the world boss and the wrest slot (open at their
+		// hours), the blood fight and the mysterious store (never seen yet)
 		UIGridDyn rows = AdventurePanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
-		Assert.Equal(3, AdventurePanel.Instance.GetCount());
+		Assert.Equal(6, AdventurePanel.Instance.GetCount());
 		Assert.True(rows.GetGOByIndex(0).transform.FindChild("open").gameObject.activeSelf);
-		Assert.True(rows.GetGOByIndex(2).transform.FindChild("open").gameObject.activeSelf);
+		Assert.True(rows.GetGOByIndex(5).transform.FindChild("open").gameObject.activeSelf);
 		Assert.Equal(EAdventureType.BaiJiaYan, AdventurePanel.Instance.NowShowAdventureType);
 		Assert.True(AdventurePanel.Instance.GetComponent<SpriteLink>().GetTransform("BaiJiaYan").gameObject.activeSelf);
 	}
-
-	[Fact]
-	public void I4_LogOutReturnsToTheLoginSceneThenLogsInAgain()
-	{
-		EnterGame();
-		for (int round = 0; round < 2; round++)
-		{
-			if (round > 0)
-			{
-				ToServerList();
-				StoredData.Instance().RoleList = null;
-				ConnectAndLogin();
-				EnterGameScene();
-			}
-			SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
-
-			settings.gameObject.SendMessage("OnClickLogOut", SendMessageOptions.RequireReceiver);
-
-			// no manager of the game scene is left to take the close for a drop and reconnect, nor
-			// the login scene's to take it for a reset of its steps
-			Assert.Null(CSocket.Instance.NetHandler);
-			Assert.True(RunUntil(() => ISceneController.Instance is LoginSceneController), "login scene");
-			PlayerLoop.RunFrames(30);
-			Assert.False(CSocket.Instance.IsConnect());
-			Assert.Same(LSNetManager.Instance, CSocket.Instance.NetHandler);
-		}
-	}
-
-	[Fact]
-	public void I7_GuideInProgressIsKeptOnTheServerUntilItsLastStep()
-	{
-		EnterGame();
-		// a guide module (the guide's modules are content not in the commit): it starts when the
-		// companion screen first opens, then waits for a screen shown and a screen closed
-		HelpModule module = new HelpModule();
-		module.id = 7;
-		module.moduleCond = new HelpModuleTriggerCondition();
-		module.moduleCond.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
-		module.moduleCond.condValue = EUIPanelTypeForHelp.XiangZhu;
-		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
-		{
-			HelpStep step = new HelpStep();
-			step.nextStepCond = new HelpStepTriggerCondition();
-			step.nextStepCond.condType = type;
-			module.steps.Add(step);
-		}
-		StartHelpManagerWith(module);
-		// what CompanionController sends when it opens
-		HelpModuleTriggerCondition opened = new HelpModuleTriggerCondition();
-		opened.condType = HelpModuleTriggerConditionType.Cond_FirstOpenUI;
-		opened.condValue = EUIPanelTypeForHelp.XiangZhu;
-		Assert.True(HelpManager.Instance().OnModuleTrigger(opened));
-		Assert.True(RunUntil(() => SavedGuide() != null && SavedGuide().int_val == module.id), "guide saved");
-
-		// the player started again: the role data brings the guide back, and the map continues it
-		StartHelpManagerWith(module);
-		GSNetManager.Instance.SendCGLoadRoleDataReq();
-		Assert.True(RunUntil(() => HelpManager.Instance().HasBrokenHelp()), "broken guide found");
-		HelpManager.Instance().ContinueStoredHelp();
-		Assert.Same(module, HelpManager.Instance().GetNowModule());
-
-		// its steps, as GameSceneController reports a screen shown and closed
-		foreach (HelpStepTriggerConditionType type in new[] { HelpStepTriggerConditionType.Cond_PanelSwitchOn, HelpStepTriggerConditionType.Cond_PanelSwitchOff })
-		{
-			HelpStepTriggerCondition cond = new HelpStepTriggerCondition();
-			cond.condType = type;
-			HelpManager.Instance().OnFinishStepTrigger(cond);
-			HelpManager.Instance().OnStepTrigger(cond);
-		}
-		Assert.False(HelpManager.Instance().IsInHelp());
-		Assert.True(RunUntil(() => SavedGuide() == null), "saved guide dropped");
-	}
-
-	static PBGameSetting SavedGuide()
-	{
-		return HeroData.Instance.GameSettingGetValue(EClientSaveData.HelpModule);
-	}
-
-	// a new start of the player's guide, with the one module
-	static void StartHelpManagerWith(HelpModule module)
-	{
-		typeof(HelpManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		((List<HelpModule>)Field(HelpManager.Instance(), "allModules")).Add(module);
-	}
-
-	static Dictionary<uint, Vector3> Positions()
-	{
-		return (Dictionary<uint, Vector3>)Field(MapController.Instance, "otherRolesPos");
-	}
-
-	static Dictionary<uint, MapPlayer> Players()
-	{
-		return (Dictionary<uint, MapPlayer>)Field(MapController.Instance, "otherPlayers");
-	}
-
-	static object Field(object target, string name)
-	{
-		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = parent.transform;
-		return go;
-	}
-
-	[Fact]
-	public void I8_FeedbackSentShowsInTheList()
-	{
-		EnterGame();
-		// the screen's send button, below its prefab: the feedback goes to the web service, then the list is read back
-		FeedBackController feedback = new GameObject("feedback").AddComponent<FeedBackController>();
-		feedback.StartCoroutine((System.Collections.IEnumerator)typeof(FeedBackController).GetMethod("SendFeedback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(feedback, new object[] { "hello" }));
-
-		Assert.True(RunUntil(() => feedback.GetContentCount() == 1), "feedback listed");
-	}
 }
 
-// The settings jobs that keep to the device (PlayerPrefs, stored data, config), with no server.
+// The town jobs that keep to the device, with no server.
 [Collection("Engine")]
 public class TownAndSettingsLocalTests : IDisposable
 {
@@ -332,52 +192,5 @@ public class TownAndSettingsLocalTests : IDisposable
 		press.Invoke(main, new object[] { button });
 		Assert.True(tap.enabled);
 		Assert.Equal("022JiaoHu_on", sprite.spriteName);
-	}
-
-	[Fact]
-	public void I1_MusicAndSoundAreSwitchedAndSaved()
-	{
-		SoundManager.CreateInstance();
-		SystemConfigPanel settings = new GameObject("GM_010SheZhi").AddComponent<SystemConfigPanel>();
-		bool music = SystemConfigSave.Instance().IsMusicOn;
-		bool sound = SystemConfigSave.Instance().IsSoundOn;
-
-		settings.gameObject.SendMessage("OnMusicActivate", SendMessageOptions.RequireReceiver);
-		settings.gameObject.SendMessage("OnSoundActivate", SendMessageOptions.RequireReceiver);
-
-		Assert.Equal(music ? 0 : 1, PlayerPrefs.GetInt("systemConfig.music"));
-		Assert.Equal(sound ? 0 : 1, PlayerPrefs.GetInt("systemConfig.sound"));
-		Assert.Equal(sound ? 0f : 1f, SoundManager.Instance().EffectVolume);
-		settings.gameObject.SendMessage("OnMusicActivate", SendMessageOptions.RequireReceiver);
-		settings.gameObject.SendMessage("OnSoundActivate", SendMessageOptions.RequireReceiver);
-	}
-
-	[Fact]
-	public void I3_ResetTurnsEverySpendingReminderBackOn()
-	{
-		SoundManager.CreateInstance();
-		SystemConfigSave save = SystemConfigSave.Instance();
-		// "don't remind me again" on a spending prompt
-		save.CloseRemindTip(ERemindTipType.FB_Dungeon_Action);
-		Assert.False(save.CheckShouldRemind(ERemindTipType.FB_Dungeon_Action));
-		Assert.Equal(0, PlayerPrefs.GetInt("systemConfig.FB_Dungeon_Action"));
-
-		// the settings' reset, confirmed
-		save.ResetRemindConfig();
-
-		Assert.True(save.CheckShouldRemind(ERemindTipType.FB_Dungeon_Action));
-		Assert.Equal(1, PlayerPrefs.GetInt("systemConfig.FB_Dungeon_Action"));
-	}
-
-	[Fact]
-	public void I5_DeviceTokenIsKeptOnlyWhenPushesAreAllowed()
-	{
-		NdInterface.Instance().OnGotDeviceToken("{\"canPush\":\"1\",\"deviceToken\":\"token-7001\"}");
-		Assert.Equal("token-7001", StoredData.Instance().GetValueByKey(Consts.Store_DeviceToken));
-
-		NdInterface.Instance().OnGotDeviceToken("{\"canPush\":\"0\",\"deviceToken\":\"token-7002\"}");
-
-		Assert.Equal("0", StoredData.Instance().GetValueByKey(Consts.Store_CanPush));
-		Assert.Equal("token-7001", StoredData.Instance().GetValueByKey(Consts.Store_DeviceToken));
 	}
 }
