@@ -21,7 +21,8 @@ namespace LocalServer
 	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid. Any other
 	/// CGxxxReq is answered by its GCxxxAck (the client's request→ack pairs), success, with the
 	/// members of the same name copied from the request and its other message members empty; a
-	/// request with no ack gets no answer.
+	/// request with no ack gets no answer. What one client does that others see (a move in the town,
+	/// a world line) reaches the other clients as notices between their own answers.
 	/// </summary>
 	public partial class GameService
 	{

@@ -266,27 +266,32 @@ public class GameSession : IDisposable
 		return link;
 	}
 
-	// The town as the game scene holds it: the map's cameras (its scene wiring) and the parts of the
-	// characters' prefabs (GM_65MapCharactor, _NPC) that the map's scripts look up; then the map started
-	// as the role load starts it.
+	// The town as the game scene holds it: the map's cameras (its scene wiring) and its characters'
+	// prefabs; then the map started as the role load starts it.
 	protected static MapController OpenMap()
 	{
 		MapController map = MapController.Instance;
 		map.heroCamera = new GameObject("heroCamera").AddComponent<Camera>();
 		map.heroCamera.gameObject.AddComponent<SmoothFollow>();
 		map.uiCamera = new GameObject("uiCamera").AddComponent<Camera>();
-		GameObject walker = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor);
-		if (walker.GetComponent<SpriteLink>() == null)
-		{
-			Widgets(walker, "playerTitle", "playerName", "viplv", "charAnchor", "playerHeadAnchor", "playerInfo");
-			walker.AddComponent<BoxCollider>();
-			walker.AddComponent<NavMeshAgent>();
-			GameObject npc = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor_NPC);
-			Widgets(npc, "npcName", "charAnchor", "icon", "iconGO");
-			Node(npc, "iconGO").gameObject.AddComponent<TweenPosition>();
-		}
+		PrepareMapPrefabs();
 		map.StartInitMap();
 		return map;
+	}
+
+	// The town's characters' prefabs (GM_65MapCharactor, _NPC) with the parts that the map's scripts
+	// look up.
+	protected static void PrepareMapPrefabs()
+	{
+		GameObject walker = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor);
+		if (walker.GetComponent<SpriteLink>() != null)
+			return;
+		Widgets(walker, "playerTitle", "playerName", "viplv", "charAnchor", "playerHeadAnchor", "playerInfo");
+		walker.AddComponent<BoxCollider>();
+		walker.AddComponent<NavMeshAgent>();
+		GameObject npc = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor_NPC);
+		Widgets(npc, "npcName", "charAnchor", "icon", "iconGO");
+		Node(npc, "iconGO").gameObject.AddComponent<TweenPosition>();
 	}
 
 	// the screen of that prefab shown on that layer of the game scene

@@ -34,6 +34,7 @@ public class SettingsTests : GameSession
 	public void I2_OtherPlayersShownFollowTheCountChosenInTheDialog()
 	{
 		EnterGame();
+		PrepareMapPrefabs();
 		OpenSettings();
 		GameObject dialog = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_010SheZhi_Res);
 		SpriteLink link = NewLink(dialog);
