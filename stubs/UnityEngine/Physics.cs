@@ -33,6 +33,8 @@ namespace UnityEngine
 	{
 		Vector3 destination;
 		bool havePath;
+		// within its stopping distance, where it stays
+		bool arrived;
 
 		public float speed { get; set; }
 		public float stoppingDistance { get; set; }
@@ -49,13 +51,14 @@ namespace UnityEngine
 
 		public float remainingDistance
 		{
-			get { return havePath ? Way.magnitude : 0f; }
+			get { return !havePath ? 0f : arrived ? System.Math.Min(stoppingDistance, Way.magnitude) : Way.magnitude; }
 		}
 
 		public bool SetDestination(Vector3 target)
 		{
 			destination = target;
 			havePath = true;
+			arrived = false;
 			return true;
 		}
 
@@ -66,9 +69,13 @@ namespace UnityEngine
 
 		void Update()
 		{
-			float left = remainingDistance - stoppingDistance;
+			if (!havePath || arrived)
+				return;
+			float left = Way.magnitude - stoppingDistance;
+			float step = speed * Time.deltaTime;
+			arrived = left <= step;
 			if (left > 0f)
-				transform.position += Way.normalized * System.Math.Min(left, speed * Time.deltaTime);
+				transform.position += Way.normalized * System.Math.Min(left, step);
 		}
 	}
 

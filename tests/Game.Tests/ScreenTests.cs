@@ -65,8 +65,14 @@ public class ScreenTests : GameSession
 		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
 		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
 		OpenMap();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		MainMenu main = menu.AddComponent<MainMenu>();
+		PlayerLoop.RunFrames(2);
 
-		Call(MainMenu.Instance, "OnClickInnBtn");
+		Call(main, "OnClickInnBtn");
 
 		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name) != null), "innkeeper reached");
 		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
