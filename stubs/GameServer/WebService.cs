@@ -1,4 +1,4 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, the platform session check (always refused), and the voice centre (VoiceCentre).
+// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, the avatar pictures, the platform session check (always refused), and the voice centre (VoiceCentre).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,9 +18,10 @@ namespace LocalServer
 	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack)
 	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
+	///   /image?api=upload_icon&amp;roleId=..|download_icon&amp;filename=..   (uploadImageUrl of the list: avatar pictures)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
 	///   /voiceCenter/VoiceOp.php?api=..                    (clientVoiceUrl of the list: the voice clips, VoiceCentre)
-	/// Every answer but the packs and the clips is JSON; the list's ErrCode is the string "0" as the client reads it.
+	/// Every answer but the packs, a downloaded picture and the clips is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
 	{
@@ -30,6 +31,7 @@ namespace LocalServer
 		private Thread thread;
 		private readonly List<Dictionary<string, object>> feedback = new List<Dictionary<string, object>>();
 		private readonly VoiceCentre voices = new VoiceCentre();
+		private readonly Dictionary<string, byte[]> images = new Dictionary<string, byte[]>();
 
 		public WebService(ServerSettings settings, Account account)
 		{
@@ -129,6 +131,14 @@ namespace LocalServer
 					reply = feedback.FindAll(f => (string)f["roleId"] == query["roleId"]);
 				}
 			}
+			else if (path == "/image" && api == "upload_icon")
+			{
+				reply = UploadImage(context.Request, query["roleId"]);
+			}
+			else if (path == "/image" && api == "download_icon" && DownloadImage(context, query["filename"]))
+			{
+				return;
+			}
 			else if (path == "/uc/check")
 			{
 				// platform sign-in is not served here
@@ -147,6 +157,47 @@ namespace LocalServer
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
+		}
+
+		// an avatar picture uploaded: the form's file kept in memory under a new name, which is answered
+		private Dictionary<string, object> UploadImage(HttpListenerRequest request, string roleId)
+		{
+			MemoryStream body = new MemoryStream();
+			request.InputStream.CopyTo(body);
+			// the form's one part: its bytes start after the part's blank line and end before the boundary
+			string form = Encoding.Latin1.GetString(body.ToArray());
+			string type = request.ContentType ?? string.Empty;
+			string boundary = "\r\n--" + type.Substring(type.IndexOf("boundary=") + "boundary=".Length).Trim('"');
+			int start = form.IndexOf("\r\n\r\n") + 4;
+			int end = start < 4 ? -1 : form.IndexOf(boundary, start);
+			if (end < 0)
+			{
+				return null;
+			}
+			lock (images)
+			{
+				string name = "icon_" + roleId + "_" + images.Count + ".png";
+				images[name] = Encoding.Latin1.GetBytes(form.Substring(start, end - start));
+				return new Dictionary<string, object> { { "ErrCode", 0 }, { "iconname", name } };
+			}
+		}
+
+		// an uploaded picture's bytes; false when there is none of that name
+		private bool DownloadImage(HttpListenerContext context, string name)
+		{
+			byte[] image;
+			lock (images)
+			{
+				if (name == null || !images.TryGetValue(name, out image))
+				{
+					return false;
+				}
+			}
+			context.Response.ContentType = "image/png";
+			context.Response.ContentLength64 = image.Length;
+			context.Response.OutputStream.Write(image, 0, image.Length);
+			context.Response.Close();
+			return true;
 		}
 
 		// the script pack of the version advertised, or an asset pack that the table u3dpack lists (its file in the

@@ -360,12 +360,15 @@ public class GameSession : IDisposable
 		return bills;
 	}
 
-	// VIP level 3, from a paid recharge of 500 gold
-	protected void Vip3()
+	// A VIP level from a paid recharge of the option in that row (row 0: 60 gold, VIP 1; row 1: 500
+	// gold, VIP 3), the recharge screen closed again.
+	protected void Vip(int row, uint level)
 	{
-		AskRecharge(1);
+		AskRecharge(row);
 		PayRecharges();
-		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == 3), "VIP 3");
+		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == level), "VIP " + level);
+		Click(Link(RechargeController.Instance.gameObject).GetButton("closeBtn"));
+		Assert.True(RunUntil(() => RechargeController.Instance == null), "recharge screen closed");
 	}
 
 	// an int var of the role, as the client holds it
@@ -430,6 +433,10 @@ public class GameSession : IDisposable
 
 		GameObject start = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_StartAnim);
 		start.AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
+		// the inner-power contest that ends a fight no side won in time, and the all-out joust's power-up
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_ComposeInnerPowerStartAnim), "blood1", "innerPower1", "blood2", "innerPower2")
+			.gameObject.AddComponent<CompareInnerPowerController>().interveneTime = 0.5f;
+		ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_JoustPropUp).AddComponent<TweenPosition>().duration = 0.2f;
 
 		GameObject valuate = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate);
 		SpriteLink valuateLink = NewLink(valuate);
