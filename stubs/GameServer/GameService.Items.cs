@@ -71,7 +71,6 @@ namespace LocalServer
 			templateItems[ITEM_GIFT_BOX] = 1;
 			templateItems[ITEM_RENAME_CARD] = 1;
 			templateItems[ITEM_ICON_CARD] = 2;
-			templateItems[5003] = 3;	// speakers, one a world chat line
 			templateItems[ITEM_SOUL] = 10;
 			templateItems[1102] = 30;
 			templateItems[1104] = 10;

@@ -34,6 +34,7 @@ namespace LocalServer
 		{
 			{ MAIL_GIFT_ID, new Mail { name = "Welcome", content = "Coins and a stamina pill for the road.", loot = 1 } },
 			{ 7002, new Mail { name = "Server opening", content = "Gold and supplies to celebrate.", loot = 2 } },
+			{ 7003, new Mail { name = "The world channel", content = "Speakers to be heard by everyone.", loot = 7003 } },
 		};
 
 		// the activities running, each with the text the login notice shows for it

@@ -266,6 +266,32 @@ public class GameSession : IDisposable
 		return link;
 	}
 
+	// The mail screen (prefab GM_037Mail, its list and the row it copies) and the reward window,
+	// opened from the main menu's mail button with the role's mail listed.
+	protected static void OpenMail()
+	{
+		GameObject mail = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_037Mail);
+		if (mail.GetComponent<MailController>() == null)
+		{
+			SpriteLink link = Widgets(mail, "closeBtn", "item", "item/name", "item/content", "item/getBtn");
+			link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { grid = Node(mail, "list").gameObject.AddComponent<UIGrid>() } } };
+			mail.AddComponent<MailController>();
+		}
+		PreparePopups();
+		typeof(MainMenu).GetMethod("OnClickOpenMail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainMenu.Instance, null);
+		Assert.True(RunUntil(() => MailController.Instance != null && MailRows().Count > 0), "the mails listed");
+	}
+
+	// the mail screen's rows, one a mail, oldest first
+	protected static List<Transform> MailRows()
+	{
+		List<Transform> rows = new List<Transform>();
+		foreach (Transform row in MailController.Instance.GetComponent<SpriteLink>().GetScroll("list").grid.transform)
+			if (row.gameObject.activeSelf)
+				rows.Add(row);
+		return rows;
+	}
+
 	// The town as the game scene holds it: the map's cameras (its scene wiring) and its characters'
 	// prefabs; then the map started as the role load starts it.
 	protected static MapController OpenMap()

@@ -60,6 +60,10 @@ public class SocialAndShopTests : GameSession
 	public void G1_WorldLineIsSaidWithASpeaker()
 	{
 		Enter();
+		// the speakers, from the mail that brings them
+		OpenMail();
+		MailRows()[2].FindChild("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == 3), "speakers");
 		GameObject page = new GameObject("worldPage");
 		SpriteLink link = Widgets(page, "emotion", "send");
 		link.textFields = new[] { new NameToTextField { name = "input", textField = Node(page, "input").gameObject.AddComponent<UIInput>() } };
@@ -68,7 +72,6 @@ public class SocialAndShopTests : GameSession
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Chat_Res), "infoBtn", "content", "name", "time", "lv", "icon");
 		page.AddComponent<MessageSubWorld>();
 		PlayerLoop.RunFrames(2);
-		uint speakers = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003);
 
 		link.GetTextField("input").value = "hi badword";
 		Tap(link.GetButton("send"));
@@ -77,7 +80,7 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
 		Assert.Equal("hi **", Text(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
 		Assert.Equal(string.Empty, link.GetTextField("input").value);
-		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == speakers - 1), "speaker taken");
+		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == 2), "speaker taken");
 	}
 
 	// G2: the system page lists what happened while the role was away: a player who follows it,

@@ -101,20 +101,15 @@ public class TownAndSettingsTests : GameSession
 	public void B6_MailGiftTakenGoesIntoTheBag()
 	{
 		EnterGameWithMenu();
-		GameObject mail = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_037Mail);
-		SpriteLink link = Widgets(mail, "closeBtn", "item", "item/name", "item/content", "item/getBtn");
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { grid = Node(mail, "list").gameObject.AddComponent<UIGrid>() } } };
-		mail.AddComponent<MailController>();
-		PreparePopups();
 		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 		uint pills = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006);
 
-		Press(MainMenu.Instance, "OnClickOpenMail");
-		Assert.True(RunUntil(() => MailController.Instance != null && Rows().Count == 2), "the mails listed");
-		Assert.Equal("Welcome", Rows()[0].FindChild("name").GetComponent<UILabel>().text);
-		Rows()[0].FindChild("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		OpenMail();
+		Assert.Equal(3, MailRows().Count);
+		Assert.Equal("Welcome", MailRows()[0].FindChild("name").GetComponent<UILabel>().text);
+		MailRows()[0].FindChild("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 
-		Assert.True(RunUntil(() => Rows().Count == 1), "gift taken");
+		Assert.True(RunUntil(() => MailRows().Count == 2), "gift taken");
 		Assert.Null(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
 		Assert.Equal(coin + 1000, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
 		Assert.Equal(pills + 1, HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006));
@@ -122,14 +117,6 @@ public class TownAndSettingsTests : GameSession
 		Assert.Equal(new[] { "1", "1000" }, Array.ConvertAll(shown.GetTransformArr("reward"), c => c.FindChild("Num").GetComponent<UILabel>().text)[0..2]);
 	}
 
-	static List<Transform> Rows()
-	{
-		List<Transform> rows = new List<Transform>();
-		foreach (Transform row in MailController.Instance.GetComponent<SpriteLink>().GetScroll("list").grid.transform)
-			if (row.gameObject.activeSelf)
-				rows.Add(row);
-		return rows;
-	}
 
 	// B7: the main menu's adventure button opens the board: a row for each adventure the hero has
 	// reached (at level 5 past the anecdotes' dungeon: all six), marked where there is something to do
