@@ -21,7 +21,8 @@ namespace LocalServer
 	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid. Any other
 	/// CGxxxReq is answered by its GCxxxAck (the client's request→ack pairs), success, with the
 	/// members of the same name copied from the request and its other message members empty; a
-	/// request with no ack gets no answer.
+	/// request with no ack gets no answer. What one client does that others see (a move in the town,
+	/// a world line) reaches the other clients as notices between their own answers.
 	/// </summary>
 	public partial class GameService
 	{
@@ -124,7 +125,13 @@ namespace LocalServer
 		{
 			public bool loggedIn;
 			public bool roleChosen;
+			// sends a notice to this client between the answers to its own requests
+			public Action<object> notify;
 		}
+
+		// the clients connected, and the one whose request is being answered
+		private readonly List<Session> sessions = new List<Session>();
+		private Session asking;
 
 		private void Serve(TcpClient client)
 		{
@@ -133,6 +140,21 @@ namespace LocalServer
 			try
 			{
 				NetworkStream stream = client.GetStream();
+				session.notify = msg =>
+				{
+					try
+					{
+						Write(stream, msg, serializer);
+					}
+					catch (Exception)
+					{
+						// that client is going; its own thread ends it
+					}
+				};
+				lock (account)
+				{
+					sessions.Add(session);
+				}
 				string name;
 				byte[] body;
 				while (ReadFrame(stream, out name, out body))
@@ -153,9 +175,7 @@ namespace LocalServer
 					}
 					foreach (object ack in answers)
 					{
-						byte[] frame = BuildFrame(ack.GetType().FullName, ack, serializer);
-						stream.Write(frame, 0, frame.Length);
-						Console.WriteLine("tcp: -> " + ack.GetType().FullName);
+						Write(stream, ack, serializer);
 					}
 				}
 			}
@@ -174,12 +194,29 @@ namespace LocalServer
 			{
 				clients.Remove(client);
 			}
+			lock (account)
+			{
+				sessions.Remove(session);
+				LeaveTown(session);
+			}
+		}
+
+		// one message to a client; a session's answers and the notices others cause take turns
+		private static void Write(NetworkStream stream, object msg, EmpriseSerializer serializer)
+		{
+			lock (stream)
+			{
+				byte[] frame = BuildFrame(msg.GetType().FullName, msg, serializer);
+				stream.Write(frame, 0, frame.Length);
+			}
+			Console.WriteLine("tcp: -> " + msg.GetType().FullName);
 		}
 
 		// the answers to one request, in the order they are sent
 		private List<object> Answer(Session session, string name, object req)
 		{
 			List<object> answers = new List<object>();
+			asking = session;
 			switch (name)
 			{
 			case "protocol.CGLoginReq":

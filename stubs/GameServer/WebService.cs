@@ -1,4 +1,4 @@
-// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, the avatar pictures, and the platform session check (always refused).
+// Stand-in for the game's web services: the server list, client version and server state, the script version and its pack, the asset packs, the test account's web login, the avatar pictures, the platform session check (always refused), and the voice centre (VoiceCentre).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,7 +20,8 @@ namespace LocalServer
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /image?api=upload_icon&amp;roleId=..|download_icon&amp;filename=..   (uploadImageUrl of the list: avatar pictures)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
-	/// Every answer but the packs and a downloaded picture is JSON; the list's ErrCode is the string "0" as the client reads it.
+	///   /voiceCenter/VoiceOp.php?api=..                    (clientVoiceUrl of the list: the voice clips, VoiceCentre)
+	/// Every answer but the packs, a downloaded picture and the clips is JSON; the list's ErrCode is the string "0" as the client reads it.
 	/// </summary>
 	public class WebService
 	{
@@ -29,6 +30,7 @@ namespace LocalServer
 		private readonly HttpListener listener = new HttpListener();
 		private Thread thread;
 		private readonly List<Dictionary<string, object>> feedback = new List<Dictionary<string, object>>();
+		private readonly VoiceCentre voices = new VoiceCentre();
 		private readonly Dictionary<string, byte[]> images = new Dictionary<string, byte[]>();
 
 		public WebService(ServerSettings settings, Account account)
@@ -85,6 +87,11 @@ namespace LocalServer
 		private void Answer(HttpListenerContext context)
 		{
 			string path = context.Request.Url.AbsolutePath;
+			if (path == VoiceCentre.PATH)
+			{
+				voices.Answer(context);
+				return;
+			}
 			var query = context.Request.QueryString;
 			string api = query["api"];
 			object reply = null;

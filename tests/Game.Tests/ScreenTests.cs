@@ -12,14 +12,17 @@ using Xunit;
 [Collection("Engine")]
 public class ScreenTests : GameSession
 {
-	// G4: the message screen opens on the tab it is asked for (the private chats of a new message),
-	// and a tab pressed shows its page in place of the other.
+	// G4: with messages left unread (the role load's offline messages) and a screen open, the main
+	// screen's alert comes up naming the private chat; pressed, it opens the message screen on the
+	// private tab, each tab carrying its unread count; a tab pressed shows its page in place.
 	[Fact]
-	public void G4_MessageScreenOpensOnTheTabAskedAndSwitchesPages()
+	public void G4_NewMessageAlertOpensTheMessageScreenOnTheUnreadTab()
 	{
 		EnterGame();
-		GameObject screen = new GameObject(Consts.GM_021XiaoXi);
-		SpriteLink link = NewLink(screen);
+		GameObject alert = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_NewMessageGO);
+		Widgets(alert, "close", "text");
+		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi);
+		SpriteLink link = Widgets(screen, "closeBtn");
 		string[] tabs = { "system", "world", "private", "friend" };
 		link.radioBtns = new NameToRadioButton[tabs.Length];
 		link.transforms = new NameToTransform[tabs.Length * 2];
@@ -30,42 +33,55 @@ public class ScreenTests : GameSession
 			link.transforms[i * 2 + 1] = new NameToTransform { name = tabs[i] + "Num", trans = Node(screen, tabs[i] + "Num") };
 			Node(screen, tabs[i] + "Num/label").gameObject.AddComponent<UILabel>();
 		}
-		link.buttons = Buttons(screen, "closeBtn");
+		screen.AddComponent<MessagePanel>();
+		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
+		Assert.True(RunUntil(() => ChatDataManager.Instance.HasNotViewedMsg()), "offline messages");
+		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, new GameObject("screen"));
 
-		// what NewMessageOnMainUIManager.OnClickMessageGO does with a private message waiting
-		ITogglePanelBase panel = screen.AddComponent<MessagePanel>();
-		panel.StartPanelIndex = 2;
+		// the alert checks once a second, and shows after constant 302's seconds
+		PlayerLoop.RunFrames(30 * (int)(ConfigInstance.Instance().GetConstantFloatValue(302) + 3));
+		GameObject shown = Shown(GameSceneController.ANCHOR_LAYER.GS_MESSAGE, alert.name);
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.newmessage", LanguageManager.Instance.GetTextById("PRIVATE")), shown.GetComponentInChildren<UILabel>().text);
+		shown.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+
+		Assert.True(RunUntil(() => MessagePanel.Instance != null), "message screen shown");
 		PlayerLoop.RunFrames(2);
+		SpriteLink messages = MessagePanel.Instance.GetComponent<SpriteLink>();
+		Assert.True(messages.GetTransform("privatePage").gameObject.activeSelf);
+		Assert.False(messages.GetTransform("worldPage").gameObject.activeSelf);
+		Assert.Equal(new[] { "2", null, "1", null }, Array.ConvertAll(tabs, t => messages.GetTransform(t + "Num").gameObject.activeSelf ? messages.GetTransform(t + "Num").GetComponentInChildren<UILabel>().text : null));
 
-		Assert.True(link.GetTransform("privatePage").gameObject.activeSelf);
-		Assert.False(link.GetTransform("worldPage").gameObject.activeSelf);
-
-		link.GetCheckBox("world").value = true;
-
-		Assert.True(link.GetTransform("worldPage").gameObject.activeSelf);
-		Assert.False(link.GetTransform("privatePage").gameObject.activeSelf);
+		messages.GetCheckBox("world").value = true;
+		Assert.True(messages.GetTransform("worldPage").gameObject.activeSelf);
+		Assert.False(messages.GetTransform("privatePage").gameObject.activeSelf);
 	}
 
-	// B2: the hero reaching an NPC opens its dialog with its words; the dialog's enter button opens
-	// the NPC's function (NPC 1: open-panel 1, the store) as the main screen.
+	// B2: the main menu's inn shortcut walks the hero to the innkeeper (NPC 2); reaching him opens his
+	// dialog with his words, and its enter button opens his function (open-panel 5, the inn).
 	[Fact]
-	public void B2_NpcDialogEntersItsFunction()
+	public void B2_InnShortcutWalksToTheInnkeeperWhoseDialogEntersTheInn()
 	{
 		EnterGameWithMenu();
 		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
 		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
-		NPCTemplate npc = ConfigInstance.Instance().GetNpcTemplateById(1);
+		OpenMap();
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		MainMenu main = menu.AddComponent<MainMenu>();
+		PlayerLoop.RunFrames(2);
 
-		// where the walk that MoveToNPC starts ends
-		MapController.Instance.GetType().GetMethod("OnReachNPC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MapController.Instance, new object[] { npc });
+		Call(main, "OnClickInnBtn");
+
+		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name) != null), "innkeeper reached");
 		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
-		Assert.Equal(LanguageManager.Instance.GetTextById("npc.1.tip"), dialog.GetSpriteText("tip").text);
+		Assert.Equal(LanguageManager.Instance.GetTextById("npc.2.tip"), dialog.GetSpriteText("tip").text);
 		UIButtonMessage enter = dialog.GetButton("enter").GetComponent<UIButtonMessage>();
-		Assert.Equal("OnClickEnterUI", enter.functionName);
 		enter.target.SendMessage(enter.functionName, enter.gameObject, SendMessageOptions.RequireReceiver);
 
 		List<GameObject> screens = (List<GameObject>)Field(GameSceneController.Instance, "panelUIChildren");
-		Assert.StartsWith((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_OpenPanel) as OpenPanelConfig).GetOpenPanelTempalteById(npc.openPanelId).path, screens[screens.Count - 1].name);
+		Assert.StartsWith("GM_007KeZhan", screens[screens.Count - 1].name);
 	}
 
 	// F15: the fragment screen opened on a robbed fragment lists its treasure with every fragment
@@ -102,10 +118,11 @@ public class ScreenTests : GameSession
 		Assert.Equal(1u, HeroData.Instance.GetBagByType(EBagType.BagType_SkillFragment).GetTemplateItemNum(3211));
 	}
 
-	// B4: the main menu shows the hero's level, gold and energy and the mail badge with the count
-	// of gift mails, and its command button folds the bar and unfolds it again.
+	// B4: the main menu shows the hero's name, level, gold, stamina and energy and the mail badge with
+	// the count of gift mails; a level-up notice raises the level shown and brings up the level-up
+	// popup; the command button folds the bar and unfolds it again.
 	[Fact]
-	public void B4_MainHudShowsTheStatsAndFoldsItsBar()
+	public void B4_MainHudShowsTheStatsAndTheLevelUpAndFoldsItsBar()
 	{
 		EnterGame();
 		GameObject menu = new GameObject(Consts.GM_00MainMenu);
@@ -115,12 +132,25 @@ public class ScreenTests : GameSession
 		MainMenu main = menu.AddComponent<MainMenu>();
 		PlayerLoop.RunFrames(2);
 
+		Assert.Equal("Tester", link.GetSpriteText("name").text);
 		Assert.Equal(HeroData.Instance.HeroLevel.ToString(), link.GetSpriteText("lv").text);
 		Assert.Equal(HeroData.Instance.GetRoleGold().ToString(), link.GetSpriteText("gold").text);
-		PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
-		Assert.Equal(energy.m_Current + "/" + energy.m_Max, link.GetSpriteText("xingdong").text);
+		foreach (var bar in new[] { Tuple.Create("xingdong", ERoleTimedRecoverVars.RV_TIMED_ActionForce), Tuple.Create("zhenqi", ERoleTimedRecoverVars.RV_TIMED_AuthenticAir) })
+		{
+			PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar timed = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(bar.Item2);
+			Assert.True(timed.m_Max > 0);
+			Assert.Equal(timed.m_Current + "/" + timed.m_Max, link.GetSpriteText(bar.Item1).text);
+		}
 		Assert.True(link.GetTransform("mail").gameObject.activeSelf);
 		Assert.Equal(HeroData.Instance.GetSortedMailGiftIds().Count.ToString(), mails.text);
+
+		// the hero one level up, as the server sends it
+		uint level = HeroData.Instance.HeroLevel + 1;
+		PBBaseWarrior hero = new PBBaseWarrior { template_id = HeroData.Instance.GetHeroWarrior().warrior.templateId };
+		hero.int_props.Add(new PBWarriorIntProp { prop_id = (uint)EWarriorIntProps.EWIP_LEVEL, value = level });
+		GSNetManager.Instance.DealPacket("protocol.GCUpdateHeroWarriorNtf", new protocol.GCUpdateHeroWarriorNtf { hero = new PBHeroWarrior { base_warrior = hero } });
+		Assert.Equal(level.ToString(), link.GetSpriteText("lv").text);
+		Assert.NotNull(Shown(GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, Consts.GM_016LVUp));
 
 		Call(main, "OnClickCommand");
 		Assert.False(main.nowIsOpen);
@@ -219,16 +249,6 @@ public class ScreenTests : GameSession
 	static object Field(object target, string name)
 	{
 		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	// the screen of that prefab shown on that layer of the game scene
-	static GameObject Shown(GameSceneController.ANCHOR_LAYER layer, string prefab)
-	{
-		int idx = (int)typeof(GameSceneController).GetMethod("GetAnchorIdx", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(GameSceneController.Instance, new object[] { layer });
-		foreach (Transform t in GameSceneController.Instance.AllCameras[0].allAnchors[idx].GetComponentsInChildren<Transform>(true))
-			if (t.name.StartsWith(prefab))
-				return t.gameObject;
-		return null;
 	}
 
 	static void Call(object target, string method)

@@ -7,109 +7,143 @@ using protocol;
 using UnityEngine;
 using Xunit;
 
-// Jobs B (town and main menu), run below their screens against the
-// stand-in server: each test does what the job's button does and reads the state the acks change.
-// Where a screen keeps the state itself, the test gives it the few widgets its prefab would have.
+// Jobs B (town and main menu), run from their buttons against the stand-in server: each test gives a
+// screen the few parts its prefab would hold, presses what the player presses and reads what the
+// screen or the role shows.
 [Collection("Engine")]
 public class TownAndSettingsTests : GameSession
 {
+	// B1: the map, once up, places the hero (its name, the figure of its job and gender) and the other
+	// players in the town at the spots the server keeps for them, each with its own figure; the hero
+	// walks where it is sent.
 	[Fact]
-	public void B1_OtherRoleInTownIsPlacedAndLookedUp()
+	public void B1_HeroAndOtherPlayersAreDrawnInTheTownAndTheHeroWalks()
 	{
 		EnterGame();
-		// what the map asks once it is up (StartInitMap, which stops here at the NPCs' missing prefab)
-		GSNetManager.Instance.SendData(typeof(CGGetMapRolesCoordinateReq).FullName, new CGGetMapRolesCoordinateReq());
+		MapController map = OpenMap();
 
-		Assert.True(RunUntil(() => Positions().ContainsKey(GameService.TOWN_ROLE_ID)), "position synced");
-		// the fixed point position, negative x kept through the uint
-		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Positions()[GameService.TOWN_ROLE_ID]);
-		Assert.True(RunUntil(() => LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID) != null), "role looked up");
-		Assert.Equal("Wanderer", LocalCacheInfoController.Instance.GetPlayerBaseInfo(GameService.TOWN_ROLE_ID).baseInfo.nick);
+		Assert.True(RunUntil(() => Walker("Wanderer") != null && Walker("Follower") != null), "other players drawn");
+		MapHero hero = map.NowMapHero;
+		Assert.Equal("Tester", hero.name);
+		Assert.Equal("hero01", Figure(hero));
+		Assert.Equal(new Vector3(-1.5f, 0f, 2.25f), Walker("Wanderer").transform.localPosition);
+		Assert.Equal("hero22", Figure(Walker("Follower")));
+
+		// a press on the ground: the hero sets off there, the move goes to the server, and it arrives
+		Vector3 target = new Vector3(4f, 0f, -3f);
+		map.CharactorMove(hero, target, null);
+		map.SendEvent(TouchCommand.Touching, Vector2.zero);
+		Assert.True(RunUntil(() => hero.transform.localPosition == target), "hero arrived");
 	}
 
+	static MapPlayer Walker(string name)
+	{
+		foreach (MapPlayer p in MapController.Instance.GetComponentsInChildren<MapPlayer>())
+			if (p.name == name)
+				return p;
+		return null;
+	}
+
+	// the figure under a walker's anchor, named after its animation prefab
+	static string Figure(MapPlayer walker)
+	{
+		return walker.GetComponent<SpriteLink>().GetTransform("charAnchor").GetChild(0).name.Replace("(Clone)", string.Empty);
+	}
+
+	// B5: the main menu's notice button opens the login notice: a row for each activity the server
+	// runs, the first one shown at once; a row pressed shows its activity.
 	[Fact]
-	public void B5_LoginNoticeShowsTheRunningActivity()
+	public void B5_LoginNoticeListsTheRunningActivitiesAndShowsTheOneChosen()
 	{
-		EnterGame();
-		GameObject panel = new GameObject("GM_065DengLuGongGao");
-		SpriteLink link = NewLink(panel);
-		GameObject row = Child(panel, "activity");
-		Child(row, "title").AddComponent<UILabel>();
-		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = new[] { row.transform } } };
-		UILabel title = Child(panel, "title").AddComponent<UILabel>();
-		link.dynamicTexts = new[] { new NameToSpriteText { name = "title", text = title } };
-		link.buttons = new[] { new NameToButton { name = "closeBtn", btn = Child(panel, "closeBtn").AddComponent<UIButton>() } };
-		panel.AddComponent<LoginNoticePanel>();
+		EnterGameWithMenu();
+		GameObject notice = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_065DengLuGongGao);
+		SpriteLink link = Widgets(notice, "title", "closeBtn");
+		Transform[] rows = new Transform[4];
+		for (int i = 0; i < rows.Length; i++)
+		{
+			rows[i] = Node(notice, "activity" + i);
+			Node(notice, "activity" + i + "/title").gameObject.AddComponent<UILabel>();
+		}
+		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = rows } };
+		notice.AddComponent<LoginNoticePanel>();
 
-		// the activities asked at start, the first one's info asked and shown under its title
-		Assert.True(RunUntil(() => title.text == "notice.7001"), "activity shown");
-		Assert.Equal("notice.7001", row.transform.FindChild("title").GetComponent<UILabel>().text);
+		Press(MainMenu.Instance, "OnClickLoginNotice");
+
+		Assert.True(RunUntil(() => LoginNoticePanel.Instance != null && Text(LoginNoticePanel.Instance, "title") != string.Empty), "first activity shown");
+		Transform[] shown = LoginNoticePanel.Instance.GetComponent<SpriteLink>().GetTransformArr("activity");
+		Assert.Equal(new[] { true, true, true, false }, Array.ConvertAll(shown, t => t.gameObject.activeSelf));
+		Assert.Equal(RowText(shown[0]), Text(LoginNoticePanel.Instance, "title"));
+		Assert.NotEqual(RowText(shown[0]), RowText(shown[1]));
+		shown[1].gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => Text(LoginNoticePanel.Instance, "title") == RowText(shown[1])), "second activity shown");
 	}
 
+	static string RowText(Transform row)
+	{
+		return row.FindChild("title").GetComponent<UILabel>().text;
+	}
+
+	static string Text(Component screen, string name)
+	{
+		return screen.GetComponent<SpriteLink>().GetSpriteText(name).text;
+	}
+
+	// a main menu button's method
+	static void Press(object screen, string method)
+	{
+		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+	}
+
+	// B6: the main menu's mail button opens the mail: a row for each mail with a gift; a row's get
+	// button takes its gift, whose loot goes into the bag and the role's coin, and the reward window
+	// shows it; the mail is gone.
 	[Fact]
-	public void B6_MailGiftIsCollected()
+	public void B6_MailGiftTakenGoesIntoTheBag()
 	{
-		EnterGame();
-		Assert.NotNull(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
-		GameObject panel = new GameObject("GM_037Mail");
-		SpriteLink link = NewLink(panel);
-		ScrollList list = new ScrollList();
-		list.grid = Child(panel, "list").AddComponent<UIGrid>();
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = list } };
-		GameObject item = Child(panel, "item");
-		Child(item, "name").AddComponent<UILabel>();
-		Child(item, "content").AddComponent<UILabel>();
-		Child(item, "getBtn");
-		link.transforms = new[] { new NameToTransform { name = "item", trans = item.transform } };
-		link.buttons = new[] { new NameToButton { name = "closeBtn", btn = Child(panel, "closeBtn").AddComponent<UIButton>() } };
-		panel.AddComponent<MailController>();
-		Assert.True(RunUntil(() => list.grid.transform.childCount == 1), "the mail listed");
+		EnterGameWithMenu();
+		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
+		uint pills = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006);
 
-		// the row's "get" button
-		panel.SendMessage("OnClickGet", list.grid.transform.GetChild(0).FindChild("getBtn").gameObject, SendMessageOptions.RequireReceiver);
+		OpenMail();
+		Assert.Equal(3, MailRows().Count);
+		Assert.Equal("Welcome", MailRows()[0].FindChild("name").GetComponent<UILabel>().text);
+		MailRows()[0].FindChild("getBtn").gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
 
-		Assert.True(RunUntil(() => HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID) == null), "gift taken");
+		Assert.True(RunUntil(() => MailRows().Count == 2), "gift taken");
+		Assert.Null(HeroData.Instance.GetMailGift(GameService.MAIL_GIFT_ID));
+		Assert.Equal(coin + 1000, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin));
+		Assert.Equal(pills + 1, HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006));
+		SpriteLink shown = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>();
+		Assert.Equal(new[] { "1", "1000" }, Array.ConvertAll(shown.GetTransformArr("reward"), c => c.FindChild("Num").GetComponent<UILabel>().text)[0..2]);
 	}
 
+
+	// B7: the main menu's adventure button opens the board: a row for each adventure the hero has
+	// reached (at level 5 past the anecdotes' dungeon: all six), marked where there is something to do
+	// now; the feast's page is shown first.
 	[Fact]
-	public void B7_MysteriousStoreLeavesTheBoardOnceOpened()
+	public void B7_AdventureBoardListsTheAdventuresReachedWithTheOpenOnesMarked()
 	{
-		EnterGame();
-		AdventureDataManager.ClearInstance();
-		List<IAdventureDataBase> board = AdventureDataManager.Instance.GetAllAdventureData();
-		IAdventureDataBase store = board.Find(a => a.type == EAdventureType.MysteriousStore);
-		uint open = AdventureDataManager.Instance.GetNowOpenAdventureCount();
-		// open from the level of constant 32000
-		Assert.Equal(HeroData.Instance.HeroLevel >= ConfigInstance.Instance().SCGetConstantValueById(32000), store.IsOpen());
+		EnterGameWithMenu();
+		GameObject board = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu);
+		SpriteLink link = Widgets(board, "item", "item/icon", "item/open", "closeBtn", "BaiJiaYan");
+		GameObject list = Node(board, "list").gameObject;
+		list.AddComponent<UIPanel>();
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		Widgets(Node(board, "BaiJiaYan").gameObject, "eatBtn", "nextTime", "stamina").gameObject.AddComponent<BaiJiaYanBase>();
+		board.AddComponent<AdventurePanel>();
 
-		bool wasOpen = store.IsOpen();
-		AdventureDataManager.Instance.hasOpenMysteriousStorePanel = true;
+		Press(MainMenu.Instance, "OnClickQiYu");
 
-		Assert.False(store.IsOpen());
-		Assert.Equal(wasOpen ? open - 1 : open, AdventureDataManager.Instance.GetNowOpenAdventureCount());
-		AdventureDataManager.ClearInstance();
-	}
-
-	static Dictionary<uint, Vector3> Positions()
-	{
-		return (Dictionary<uint, Vector3>)Field(MapController.Instance, "otherRolesPos");
-	}
-
-	static Dictionary<uint, MapPlayer> Players()
-	{
-		return (Dictionary<uint, MapPlayer>)Field(MapController.Instance, "otherPlayers");
-	}
-
-	static object Field(object target, string name)
-	{
-		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = parent.transform;
-		return go;
+		Assert.True(RunUntil(() => AdventurePanel.Instance != null && AdventurePanel.Instance.GetCount() > 0), "board shown");
+		// the feast (never eaten yet), the anecdotes, the world boss and the wrest slot (open at their
+		// hours), the blood fight and the mysterious store (never seen yet)
+		UIGridDyn rows = AdventurePanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
+		Assert.Equal(6, AdventurePanel.Instance.GetCount());
+		Assert.True(rows.GetGOByIndex(0).transform.FindChild("open").gameObject.activeSelf);
+		Assert.True(rows.GetGOByIndex(5).transform.FindChild("open").gameObject.activeSelf);
+		Assert.Equal(EAdventureType.BaiJiaYan, AdventurePanel.Instance.NowShowAdventureType);
+		Assert.True(AdventurePanel.Instance.GetComponent<SpriteLink>().GetTransform("BaiJiaYan").gameObject.activeSelf);
 	}
 }
 
@@ -122,6 +156,8 @@ public class TownAndSettingsLocalTests : IDisposable
 		PlayerLoop.Reset();
 	}
 
+	// B3: the main menu's interaction button switches tapping the other players in the town off and
+	// on again, its sprite showing which.
 	[Fact]
 	public void B3_InteractionSwitchTogglesTappingOtherPlayers()
 	{
@@ -129,10 +165,19 @@ public class TownAndSettingsLocalTests : IDisposable
 		MapPlayer other = new GameObject("Walker").AddComponent<MapPlayer>();
 		BoxCollider tap = other.gameObject.AddComponent<BoxCollider>();
 		map.AddExistMapCharatorToList(other);
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		menu.SetActive(false);
+		MainMenu main = menu.AddComponent<MainMenu>();
+		GameObject button = new GameObject("jiaohu");
+		UISprite sprite = new GameObject("Background").AddComponent<UISprite>();
+		sprite.transform.parent = button.transform;
+		MethodInfo press = typeof(MainMenu).GetMethod("OnClickSwitchCheckRoleInfo", BindingFlags.NonPublic | BindingFlags.Instance);
 
-		Assert.False(map.SwitchCheckRoleInfo());
+		press.Invoke(main, new object[] { button });
 		Assert.False(tap.enabled);
-		Assert.True(map.SwitchCheckRoleInfo());
+		Assert.Equal("022JiaoHu_off", sprite.spriteName);
+		press.Invoke(main, new object[] { button });
 		Assert.True(tap.enabled);
+		Assert.Equal("022JiaoHu_on", sprite.spriteName);
 	}
 }
