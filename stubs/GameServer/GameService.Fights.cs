@@ -641,7 +641,7 @@ namespace LocalServer
 		}
 
 		// an expert's advice taken, once: its exp at the hero's level (doubled for the cost of the expert's type)
-		// goes to the hero
+		// goes to the hero, who may rise a level by it
 		private IEnumerable<object> Answer_CGExpertAdviceGiftReq(CGExpertAdviceGiftReq req)
 		{
 			MakeWarriors();
@@ -656,12 +656,11 @@ namespace LocalServer
 			}
 			advices.Remove(req.id);
 			ack.exp = (uint)AdviceInfo(advice.type)["exp"] * (req.choose_type == 1 ? 2u : 1u);
-			SetProp(hero.base_warrior, EWarriorIntProps.EWIP_EXP, GetProp(hero.base_warrior, EWarriorIntProps.EWIP_EXP) + ack.exp);
+			notices.Add(GiveHeroExp(ack.exp));
 			foreach (object notice in notices)
 			{
 				yield return notice;
 			}
-			yield return UpdateOf(hero.base_warrior.template_id);
 			yield return ack;
 		}
 	}

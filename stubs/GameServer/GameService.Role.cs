@@ -254,6 +254,32 @@ namespace LocalServer
 			{
 				notices.Add(SetPoints(Has(EConsumptionParams.CONSUMPTION_POINT) + value));
 			}
+			else if (type == EParamAwardType.PARAM_AWARD_REPUTATION_DONAGE)
+			{
+				// the exp that a fight's result shows (FightController.3)
+				notices.Add(GiveHeroExp(value));
+			}
+		}
+
+		// exp given to the hero: a level each time its exp reaches what warriorlevel.txt asks of its level
+		// and quality, up to the table's last level; its stats worked out again, and the notice that sends it
+		private object GiveHeroExp(uint exp)
+		{
+			MakeWarriors();
+			PBBaseWarrior w = hero.base_warrior;
+			uint level = GetProp(w, EWarriorIntProps.EWIP_LEVEL);
+			exp += GetProp(w, EWarriorIntProps.EWIP_EXP);
+			uint need;
+			while ((need = LevelUpExp(level, Quality(w.template_id))) > 0 && exp >= need && Tables.Row("warriorlevel", level + 1) != null)
+			{
+				exp -= need;
+				level++;
+			}
+			SetProp(w, EWarriorIntProps.EWIP_LEVEL, level);
+			SetProp(w, EWarriorIntProps.EWIP_EXP, exp);
+			account.Chosen.Level = level;
+			WorkOut(w, null);
+			return UpdateOf(w.template_id);
 		}
 
 		// the role's points (积分: the arena's, which its exchange spends), a property of the hero, and its notice

@@ -64,8 +64,9 @@ namespace LocalServer
 			return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply));
 		}
 
-		// the file of a multipart form: the bytes between its part's headers and the next boundary
-		private static byte[] FilePart(HttpListenerRequest request)
+		// the file of a multipart form (a voice clip, an avatar picture): the bytes between its part's headers and the
+		// next boundary
+		internal static byte[] FilePart(HttpListenerRequest request)
 		{
 			string type = request.ContentType ?? string.Empty;
 			int at = type.IndexOf("boundary=", StringComparison.Ordinal);

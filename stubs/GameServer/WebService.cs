@@ -162,22 +162,15 @@ namespace LocalServer
 		// an avatar picture uploaded: the form's file kept in memory under a new name, which is answered
 		private Dictionary<string, object> UploadImage(HttpListenerRequest request, string roleId)
 		{
-			MemoryStream body = new MemoryStream();
-			request.InputStream.CopyTo(body);
-			// the form's one part: its bytes start after the part's blank line and end before the boundary
-			string form = Encoding.Latin1.GetString(body.ToArray());
-			string type = request.ContentType ?? string.Empty;
-			string boundary = "\r\n--" + type.Substring(type.IndexOf("boundary=") + "boundary=".Length).Trim('"');
-			int start = form.IndexOf("\r\n\r\n") + 4;
-			int end = start < 4 ? -1 : form.IndexOf(boundary, start);
-			if (end < 0)
+			byte[] file = VoiceCentre.FilePart(request);
+			if (file == null)
 			{
 				return null;
 			}
 			lock (images)
 			{
 				string name = "icon_" + roleId + "_" + images.Count + ".png";
-				images[name] = Encoding.Latin1.GetBytes(form.Substring(start, end - start));
+				images[name] = file;
 				return new Dictionary<string, object> { { "ErrCode", 0 }, { "iconname", name } };
 			}
 		}

@@ -265,13 +265,15 @@ public class FightTests : GameSession
 		Assert.EndsWith("500", advice.GetComponent<SpriteLink>().GetSpriteText("exp").text);
 		uint exp = HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP);
 		advice.gameObject.SendMessage("OnClickDoubleRewardBtn", SendMessageOptions.RequireReceiver);
-		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP) == exp + 1000), "doubled exp");
+		// 1000 exp raise the hero (quality 2: warriorlevel.txt's 乙级 column) past levels 5 and 6
+		Assert.True(RunUntil(() => HeroData.Instance.HeroLevel == 7), "doubled exp, two levels up");
+		Assert.Equal(exp + 1000 - 400 - 480, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP));
 		Assert.Equal(0u, HeroData.Instance.GetItem(5020));
 
 		// taken once: the normal button again gives nothing
 		advice.gameObject.SendMessage("OnClickNormalBtn", SendMessageOptions.RequireReceiver);
 		Barrier();
-		Assert.Equal(exp + 1000, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWIP_EXP));
+		Assert.Equal(7u, HeroData.Instance.HeroLevel);
 	}
 
 	[Fact]
