@@ -1,7 +1,8 @@
 // Stand-in for the Unity player's scenes: scenes are engine content, so each one is its list of root components.
 // A root is a GameObject named after its component class, found by name in the game's assembly; a class that
 // is not in the build yet is skipped with a log line. A scene controller's root also carries what the scene
-// sets on it before its Awake: its camera (UICamera) with one anchor per layer of its ANCHOR_LAYER.
+// sets on it before its Awake: its camera (UICamera) with one anchor per layer of its ANCHOR_LAYER; the map's
+// root, its two cameras.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -47,8 +48,20 @@ public static class SceneTable
 			Component c = root.AddComponent(type);
 			if (c is ISceneController)
 				AddCamera((ISceneController)c, type.GetNestedType("ANCHOR_LAYER"));
+			if (c is MapController)
+				AddMapCameras((MapController)c);
 			root.SetActive(true);
 		}
+	}
+
+	// The town's cameras under the map's root: the one that follows the hero, and the one its touches are cast from.
+	static void AddMapCameras(MapController map)
+	{
+		map.heroCamera = new GameObject("heroCamera").AddComponent<Camera>();
+		map.heroCamera.gameObject.AddComponent<SmoothFollow>();
+		map.heroCamera.transform.parent = map.transform;
+		map.uiCamera = new GameObject("uiCamera").AddComponent<Camera>();
+		map.uiCamera.transform.parent = map.transform;
 	}
 
 	// The scene's UI camera under the controller's root and its anchors under the camera, one per anchor layer.

@@ -292,14 +292,11 @@ public class GameSession : IDisposable
 		return rows;
 	}
 
-	// The town as the game scene holds it: the map's cameras (its scene wiring) and its characters'
-	// prefabs; then the map started as the role load starts it.
+	// The town as the game scene holds it, with its characters' prefabs; then the map started as the
+	// role load starts it.
 	protected static MapController OpenMap()
 	{
 		MapController map = MapController.Instance;
-		map.heroCamera = new GameObject("heroCamera").AddComponent<Camera>();
-		map.heroCamera.gameObject.AddComponent<SmoothFollow>();
-		map.uiCamera = new GameObject("uiCamera").AddComponent<Camera>();
 		PrepareMapPrefabs();
 		map.StartInitMap();
 		return map;
