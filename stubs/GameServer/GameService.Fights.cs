@@ -128,6 +128,14 @@ namespace LocalServer
 			return stage != null && Tables.U(stage, "类型") == 1 && StageType(id) == type && id <= CurrentStage(type) ? stage : null;
 		}
 
+		// the times a day a stage may be fought: its table's, and those bought today
+		private uint KillLimit(Dictionary<string, string> stage)
+		{
+			uint bought;
+			boughtKills.TryGetValue(Tables.U(stage, "ID"), out bought);
+			return Tables.U(stage, "击杀次数") + bought;
+		}
+
 		private uint Kills(uint id)
 		{
 			uint kills;
@@ -449,7 +457,7 @@ namespace LocalServer
 			ack.monster_id = req.id;
 			List<object> notices = new List<object>();
 			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
-			if (stage == null || Has(EConsumptionParams.ECP_HERO_LEVEL) < Tables.U(stage, "等级限制") || Kills(req.id) >= Tables.U(stage, "击杀次数")
+			if (stage == null || Has(EConsumptionParams.ECP_HERO_LEVEL) < Tables.U(stage, "等级限制") || Kills(req.id) >= KillLimit(stage)
 				|| !Pay(Constant(STAGE_COST), 1, notices))
 			{
 				ack.error_code = ERR_FAILED;
@@ -535,7 +543,7 @@ namespace LocalServer
 			uint stars;
 			stageStars.TryGetValue(req.id, out stars);
 			Dictionary<string, string> open = Tables.Rows("vipcontrol").FirstOrDefault(v => Tables.U(v, "功能") == (uint)EVIPControlType.MOPUP);
-			if (stage == null || stars < 3 || Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(open, "VIPLevel") || Kills(req.id) >= Tables.U(stage, "击杀次数")
+			if (stage == null || stars < 3 || Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(open, "VIPLevel") || Kills(req.id) >= KillLimit(stage)
 				|| !Pay(Constant(STAGE_COST), 1, notices))
 			{
 				ack.error_code = ERR_FAILED;
