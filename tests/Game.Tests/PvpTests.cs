@@ -281,7 +281,7 @@ public class PvpTests : GameSession
 		Click(row.Find("collectBtn"));
 
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 6000), "income collected");
-		Assert.Equal("0", mine.GetScroll("list").gridDyn.GetGOByIndex(0).transform.Find("income").GetComponent<UILabel>().text);
+		Assert.True(RunUntil(() => mine.GetScroll("list").gridDyn.GetGOByIndex(0).transform.Find("income").GetComponent<UILabel>().text == "0"), "income shown as 0");
 	}
 
 	// F20: the role's master (player 3, weak) is fought in the revolt and beaten: the role is free
