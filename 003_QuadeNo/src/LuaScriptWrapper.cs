@@ -261,7 +261,7 @@ public class LuaScriptWrapper : MonoBehaviour
 				wwwReq = null;
 			}
 			
-			ShowLoadScriptFailure();
+			OnCopyScriptZipFileEnd(false);
 		}
 	}
 	

@@ -1187,9 +1187,8 @@ public class NdInterface : MonoBehaviour {
 
     void OnPlayerBaseInfoGotForPrivateChat(PlayerBaseInfo info, object obj)
     {
-        // If the player lookup returns nothing, or a player who does not exist, nothing is sent and
-        // no success animation is shown.
-        if (null == info || !info.baseInfo.existance)
+        // If the player lookup returns nothing, nothing is sent and no success animation is shown.
+        if (null == info)
             return;
 
         VoiceBase voiceBase = obj as VoiceBase;

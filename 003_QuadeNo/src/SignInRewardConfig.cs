@@ -63,11 +63,6 @@ public class SignInRewardConfig : QuadeNoConfigBase
         }
     }
 
-    private string S(SqliteDataReader reader, string column)
-    {
-        return reader.GetString(columnNameToIndexDict[column]);
-    }
-
     private uint U(SqliteDataReader reader, string column)
     {
         return uint.Parse(reader.GetString(columnNameToIndexDict[column]));

@@ -566,10 +566,10 @@ public class SkillUpgradeController : IPanelBase
 
     public void OnRecvGCUpgradeSkillAck()
     {
-        // The level-up animation delays the refresh until it hides; without the prefab, or with a
-        // blank one that has no animation, the screen refreshes at once.
+        // The level-up animation delays the refresh until it hides; without the prefab the screen
+        // refreshes at once.
         GameObject go = UIHelper.AddChild(spriteLink.GetTransform("xinxi").gameObject, ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani005_WuGongShengJi));
-        if (go == null || go.GetComponent<HideDestroyGameObject>() == null)
+        if (go == null)
         {
             RefreshWhenUpgradeAck();
             return;

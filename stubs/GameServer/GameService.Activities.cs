@@ -88,8 +88,7 @@ namespace LocalServer
 			ERoleTimedRecoverVars restored = (ERoleTimedRecoverVars)req.type;
 			if (meal == null || last >= mealAt || !roleTimed.ContainsKey(restored))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			lastMeals[req.type] = now;
@@ -110,8 +109,7 @@ namespace LocalServer
 			uint now = ActivityClock();
 			if (consecrate.last_consecrate_time >= TodayAt(0, 0))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			List<object> notices = new List<object>();
@@ -145,8 +143,7 @@ namespace LocalServer
 			Dictionary<string, string> reward = Tables.Row("signinreward", consecrate.sign_tmpl_index);
 			if (consecrate.last_consecrate_time < TodayAt(0, 0) || reward == null || consecrate.last_sign_reward_time + Tables.U(reward, "冷却") >= now)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			List<object> notices = new List<object>();
@@ -222,7 +219,7 @@ namespace LocalServer
 		private uint bossAddAttacks;
 		private bool bossDoll;
 		private uint bossDollState;
-		// the costs of a revive and of an extra attack (their consumption rows), the doll's
+		// the costs of a revive and of an extra attack (the server constants naming their consumption rows), the doll's
 		public const uint BOSS_REVIVE_COST = 1706;
 		public const uint BOSS_ADD_ATTACK_COST = 1707;
 		public const uint BOSS_DOLL_COST = 1708;
@@ -279,8 +276,7 @@ namespace LocalServer
 			Dictionary<string, string> sitting = BossSitting();
 			if (sitting == null)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			ack.boss_id = BossOf(sitting);
@@ -306,8 +302,7 @@ namespace LocalServer
 			bool extra = now < bossNextAttack;
 			if (sitting == null || BossBlood() == 0 || Has(EConsumptionParams.ECP_HERO_LEVEL) < Tables.U(sitting, "等级限制") || (extra && bossAddAttacks == 0))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			if (extra)
@@ -361,8 +356,7 @@ namespace LocalServer
 			GCGetWorldBossRoleInfoAck ack = (GCGetWorldBossRoleInfoAck)AckOf("protocol.CGGetWorldBossRoleInfoReq", req);
 			if (BossSitting() == null)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			uint hurt;
@@ -380,8 +374,7 @@ namespace LocalServer
 			List<object> notices = new List<object>();
 			if (BossSitting() == null || BossBlood() == 0 || ActivityClock() >= bossNextAttack || !Pay(ServerConstant(BOSS_REVIVE_COST), 1, notices))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			bossNextAttack = ActivityClock();
@@ -399,8 +392,7 @@ namespace LocalServer
 			List<object> notices = new List<object>();
 			if (BossSitting() == null || BossBlood() == 0 || !Pay(ServerConstant(BOSS_ADD_ATTACK_COST), 1, notices))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			bossAddAttacks++;
@@ -426,7 +418,8 @@ namespace LocalServer
 				unit.id = roleId;
 				unit.info = new PBRoleAppearInfo();
 				unit.info.role_id = roleId;
-				unit.info.nick = roleId == account.RoleId ? account.RoleNick : otherNicks[roleId];
+				Account.Role own = account.Roles.Find(r => r.Id == roleId);
+				unit.info.nick = own != null ? own.Nick : otherNicks[roleId];
 				ack.infos.Add(unit);
 			}
 			yield return ack;
@@ -437,19 +430,11 @@ namespace LocalServer
 		private IEnumerable<object> Answer_CGUseScapegoatBabyReq(CGUseScapegoatBabyReq req)
 		{
 			object ack = AckOf("protocol.CGUseScapegoatBabyReq", req);
-			uint vipLevel = uint.MaxValue;
-			foreach (Dictionary<string, string> row in Tables.Rows("vipcontrol"))
-			{
-				if (Tables.U(row, "功能") == (uint)EVIPControlType.SCAPEGOAT_USE && Tables.U(row, "类型") == 1)
-				{
-					vipLevel = Tables.U(row, "VIPLevel");
-				}
-			}
+			uint vipLevel = Tables.U(Tables.Row("vipcontrol", (uint)EVIPControlType.SCAPEGOAT_USE), "VIPLevel");
 			List<object> notices = new List<object>();
 			if (BossSitting() == null || bossDoll || Has(EConsumptionParams.ECP_VIP_LEVEL) < vipLevel || !Pay(ServerConstant(BOSS_DOLL_COST), 1, notices))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			bossDoll = true;
@@ -665,9 +650,9 @@ namespace LocalServer
 		}
 
 		// the answer's notices, the run's vars, the ack, and what follows the ack
-		private static IEnumerable<object> BloodAnswer(List<object> notices, GCSyncPropNtf vars, object ack, List<object> after)
+		private IEnumerable<object> BloodAnswer(List<object> notices, object ack, List<object> after)
 		{
-			notices.Add(vars);
+			notices.Add(BloodFightNtf());
 			notices.Add(ack);
 			notices.AddRange(after);
 			return notices;
@@ -685,8 +670,7 @@ namespace LocalServer
 			GCBloodFightChooseMonsterAck ack = (GCBloodFightChooseMonsterAck)AckOf("protocol.CGBloodFightChooseMonsterReq", req);
 			if (Tables.U(BloodFloor(), "类型") != 1 || req.index < 1 || req.index > 3)
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			List<object> notices = new List<object>();
 			List<object> after = new List<object>();
@@ -694,7 +678,7 @@ namespace LocalServer
 			ack.factor = Blood(bloodRates[req.index - 1]);
 			ack.fight_procedure = FightBloodRoad((int)req.index - 1, notices, after, out stars);
 			ack.stars = stars;
-			return BloodAnswer(notices, BloodFightNtf(), ack, after);
+			return BloodAnswer(notices, ack, after);
 		}
 
 		// a card (1-3, as the panel numbers them): before the first floor, the opening buff of that card
@@ -707,8 +691,7 @@ namespace LocalServer
 			if (card < 0 || card > 2 || (!opening && (Tables.U(BloodFloor(), "类型") != 2 || Blood(bloodCards[card]) == 0
 				|| Blood(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_STAR) < Blood(bloodCosts[card]))))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			List<object> notices = new List<object>();
 			List<object> after = new List<object>();
@@ -729,7 +712,7 @@ namespace LocalServer
 			}
 			NextBloodFloor(notices, after);
 			notices.Add(BloodBuffsNtf());
-			return BloodAnswer(notices, BloodFightNtf(), ack, after);
+			return BloodAnswer(notices, ack, after);
 		}
 
 		private IEnumerable<object> Answer_CGBloodFightChooseTreasureReq(CGBloodFightChooseTreasureReq req)
@@ -737,17 +720,16 @@ namespace LocalServer
 			GCBloodFightChooseTreasureAck ack = (GCBloodFightChooseTreasureAck)AckOf("protocol.CGBloodFightChooseTreasureReq", req);
 			if (Tables.U(BloodFloor(), "类型") != 3)
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			List<object> notices = new List<object>();
 			List<object> after = new List<object>();
 			ack.rewards = OpenBloodTreasure(notices, after);
-			return BloodAnswer(notices, BloodFightNtf(), ack, after);
+			return BloodAnswer(notices, ack, after);
 		}
 
-		// the sweep runs the run's floors up to the one the role cleared before: a fight floor on its
-		// first road, a treasure floor opened (a buff floor is the role's to choose)
+		// one floor of the sweep (the client repeats it up to the floor cleared before): a fight floor on
+		// its first road, a treasure floor opened (a buff floor is the role's to choose)
 		private IEnumerable<object> Answer_CGBloodFightMopUpReq(CGBloodFightMopUpReq req)
 		{
 			GCBloodFightMopUpAck ack = (GCBloodFightMopUpAck)AckOf("protocol.CGBloodFightMopUpReq", req);
@@ -772,7 +754,7 @@ namespace LocalServer
 				ack.win = FightBloodRoad(0, notices, after, out stars).camp1_win;
 				ack.stars = stars;
 			}
-			return BloodAnswer(notices, BloodFightNtf(), ack, after);
+			return BloodAnswer(notices, ack, after);
 		}
 
 		// who sits on each wrest slot (wrestslot.txt): player 5 on the slot after the safe one of the
@@ -826,8 +808,7 @@ namespace LocalServer
 			if (slot == null || Tables.U(slot, "类型") != req.type || level < Tables.U(slot, "最小等级") || level > Tables.U(slot, "最大等级")
 				|| SafeSlot(slot) == req.id || RoleSlot() != 0 || (holder != 0 && wrestRobs >= ServerConstant(WREST_ROBS)))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			if (holder != 0)
@@ -863,8 +844,7 @@ namespace LocalServer
 			object ack = AckOf("protocol.CGLeaveWrestSlotReq", req);
 			if (req.id == 0 || RoleSlot() != req.id)
 			{
-				SetErrCode(ack, ERR_FAILED);
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			List<object> notices = new List<object>();
@@ -983,8 +963,7 @@ namespace LocalServer
 			object itemsTaken = shop == null ? null : DelItem((uint)price["item_id"], (uint)price["item_num"]);
 			if (shop == null || (itemsTaken == null && !PayParam((EConsumptionParams)price["param_id"], (uint)price["param_num"], notices)))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			if (itemsTaken != null)
@@ -1016,8 +995,7 @@ namespace LocalServer
 			}
 			if (unit == null || unit.buy_flag != 0 || req.num == 0 || !PayParam((EConsumptionParams)unit.consume_param, price * req.num, notices))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			unit.buy_flag = 1;

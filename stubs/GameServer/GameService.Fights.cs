@@ -22,17 +22,14 @@ namespace LocalServer
 		public const uint DOUBLE_ADVICE_COST = 20000;
 		// an all-out joust raises the role's attack to this share (in hundredths)
 		public const uint ALL_OUT_ATTACK = 150;
-		// the coin a joust wins or loses for each level of the player met
+		// the coin a joust wins for each level of the player met (half that when lost)
 		public const uint JOUST_COIN_PER_LEVEL = 10;
 		// the warrior and level the players met in the dungeons fight with
 		public const uint MET_ROLE_WARRIOR = 1003;
 		public const uint MET_ROLE_LEVEL = 10;
-		// seconds the merchant met stays
-		public const uint MERCHANT_STAYS = 3600;
-		// what a won stage meets (the kinds of its 奇遇 column)
+		// what a won stage meets (the kinds of its 奇遇 column; the merchant is kind 3, any other)
 		public const uint MEET_JOUST = 1;
 		public const uint MEET_EXPERT = 2;
-		public const uint MEET_MERCHANT = 3;
 
 		// the helper another player lends for a stage fight (its offer id, its owner and warrior)
 		public const uint HELPER_ID = 1;
@@ -223,8 +220,7 @@ namespace LocalServer
 			GCSetRelyOnCardAck ack = (GCSetRelyOnCardAck)AckOf("protocol.CGSetRelyOnCardReq", req);
 			if (req.id != HELPER_ID)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			helper = HelperOffer();
@@ -439,7 +435,8 @@ namespace LocalServer
 			return loot;
 		}
 
-		// the stars of a won fight, as the client rates it: 1 after a contest, 3 in up to 3 rounds, 2 in up to 5, else 1
+		// the stars of a won fight, as the client rates it: 1 after a contest, 3 in up to 3 rounds, 2 in up to 5;
+		// a longer win, which the client shows with none, counts 1
 		private static uint Stars(PBFightProcedure procedure)
 		{
 			PBFightSequence last = procedure.sequences[procedure.sequences.Count - 1];
@@ -458,7 +455,7 @@ namespace LocalServer
 			List<object> notices = new List<object>();
 			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
 			if (stage == null || Has(EConsumptionParams.ECP_HERO_LEVEL) < Tables.U(stage, "等级限制") || Kills(req.id) >= KillLimit(stage)
-				|| !Pay(Constant(STAGE_COST), 1, notices))
+				|| !Pay(ServerConstant(STAGE_COST), 1, notices))
 			{
 				ack.error_code = ERR_FAILED;
 				yield return ack;
@@ -517,9 +514,15 @@ namespace LocalServer
 				expert.advice = advice;
 				return expert;
 			}
+			if (NpcShop(type) == null)
+			{
+				// a shop closed (or never opened) opens again for the merchant met
+				npcShops.Remove(type);
+			}
+			PBNpcShopInfoDB shop = NpcShop(type);
 			GCAppearNpcShopNtf merchant = new GCAppearNpcShopNtf();
 			merchant.type = type;
-			merchant.end_time = now + MERCHANT_STAYS;
+			merchant.end_time = shop == null ? now : shop.end_time;
 			return merchant;
 		}
 
@@ -542,9 +545,8 @@ namespace LocalServer
 			Dictionary<string, string> stage = ReachedStage(req.instance_type, req.id);
 			uint stars;
 			stageStars.TryGetValue(req.id, out stars);
-			Dictionary<string, string> open = Tables.Rows("vipcontrol").FirstOrDefault(v => Tables.U(v, "功能") == (uint)EVIPControlType.MOPUP);
-			if (stage == null || stars < 3 || Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(open, "VIPLevel") || Kills(req.id) >= KillLimit(stage)
-				|| !Pay(Constant(STAGE_COST), 1, notices))
+			if (stage == null || stars < 3 || Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(Tables.Row("vipcontrol", (uint)EVIPControlType.MOPUP), "VIPLevel") || Kills(req.id) >= KillLimit(stage)
+				|| !Pay(ServerConstant(STAGE_COST), 1, notices))
 			{
 				ack.error_code = ERR_FAILED;
 				yield return ack;
@@ -579,8 +581,7 @@ namespace LocalServer
 			}
 			if ((type != 1 && type != 2) || index >= boxes.Count || stars < boxes[index][1] || starBoxes.Contains(req.gift_id))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			starBoxes.Add(req.gift_id);
@@ -602,10 +603,9 @@ namespace LocalServer
 		{
 			GCRoleJoustAck ack = (GCRoleJoustAck)AckOf("protocol.CGRoleJoustReq", req);
 			List<object> notices = new List<object>();
-			if (joustMet == null || (req.add_attack_rate && !Pay(Constant(ALL_OUT_COST), 1, notices)))
+			if (joustMet == null || (req.add_attack_rate && !Pay(ServerConstant(ALL_OUT_COST), 1, notices)))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			PBFightFormation camp1 = RoleFormation();
@@ -656,10 +656,9 @@ namespace LocalServer
 			GCExpertAdviceGiftAck ack = (GCExpertAdviceGiftAck)AckOf("protocol.CGExpertAdviceGiftReq", req);
 			List<object> notices = new List<object>();
 			PBExpertAdvice advice;
-			if (!advices.TryGetValue(req.id, out advice) || (req.choose_type == 1 && !Pay(Constant(DOUBLE_ADVICE_COST + advice.type - 1), 1, notices)))
+			if (!advices.TryGetValue(req.id, out advice) || (req.choose_type == 1 && !Pay(ServerConstant(DOUBLE_ADVICE_COST + advice.type - 1), 1, notices)))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			advices.Remove(req.id);

@@ -285,6 +285,18 @@ namespace LocalServer
 			notices.Add(add);
 		}
 
+		// a card of the bag gone; what it wears comes back to the bag first
+		private void CardGone(uint card, List<object> notices)
+		{
+			PBBaseWarrior w = cards[card].base_warrior;
+			EquipSlots(w).slots.ConvertAll(slot => slot.equip).ForEach(e => TakeOffEquip(e, notices));
+			SkillSlots(w).slots.ConvertAll(slot => slot.skill).ForEach(s => TakeOffSkill(s, notices));
+			cards.Remove(card);
+			GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
+			del.id = card;
+			notices.Add(del);
+		}
+
 		// an equip of the bag gone; the gems in its sockets come back to the bag
 		private void EquipGone(PBEquip e, List<object> notices)
 		{
@@ -841,16 +853,7 @@ namespace LocalServer
 			{
 				answers.Add(DelItem(souls.Key, souls.Value));
 			}
-			foreach (uint card in cardsGone)
-			{
-				PBBaseWarrior w = cards[card].base_warrior;
-				EquipSlots(w).slots.ConvertAll(slot => slot.equip).ForEach(e => TakeOffEquip(e, answers));
-				SkillSlots(w).slots.ConvertAll(slot => slot.skill).ForEach(s => TakeOffSkill(s, answers));
-				cards.Remove(card);
-				GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
-				del.id = card;
-				answers.Add(del);
-			}
+			cardsGone.ForEach(card => CardGone(card, answers));
 			if (money > 0)
 			{
 				GiveParam(EParamAwardType.JINBI, money, ack.oLootReward, answers);
@@ -907,7 +910,7 @@ namespace LocalServer
 			MakeItems();
 			List<object> answers = new List<object>();
 			object ack = AckOf("protocol.CGChangeNameReq", req);
-			if (string.IsNullOrEmpty(req.name) || req.name == account.RoleNick || !Pay(ServerConstant(RENAME_COST), 1, answers))
+			if (string.IsNullOrEmpty(req.name) || account.Roles.Exists(r => r.Nick == req.name) || !Pay(ServerConstant(RENAME_COST), 1, answers))
 			{
 				return Refuse(ack);
 			}

@@ -19,7 +19,7 @@ namespace LocalServer
 		{
 			{ 2, WEAK_WARRIOR }, { 3, WEAK_WARRIOR }, { 4, STRONG_WARRIOR }, { 5, STRONG_WARRIOR },
 		};
-		// the level of the other players
+		// the level that a slave works at (slave.get_income)
 		public const uint PVP_LEVEL = 10;
 		// the client's error codes (error.txt) of a refusal for gold or energy the role lacks
 		public const uint ERR_GOLD_SHORT = 3;
@@ -38,11 +38,6 @@ namespace LocalServer
 			hero.type = (uint)EHeroType.E_HEROTYPE_PLAYER;
 			hero.id = roleId;
 			return hero;
-		}
-
-		private static uint PvpConstant(uint id)
-		{
-			return Tables.U(Tables.Row("serverconstants", id), "值");
 		}
 
 		// ---- the sword arena (F12, F13)
@@ -108,8 +103,7 @@ namespace LocalServer
 			int rival = req.hero == null || req.hero.id == 0 ? -1 : arenaRanks.IndexOf(req.hero.id);
 			if (rival < 0)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			arenaLast = ArenaRank();
@@ -187,8 +181,7 @@ namespace LocalServer
 			List<object> answers = new List<object>();
 			if (row == null || !Pay(Tables.U(row, "消耗ID"), 1, answers))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			ack.reward = Loot(Tables.U(row, "掉落ID"), answers);
 			uint times;
@@ -232,8 +225,7 @@ namespace LocalServer
 			List<uint> held;
 			if (req.hero == null || !fragmentsHeld.TryGetValue(req.hero.id, out held) || !held.Contains(req.template_id))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			if (!Pay(ROB_COST, 1, answers))
 			{
@@ -256,8 +248,7 @@ namespace LocalServer
 			GCRoleCounterAttackAck ack = (GCRoleCounterAttackAck)AckOf("protocol.CGRoleCounterAttackReq", req);
 			if (req.hero == null || !attackers.Remove(req.hero.id))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			ack.procedure = PvpFight(req.hero.id);
@@ -289,7 +280,7 @@ namespace LocalServer
 			d.slavers.Add(NewSlave(5, now - 3600));
 			d.slaveholder_roleid = 3;
 			d.slaveholder_name = otherNicks[3];
-			d.slaveholder_over_time = now + PvpConstant(31009);
+			d.slaveholder_over_time = now + ServerConstant(31009);
 			return d;
 		}
 
@@ -299,7 +290,7 @@ namespace LocalServer
 			slaver.role_id = roleId;
 			slaver.nick = otherNicks[roleId];
 			slaver.start_cal_income_time = since;
-			slaver.end_time = since + PvpConstant(31009);
+			slaver.end_time = since + ServerConstant(31009);
 			return slaver;
 		}
 
@@ -314,10 +305,10 @@ namespace LocalServer
 			args["end_slaver_time"] = slaver.end_time;
 			args["now_time"] = now;
 			args["level"] = PVP_LEVEL;
-			args["flog_cd"] = PvpConstant(31004);
-			args["slaver_cd"] = PvpConstant(31009);
-			args["slaver_dec"] = PvpConstant(31013);
-			args["flog_inc_per"] = PvpConstant(31008);
+			args["flog_cd"] = ServerConstant(31004);
+			args["slaver_cd"] = ServerConstant(31009);
+			args["slaver_dec"] = ServerConstant(31013);
+			args["flog_inc_per"] = ServerConstant(31008);
 			slaver.cur_income += (uint)Tables.Formula("slave.get_income", args)["value"];
 			if (Math.Min(now, slaver.end_time) > slaver.start_cal_income_time)
 			{
@@ -359,8 +350,7 @@ namespace LocalServer
 			GCGetSlaverAck ack = (GCGetSlaverAck)AckOf("protocol.CGGetSlaverReq", req);
 			if (!FreePlayers().Contains(req.role_id))
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			if (PvpFight(req.role_id).camp1_win)
@@ -380,13 +370,12 @@ namespace LocalServer
 			GCFlogAck ack = (GCFlogAck)AckOf("protocol.CGFlogReq", req);
 			if (req.index >= slaveData.slavers.Count || slaveData.slavers[(int)req.index].end_flog_time > ActivityClock())
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			PBMySlaver slaver = slaveData.slavers[(int)req.index];
 			CountIncome(slaver);
-			slaver.end_flog_time = ActivityClock() + PvpConstant(31004);
+			slaver.end_flog_time = ActivityClock() + ServerConstant(31004);
 			yield return SlaveDataNtf();
 			yield return ack;
 		}
@@ -405,8 +394,7 @@ namespace LocalServer
 			}
 			if (income == 0)
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			GiveParam(EParamAwardType.PARAM_AWARD_SILVER, income, ack.loot, answers);
 			slaveData.today_get_slaver_money += income;
@@ -420,8 +408,7 @@ namespace LocalServer
 			GCReleaseSlaverAck ack = (GCReleaseSlaverAck)AckOf("protocol.CGReleaseSlaverReq", req);
 			if (slaveData.slavers.RemoveAll(s => s.role_id == req.role_id) == 0)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			yield return SlaveDataNtf();
@@ -434,8 +421,7 @@ namespace LocalServer
 			GCGainstAck ack = (GCGainstAck)AckOf("protocol.CGGainstReq", req);
 			if (slaveData.slaveholder_roleid == 0)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			slaveData.today_gainst_num++;
@@ -487,22 +473,12 @@ namespace LocalServer
 			return prizes;
 		}
 
-		private static PBLootReward Prize(Dictionary<string, string> row)
-		{
-			PBLootReward prize = new PBLootReward();
-			PBTemplateItemLootAward item = new PBTemplateItemLootAward();
-			item.template_id = Tables.U(row, "物品ID");
-			item.num = Tables.U(row, "数量");
-			prize.template_awards.Add(item);
-			return prize;
-		}
-
 		private void DealGamble()
 		{
 			if (gamble == null)
 			{
 				gamble = new GCGambleRaffleAck();
-				gamble.extract_free_times = PvpConstant(21501);
+				gamble.extract_free_times = ServerConstant(21501);
 				List<uint[]> costs = Tables.Lists(Tables.Row("serverconstants", 21502), "值");
 				gamble.cost_gold1 = costs[0][0];
 				gamble.cost_gold2 = costs[1][0];
@@ -510,7 +486,7 @@ namespace LocalServer
 			}
 			gamblePrizes = DealPrizes(1);
 			gamble.loots.Clear();
-			gamble.loots.AddRange(gamblePrizes.ConvertAll(Prize));
+			gamble.loots.AddRange(gamblePrizes.ConvertAll(r => ItemLoot(Tables.U(r, "物品ID"), Tables.U(r, "数量"))));
 			gamble.show_pos.Clear();
 			gamble.index.Clear();
 		}
@@ -524,16 +500,15 @@ namespace LocalServer
 			yield return gamble;
 		}
 
-		// a covered place drawn: free while free draws are left, else the gold of the first, second or third paid draw
-		// of the board; a prize not found yet is found there and given
+		// a covered place drawn: free while free draws are left, else the gold of the board's first, second, or third
+		// and later draw; a prize not found yet is found there and given
 		private IEnumerable<object> Answer_CGGambleRaffleGoReq(CGGambleRaffleGoReq req)
 		{
 			GCGambleRaffleGoAck ack = (GCGambleRaffleGoAck)AckOf("protocol.CGGambleRaffleGoReq", req);
 			List<object> answers = new List<object>();
 			if (gamble == null || req.show_pos >= gamble.loots.Count || gamble.show_pos.Contains(req.show_pos))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			uint cost = gamble.show_pos.Count == 0 ? gamble.cost_gold1 : gamble.show_pos.Count == 1 ? gamble.cost_gold2 : gamble.cost_gold3;
 			if (gamble.extract_free_times > 0)
@@ -599,8 +574,7 @@ namespace LocalServer
 			}
 			if (req.pos >= loginPrizes.Count || loginRaffle.pos.Contains(req.pos))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			PBLootReward prize = new PBLootReward();
 			Give(Tables.U(loginPrizes[(int)req.pos], "物品ID"), Tables.U(loginPrizes[(int)req.pos], "数量"), prize, answers);

@@ -10,8 +10,8 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the role's int vars and timed vars (stamina, energy) as it starts: it has recharged 500 gold
-		// before, VIP level 3 by viplevel.txt
+		// the role's int vars and timed vars (stamina, energy) as it starts: it has recharged nothing,
+		// VIP level 0
 		private readonly Dictionary<ERoleIntVars, uint> roleInts = new Dictionary<ERoleIntVars, uint>
 		{
 			{ ERoleIntVars.ERIV_Coin, 5000 },
@@ -153,17 +153,16 @@ namespace LocalServer
 		{
 			MakeItems();
 			Dictionary<string, string> row = Tables.Row("consumption", consumptionId);
-			if (row == null)
-			{
-				return false;
-			}
-			List<uint[]> items = Tables.Lists(row, "花费道具");
-			List<uint[]> prices = Tables.Lists(row, "花费参数");
+			return row != null && PayLists(Tables.Lists(row, "花费道具"), Tables.Lists(row, "花费参数"), times, notices);
+		}
+
+		// items (template, count) and parameters (kind, amount) taken times over; false, with nothing
+		// taken, when the role lacks any of them
+		private bool PayLists(List<uint[]> items, List<uint[]> prices, uint times, List<object> notices)
+		{
 			foreach (uint[] item in items)
 			{
-				uint had;
-				templateItems.TryGetValue(item[0], out had);
-				if (had < item[1] * times)
+				if (Held(item[0]) < item[1] * times)
 				{
 					return false;
 				}

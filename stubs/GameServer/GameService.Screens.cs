@@ -18,7 +18,7 @@ namespace LocalServer
 			{
 				PBUIntPair robbed = new PBUIntPair();
 				robbed.first = fragment;
-				robbed.second = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				robbed.second = ActivityClock();
 				role.rob_infos.infos.Add(robbed);
 			}
 		}
@@ -28,20 +28,14 @@ namespace LocalServer
 		private IEnumerable<object> ComposeRobbedSkill(CGFragmentComposeReq req, GCFragmentComposeAck ack)
 		{
 			List<Dictionary<string, string>> fragments = Tables.Rows("item").FindAll(r => Tables.U(r, "物品类型") == req.type && Tables.U(r, "等同标志") == req.equality_id);
-			if (fragments.Count == 0 || fragments.Exists(f => !templateItems.ContainsKey(Tables.U(f, "ID")) || templateItems[Tables.U(f, "ID")] < Tables.U(f, "合成数量")))
+			if (fragments.Count == 0 || fragments.Exists(f => Held(Tables.U(f, "ID")) < Tables.U(f, "合成数量")))
 			{
-				yield return Failed(ack);
-				yield break;
+				return Refuse(ack);
 			}
-			foreach (Dictionary<string, string> fragment in fragments)
-			{
-				yield return DelItem(Tables.U(fragment, "ID"), Tables.U(fragment, "合成数量"));
-			}
-			GCBagsAddSkillNtf add = new GCBagsAddSkillNtf();
-			add.skill = NewSkill(req.equality_id);
-			yield return add;
-			ack.reward.skill.Add(add.skill);
-			yield return ack;
+			List<object> answers = fragments.ConvertAll(fragment => DelItem(Tables.U(fragment, "ID"), Tables.U(fragment, "合成数量")));
+			Give(req.equality_id, 1, ack.reward, answers);
+			answers.Add(ack);
+			return answers;
 		}
 
 		// the damage ranking of the sitting's boss: the roles by the hurt they dealt it, most first
@@ -51,8 +45,7 @@ namespace LocalServer
 			Dictionary<string, string> sitting = BossSitting();
 			if (sitting == null)
 			{
-				ack.err_code = ERR_FAILED;
-				yield return ack;
+				yield return Failed(ack);
 				yield break;
 			}
 			List<KeyValuePair<uint, uint>> ranking = new List<KeyValuePair<uint, uint>>(bossHurts);

@@ -176,10 +176,9 @@ namespace LocalServer
 			GCSendMessageAck ack = new GCSendMessageAck();
 			List<object> answers = new List<object>();
 			bool world = req.type == (uint)EMessageType.EMESSAGETYPE_WORLD;
-			if (world ? !Pay(Tables.U(Tables.Row("serverconstants", 1400), "值"), 1, answers) : !(req.type == (uint)EMessageType.PRIVATE && otherNicks.ContainsKey(req.target)))
+			if (world ? !Pay(ServerConstant(1400), 1, answers) : !(req.type == (uint)EMessageType.PRIVATE && otherNicks.ContainsKey(req.target)))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			GCRecvMessageNtf line = new GCRecvMessageNtf();
 			line.type = req.type;
@@ -214,8 +213,7 @@ namespace LocalServer
 			object ack = AckOf("protocol.CGRespectReq", req);
 			if (!otherNicks.ContainsKey(req.role_id) || respects.Contains(req.role_id))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				return new[] { ack };
+				return Refuse(ack);
 			}
 			respects.Add(req.role_id);
 			GCAddRespectNtf ntf = new GCAddRespectNtf();
@@ -228,8 +226,7 @@ namespace LocalServer
 			object ack = AckOf("protocol.CGDespiseReq", req);
 			if (!respects.Remove(req.role_id))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				return new[] { ack };
+				return Refuse(ack);
 			}
 			GCDelRespectNtf ntf = new GCDelRespectNtf();
 			ntf.role_id = req.role_id;
@@ -241,8 +238,7 @@ namespace LocalServer
 			object ack = AckOf("protocol.CGAddEnemyReq", req);
 			if (!otherNicks.ContainsKey(req.role_id))
 			{
-				SetErrCode(ack, ERR_FAILED);
-				return new[] { ack };
+				return Refuse(ack);
 			}
 			PBEnemyInfo enemy = Enemy(req.role_id, false);
 			enemies.RemoveAll(e => e.enemy == req.role_id);
@@ -259,8 +255,7 @@ namespace LocalServer
 			PBEnemyInfo enemy = enemies.Find(e => e.enemy == req.role_id);
 			if (enemy == null)
 			{
-				SetErrCode(ack, ERR_FAILED);
-				return new[] { ack };
+				return Refuse(ack);
 			}
 			enemy.locked = !enemy.locked;
 			GCModEnemyNtf ntf = new GCModEnemyNtf();
@@ -273,8 +268,7 @@ namespace LocalServer
 			object ack = AckOf("protocol.CGDelEnemyReq", req);
 			if (enemies.RemoveAll(e => e.enemy == req.role_id) == 0)
 			{
-				SetErrCode(ack, ERR_FAILED);
-				return new[] { ack };
+				return Refuse(ack);
 			}
 			GCDelEnemyNtf ntf = new GCDelEnemyNtf();
 			ntf.role_id = req.role_id;
@@ -378,8 +372,7 @@ namespace LocalServer
 			if (row == null || Tables.U(row, "商店类型") != 0 || req.num == 0
 				|| !PayParam((EConsumptionParams)Tables.U(row, "花费参数"), Tables.U(row, "价格") * req.num, answers))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			Give(Tables.U(row, "物品ID"), Tables.U(row, "数量") * req.num, ack.loot, answers);
 			answers.Add(ack);
@@ -396,8 +389,7 @@ namespace LocalServer
 			if (gift == null || (Tables.U(gift, "类型") != GIFT_TYPE_AGAIN && boughtGifts.Contains(req.id))
 				|| Has(EConsumptionParams.ECP_VIP_LEVEL) < Tables.U(gift, "VIP等级") || !Pay(Tables.U(gift, "消耗ID"), 1, answers))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			boughtGifts.Add(req.id);
 			ack.loot_reward = Loot(Tables.U(gift, "掉落ID"), answers);
@@ -436,8 +428,7 @@ namespace LocalServer
 			List<object> answers = new List<object>();
 			if (row == null || (kills ? stage == null : !fastBuyCounts.ContainsKey(req.fast_buy_type)) || times >= Tables.U(vip, "参数"))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			if (!Pay(Tables.U(row, "消耗ID"), 1, answers))
 			{
@@ -456,7 +447,7 @@ namespace LocalServer
 				boughtKills.TryGetValue(req.param[0], out bought);
 				boughtKills[req.param[0]] = bought + Tables.U(row, "值");
 				GCSyncInstanceMonsterAdditionalKillCountNtf killNtf = new GCSyncInstanceMonsterAdditionalKillCountNtf();
-				killNtf.instance_type = Tables.U(stage, "类型");
+				killNtf.instance_type = StageType(req.param[0]);
 				killNtf.id = req.param[0];
 				killNtf.addtional_kill_count = boughtKills[req.param[0]];
 				killNtf.buy_times = times;
@@ -506,8 +497,7 @@ namespace LocalServer
 			PBDailyTargetUnit unit;
 			if (row == null || !dailyTargets.TryGetValue(req.type, out unit) || unit.rewarded || unit.done_times < Tables.U(row, "次数"))
 			{
-				ack.err_code = ERR_FAILED;
-				return new object[] { ack };
+				return Refuse(ack);
 			}
 			List<object> answers = new List<object>();
 			unit.rewarded = true;
@@ -590,14 +580,6 @@ namespace LocalServer
 			item.num = num;
 			loot.template_awards.Add(item);
 			return loot;
-		}
-
-		private static GCBagsAddTemplateItemNtf ItemNtf(uint templateId, uint num)
-		{
-			GCBagsAddTemplateItemNtf ntf = new GCBagsAddTemplateItemNtf();
-			ntf.template_id = templateId;
-			ntf.num = num;
-			return ntf;
 		}
 	}
 }

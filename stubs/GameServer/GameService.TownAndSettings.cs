@@ -59,10 +59,7 @@ namespace LocalServer
 		private void FillRole_TownAndSettings(PBRole role)
 		{
 			role.game_setting = new PBGameSettings();
-			lock (gameSettings)
-			{
-				role.game_setting.settings.AddRange(gameSettings.Values);
-			}
+			role.game_setting.settings.AddRange(gameSettings.Values);
 			role.mail_gifts = MailGifts();
 		}
 
@@ -228,10 +225,7 @@ namespace LocalServer
 			setting.id = req.id;
 			setting.int_val = req.int_val;
 			setting.str_val = req.str_val;
-			lock (gameSettings)
-			{
-				gameSettings[req.id] = setting;
-			}
+			gameSettings[req.id] = setting;
 			GCGameSettingChangeNtf ntf = new GCGameSettingChangeNtf();
 			ntf.id = req.id;
 			ntf.int_val = req.int_val;
@@ -243,10 +237,7 @@ namespace LocalServer
 		// a game setting is dropped: the delete notice, then the ack
 		private IEnumerable<object> Answer_CGDelGameSettingReq(CGDelGameSettingReq req)
 		{
-			lock (gameSettings)
-			{
-				gameSettings.Remove(req.id);
-			}
+			gameSettings.Remove(req.id);
 			GCDelGameSettingNtf ntf = new GCDelGameSettingNtf();
 			ntf.id = req.id;
 			yield return ntf;

@@ -48,9 +48,9 @@ namespace LocalServer
 		};
 
 		// The role's warriors as they start: the hero (level 5), the card 1003 (level 3) that can take
-		// another's power, the card 1004 at the star's unlock level, and the card that wears the Items
-		// piece's equipment; two star pills, the hero's quality pills and transfer pills of each kind;
-		// three form books and the inn's pools with a free summon each.
+		// another's power, the card 1004 at the star's unlock level, and the card ITEM_CARD (level 1);
+		// two star pills, the hero's quality pills and transfer pills of each kind; three form books and
+		// the inn's pools with a free summon each.
 		private void MakeWarriors()
 		{
 			if (warriorsMade)
@@ -123,11 +123,6 @@ namespace LocalServer
 		private static uint Quality(uint templateId)
 		{
 			return Tables.U(Tables.Row("item", templateId), "品质");
-		}
-
-		private static uint Constant(uint id)
-		{
-			return Tables.U(Tables.Row("serverconstants", id), "值");
 		}
 
 		// a formula of formula.lua with its named numbers, one output
@@ -238,32 +233,7 @@ namespace LocalServer
 
 		private object Refused(string reqName, object req)
 		{
-			object ack = AckOf(reqName, req);
-			SetErrCode(ack, ERR_FAILED);
-			return ack;
-		}
-
-		// items (template, count) and coin taken from the role with their notices; false, with nothing
-		// taken, when it lacks any of them
-		private bool TakeItems(List<uint[]> items, uint coin, List<object> notices)
-		{
-			foreach (uint[] item in items)
-			{
-				uint had;
-				if (!templateItems.TryGetValue(item[0], out had) || had < item[1])
-				{
-					return false;
-				}
-			}
-			if (!PayParam(EConsumptionParams.ECP_COIN, coin, notices))
-			{
-				return false;
-			}
-			foreach (uint[] item in items)
-			{
-				notices.Add(DelItem(item[0], item[1]));
-			}
-			return true;
+			return Failed(AckOf(reqName, req));
 		}
 
 		private void FillRole_Warriors(PBRole role)
@@ -273,8 +243,6 @@ namespace LocalServer
 			{
 				role.bags = new PBBags();
 			}
-			hero.base_warrior.string_props.Clear();
-			hero.base_warrior.string_props.Add(new PBWarriorStringProp { prop_id = (uint)EWarriorStringProps.EWSP_Name, value = account.RoleNick });
 			foreach (KeyValuePair<uint, PBCardWarrior> card in cards)
 			{
 				if (!fightPos.ContainsKey(card.Key))
@@ -308,20 +276,18 @@ namespace LocalServer
 			Dictionary<string, string> soul = Tables.Row("item", req.template_id);
 			uint warrior = Tables.U(soul, "等同标志");
 			uint cost = Calc("constants.GetRecuritCost", "value", "card_iq", Quality(req.template_id));
-			uint num;
 			if (Tables.U(soul, "物品类型") != (uint)EItemType.SOUL || WarriorRow(warrior) == null || WarriorOf(warrior) != null
-				|| !templateItems.TryGetValue(req.template_id, out num) || num < cost)
+				|| Held(req.template_id) < cost)
 			{
 				yield return Refused("protocol.CGSoulRecuitReq", req);
 				yield break;
 			}
-			yield return DelItem(req.template_id, cost);
-			PBCardWarrior card = new PBCardWarrior();
-			card.base_warrior = NewWarrior(warrior, 1);
-			cards[warrior] = card;
-			GCBagsAddCardWarriorNtf add = new GCBagsAddCardWarriorNtf();
-			add.card = card;
-			yield return add;
+			List<object> notices = new List<object> { DelItem(req.template_id, cost) };
+			Give(warrior, 1, new PBLootReward(), notices);
+			foreach (object notice in notices)
+			{
+				yield return notice;
+			}
 			GCSoulRecuitAck ack = new GCSoulRecuitAck();
 			ack.warrior_id = warrior;
 			yield return ack;
@@ -336,10 +302,9 @@ namespace LocalServer
 			List<object> notices = new List<object>();
 			uint star = w == null ? 0 : GetProp(w, EWarriorIntProps.EWIP_Star);
 			Dictionary<string, string> costs = Tables.Row("warriorupgradestar", star);
-			string grade = null;
-			new Dictionary<uint, string> { { 4, "甲级" }, { 3, "乙级" }, { 2, "丙级" } }.TryGetValue(w == null ? 0 : Quality(w.template_id), out grade);
+			string grade = w == null || Quality(w.template_id) >= starUpColumns.Length ? null : starUpColumns[Quality(w.template_id)];
 			bool paid = false;
-			if (w != null && costs != null && grade != null && star < Constant(143)
+			if (w != null && costs != null && grade != null && star < ServerConstant(143)
 				&& GetProp(w, EWarriorIntProps.EWIP_LEVEL) >= Tables.U(Tables.Row("btnlevctr", (uint)EFunctionLevelOpenType.WarriorDetailUpStar), "等级"))
 			{
 				if (w == hero.base_warrior)
@@ -350,7 +315,7 @@ namespace LocalServer
 				else
 				{
 					List<uint[]> items = new List<uint[]>();
-					if (Tables.U(costs, grade + "升星丹数目") > 0 && Tables.Row("item", STAR_PILL) != null)
+					if (Tables.U(costs, grade + "升星丹数目") > 0)
 					{
 						items.Add(new uint[] { STAR_PILL, Tables.U(costs, grade + "升星丹数目") });
 					}
@@ -359,7 +324,7 @@ namespace LocalServer
 					{
 						items.Add(new uint[] { soul, Tables.U(costs, grade + "魂魄数目") });
 					}
-					paid = TakeItems(items, Tables.U(costs, grade + "银两"), notices);
+					paid = PayLists(items, new List<uint[]> { new uint[] { (uint)EConsumptionParams.ECP_COIN, Tables.U(costs, grade + "银两") } }, 1, notices);
 				}
 			}
 			if (!paid)
@@ -399,7 +364,7 @@ namespace LocalServer
 			MakeWarriors();
 			uint next = Tables.U(Tables.Row("item", hero.base_warrior.template_id), "下一品质ID");
 			uint quality = Quality(hero.base_warrior.template_id);
-			uint consumption = quality == 2 ? Constant(535) : quality == 3 ? Constant(536) : 0;
+			uint consumption = quality == 2 ? ServerConstant(535) : quality == 3 ? ServerConstant(536) : 0;
 			List<object> notices = new List<object>();
 			if (next == 0 || consumption == 0 || !Pay(consumption, 1, notices))
 			{
@@ -435,7 +400,7 @@ namespace LocalServer
 			if (target == null || target == hero.base_warrior || !cards.TryGetValue(req.src_warrior, out source) || fightPos.ContainsKey(req.src_warrior)
 				|| req.src_warrior == req.template_id || GetProp(source.base_warrior, EWarriorIntProps.EWIP_LEVEL) < 2
 				|| GetProp(target, EWarriorIntProps.EWIP_LEVEL) >= heroLevel || req.transmission_type < 1 || req.transmission_type > 3
-				|| !Pay(Constant(7004 + req.transmission_type), 1, notices))
+				|| !Pay(ServerConstant(7004 + req.transmission_type), 1, notices))
 			{
 				yield return Refused("protocol.CGWarriorEngulfReq", req);
 				yield break;
@@ -445,17 +410,14 @@ namespace LocalServer
 			{
 				all += LevelUpExp(level, Quality(req.src_warrior));
 			}
-			uint exp = GetProp(target, EWarriorIntProps.EWIP_EXP) + (uint)(all * ((float)Constant(7000 + req.transmission_type) / 10000));
+			uint exp = GetProp(target, EWarriorIntProps.EWIP_EXP) + (uint)(all * ((float)ServerConstant(7000 + req.transmission_type) / 10000));
 			uint now = GetProp(target, EWarriorIntProps.EWIP_LEVEL);
 			while (now < heroLevel && exp >= LevelUpExp(now, Quality(req.template_id)))
 			{
 				exp -= LevelUpExp(now, Quality(req.template_id));
 				now++;
 			}
-			cards.Remove(req.src_warrior);
-			GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
-			del.id = req.src_warrior;
-			notices.Add(del);
+			CardGone(req.src_warrior, notices);
 			SetProp(target, EWarriorIntProps.EWIP_LEVEL, now);
 			SetProp(target, EWarriorIntProps.EWIP_EXP, exp);
 			WorkOut(target, null);
@@ -591,18 +553,22 @@ namespace LocalServer
 			}
 			uint exp;
 			acupointExp.TryGetValue(acupoint, out exp);
+			List<object> gone = new List<object>();
 			foreach (ItemAcupointEngulf item in req.items)
 			{
 				PBCardWarrior card;
 				if (cards.TryGetValue(item.item_id, out card))
 				{
 					exp += Calc("item.swallow_exp", "exp", "item_quality", Quality(item.item_id), "item_level", GetProp(card.base_warrior, EWarriorIntProps.EWIP_LEVEL));
-					cards.Remove(item.item_id);
-					yield return new GCBagsDelCardWarriorNtf { id = item.item_id };
+					CardGone(item.item_id, gone);
 					continue;
 				}
 				exp += item.num * Calc("item.swallow_exp", "exp", "item_quality", Quality(item.item_id), "item_level", 1);
-				yield return DelItem(item.item_id, item.num);
+				gone.Add(DelItem(item.item_id, item.num));
+			}
+			foreach (object notice in gone)
+			{
+				yield return notice;
 			}
 			Dictionary<string, string> row = Tables.Row("acupoint", acupoint.id);
 			for (uint need; exp >= (need = Calc("acupoint_level_exp", "value", "value", Tables.U(row, "升级经验"), "growth", Tables.U(row, "经验成长"),
@@ -717,7 +683,7 @@ namespace LocalServer
 			yield return AckOf("protocol.CGInstallFormBookReq", req);
 		}
 
-		// C12: the books fed go (not the one fed, nor the one the formation uses), each giving its
+		// C12: the books fed go (not the one upgraded, nor the one the formation uses), each giving its
 		// item.swallow_exp; the book rises while its exp reaches item.level_up_exp, up to item.max_level
 		private IEnumerable<object> Answer_CGUpgradeFormBookReq(CGUpgradeFormBookReq req)
 		{

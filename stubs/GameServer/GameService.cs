@@ -18,7 +18,7 @@ namespace LocalServer
 	/// the message's full type name in UTF-8, the protobuf body written by EmpriseSerializer.
 	/// Login path: CGLoginReq (web login's session, test platform only) → GCLoginAck;
 	/// CGReloginReq → GCReloginAck; role list, creation and choice; CGSyncTimeReq → GCSyncTimeAck;
-	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid. Any other
+	/// CGLoadRoleDataReq → GCLoadRoleDataAck. Bill status requests answer unpaid until a test's GameServer.PayBills. Any other
 	/// CGxxxReq is answered by its GCxxxAck (the client's request→ack pairs), success, with the
 	/// members of the same name copied from the request and its other message members empty; a
 	/// request with no ack gets no answer. What one client does that others see (a move in the town,
@@ -277,7 +277,7 @@ namespace LocalServer
 				object ack = AckOf(name, req);
 				if (ack != null)
 				{
-					// no payment is made here: a bill is paid only by a test's own call to PayBill
+					// no payment is made here: a bill is paid only by a test's own call to PayBills
 					if (name.EndsWith("BillStatusReq") && !paidBills.Contains((string)ack.GetType().GetProperty("billno").GetValue(ack)))
 					{
 						SetErrCode(ack, ERR_UNPAID);
@@ -420,10 +420,7 @@ namespace LocalServer
 			role.properties = new PBRoleProperties();
 			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_PlatformId, account.Id + "|" + TEST_PLATFORM));
 			role.properties.str_vars.Add(StrVar(ERoleStringVars.RV_STR_LastServer, settings.ServerId.ToString()));
-			PBIntRoleVar id = new PBIntRoleVar();
-			id.id = (uint)ERoleIntVars.ERIV_RoleId;
-			id.val = account.RoleId;
-			role.properties.int_vars.Add(id);
+			role.properties.int_vars.Add(IntVar(ERoleIntVars.ERIV_RoleId, account.RoleId));
 			role.timing_reward_info = new PBTimingRewardInfo();
 			// what else the role holds is filled by the FillRole_<part> methods of the other pieces
 			foreach (MethodInfo fill in typeof(GameService).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))

@@ -120,20 +120,17 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		byte[] data;
-
 		public Texture2D(int width, int height)
 		{
 			this.width = width;
 			this.height = height;
 		}
 
-		// Keeps the image and takes its size from a PNG header; false when the data is no image.
+		// Takes the image's size from a PNG header; false when the data is no image.
 		public bool LoadImage(byte[] bytes)
 		{
 			if (bytes == null || bytes.Length < 24)
 				return false;
-			data = bytes;
 			if (bytes[0] == 0x89 && bytes[1] == (byte)'P' && bytes[2] == (byte)'N' && bytes[3] == (byte)'G')
 			{
 				width = (bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19];

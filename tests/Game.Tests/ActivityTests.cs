@@ -241,7 +241,7 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => FindShown(Consts.GM_041ZuiHouYiJi_Modal + "(Clone)") != null), "last hit");
 		Assert.Equal(lastHitReward, Link(FindShown(Consts.GM_041ZuiHouYiJi_Modal + "(Clone)")).GetSpriteText("lastReward").text);
 		Assert.StartsWith("0/", screen.GetSpriteText("blood").text);
-		Assert.Equal(coin + 1100, Role(ERoleIntVars.ERIV_Coin));
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 1100), "coin got");
 		Assert.Equal(pills + 1, HeroData.Instance.GetItem(5006));
 		Click(screen.GetButton("closeBtn"));
 		Assert.True(RunUntil(() => boss.GetTransform("lastHurt").gameObject.activeInHierarchy), "boss dead on the page");

@@ -302,7 +302,7 @@ public class FightTests : GameSession
 		uint stamina = Stamina(), gold = HeroData.Instance.GetRoleGold();
 
 		// a stage not reached, one of another type, a sweep and a box without the stars, an advice, a
-		// joust and a contest that never came, a taunt to a player that does not exist
+		// joust and a contest that never came
 		GSNetManager.Instance.SendCGInstanceMonsterReq(Normal, 102);
 		GSNetManager.Instance.SendCGInstanceMonsterReq(Hard, 101);
 		GSNetManager.Instance.SendCGInstanceMonsterMopUpReq(101, Normal);
@@ -310,7 +310,6 @@ public class FightTests : GameSession
 		GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", new CGExpertAdviceGiftReq { id = 1 }, false);
 		GSNetManager.Instance.SendCGRoleJoustReq(true);
 		GSNetManager.Instance.SendData("protocol.CGFightInterveneReq", new CGFightInterveneReq { camp1_win = 1 }, false);
-		NdInterface.Instance().SendVoiceToServer("voice.amr", 3, 99, (uint)ENChatChannel.Private);
 		Barrier();
 
 		Assert.False(FightController.Instance.IsFighting);

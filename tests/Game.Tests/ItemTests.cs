@@ -454,6 +454,8 @@ public class ItemTests : GameSession
 		screen.AddComponent<SkillUpgradeController>();
 		GameObject row = Asset(Consts.GM_019WuGongShengJi_Res);
 		Widgets(row, "skillName", "skillLv", "skillExp", "icon", "quality", "item").radioBtns = new[] { new NameToRadioButton { name = "select", radioBtn = Node(row, "select").gameObject.AddComponent<UIToggle>() } };
+		// the level-up animation, which hides itself
+		Asset(Consts.Ani005_WuGongShengJi).AddComponent<HideDestroyGameObject>().hideTime = 0.1f;
 		BagShowController bag = BagOpened("OnClickSkillBagBtn");
 		// the first cell of a green skill (the better skills are listed first)
 		SkillItem cell = Cells<SkillItem>(bag)[1];
