@@ -43,19 +43,23 @@ namespace LocalServer
 		private readonly List<PBEnemyInfo> enemies = new List<PBEnemyInfo> { Enemy(4, false) };
 
 		// what was said to the role while it was offline: player 2's private line, and the system's
-		// word that player 3 follows it and that player 5 robbed it (system messages' kinds, as the
-		// client's MessageData.SubType numbers them: a friend's, a robbery)
+		// word that player 3 follows it, that player 5 robbed it and that player 4's rob beat its
+		// defence (system messages' kinds, as the client's MessageData.SubType numbers them: a
+		// friend's, a robbery, a rob's report with its counter-attack; the report's text is the
+		// client's format for the robber's nick)
 		public const uint SYS_FRIEND = 2;
 		public const uint SYS_ROB = 3;
+		public const uint SYS_ROB_DEFENCE_LOST = 7;
 		private readonly List<GCRecvMessageNtf> mailbox = new List<GCRecvMessageNtf>
 		{
 			Message(EMessageType.PRIVATE, 0, 2, "hello", 1),
 			Message(EMessageType.Email_Recive, SYS_FRIEND, 3, "Follower follows you now.", 2),
 			Message(EMessageType.Email_Recive, SYS_ROB, 5, "Bandit robbed you on the road.", 3),
+			Message(EMessageType.Email_Recive, SYS_ROB_DEFENCE_LOST, 4, "{0} beat your defence and robbed you.", 4),
 		};
 
 		// the number of the last line said here
-		private uint messageSeq = 3;
+		private uint messageSeq = 4;
 
 		// the role's signature: its text, and its voice file on the voice centre with the voice's seconds
 		private string textSignature = string.Empty;

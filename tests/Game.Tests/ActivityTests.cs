@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using data;
 using protocol;
 using UnityEngine;
@@ -13,18 +12,6 @@ using Xunit;
 [Collection("Engine")]
 public class ActivityTests : GameSession
 {
-	// what the role has
-	static uint Stamina()
-	{
-		return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
-	}
-
-	// a screen's own method called past its button, as a tap that its button no longer takes
-	static void Call(object screen, string method, params object[] args)
-	{
-		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(screen, args);
-	}
-
 	// In the game with the adventure board (prefab GM_011QiYu) as its prefab holds it: its list with
 	// the row, and a page for each adventure but the wrest slot, named after its kind, with its
 	// script and the parts the script reads; the fight screen and the popups that the answers show.
@@ -119,7 +106,7 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => !eat.isEnabled), "no meal due");
 		// the same meal asked again: refused
 		Call(page.GetComponent<BaiJiaYanBase>(), "OnClickEat", eat.gameObject);
-		PlayerLoop.RunFrames(20);
+		Barrier();
 		Assert.Equal(stamina + 50, Stamina());
 	}
 
@@ -140,7 +127,7 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 1000 && HeroData.Instance.GetItem(5006) == pills + 1), "loot");
 		// read again the same day: refused
 		Click(read);
-		PlayerLoop.RunFrames(20);
+		Barrier();
 		Assert.Equal(1u, HeroData.Instance.GetConsectateInfo().consecrate_days);
 	}
 
@@ -169,7 +156,7 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetConsectateInfo().sign_tmpl_index == 2), "next row");
 		// row 2's cooldown has not passed: refused
 		Call(anecdotes, "OnClickOnlineGiftWithReward", reward.gameObject);
-		PlayerLoop.RunFrames(20);
+		Barrier();
 		Assert.Equal(coin + 100, Role(ERoleIntVars.ERIV_Coin));
 	}
 
@@ -377,9 +364,8 @@ public class ActivityTests : GameSession
 		ScrollList list = screen.GetScroll("list");
 
 		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FourCards), "four board shown");
-		// the other boards come in while the player looks
-		System.Threading.Thread.Sleep(300);
-		PlayerLoop.RunFrames(5);
+		// the other boards in while the player looks (each one shows the four board again)
+		Barrier();
 		Click(screen.GetCheckBox("five"));
 
 		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FiveCards), "five board shown");
@@ -451,7 +437,7 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => button() == "OnClickOccupy"), "left");
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 200), "earnings");
 		Call(WrestSlotPanel.Instance, "OnClickLeave", slot);
-		PlayerLoop.RunFrames(20);
+		Barrier();
 		Assert.Equal(coin + 200, Role(ERoleIntVars.ERIV_Coin));
 		Click(slot.transform);
 

@@ -227,7 +227,7 @@ public class FightTests : GameSession
 		Click(Showing(Consts.GM_063KaiFuLibao_Res).GetComponent<SpriteLink>().GetButton("btn"));
 		Assert.True(RunUntil(() => HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0)), "box taken");
 		Assert.Equal(gold + 20, HeroData.Instance.GetRoleGold());
-		Assert.True(boxes[0].Find("openIcon").gameObject.activeSelf);
+		Assert.True(RunUntil(() => boxes[0].Find("openIcon").gameObject.activeSelf), "the box shown open");
 	}
 
 	[Fact]
@@ -248,8 +248,8 @@ public class FightTests : GameSession
 
 		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterKillTimes(101) == 3), "two rounds swept");
 		Assert.Equal(stamina - 10, Stamina());
-		Assert.Equal(coin - 10 + 200, Coin());
-		Assert.Equal(3u, HeroData.Instance.GetItem(5020));
+		Assert.True(RunUntil(() => Coin() == coin - 10 + 200), "the rounds' coin");
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5020) == 3u), "the rounds' loot");
 	}
 
 	[Fact]
@@ -319,24 +319,6 @@ public class FightTests : GameSession
 		Assert.Equal(0u, HeroData.Instance.GetMonsterKillTimes(101));
 		Assert.False(HeroData.Instance.CheckIfBoxHasGot(1, Normal, 0));
 		Assert.Null(Showing(Consts.Ani001_ChengGong));
-	}
-
-	static uint Coin()
-	{
-		return Role(ERoleIntVars.ERIV_Coin);
-	}
-
-	static uint Stamina()
-	{
-		return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
-	}
-
-	// the answers to all that was sent before are in: a game setting asked after them is kept
-	void Barrier()
-	{
-		uint mark = (uint)System.Environment.TickCount & 0xffff;
-		GSNetManager.Instance.SendCGSetGameSettingReq(3001u, mark, string.Empty);
-		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue((EClientSaveData)3001) != null && HeroData.Instance.GameSettingGetValue((EClientSaveData)3001).int_val == mark), "answers in");
 	}
 
 	// In the game with the screens of the dungeons, then the dungeon NPC reached (what MainMenu's

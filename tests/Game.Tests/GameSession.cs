@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -46,29 +47,50 @@ public class GameSession : IDisposable
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
 	}
 
-	// The bag screen (prefab GM_001BeiBao, not here) with the parts BagShowController looks up, and
-	// its rows (prefabs GM_001BeiBao_*) as bare rows that keep what they are given; then the bag
-	// that the screen's method opens, once started.
-	protected static BagShowController OpenBag(object screen, string method, params object[] args)
+	// a screen's own method called by its name, as its button or the program calls it
+	protected static object Call(object target, string method, params object[] args)
 	{
+		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+	}
+
+	// the bag screen (prefab GM_001BeiBao: its list, first tab and buttons) and its cells' prefabs
+	protected static void PrepareBags()
+	{
+		PoolManager.CreateInstance();
 		GameObject bag = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao);
-		SpriteLink link = NewLink(bag);
-		link.buttons = Buttons(bag, "closeBtn", "backBtn", "helpBtn");
-		GameObject list = Node(bag, "list").gameObject;
-		ScrollList scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() };
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = scroll } };
-		link.dynamicTexts = new[] { new NameToSpriteText { name = "page", text = Node(bag, "page").gameObject.AddComponent<UILabel>() } };
+		SpriteLink link = Widgets(bag, "closeBtn", "backBtn", "helpBtn", "page");
+		link.scrollLists = new[] { Scroll(bag, "list", true) };
 		GameObject radio = Node(bag, "radio").gameObject;
 		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
 		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
 			Node(radio, label).gameObject.AddComponent<UILabel>();
 		bag.AddComponent<BagShowController>();
-		foreach (string row in new[] { Consts.GM_001BeiBao_DiZi, Consts.GM_001BeiBao_Res03_HunPo, Consts.GM_001BeiBao_Equip, Consts.GM_001BeiBao_Skill, Consts.GM_001BeiBao_Gem })
-			ResourceLoader.GetPrefab(Consts.GamePrefabPath + row).AddComponent<IBagItemBase>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_Item), "icon", "quality", "qualityBG", "itemName", "effect", "btnName", "num", "use", "item");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_Gem), "icon", "quality", "qualityBG", "itemName", "effect", "effectValue", "lv", "item", "btn", "maxLevel", "btnName", "tip", "ownNum");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_EquipFragment), "name", "icon", "quality", "qualityBG", "jiayi", "worth", "propType", "propValue", "btn", "num", "composeNum");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_Equip), "itemName", "grade", "icon", "quality", "qualityBG", "type", "card", "owner", "use", "sign", "btnName", "item",
+			"level", "lv", "star", "starBG", "price", "bonus", "propValue");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
+			"effect", "effectValue", "price");
+		Node(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_001BeiBao_Skill), "sign/text").gameObject.AddComponent<UISprite>();
+	}
 
-		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
-		PlayerLoop.RunFrames(2);
-		return BagManager.Instance.CurrentBagShowController;
+	// frames until a screen's slide in or out (0.3 s) has ended
+	protected static void Settle()
+	{
+		float end = Time.time + 0.5f;
+		RunUntil(() => Time.time >= end);
+	}
+
+	// the bag of a kind opened, as the main menu's button does, on its tab
+	protected static BagShowController BagOpened(string menuButton, uint tab = 0)
+	{
+		Call(MainMenu.Instance, menuButton);
+		BagShowController bag = BagManager.Instance.CurrentBagShowController;
+		Settle();
+		if (tab != 0)
+			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == tab));
+		return bag;
 	}
 
 	protected static List<GameObject> Tabs(BagShowController bag)
@@ -76,30 +98,15 @@ public class GameSession : IDisposable
 		return (List<GameObject>)typeof(BagShowController).GetField("radioBtns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bag);
 	}
 
-	protected static List<string> TabNames(BagShowController bag)
+	// the cells that a bag lists, by their component
+	protected static List<T> Cells<T>(BagShowController bag) where T : IBagItemBase
 	{
-		return Tabs(bag).ConvertAll(tab => tab.transform.Find("normal/Label").GetComponent<UILabel>().text);
+		return bag.GetComponentsInChildren<T>(true).Where(c => c.gameObject.activeSelf).ToList();
 	}
 
-	// The tab chosen, what its rows show.
-	protected static List<object> ShowTab(BagShowController bag, int index)
+	protected static T Cell<T>(BagShowController bag, object info) where T : IBagItemBase
 	{
-		Tabs(bag)[index].GetComponent<UIToggle>().value = true;
-		return Rows(bag);
-	}
-
-	// What the bag's rows show, empty cells left out.
-	protected static List<object> Rows(BagShowController bag)
-	{
-		UIGridDyn grid = bag.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
-		List<object> shown = new List<object>();
-		for (int i = 0; i < bag.GetCount(); ++i)
-		{
-			GameObject row = grid.GetGOByIndex(i);
-			if (row != null && row.GetComponent<IBagItemBase>() != null)
-				shown.Add(row.GetComponent<IBagItemBase>().itemInfo);
-		}
-		return shown;
+		return Cells<T>(bag).First(c => c.itemInfo.Equals(info));
 	}
 
 	// Boots the player at Entrance with the server-list address on the test server, and lets the
@@ -203,11 +210,6 @@ public class GameSession : IDisposable
 		return Array.ConvertAll(names, n => new NameToSpriteText { name = n, text = Node(root, n).gameObject.AddComponent<UILabel>() });
 	}
 
-	protected static void SetField(object target, string name, object value)
-	{
-		target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
-	}
-
 	// a screen's widget links (SpriteLink), all empty
 	protected static SpriteLink NewLink(GameObject go)
 	{
@@ -290,6 +292,85 @@ public class GameSession : IDisposable
 			if (row.gameObject.activeSelf)
 				rows.Add(row);
 		return rows;
+	}
+
+	// The friend screen (prefab GM_041HaoYou) and its rows, and the player card (GM_053ChaKanTaRenXinXi)
+	// its rows open, with the parts their scripts look up; then the screen opened from the main menu.
+	protected static FriendPanel OpenFriends()
+	{
+		PlayerCard();
+		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou);
+		SpriteLink link = Widgets(screen, "closeBtn", "page");
+		link.radioBtns = new NameToRadioButton[4];
+		string[] tabs = { "friend", "respect", "fans", "enemy" };
+		for (int i = 0; i < tabs.Length; i++)
+			link.radioBtns[i] = new NameToRadioButton { name = tabs[i], radioBtn = Node(screen, tabs[i]).gameObject.AddComponent<UIToggle>() };
+		GameObject list = Node(screen, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		screen.AddComponent<FriendPanel>();
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_Res), "detect", "btn", "name", "level", "guild", "worth", "icon");
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_EnemyRes), "detect", "btn", "name", "level", "guild", "worth", "icon", "lock", "delete");
+
+		Press(MainMenu.Instance, "OnClickFriendBtn", null);
+		Assert.True(RunUntil(() => FriendPanel.Instance != null && FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(0) != null), "friends shown");
+		return FriendPanel.Instance;
+	}
+
+	protected static void PlayerCard()
+	{
+		GameObject card = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_053ChaKanTaRenXinXi);
+		SpriteLink link = Widgets(card, "without", "anim", "close", "btn", "friend", "revenge", "chat", "sign", "voiceTime", "voice", "ID", "name", "lv", "vip", "vipTran", "price", "hero");
+		Transform[] cards = new Transform[4];
+		for (int i = 0; i < cards.Length; i++)
+			cards[i] = Widgets(Node(card, "card" + i).gameObject, "Icon", "Quality").transform;
+		link.transArr = new[] { new NameTransformArr { name = "card", transforms = cards } };
+		card.AddComponent<CheckPlayerInfoController>();
+	}
+
+	// the friend screen's row at that index (its parts; none for an empty slot)
+	protected static SpriteLink Row(int index)
+	{
+		GameObject row = FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(index);
+		return row == null ? null : row.GetComponent<SpriteLink>();
+	}
+
+	protected static string Name(int index)
+	{
+		return Row(index) == null ? null : TextOf(Row(index), "name");
+	}
+
+	protected static void Press(object screen, string method, object arg)
+	{
+		MethodInfo m = screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+		m.Invoke(screen, m.GetParameters().Length == 0 ? null : new[] { arg });
+	}
+
+	protected static void ShowTab(string tab)
+	{
+		FriendPanel.Instance.GetComponent<SpriteLink>().GetCheckBox(tab).value = true;
+	}
+
+	// The message screen's system page (part of prefab GM_021XiaoXi, not here) with its list and the
+	// row it copies (GM_021XiaoXi_Message_Res), made once the role load's offline messages are in:
+	// the rows it lists.
+	protected static UIGridDyn SystemPage()
+	{
+		GameObject page = new GameObject("systemPage");
+		SpriteLink link = Widgets(page);
+		GameObject list = Node(page, "list").gameObject;
+		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
+		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Message_Res), "msgType", "roleName", "roleLevel", "rolePrice", "price", "btn1", "btn2", "fightResult", "priceIcon", "typeBG", "content", "time");
+		// what the role load asks once its main menu is up (the load stops before it here, at the
+		// main menu's blank prefab)
+		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
+		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(protocol.EMessageType.Email_Recive) == 3), "offline messages");
+		page.AddComponent<MessageSubSystem>();
+		return link.GetScroll("list").gridDyn;
+	}
+
+	protected static string TextOf(SpriteLink link, string name)
+	{
+		return link.GetSpriteText(name).text;
 	}
 
 	// The town as the game scene holds it, with its characters' prefabs; then the map started as the
@@ -392,6 +473,17 @@ public class GameSession : IDisposable
 		Assert.True(RunUntil(() => Role(data.ERoleIntVars.ERIV_VipLevel) == level), "VIP " + level);
 		Click(Link(RechargeController.Instance.gameObject).GetButton("closeBtn"));
 		Assert.True(RunUntil(() => RechargeController.Instance == null), "recharge screen closed");
+	}
+
+	// the role's coin and stamina, as the client holds them
+	protected static uint Coin()
+	{
+		return Role(data.ERoleIntVars.ERIV_Coin);
+	}
+
+	protected static uint Stamina()
+	{
+		return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(data.ERoleTimedRecoverVars.RV_TIMED_ActionForce);
 	}
 
 	// an int var of the role, as the client holds it
@@ -546,6 +638,14 @@ public class GameSession : IDisposable
 	protected string Http(string path)
 	{
 		return "http://127.0.0.1:" + httpPort + path;
+	}
+
+	// the answers to all that was sent before are in: a game setting asked after them is kept
+	protected static void Barrier()
+	{
+		uint mark = (uint)System.Environment.TickCount & 0xffff;
+		GSNetManager.Instance.SendCGSetGameSettingReq(3001u, mark, string.Empty);
+		Assert.True(RunUntil(() => HeroData.Instance.GameSettingGetValue((EClientSaveData)3001) != null && HeroData.Instance.GameSettingGetValue((EClientSaveData)3001).int_val == mark), "answers in");
 	}
 
 	// Frames at the player's pace (the network and the block timer run on game time) until done.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using data;
 using LocalServer;
 using UnityEngine;
@@ -24,62 +23,6 @@ public class ItemTests : GameSession
 		return FindShown(prefab + "(Clone)");
 	}
 
-	static object Call(object target, string method, params object[] args)
-	{
-		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-	}
-
-	// the bag screen (prefab GM_001BeiBao: its list, first tab and buttons) and its cells' prefabs
-	static void PrepareBags()
-	{
-		PoolManager.CreateInstance();
-		GameObject bag = Asset(Consts.GM_001BeiBao);
-		SpriteLink link = Widgets(bag, "closeBtn", "backBtn", "helpBtn", "page");
-		link.scrollLists = new[] { Scroll(bag, "list", true) };
-		GameObject radio = Node(bag, "radio").gameObject;
-		link.radioBtns = new[] { new NameToRadioButton { name = "radio", radioBtn = radio.AddComponent<UIToggle>() } };
-		foreach (string label in new[] { "normal/Label", "normal/new/Label", "single/Label" })
-			Node(radio, label).gameObject.AddComponent<UILabel>();
-		bag.AddComponent<BagShowController>();
-		Widgets(Asset(Consts.GM_001BeiBao_Item), "icon", "quality", "qualityBG", "itemName", "effect", "btnName", "num", "use", "item");
-		Widgets(Asset(Consts.GM_001BeiBao_Gem), "icon", "quality", "qualityBG", "itemName", "effect", "effectValue", "lv", "item", "btn", "maxLevel", "btnName", "tip", "ownNum");
-		Widgets(Asset(Consts.GM_001BeiBao_EquipFragment), "name", "icon", "quality", "qualityBG", "jiayi", "worth", "propType", "propValue", "btn", "num", "composeNum");
-		Widgets(Asset(Consts.GM_001BeiBao_Equip), "itemName", "grade", "icon", "quality", "qualityBG", "type", "card", "owner", "use", "sign", "btnName", "item",
-			"level", "lv", "star", "starBG", "price", "bonus", "propValue");
-		Widgets(Asset(Consts.GM_001BeiBao_Skill), "type", "icon", "quality", "qualityBG", "jiayi", "itemName", "owner", "use", "sign", "btnName", "item", "lv",
-			"effect", "effectValue", "price");
-		Node(Asset(Consts.GM_001BeiBao_Skill), "sign/text").gameObject.AddComponent<UISprite>();
-	}
-
-	// frames until a screen's slide in or out (0.3 s) has ended
-	static void Settle()
-	{
-		float end = Time.time + 0.5f;
-		RunUntil(() => Time.time >= end);
-	}
-
-	// the bag of a kind opened, as the main menu's button does, on its tab
-	static BagShowController BagOpened(string menuButton, uint tab = 0)
-	{
-		Call(MainMenu.Instance, menuButton);
-		BagShowController bag = BagManager.Instance.CurrentBagShowController;
-		Settle();
-		if (tab != 0)
-			Click(bag.GetComponentsInChildren<UIToggle>(true).First(t => (uint)t.data == tab));
-		return bag;
-	}
-
-	// the cells that a bag lists, by their component
-	static List<T> Cells<T>(BagShowController bag) where T : IBagItemBase
-	{
-		return bag.GetComponentsInChildren<T>(true).Where(c => c.gameObject.activeSelf).ToList();
-	}
-
-	static T Cell<T>(BagShowController bag, object info) where T : IBagItemBase
-	{
-		return Cells<T>(bag).First(c => c.itemInfo.Equals(info));
-	}
-
 	static string Text(Component cell, string name)
 	{
 		return cell.GetComponent<SpriteLink>().GetSpriteText(name).text;
@@ -88,11 +31,6 @@ public class ItemTests : GameSession
 	static Bag BagOf(EBagType type)
 	{
 		return HeroData.Instance.GetBagByType(type);
-	}
-
-	static uint Coin()
-	{
-		return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 	}
 
 	static WrapEquip EquipOf(PBUniqueId id)
@@ -251,7 +189,7 @@ public class ItemTests : GameSession
 		uint gems = HeroData.Instance.GetItem(GameService.ITEM_GEM);
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
-		PlayerLoop.RunFrames(20);
+		Barrier();
 
 		Assert.Equal(gems, HeroData.Instance.GetItem(GameService.ITEM_GEM));
 	}
@@ -323,7 +261,7 @@ public class ItemTests : GameSession
 
 		Assert.True(RunUntil(() => EquipOf(id).equip.level == 2), "one level up");
 		Assert.True(RunUntil(() => Coin() == coin - 200), "its coin paid");
-		Assert.Equal("400", screen.GetSpriteText("cost").text);
+		Assert.True(RunUntil(() => screen.GetSpriteText("cost").text == "400"), "the next level's cost shown");
 		Assert.Equal(200u, EquipOf(id).equip.cost);
 
 		// one-key (VIP level 2 opens it, by vipcontrol.txt: the role is VIP 3) goes up to the hero's level,
@@ -336,7 +274,7 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => EquipOf(id).equip.level == cap), "up to the hero's level");
 		Assert.True(RunUntil(() => Coin() == coin - 200 - cost), "each level paid");
 		Assert.Equal(cost, EquipOf(id).equip.cost - 200);
-		Assert.False(screen.GetButton("strengthenBtn").isEnabled);
+		Assert.True(RunUntil(() => !screen.GetButton("strengthenBtn").isEnabled), "strengthen closed at the cap");
 	}
 
 	// D8: two pieces fed to the weapon: their swallow exp (50 x (quality + 1) each: 100 + 150) covers the
@@ -371,8 +309,8 @@ public class ItemTests : GameSession
 		Assert.Equal(50u, EquipOf(id).equip.stars_exp);
 		Assert.Empty(Equips(GameService.ITEM_CLOTHES));
 		Assert.True(RunUntil(() => Coin() == coin + 100), "the coin back");
-		Assert.Equal("100", screen.GetSpriteText("returnvalue").text);
-		Assert.True(screen.GetTransform("returnCoin").gameObject.activeSelf);
+		Assert.True(RunUntil(() => screen.GetSpriteText("returnvalue").text == "100"), "the coin back shown");
+		Assert.True(RunUntil(() => screen.GetTransform("returnCoin").gameObject.activeSelf), "the coin back's part shown");
 	}
 
 	// D12: the sell button of a piece's detail asks with the price it shows (the item's sale value and half
@@ -510,8 +448,8 @@ public class ItemTests : GameSession
 
 		Assert.True(RunUntil(() => Gold() == gold + 600), "its money");
 		Assert.Empty(Equips(GameService.ITEM_CLOTHES));
-		Assert.Equal("600", Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
-		Assert.True(screen.GetTransformArr("items")[0].FindChild("nothing").gameObject.activeSelf);
+		Assert.True(RunUntil(() => Copy(Consts.GM_060HuoDeDaoJu) != null && Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text == "600"), "shown in the reward window");
+		Assert.True(RunUntil(() => screen.GetTransformArr("items")[0].FindChild("nothing").gameObject.activeSelf), "the slots emptied");
 	}
 
 	// D17: souls and warrior cards are refined too: the blue souls (30 + 10) give the soul stones of the
@@ -528,7 +466,7 @@ public class ItemTests : GameSession
 		Click(screen.GetButton("addsoul"));
 		Click(screen.GetButton("refine"));
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(1102) == 0 && HeroData.Instance.GetItem(1104) == 0), "souls refined");
-		Assert.Equal("240", Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text);
+		Assert.True(RunUntil(() => Copy(Consts.GM_060HuoDeDaoJu) != null && Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[0].FindChild("Num").GetComponent<UILabel>().text == "240"), "soul stones shown in the reward window");
 		Assert.Equal(10u, HeroData.Instance.GetItem(GameService.ITEM_SOUL));
 
 		// the cards of the bag of blue quality or better, and the money that the screen's return shows for them
@@ -573,7 +511,7 @@ public class ItemTests : GameSession
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY));
 		Assert.Equal(weapons + 1, Equips(GameService.ITEM_EQUIP).Count);
 		Assert.Equal(gold + 50, Gold());
-		Assert.Equal(1u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId));
+		Assert.True(RunUntil(() => HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_ExchangeId) == 1u), "exchange 1 done");
 		Assert.True(RunUntil(() => wanted.text == ConfigInstance.Instance().GetItem(GameService.ITEM_EQUIP_FRAGMENT).m_ItemName), "the next exchange offered");
 	}
 
@@ -598,8 +536,7 @@ public class ItemTests : GameSession
 			Click(shown.GetButton("useBtn"));
 			if (Copy(Modal().name) != null)
 				Confirm();
-			PlayerLoop.RunFrames(20);
-			Assert.Equal(nick == "Tester" ? 1u : 0u, HeroData.Instance.GetItem(GameService.ITEM_RENAME_CARD));
+			Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_RENAME_CARD) == (nick == "Tester" ? 1u : 0u)), nick == "Tester" ? "the card kept" : "the card used up");
 		}
 
 		Assert.True(RunUntil(() => HeroData.Instance.HeroName == "Renamed"), "renamed");
@@ -784,7 +721,7 @@ public class ItemTests : GameSession
 		Click(Cell<GemBagItem>(gems, GameService.ITEM_GEM).GetComponent<SpriteLink>().GetButton("btn"));
 		Assert.True(RunUntil(() => EquipOf(id).equip.holes[0] == GameService.ITEM_GEM), "inlaid");
 		Assert.Equal(5u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
-		Assert.Equal(ConfigInstance.Instance().GetItem(GameService.ITEM_GEM).m_ItemName, socket.GetComponent<SpriteLink>().GetSpriteText("name").text);
+		Assert.True(RunUntil(() => socket.GetComponent<SpriteLink>().GetSpriteText("name").text == ConfigInstance.Instance().GetItem(GameService.ITEM_GEM).m_ItemName), "the socket redrawn with the gem");
 		Assert.True(RunUntil(() => socket.gameObject.activeInHierarchy), "the screen back once the bag closes");
 
 		Click(socket);

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using LocalServer;
 using data;
 using protocol;
@@ -31,11 +30,6 @@ public class PvpTests : GameSession
 	{
 		EnterGameWithMenu();
 		PreparePopups();
-	}
-
-	static string TextOf(SpriteLink link, string name)
-	{
-		return link.GetSpriteText(name).text;
 	}
 
 	// the fight taken from the ack of that kind
@@ -169,40 +163,38 @@ public class PvpTests : GameSession
 		Assert.True(RunUntil(() => slots[4].Find("item/GameObject/Num").GetComponent<UILabel>().text == "1"), "slot filled");
 	}
 
-	// F16: the report of player 4's rob: its counter-attack fights player 4's formation (which wins)
-	// and marks the report answered
+	// F16: the system page's report of player 4's rob: its counter-attack button fights player 4's
+	// formation (which wins) and marks the report answered
 	[Fact]
 	public void F16_CounterAttackFightsTheReportsAttacker()
 	{
 		Enter();
-		MessageData report = new MessageData();
-		report.msg = new GCRecvMessageNtf { type = (uint)MessagePanel.MSGSYS_INDEX, sub_type = (uint)MessageData.SubType.MST_JOUST_ROB_DEF_LOSE, sender = 4 };
-		GameObject button = new GameObject("btn1");
-		button.AddComponent<UIButtonMessage>().data = report;
+		UIGridDyn rows = SystemPage();
+		System.Func<SpriteLink> row = () => rows.GetGOByIndex(2) == null ? null : rows.GetGOByIndex(2).GetComponent<SpriteLink>();
+		Assert.True(RunUntil(() => row() != null && TextOf(row(), "roleName") == "Raider" && row().GetButton("btn1").gameObject.activeSelf), "report listed");
+		MessageData report = (MessageData)row().GetButton("btn1").GetComponent<UIButtonMessage>().data;
 
-		MethodInfo counter = typeof(MessageSubSystem).GetMethod("OnClickRobCounterAttack", BindingFlags.NonPublic | BindingFlags.Instance);
-		object system = RuntimeHelpers.GetUninitializedObject(typeof(MessageSubSystem));
-
-		counter.Invoke(system, new object[] { button });
+		Click(row().GetButton("btn1"));
 
 		PBFightProcedure fight = Fought(FightType.CounterAttack);
 		Assert.Equal(4u, fight.camp2[0].master.id);
 		Assert.False(fight.camp1_win);
 		Assert.True(report.isReacted);
-		// the report is answered: a second counter-attack is refused
-		counter.Invoke(system, new object[] { button });
+		// the report is answered (its button hidden): a second counter-attack, past its button, is refused
+		Call(MessageSubSystem.Instance, "OnClickRobCounterAttack", row().GetButton("btn1").gameObject);
 		AssertRefused(GameService.ERR_FAILED);
 	}
 
-	// F17: the enemy list's revenge fights the enemy's formation
+	// F17: the friend screen's enemy tab: the enemy's revenge button fights the enemy's formation
 	[Fact]
 	public void F17_RevengeFightsTheEnemy()
 	{
 		Enter();
-		GameObject button = new GameObject("revenge");
-		button.AddComponent<UIButtonMessage>().data = 4u;
+		OpenFriends();
+		ShowTab("enemy");
+		Assert.True(RunUntil(() => Name(0) == "Raider"), "enemy listed");
 
-		typeof(FriendPanel).GetMethod("OnClickRevengeBtn", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(RuntimeHelpers.GetUninitializedObject(typeof(FriendPanel)), new object[] { button });
+		Click(Row(0).GetButton("btn"));
 
 		Assert.Equal(4u, Fought(FightType.Revenge).camp2[0].master.id);
 	}
@@ -332,7 +324,7 @@ public class PvpTests : GameSession
 		Assert.Equal("20", TextOf(link, "cost"));
 		Click(places[4]);
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) == gold - 20), "second draw paid");
-		Assert.Equal(prizes + 2, Prizes(1));
+		Assert.True(RunUntil(() => Prizes(1) == prizes + 2), "second prize given");
 		Click(link.GetButton("refreshBtn"));
 
 		Assert.True(RunUntil(() => TextOf(link, "refreshTimes") == "1"), "board dealt again");

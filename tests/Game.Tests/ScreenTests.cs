@@ -49,7 +49,7 @@ public class ScreenTests : GameSession
 		SpriteLink messages = MessagePanel.Instance.GetComponent<SpriteLink>();
 		Assert.True(messages.GetTransform("privatePage").gameObject.activeSelf);
 		Assert.False(messages.GetTransform("worldPage").gameObject.activeSelf);
-		Assert.Equal(new[] { "2", null, "1", null }, Array.ConvertAll(tabs, t => messages.GetTransform(t + "Num").gameObject.activeSelf ? messages.GetTransform(t + "Num").GetComponentInChildren<UILabel>().text : null));
+		Assert.Equal(new[] { "3", null, "1", null }, Array.ConvertAll(tabs, t => messages.GetTransform(t + "Num").gameObject.activeSelf ? messages.GetTransform(t + "Num").GetComponentInChildren<UILabel>().text : null));
 
 		messages.GetCheckBox("world").value = true;
 		Assert.True(messages.GetTransform("worldPage").gameObject.activeSelf);
@@ -186,12 +186,12 @@ public class ScreenTests : GameSession
 	public void D1_BagRowShowsTheItemCardThenClosesIt()
 	{
 		EnterGameWithMenu();
+		PrepareBags();
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_ItemInfo), "newSign", "icon", "quality", "qualityBG", "itemName", "num", "explain", "effect", "closeBtn", "useBtn");
-		OrdinaryBagItem row = new GameObject("row").AddComponent<OrdinaryBagItem>();
+		BagShowController bag = BagOpened("OnClickBagBtn");
 		ItemBase box = ConfigInstance.Instance().GetItem(GameService.ITEM_BOX);
-		SetField(row, "item", box);
 
-		row.gameObject.SendMessage("OnClickOneItem", row.gameObject, SendMessageOptions.RequireReceiver);
+		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX).GetComponent<SpriteLink>().GetButton("item"));
 
 		SpriteLink card = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, Consts.GM_ItemInfo).GetComponent<SpriteLink>();
 		Assert.Equal(Consts.ItemQualityColorStr[(EItemQuality)box.Quality] + LanguageManager.Instance.GetTextById("item." + GameService.ITEM_BOX) + "[-]", card.GetSpriteText("itemName").text);
@@ -249,10 +249,5 @@ public class ScreenTests : GameSession
 	static object Field(object target, string name)
 	{
 		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	static void Call(object target, string method)
-	{
-		target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, null);
 	}
 }

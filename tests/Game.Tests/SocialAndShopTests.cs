@@ -1,16 +1,15 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using data;
 using protocol;
 using UnityEngine;
 using Xunit;
 
 // Jobs G1–G9 (chat, friends, enemies, other players, signature, own profile) and H1–H8 (store,
-// gift packs, VIP, recharge, quick-buy, open-server gifts, daily targets, CD-keys), run below their
-// screens against the stand-in server. The screens' prefabs are not here: a button's method runs on
-// its panel made without the prefab (no Awake), with the values the prefab's row would carry.
+// gift packs, VIP, recharge, quick-buy, open-server gifts, daily targets, CD-keys), run against the
+// stand-in server. The screens' prefabs are not here: each test builds the named parts that the
+// screen's code looks up, as its prefab holds them.
 [Collection("Engine")]
 public class SocialAndShopTests : GameSession
 {
@@ -27,24 +26,6 @@ public class SocialAndShopTests : GameSession
 	static uint MyId
 	{
 		get { return HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId); }
-	}
-
-	static T Panel<T>()
-	{
-		return (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
-	}
-
-	static void Click(object panel, string method, params object[] args)
-	{
-		panel.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, args);
-	}
-
-	// a list row's button carrying its data
-	static GameObject Button(object data)
-	{
-		GameObject go = new GameObject("btn");
-		go.AddComponent<UIButtonMessage>().data = data;
-		return go;
 	}
 
 	static UIInput Input(string text)
@@ -74,11 +55,11 @@ public class SocialAndShopTests : GameSession
 		PlayerLoop.RunFrames(2);
 
 		link.GetTextField("input").value = "hi badword";
-		Tap(link.GetButton("send"));
+		Click(link.GetButton("send"));
 
 		UIGridDyn lines = link.GetScroll("list").gridDyn;
 		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
-		Assert.Equal("hi **", Text(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
+		Assert.Equal("hi **", TextOf(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
 		Assert.Equal(string.Empty, link.GetTextField("input").value);
 		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == 2), "speaker taken");
 	}
@@ -90,25 +71,15 @@ public class SocialAndShopTests : GameSession
 	public void G2_FollowerIsFollowedBackAndRobberMadeAnEnemyFromTheSystemPage()
 	{
 		Enter();
-		GameObject page = new GameObject("systemPage");
-		SpriteLink link = Widgets(page);
-		GameObject list = Node(page, "list").gameObject;
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Message_Res), "msgType", "roleName", "roleLevel", "rolePrice", "price", "btn1", "btn2", "fightResult", "priceIcon", "typeBG", "content", "time");
-		// what the role load asks once its main menu is up
-		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
-		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(EMessageType.Email_Recive) == 2), "offline messages");
-		page.AddComponent<MessageSubSystem>();
-
-		UIGridDyn rows = link.GetScroll("list").gridDyn;
-		Assert.True(RunUntil(() => rows.GetGOByIndex(1) != null && Text(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "roleName") == "Bandit"), "messages listed");
+		UIGridDyn rows = SystemPage();
+		Assert.True(RunUntil(() => rows.GetGOByIndex(1) != null && TextOf(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "roleName") == "Bandit"), "messages listed");
 		SpriteLink follower = rows.GetGOByIndex(0).GetComponent<SpriteLink>();
-		Assert.Equal("Follower", Text(follower, "roleName"));
-		Tap(follower.GetButton("btn2"));
-		Assert.True(RunUntil(() => Text(rows.GetGOByIndex(0).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.hasRespect")), "followed back");
+		Assert.Equal("Follower", TextOf(follower, "roleName"));
+		Click(follower.GetButton("btn2"));
+		Assert.True(RunUntil(() => TextOf(rows.GetGOByIndex(0).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.hasRespect")), "followed back");
 		Assert.Contains(3u, HeroData.Instance.GetFriends());
-		Tap(rows.GetGOByIndex(1).GetComponent<SpriteLink>().GetButton("btn2"));
-		Assert.True(RunUntil(() => Text(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.isEnemy")), "made an enemy");
+		Click(rows.GetGOByIndex(1).GetComponent<SpriteLink>().GetButton("btn2"));
+		Assert.True(RunUntil(() => TextOf(rows.GetGOByIndex(1).GetComponent<SpriteLink>(), "btn2") == LanguageManager.Instance.GetTextById("msg.sys.isEnemy")), "made an enemy");
 		Assert.True(HeroData.Instance.HasEnemy(5));
 	}
 
@@ -130,16 +101,16 @@ public class SocialAndShopTests : GameSession
 		ShowTab("fans");
 		Assert.True(RunUntil(() => Name(0) == "Follower"), "fan listed");
 
-		Tap(Row(0).GetButton("btn"));
+		Click(Row(0).GetButton("btn"));
 		Assert.True(RunUntil(() => SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == 3), "chat open");
 		SpriteLink open = SingleChatPanel.Instance.GetComponent<SpriteLink>();
 		open.GetTextField("input").value = "hi badword";
-		Tap(open.GetButton("sendBtn"));
+		Click(open.GetButton("sendBtn"));
 		UIGridDyn lines = open.GetScroll("list").gridDyn;
 		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
-		Assert.Equal("hi **", Text(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
+		Assert.Equal("hi **", TextOf(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
 
-		Tap(open.GetButton("changeBtn"));
+		Click(open.GetButton("changeBtn"));
 		Assert.True(open.GetButton("voiceBtn").gameObject.activeSelf);
 		string voices = Utility.GetDataPath() + MyId + "/AV/";
 		Directory.CreateDirectory(voices);
@@ -150,77 +121,10 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => lines.GetGOByIndex(1) != null), "voice line shown");
 		SpriteLink voiceLine = lines.GetGOByIndex(1).GetComponent<SpriteLink>();
 		Assert.True(voiceLine.GetButton("voice").gameObject.activeSelf);
-		Assert.Equal("3\"", Text(voiceLine, "time"));
+		Assert.Equal("3\"", TextOf(voiceLine, "time"));
 		object[] played = (object[])voiceLine.GetButton("voice").GetComponent<UIButtonMessage>().data;
 		Assert.Equal("voice", File.ReadAllText(voices + played[0]));
 		Assert.False(File.Exists(voices + Consts.AU_TemporaryFile));
-	}
-
-	// The friend screen (prefab GM_041HaoYou) and its rows, and the player card (GM_053ChaKanTaRenXinXi)
-	// its rows open, with the parts their scripts look up; then the screen opened from the main menu.
-	static FriendPanel OpenFriends()
-	{
-		PlayerCard();
-		GameObject screen = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou);
-		SpriteLink link = Widgets(screen, "closeBtn", "page");
-		link.radioBtns = new NameToRadioButton[4];
-		string[] tabs = { "friend", "respect", "fans", "enemy" };
-		for (int i = 0; i < tabs.Length; i++)
-			link.radioBtns[i] = new NameToRadioButton { name = tabs[i], radioBtn = Node(screen, tabs[i]).gameObject.AddComponent<UIToggle>() };
-		GameObject list = Node(screen, "list").gameObject;
-		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
-		screen.AddComponent<FriendPanel>();
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_Res), "detect", "btn", "name", "level", "guild", "worth", "icon");
-		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_041HaoYou_EnemyRes), "detect", "btn", "name", "level", "guild", "worth", "icon", "lock", "delete");
-
-		Press(MainMenu.Instance, "OnClickFriendBtn", null);
-		Assert.True(RunUntil(() => FriendPanel.Instance != null && FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(0) != null), "friends shown");
-		return FriendPanel.Instance;
-	}
-
-	static void PlayerCard()
-	{
-		GameObject card = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_053ChaKanTaRenXinXi);
-		SpriteLink link = Widgets(card, "without", "anim", "close", "btn", "friend", "revenge", "chat", "sign", "voiceTime", "voice", "ID", "name", "lv", "vip", "vipTran", "price", "hero");
-		Transform[] cards = new Transform[4];
-		for (int i = 0; i < cards.Length; i++)
-			cards[i] = Widgets(Node(card, "card" + i).gameObject, "Icon", "Quality").transform;
-		link.transArr = new[] { new NameTransformArr { name = "card", transforms = cards } };
-		card.AddComponent<CheckPlayerInfoController>();
-	}
-
-	// the friend screen's row at that index (its parts; none for an empty slot)
-	static SpriteLink Row(int index)
-	{
-		GameObject row = FriendPanel.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.GetGOByIndex(index);
-		return row == null ? null : row.GetComponent<SpriteLink>();
-	}
-
-	static string Name(int index)
-	{
-		return Row(index) == null ? null : Text(Row(index), "name");
-	}
-
-	static string Text(SpriteLink link, string name)
-	{
-		return link.GetSpriteText(name).text;
-	}
-
-	// a button pressed, as a touch does
-	static void Tap(Component button)
-	{
-		button.gameObject.SendMessage("OnClick", SendMessageOptions.RequireReceiver);
-	}
-
-	static void Press(object screen, string method, object arg)
-	{
-		MethodInfo m = screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
-		m.Invoke(screen, m.GetParameters().Length == 0 ? null : new[] { arg });
-	}
-
-	static void ShowTab(string tab)
-	{
-		FriendPanel.Instance.GetComponent<SpriteLink>().GetCheckBox(tab).value = true;
 	}
 
 	// G5: the friend screen's fans tab lists the player who follows the role; his card (the row's
@@ -234,18 +138,18 @@ public class SocialAndShopTests : GameSession
 		ShowTab("fans");
 		Assert.True(RunUntil(() => Name(0) == "Follower"), "fan listed");
 
-		Tap(Row(0).GetButton("detect"));
-		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.add")), "card shown");
-		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
+		Click(Row(0).GetButton("detect"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && TextOf(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.add")), "card shown");
+		Click(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
 		Assert.True(RunUntil(() => HeroData.Instance.GetFriends().Contains(3u)), "followed back");
-		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("close"));
+		Click(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("close"));
 		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance == null), "card closed");
 		ShowTab("friend");
 		Assert.True(RunUntil(() => Name(0) == "Follower"), "friend listed");
 
-		Tap(Row(0).GetButton("detect"));
-		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.del")), "card shown again");
-		Tap(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
+		Click(Row(0).GetButton("detect"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && TextOf(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "btn") == LanguageManager.Instance.GetTextById("chat.world.del")), "card shown again");
+		Click(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>().GetButton("friend"));
 		Assert.True(RunUntil(() => Name(0) == null), "no friend left");
 		Assert.Equal(new[] { 3u }, HeroData.Instance.GetUnidirectionalFans().ToArray());
 	}
@@ -261,11 +165,11 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => Name(0) == "Raider"), "enemy listed");
 		Assert.True(Row(0).GetButton("lock").gameObject.activeSelf);
 
-		Tap(Row(0).GetButton("lock"));
+		Click(Row(0).GetButton("lock"));
 		Assert.True(RunUntil(() => Row(0).GetButton("delete").gameObject.activeSelf), "locked");
 		Assert.True(HeroData.Instance.GetEnemy(4).locked);
 		Assert.False(Row(0).GetButton("lock").gameObject.activeSelf);
-		Tap(Row(0).GetButton("delete"));
+		Click(Row(0).GetButton("delete"));
 
 		Assert.True(RunUntil(() => !HeroData.Instance.HasEnemy(4) && Name(0) == null), "deleted");
 	}
@@ -280,10 +184,10 @@ public class SocialAndShopTests : GameSession
 
 		Press(MapController.Instance, "OnClickCheckPlayerInfo", 4u);
 
-		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && Text(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "name") == "Raider"), "card shown");
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && TextOf(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "name") == "Raider"), "card shown");
 		SpriteLink card = CheckPlayerInfoController.Instance.GetComponent<SpriteLink>();
-		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 15u), Text(card, "lv"));
-		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.sign", "Mine is mine."), Text(card, "sign"));
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 15u), TextOf(card, "lv"));
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("static.sign", "Mine is mine."), TextOf(card, "sign"));
 		Assert.Equal(new[] { true, true, false, false }, Array.ConvertAll(card.GetTransformArr("card"), t => t.gameObject.activeSelf));
 		Assert.Equal(ConfigInstance.Instance().GetItem(1003).m_AtlasPath + ConfigInstance.Instance().GetItem(1003).m_SpriteName, card.GetTransformArr("card")[0].FindChild("Icon").GetComponent<UISprite>().spriteName);
 		Assert.False(card.GetTransform("without").gameObject.activeSelf);
@@ -337,11 +241,11 @@ public class SocialAndShopTests : GameSession
 
 		Press(MainMenu.Instance, "OnClickImageBtn", null);
 
-		Assert.True(RunUntil(() => PersonalPropertySubProperty.Instance != null && Text(PersonalPropertySubProperty.Instance.GetComponent<SpriteLink>(), "name") != string.Empty), "property tab shown");
+		Assert.True(RunUntil(() => PersonalPropertySubProperty.Instance != null && TextOf(PersonalPropertySubProperty.Instance.GetComponent<SpriteLink>(), "name") != string.Empty), "property tab shown");
 		SpriteLink property = PersonalPropertySubProperty.Instance.GetComponent<SpriteLink>();
-		Assert.Equal("Tester", Text(property, "name"));
-		Assert.Equal("5", Text(property, "level"));
-		Assert.Equal(LanguageManager.Instance.GetTextById("title.2"), Text(property, "title"));
+		Assert.Equal("Tester", TextOf(property, "name"));
+		Assert.Equal("5", TextOf(property, "level"));
+		Assert.Equal(LanguageManager.Instance.GetTextById("title.2"), TextOf(property, "title"));
 		PersonalPropertyPanel.Instance.GetComponent<SpriteLink>().GetCheckBox("title").value = true;
 		Assert.False(property.gameObject.activeSelf);
 	}
@@ -363,7 +267,7 @@ public class SocialAndShopTests : GameSession
 			Widgets(tab, "vip").scrollLists = new[] { Scroll(tab, "itemList", true) };
 			tab.AddComponent<StoreSubStore>();
 		}
-		Click(MainMenu.Instance, "OnClickStoreBtn");
+		Call(MainMenu.Instance, "OnClickStoreBtn");
 		Assert.True(RunUntil(() => StoreSubStore.Instance != null), "store tab");
 		ScrollList goods = Link(StoreSubStore.Instance.gameObject).GetScroll("itemList");
 		Assert.True(RunUntil(() => goods.gridDyn.GetGOByIndex(0) != null), "goods");
@@ -484,14 +388,9 @@ public class SocialAndShopTests : GameSession
 
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_TotalPayValue) == 60), "paid");
 		Assert.Equal(gold + 60, Role(ERoleIntVars.ERIV_Gold));
-		Assert.Equal(1u, Role(ERoleIntVars.ERIV_VipLevel));
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_VipLevel) == 1u), "VIP 1");
 		OrderManager.Instance().SendStatusCheckReq(bills[0], null);
 		Assert.False(RunUntil(() => Role(ERoleIntVars.ERIV_Gold) != gold + 60, 2));
-	}
-
-	static uint Stamina
-	{
-		get { return HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_ActionForce); }
 	}
 
 	// H5: the quick-buy that a stage's fight button opens on too little stamina: its buy button
@@ -506,19 +405,19 @@ public class SocialAndShopTests : GameSession
 		prefab.radioBtns = new[] { new NameToRadioButton { name = "radioBtn", radioBtn = Node(prefab.gameObject, "radioBtn").gameObject.AddComponent<UIToggle>() } };
 		FieldInfo dialog = typeof(FastBuyController).GetField("nowBuyGO", BindingFlags.NonPublic | BindingFlags.Instance);
 		uint gold = Role(ERoleIntVars.ERIV_Gold);
-		uint stamina = Stamina;
+		uint stamina = Stamina();
 
 		FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
 		Click(((GameObject)dialog.GetValue(FastBuyController.Instance)).GetComponent<SpriteLink>().GetButton("buyBtn"));
-		Assert.True(RunUntil(() => Stamina == stamina + 20), "stamina bought");
+		Assert.True(RunUntil(() => Stamina() == stamina + 20), "stamina bought");
 		Assert.Equal(gold - 20, Role(ERoleIntVars.ERIV_Gold));
-		Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_OnlineForcedanCount));
+		Assert.True(RunUntil(() => HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_OnlineForcedanCount) == 1u), "today's buy counted");
 		FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
 		SpriteLink shown = ((GameObject)dialog.GetValue(FastBuyController.Instance)).GetComponent<SpriteLink>();
 		Assert.True(shown.GetButton("useBtn").gameObject.activeSelf);
 		Click(shown.GetButton("useBtn"));
 
-		Assert.True(RunUntil(() => Stamina == stamina + 40), "pill used");
+		Assert.True(RunUntil(() => Stamina() == stamina + 40), "pill used");
 		Assert.Equal(1u, HeroData.Instance.GetItem(Consts.TiLiDan));
 	}
 
@@ -547,7 +446,7 @@ public class SocialAndShopTests : GameSession
 
 		Assert.True(RunUntil(() => HeroData.Instance.HasBoughtGiftID(11)), "claimed");
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 2000), "its loot");
-		Assert.Equal(1u, HeroData.Instance.GetItem(Consts.biggerTiLiDan));
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(Consts.biggerTiLiDan) == 1u), "its pill");
 		Click(gifts[2]);
 		btn = ((GameObject)shown.GetValue(SignInGiftController.Instance)).GetComponent<SpriteLink>().GetButton("btn").GetComponent<UIButtonMessage>();
 		Assert.Equal("OnClickCloseRewardGO", btn.functionName);
@@ -596,7 +495,7 @@ public class SocialAndShopTests : GameSession
 		code.value = " LOCAL-GIFT-1 ";
 		Click(ok);
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 888), "its loot");
-		Assert.Equal(keys + 1, HeroData.Instance.GetItem(5002));
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5002) == keys + 1), "its key");
 		Click(ok);
 		PvpTests.AssertRefused(LocalServer.GameService.ERR_FAILED);
 	}

@@ -67,7 +67,7 @@ public class TownAndSettingsTests : GameSession
 		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = rows } };
 		notice.AddComponent<LoginNoticePanel>();
 
-		Press(MainMenu.Instance, "OnClickLoginNotice");
+		Call(MainMenu.Instance, "OnClickLoginNotice");
 
 		Assert.True(RunUntil(() => LoginNoticePanel.Instance != null && Text(LoginNoticePanel.Instance, "title") != string.Empty), "first activity shown");
 		Transform[] shown = LoginNoticePanel.Instance.GetComponent<SpriteLink>().GetTransformArr("activity");
@@ -86,12 +86,6 @@ public class TownAndSettingsTests : GameSession
 	static string Text(Component screen, string name)
 	{
 		return screen.GetComponent<SpriteLink>().GetSpriteText(name).text;
-	}
-
-	// a main menu button's method
-	static void Press(object screen, string method)
-	{
-		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
 	}
 
 	// B6: the main menu's mail button opens the mail: a row for each mail with a gift; a row's get
@@ -133,7 +127,7 @@ public class TownAndSettingsTests : GameSession
 		Widgets(Node(board, "BaiJiaYan").gameObject, "eatBtn", "nextTime", "stamina").gameObject.AddComponent<BaiJiaYanBase>();
 		board.AddComponent<AdventurePanel>();
 
-		Press(MainMenu.Instance, "OnClickQiYu");
+		Call(MainMenu.Instance, "OnClickQiYu");
 
 		Assert.True(RunUntil(() => AdventurePanel.Instance != null && AdventurePanel.Instance.GetCount() > 0), "board shown");
 		// the feast (never eaten yet), the anecdotes, the world boss and the wrest slot (open at their

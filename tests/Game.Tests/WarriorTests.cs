@@ -32,12 +32,6 @@ public class WarriorTests : GameSession
 		Click(pressed.transform);
 	}
 
-	// a screen's button method, as its button calls it
-	static void Call(Component screen, string method, params object[] args)
-	{
-		screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(screen, args);
-	}
-
 	// The parts of a screen's prefab, each "kind:name" (label, sprite, button, node, toggle, slider,
 	// scroll) or "kinds:name:count" for the arrays (labels, nodes, toggles, named name0, name1 ...),
 	// with "=a,b/c" for the children (with a label and a sprite) that each part holds.
@@ -372,8 +366,8 @@ public class WarriorTests : GameSession
 		// the ultra pill (constant 7003: all of it) passes 1004's 850 exp (50 and levels 1-4 at
 		// quality 2) to 1003's 30: levels 3 and 4 at quality 3 take 300 and 400, up to the hero's level
 		Assert.True(RunUntil(() => Of(1004) == null), "source gone");
-		Assert.Equal(5u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL));
-		Assert.Equal(180u, Of(1003).GetIntProp(EWarriorIntProps.EWIP_EXP));
+		Assert.True(RunUntil(() => Of(1003).GetIntProp(EWarriorIntProps.EWIP_LEVEL) == 5u), "1003 raised to level 5");
+		Assert.True(RunUntil(() => Of(1003).GetIntProp(EWarriorIntProps.EWIP_EXP) == 180u), "1003's exp left");
 		Assert.Equal(1u, HeroData.Instance.GetItem(5011));
 		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftResult").gameObject.activeSelf), "result shown");
 		Assert.Equal(Of(1003).GetIntProp(EWarriorIntProps.EWIP_ATK_UP).ToString(), Shown<TransferPanel>().GetComponent<SpriteLink>().GetLableArr("afterValue")[0].text);
@@ -597,6 +591,4 @@ public class WarriorTests : GameSession
 
 	delegate string Label();
 	const uint WarriorStarPill = 30020;
-
-	static void Dump(Transform t, string indent) { System.Console.WriteLine("DUMP " + indent + t.name + " " + t.gameObject.activeSelf + " " + string.Join(",", System.Array.ConvertAll(t.GetComponents<Component>(), c => c.GetType().Name))); foreach (Transform c in t) Dump(c, indent + "  "); }
 }
