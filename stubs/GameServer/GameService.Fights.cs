@@ -24,17 +24,11 @@ namespace LocalServer
 		public const uint ALL_OUT_ATTACK = 150;
 		// the coin a joust wins for each level of the player met (half that when lost)
 		public const uint JOUST_COIN_PER_LEVEL = 10;
-		// the warrior and level the players met in the dungeons fight with
+		// the warrior that another player holding a wrest slot fights with
 		public const uint MET_ROLE_WARRIOR = 1003;
-		public const uint MET_ROLE_LEVEL = 10;
 		// what a won stage meets (the kinds of its 奇遇 column; the merchant is kind 3, any other)
 		public const uint MEET_JOUST = 1;
 		public const uint MEET_EXPERT = 2;
-
-		// the helper another player lends for a stage fight (its offer id, its owner and warrior)
-		public const uint HELPER_ID = 1;
-		public const uint HELPER_OWNER = 2;
-		public const uint HELPER_WARRIOR = 1004;
 
 		// the stage reached of each instance type, the stars and kills of each stage, the star boxes taken
 		private readonly Dictionary<uint, uint> currentStage = new Dictionary<uint, uint>();
@@ -51,8 +45,9 @@ namespace LocalServer
 		// the last fight's inner-power contest: its word, and what its outcome gives (or takes) when the client asks
 		private GCFightInterveneAck contest;
 		private Func<List<object>, PBLootReward> contestAward;
-		// the player met and not jousted yet, the experts' advices not taken
+		// the player met and not jousted yet, the players met so far, the experts' advices not taken
 		private GCAddJoustRoleNtf joustMet;
+		private int playersMet;
 		private readonly Dictionary<uint, PBExpertAdvice> advices = new Dictionary<uint, PBExpertAdvice>();
 		private uint lastAdviceId;
 
@@ -173,6 +168,17 @@ namespace LocalServer
 			return (uint)Tables.Formula("fight_base_prop", args)["value"];
 		}
 
+		// a fighter of a warrior at full hp, with the hp, attack and inner power that its stats hold (WorkOut)
+		private PBFighter Fighter(PBBaseWarrior w, uint pos, string nick)
+		{
+			PBFighter f = Fighter(w.template_id, pos, nick, GetProp(w, EWarriorIntProps.EWIP_LEVEL));
+			f.max_hp = GetProp(w, EWarriorIntProps.WARRIOR_INTPROP_HP);
+			f.hp = f.max_hp;
+			fighterAttack[f] = GetProp(w, EWarriorIntProps.WARRIOR_INTPROP_ATTACK);
+			fighterInner[f] = GetProp(w, EWarriorIntProps.EWIP_MO_UP);
+			return f;
+		}
+
 		// the role's formation: its hero and the warriors at their fight positions
 		private PBFightFormation RoleFormation()
 		{
@@ -181,35 +187,44 @@ namespace LocalServer
 			formation.hero = hero.base_warrior.template_id;
 			formation.master = new PBHero();
 			formation.master.id = account.RoleId;
-			formation.fighters.Add(Fighter(hero.base_warrior.template_id, heroPos, account.RoleNick, GetProp(hero.base_warrior, EWarriorIntProps.EWIP_LEVEL)));
+			formation.fighters.Add(Fighter(hero.base_warrior, heroPos, account.RoleNick));
 			foreach (KeyValuePair<uint, uint> fighter in fightPos)
 			{
-				formation.fighters.Add(Fighter(fighter.Key, fighter.Value, account.RoleNick, GetProp(cards[fighter.Key].base_warrior, EWarriorIntProps.EWIP_LEVEL)));
+				formation.fighters.Add(Fighter(cards[fighter.Key].base_warrior, fighter.Value, account.RoleNick));
 			}
 			return formation;
 		}
 
-		// the helper offered: a warrior of another player
-		private static PBRelyOnCard HelperOffer()
+		// the helpers offered: each warrior that fights beside another player's hero, at that player's level
+		// (its offer id: the player's id, then the warrior's template in four digits)
+		private static List<PBRelyOnCard> HelperOffers()
 		{
-			PBRelyOnCard offer = new PBRelyOnCard();
-			offer.id = HELPER_ID;
-			offer.master_id = HELPER_OWNER;
-			offer.master_nick = otherNicks[HELPER_OWNER];
-			offer.card = new PBCardWarriorBase();
-			offer.card.template_id = HELPER_WARRIOR;
-			PBWarriorIntProp level = new PBWarriorIntProp();
-			level.prop_id = (uint)EWarriorIntProps.EWIP_LEVEL;
-			level.value = 10;
-			offer.card.int_props.Add(level);
-			return offer;
+			List<PBRelyOnCard> offers = new List<PBRelyOnCard>();
+			foreach (KeyValuePair<uint, OtherPlayer> other in others)
+			{
+				foreach (uint warrior in other.Value.fighters)
+				{
+					PBRelyOnCard offer = new PBRelyOnCard();
+					offer.id = other.Key * 10000 + warrior;
+					offer.master_id = other.Key;
+					offer.master_nick = otherNicks[other.Key];
+					offer.card = new PBCardWarriorBase();
+					offer.card.template_id = warrior;
+					PBWarriorIntProp level = new PBWarriorIntProp();
+					level.prop_id = (uint)EWarriorIntProps.EWIP_LEVEL;
+					level.value = other.Value.level;
+					offer.card.int_props.Add(level);
+					offers.Add(offer);
+				}
+			}
+			return offers;
 		}
 
 		// the helpers that can be invited before a stage fight
 		private IEnumerable<object> Answer_CGRelyOnCardListReq(CGRelyOnCardListReq req)
 		{
 			GCRelyOnCardListAck ack = (GCRelyOnCardListAck)AckOf("protocol.CGRelyOnCardListReq", req);
-			ack.card.Add(HelperOffer());
+			ack.card.AddRange(HelperOffers());
 			yield return ack;
 		}
 
@@ -218,12 +233,13 @@ namespace LocalServer
 		{
 			MakeWarriors();
 			GCSetRelyOnCardAck ack = (GCSetRelyOnCardAck)AckOf("protocol.CGSetRelyOnCardReq", req);
-			if (req.id != HELPER_ID)
+			PBRelyOnCard offer = HelperOffers().Find(o => o.id == req.id);
+			if (offer == null)
 			{
 				yield return Failed(ack);
 				yield break;
 			}
-			helper = HelperOffer();
+			helper = offer;
 			relyPos.Clear();
 			relyPos[hero.base_warrior.template_id] = heroPos;
 			foreach (KeyValuePair<uint, uint> fighter in fightPos)
@@ -279,22 +295,26 @@ namespace LocalServer
 						f.pos = pos;
 					}
 				}
-				formation.fighters.Add(Fighter(helper.card.template_id, helperPos, helper.master_nick, 10));
+				formation.fighters.Add(Fighter(NewWarrior(helper.card.template_id, others[helper.master_id].level), helperPos, helper.master_nick));
 				helper = null;
 			}
 			return formation;
 		}
 
-		// another player's formation: its warrior in the middle of the grid, with the player as master
-		private PBFightFormation OtherRoleFormation(uint roleId, uint warrior)
+		// another player's formation as its card shows it: its hero at position 0 and the warriors of its row
+		// after it, all at its level, with the player as master
+		private PBFightFormation OtherRoleFormation(uint roleId)
 		{
-			string nick;
-			otherNicks.TryGetValue(roleId, out nick);
+			OtherPlayer other = others[roleId];
 			PBFightFormation formation = new PBFightFormation();
-			formation.hero = warrior;
+			formation.hero = OTHER_HERO;
 			formation.master = new PBHero();
 			formation.master.id = roleId;
-			formation.fighters.Add(Fighter(warrior, 4, nick ?? string.Empty, MET_ROLE_LEVEL));
+			formation.fighters.Add(Fighter(NewWarrior(OTHER_HERO, other.level), 0, otherNicks[roleId]));
+			for (int i = 0; i < other.fighters.Length; i++)
+			{
+				formation.fighters.Add(Fighter(NewWarrior(other.fighters[i], other.level), (uint)i + 1, otherNicks[roleId]));
+			}
 			return formation;
 		}
 
@@ -486,21 +506,21 @@ namespace LocalServer
 			}
 		}
 
-		// what a won stage meets: another player to joust, an expert whose advice comes after its cooldown, or
-		// the merchant of a shop type
+		// what a won stage meets: another player to joust (the other players in turn, the highest level first; the
+		// coin named by its level), an expert whose advice comes after its cooldown, or the merchant of a shop type
 		private object Meet(uint kind, uint type)
 		{
 			uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 			if (kind == MEET_JOUST)
 			{
-				uint met = otherNicks.Keys.ElementAt(dice.Next(otherNicks.Count));
+				uint met = others.Keys.OrderByDescending(id => others[id].level).ElementAt(playersMet++ % others.Count);
 				joustMet = new GCAddJoustRoleNtf();
 				joustMet.role_base = new PBRoleBaseInfo();
 				joustMet.role_base.role_id = met;
 				joustMet.role_base.nick = otherNicks[met];
-				joustMet.role_base.level = MET_ROLE_LEVEL;
-				joustMet.win_coin = JOUST_COIN_PER_LEVEL * MET_ROLE_LEVEL;
-				joustMet.lost_coin = JOUST_COIN_PER_LEVEL * MET_ROLE_LEVEL / 2;
+				joustMet.role_base.level = others[met].level;
+				joustMet.win_coin = JOUST_COIN_PER_LEVEL * others[met].level;
+				joustMet.lost_coin = JOUST_COIN_PER_LEVEL * others[met].level / 2;
 				return joustMet;
 			}
 			if (kind == MEET_EXPERT)
@@ -616,7 +636,7 @@ namespace LocalServer
 					fighterAttack[f] = fighterAttack[f] * ALL_OUT_ATTACK / 100;
 				}
 			}
-			ack.procedure = FightProcedure(camp1, OtherRoleFormation(joustMet.role_base.role_id, MET_ROLE_WARRIOR));
+			ack.procedure = FightProcedure(camp1, OtherRoleFormation(joustMet.role_base.role_id));
 			GCAddJoustRoleNtf met = joustMet;
 			bool won = ack.procedure.camp1_win;
 			Func<List<object>, PBLootReward> award = n => JoustOver(met, won, n);

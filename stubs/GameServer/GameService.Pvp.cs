@@ -12,13 +12,6 @@ namespace LocalServer
 {
 	public partial class GameService
 	{
-		// the warrior each other player fights with here (item.txt): players 2 and 3 a weak one, 4 and 5 a strong one
-		public const uint WEAK_WARRIOR = 1051;
-		public const uint STRONG_WARRIOR = 1052;
-		private static readonly Dictionary<uint, uint> pvpWarriors = new Dictionary<uint, uint>
-		{
-			{ 2, WEAK_WARRIOR }, { 3, WEAK_WARRIOR }, { 4, STRONG_WARRIOR }, { 5, STRONG_WARRIOR },
-		};
 		// the level that a slave works at (slave.get_income)
 		public const uint PVP_LEVEL = 10;
 		// the client's error codes (error.txt) of a refusal for gold or energy the role lacks
@@ -28,8 +21,7 @@ namespace LocalServer
 		// the fight of the role against another player known here; null for any other id
 		private PBFightProcedure PvpFight(uint roleId)
 		{
-			uint warrior;
-			return pvpWarriors.TryGetValue(roleId, out warrior) ? FightProcedure(RoleFormation(), OtherRoleFormation(roleId, warrior)) : null;
+			return others.ContainsKey(roleId) ? FightProcedure(RoleFormation(), OtherRoleFormation(roleId)) : null;
 		}
 
 		private static PBHero Player(uint roleId)

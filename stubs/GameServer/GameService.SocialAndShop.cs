@@ -29,8 +29,8 @@ namespace LocalServer
 		}
 		private static readonly Dictionary<uint, OtherPlayer> others = new Dictionary<uint, OtherPlayer>
 		{
-			{ 2, new OtherPlayer { job = 1, gender = 1, level = 12, fighters = new uint[] { 1003 }, signature = "Always on the road." } },
-			{ 3, new OtherPlayer { job = 2, gender = 2, level = 8, fighters = new uint[] { 1004 }, signature = string.Empty } },
+			{ 2, new OtherPlayer { job = 1, gender = 1, level = 12, fighters = new uint[0], signature = "Always on the road." } },
+			{ 3, new OtherPlayer { job = 2, gender = 2, level = 8, fighters = new uint[0], signature = string.Empty } },
 			{ 4, new OtherPlayer { job = 3, gender = 1, level = 15, fighters = new uint[] { 1003, 1004 }, signature = "Mine is mine." } },
 			{ 5, new OtherPlayer { job = 1, gender = 1, level = 5, fighters = new uint[0], signature = string.Empty } },
 		};

@@ -8,7 +8,8 @@ using Xunit;
 // with a role in the game scene. Each job starts where its button does: the dungeon NPC reached, a
 // chapter or a stage of the screens it opens, the dialogs and buttons of a fight. The stages are the
 // shipped dungeon.txt: chapter 1 holds 101 (a bandit, the story, an expert met, wine in the loot) and
-// 102 (a wooden dummy the hero cannot fell in time: the inner-power contest, then a player met);
+// 102 (a wooden dummy the hero cannot fell in time: the inner-power contest, then a player met: the
+// other players in turn, the highest level first);
 // chapter 2 opens after them with 201 (the merchant met); the hard chapter 1 opens with chapter 2.
 [Collection("Engine")]
 public class FightTests : GameSession
@@ -76,8 +77,14 @@ public class FightTests : GameSession
 		Click(Select(101).GetButton("fightBtn"));
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
 
+		// the warriors beside the other players' heroes are offered at their players' levels: first
+		// player 4's 1003 at level 15
+		SpriteLink offer = Link(Link(CompanionController.Instance.gameObject).GetScroll("list").gridDyn.GetGOByIndex(0));
+		Assert.True(RunUntil(() => TextOf(offer, "roleName") == "Raider"), "offer shown");
+		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 15u), TextOf(offer, "level"));
+
 		// the offer's invite button: the helper comes to the first free position (1)
-		Click(Link(Link(CompanionController.Instance.gameObject).GetScroll("list").gridDyn.GetGOByIndex(0)).GetButton("btn"));
+		Click(offer.GetButton("btn"));
 		Transform[] slots = null;
 		Assert.True(RunUntil(() => CompanionFormationController.Instance != null
 			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[1].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
@@ -87,7 +94,7 @@ public class FightTests : GameSession
 		CompanionFormationController.Instance.gameObject.SendMessage("OnClickChallenge", SendMessageOptions.RequireReceiver);
 
 		Assert.True(RunUntil(() => Charactors(true).Count == 2), "fight shown");
-		Assert.Equal(FieldPos(0), Charactors(true).Single(c => c.templateId == 1004).pos);
+		Assert.Equal(FieldPos(0), Charactors(true).Single(c => c.templateId == 1003).pos);
 		Assert.Equal(FieldPos(1), Charactors(true).Single(c => c.templateId == 1001).pos);
 	}
 
@@ -99,7 +106,8 @@ public class FightTests : GameSession
 		PastChapter1();
 		uint coin = Coin();
 
-		// the joust dialog's normal fight: the player met at level 10 fells the hero
+		// the joust dialog's normal fight: the first player met (player 4, level 15, two warriors
+		// beside its hero) fells the hero
 		Click(Dialog(Consts.GM_03Fight_JoustModal, "normalBtn").GetButton("normalBtn"));
 		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
 		// the speed kept from the fights before (3x) comes with the playback; the speed button turns it
@@ -113,7 +121,7 @@ public class FightTests : GameSession
 		// the end button comes after the first round
 		GameObject result = EndFight();
 		Assert.True(result.GetComponent<SpriteLink>().GetTransform("lose").gameObject.activeSelf);
-		Assert.True(RunUntil(() => Coin() == coin - 50), "lost coin taken");
+		Assert.True(RunUntil(() => Coin() == coin - 75), "lost coin taken");
 
 		// replayed (its end button at once), then the suggestion to fill the formation
 		Click(result.GetComponent<SpriteLink>().GetButton("review"));
@@ -166,18 +174,52 @@ public class FightTests : GameSession
 		EnterDungeonMap();
 		OpenChapter(0);
 		Fight(101);
-		bool contestShown = false;
 
-		// the dummy stands after the rounds: the contest shows both sides (the dummy's 41 hp left),
-		// the result goes to the server and its word, with the stage's stars and progress, comes back
-		Fight(102, false, null, () =>
-		{
-			contestShown |= CompareInnerPowerController.Instance != null && CompareInnerPowerController.Instance.GetComponent<SpriteLink>().GetSpriteText("blood2").text == "41";
-			return HeroData.Instance.GetMonsterStar(102) == 1 && Showing(Consts.GM_03FightValuate) != null;
-		});
-		Assert.True(contestShown);
+		// the dummy (2201 hp) stands after the rounds: the contest shows both sides (the dummy's hp
+		// left after ten blows of the attack the hero's page shows, 205), the result goes to the server
+		// and its word, with the stage's stars and progress, comes back
+		Assert.Equal("151", DummyLeft(1));
+		Assert.Equal(1u, HeroData.Instance.GetMonsterStar(102));
 		Assert.True(Showing(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
 		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
+
+		// the hero's quality raised (1006, quality 3: attack 214) strikes harder
+		Continue(Showing(Consts.GM_03FightValuate));
+		RaiseHeroQuality();
+		Assert.Equal("61", DummyLeft(2));
+	}
+
+	// stage 102 fought (the kills it makes) to its result after the contest: the dummy's hp left that the
+	// contest showed
+	string DummyLeft(uint kills)
+	{
+		string left = null;
+		Fight(102, false, null, () =>
+		{
+			if (CompareInnerPowerController.Instance != null)
+				left = CompareInnerPowerController.Instance.GetComponent<SpriteLink>().GetSpriteText("blood2").text;
+			return HeroData.Instance.GetMonsterKillTimes(102) == kills && Showing(Consts.GM_03FightValuate) != null;
+		});
+		return left;
+	}
+
+	// the hero's quality dialog (what the hero's row of the warrior bag opens; its prefab and the
+	// result's are not here: blank stand-ins with the parts they read), its use button clicked
+	static void RaiseHeroQuality()
+	{
+		GameObject result = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_WarriorUpQualityPropModal);
+		if (result.GetComponent<WarriorUpQualityPropDetail>() == null)
+		{
+			Widgets(result, "lasticon", "lastbg", "aftericon", "afterbg", "closeBtn").transArr = new[] { new NameTransformArr { name = "props", transforms = PvpTests.Rows(result, "prop", 6, "Label01", "Label02", "Label03") } };
+			result.AddComponent<WarriorUpQualityPropDetail>();
+		}
+		GameObject dialog = new GameObject(Consts.GM_WarriorUpQualityModal);
+		Widgets(dialog, "icon", "bg", "itemname", "num", "desc", "closeBtn", "item", "useBtn");
+		GameSceneController.Instance.ShowCustomModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialog);
+		dialog.AddComponent<WarriorUpQualitypanel>();
+		Assert.True(RunUntil(() => dialog.GetComponent<SpriteLink>().GetButton("useBtn").GetComponent<UIButtonMessage>() != null), "dialog shown");
+		Click(dialog.GetComponent<SpriteLink>().GetButton("useBtn"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetHeroWarrior().warrior.templateId == 1006), "hero of the next quality");
 	}
 
 	[Fact]
@@ -187,18 +229,22 @@ public class FightTests : GameSession
 		Vip(0, 1);
 		OpenChapter(0);
 		PastChapter1();
-		uint coin = Coin(), gold = HeroData.Instance.GetRoleGold();
-		SpriteLink joust = Dialog(Consts.GM_03Fight_JoustModal, "allOutBtn");
-		string met = joust.GetSpriteText("name").text;
 
-		// all out, for consumption 709's gold: the hero's blows fell the player met
-		Click(joust.GetButton("allOutBtn"));
-		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
-		Assert.True(RunUntil(() => Showing(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text == met), "the player met fights");
-		GameObject result = EndFight();
+		// the first player met (Raider, level 15) fights with its hero and two warriors and fells the
+		// hero: half its coin (5 x 15) is taken
+		GameObject result = Joust("normalBtn", "Raider", 3);
+		Assert.True(result.GetComponent<SpriteLink>().GetTransform("lose").gameObject.activeSelf);
+		Assert.True(RunUntil(() => Coin() == coin - 75), "lost coin taken");
+
+		// stage 102 won again: the next player met (Wanderer, level 12) fights with its hero alone;
+		// all out, for consumption 709's gold, the hero's blows fell it: its coin (10 x 12) is given
+		Continue(result);
+		Fight(102);
+		uint gold = HeroData.Instance.GetRoleGold();
+		result = Joust("allOutBtn", "Wanderer", 1);
 		Assert.True(result.GetComponent<SpriteLink>().GetTransform("joustWin").gameObject.activeSelf);
 		Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
-		Assert.Equal(coin + 100, Coin());
+		Assert.True(RunUntil(() => Coin() == coin + 120), "won coin given");
 
 		// the taunt: the voice button held and let go, then (once the device recorded and the web
 		// took the file) the voice goes to the player met
@@ -320,12 +366,17 @@ public class FightTests : GameSession
 		Assert.Null(Showing(Consts.Ani001_ChengGong));
 	}
 
-	// In the game with the screens of the dungeons, then the dungeon NPC reached (what MainMenu's
-	// dungeon button walks the hero to): the chapter map.
+	// In the game with the screens of the dungeons, then the dungeon NPC reached.
 	void EnterDungeonMap()
 	{
 		EnterGameWithMenu();
 		PrepareScreens();
+		ReachDungeonNpc();
+	}
+
+	// the dungeon NPC reached (what MainMenu's dungeon button walks the hero to): the chapter map
+	static void ReachDungeonNpc()
+	{
 		MapController.Instance.gameObject.SendMessage("OnReachNPC", ConfigInstance.Instance().GetNpcTemplateById(8), SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => NewDungeonMapController.Instance != null && NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[0].GetComponent<UIButtonMessage>() != null), "chapter map");
 	}
@@ -341,7 +392,7 @@ public class FightTests : GameSession
 	static System.Collections.Generic.List<GameObject> Cells()
 	{
 		Transform grid = NewSingleDungeonController.Instance.GetComponent<SpriteLink>().GetScroll("list").gridDyn.transform;
-		return grid.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf).OrderBy(g => g.transform.localPosition.x).ToList();
+		return grid.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeSelf && g.name == Consts.GM_FB_Res + "(Clone)").OrderBy(g => g.transform.localPosition.x).ToList();
 	}
 
 	// the stage of a cell
@@ -364,6 +415,23 @@ public class FightTests : GameSession
 		GameObject dialog = null;
 		Assert.True(RunUntil(() => (dialog = Showing(name)) != null && dialog.GetComponent<SpriteLink>().GetButton(button).GetComponent<UIButtonMessage>() != null), name + " shown");
 		return dialog.GetComponent<SpriteLink>();
+	}
+
+	// the coin held when the joust dialog came, all answers in
+	uint coin;
+
+	// the joust dialog's button: the player met (its nick) fights with its warriors (their count) to the
+	// end button; the result
+	GameObject Joust(string button, string met, int warriors)
+	{
+		SpriteLink joust = Dialog(Consts.GM_03Fight_JoustModal, button);
+		Assert.Equal(met, joust.GetSpriteText("name").text);
+		Barrier();
+		coin = Coin();
+		Click(joust.GetButton(button));
+		Assert.True(RunUntil(() => FightController.Instance.fightType == FightType.JoustFight && FightController.Instance.IsFighting), "joust taken");
+		Assert.True(RunUntil(() => Showing(Consts.GM_03Fight).transform.Find("top/right/nameLabel").GetComponent<UILabel>().text == met && Charactors(false).Count == warriors), "the player met fights");
+		return EndFight();
 	}
 
 	// a stage's cell clicked (chosen)
