@@ -838,7 +838,8 @@ namespace LocalServer
 			yield return ack;
 		}
 
-		// the role leaves its slot, earning a roll of the slot's loot for each minute begun on it
+		// the role leaves its slot, earning a roll of the slot's loot for each minute begun on it; the slots
+		// and the total go before the ack
 		private IEnumerable<object> Answer_CGLeaveWrestSlotReq(CGLeaveWrestSlotReq req)
 		{
 			object ack = AckOf("protocol.CGLeaveWrestSlotReq", req);
@@ -862,6 +863,8 @@ namespace LocalServer
 				}
 			}
 			slotHolders.Remove(req.id);
+			// the slots with the new total earned: the panel shows the total from the slot list only
+			notices.AddRange(Answer_CGWrestSlotReq(new CGWrestSlotReq { type = req.type }));
 			foreach (object notice in notices)
 			{
 				yield return notice;

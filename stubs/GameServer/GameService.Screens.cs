@@ -1,5 +1,7 @@
-// Stand-in for the game server's rank boards (the world boss damage ranking from the attacks made, the blood fight's three rank boards) and the robbed skill fragments and their compose.
+// Stand-in for the game server's rank boards (the world boss damage ranking from the attacks made, the blood fight's three rank boards of the role and the other players) and the robbed skill fragments and their compose.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using data;
 using protocol;
 
@@ -71,16 +73,39 @@ namespace LocalServer
 			return h;
 		}
 
-		// each blood fight board holds one player, named after the board's type
+		// a blood fight board (four cards or fewer, five, six): the records of the players whose level fields
+		// that many cards (level.txt), the role's best floor and stars among the others', by floor, then stars
 		private IEnumerable<object> Answer_CGGetBloodFightRankReq(CGGetBloodFightRankReq req)
 		{
 			GCGetBloodFightRankAck ack = (GCGetBloodFightRankAck)AckOf("protocol.CGGetBloodFightRankReq", req);
+			if (req.type < (uint)EBloodFightRankType.BFRT_FourCards || req.type > (uint)EBloodFightRankType.BFRT_SixCards)
+			{
+				return Refuse(ack);
+			}
+			List<PBBloodFightRankItem> records = new List<PBBloodFightRankItem>();
+			records.Add(BloodRecord(account.RoleId, account.RoleNick, Has(EConsumptionParams.ECP_HERO_LEVEL), Blood(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_BEST_ID), Blood(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_BEST_STAR)));
+			records[0].vip_level = Has(EConsumptionParams.ECP_VIP_LEVEL);
+			foreach (KeyValuePair<uint, OtherPlayer> other in others)
+			{
+				// another player's record, from its level: a floor (bloodfight.txt) for each five levels, a star for each level
+				uint floor = Math.Min(other.Value.level / 5, (uint)Tables.Rows("bloodfight").Count);
+				records.Add(BloodRecord(other.Key, otherNicks[other.Key], other.Value.level, floor, other.Value.level));
+			}
+			ack.rank.AddRange(records.Where(r => Math.Max(Tables.U(Tables.Row("level", r.level), "最大上阵侠客数"), 4) - 3 == req.type)
+				.OrderByDescending(r => r.final_spot).ThenByDescending(r => r.final_stars));
+			return new object[] { ack };
+		}
+
+		// a player's row on a blood fight board
+		private static PBBloodFightRankItem BloodRecord(uint roleId, string nick, uint level, uint floor, uint stars)
+		{
 			PBBloodFightRankItem item = new PBBloodFightRankItem();
-			item.role_id = 10 + req.type;
-			item.nick = "Board" + req.type;
-			item.level = 10;
-			ack.rank.Add(item);
-			yield return ack;
+			item.role_id = roleId;
+			item.nick = nick;
+			item.level = level;
+			item.final_spot = floor;
+			item.final_stars = stars;
+			return item;
 		}
 	}
 }

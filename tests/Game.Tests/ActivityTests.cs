@@ -343,8 +343,9 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID) == 5), "next floor");
 	}
 
-	// F8: the rank screen from the page asks for the three boards, shows the four-warrior board, and a
-	// tab shows its own board in place of it
+	// F8: the rank screen from the page asks for the three boards and shows the four-card board, where
+	// the role's row (level 5: three cards) shows its best stars, ranked below a better record; the five
+	// tab shows its own board in place of it, without the role
 	[Fact]
 	public void F8_BloodFightRankShowsEachBoard()
 	{
@@ -363,18 +364,30 @@ public class ActivityTests : GameSession
 		SpriteLink screen = Link(BloodFightRankList.Instance.gameObject);
 		ScrollList list = screen.GetScroll("list");
 
-		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FourCards), "four board shown");
+		Assert.True(RunUntil(() => RowOf(list, HeroData.Instance.HeroName) > 0), "role ranked on the four board");
+		SpriteLink mine = Link(list.gridDyn.GetGOByIndex(RowOf(list, HeroData.Instance.HeroName)));
+		Assert.Equal("" + Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_BEST_STAR), mine.GetSpriteText("star").text);
+		Assert.False(mine.GetButton("check").gameObject.activeSelf);
 		// the other boards in while the player looks (each one shows the four board again)
 		Barrier();
 		Click(screen.GetCheckBox("five"));
 
-		Assert.True(RunUntil(() => RowName(list) == "Board" + (uint)EBloodFightRankType.BFRT_FiveCards), "five board shown");
+		Assert.True(RunUntil(() => RowName(list) != null && RowOf(list, HeroData.Instance.HeroName) < 0), "five board shown");
 	}
 
 	static string RowName(ScrollList list)
 	{
 		GameObject row = list.gridDyn.GetGOByIndex(0);
 		return row == null ? null : Link(row).GetSpriteText("name").text;
+	}
+
+	// the index of the row shown with that name; -1 when none is
+	static int RowOf(ScrollList list, string name)
+	{
+		for (int i = 0; list.gridDyn.GetGOByIndex(i) != null; ++i)
+			if (Link(list.gridDyn.GetGOByIndex(i)).GetSpriteText("name").text == name)
+				return i;
+		return -1;
 	}
 
 	// F9: after the opening buff, the sweep runs the floor the role cleared in its last run (floor 1):
@@ -404,8 +417,8 @@ public class ActivityTests : GameSession
 
 	// F10: the wrest slot screen (prefab GM_011QiYu_07WrestSlotPanel) from the board's row: slot 2
 	// of wrestslot.txt's band of the role's level, held by player 5, is robbed (a robbery of the day's
-	// one); leaving it earns its loot 20 for the minute begun (200 coin); the slot, now empty, is
-	// taken again with no robbery; leaving a slot the role is not on is refused
+	// one); leaving it earns its loot 20 for the minute begun (200 coin), which the earnings show; the
+	// slot, now empty, is taken again with no robbery; leaving a slot the role is not on is refused
 	[Fact]
 	public void F10_WrestSlotIsRobbedLeftForItsEarningsAndTakenAgain()
 	{
@@ -436,6 +449,7 @@ public class ActivityTests : GameSession
 		Click(slot.transform);
 		Assert.True(RunUntil(() => button() == "OnClickOccupy"), "left");
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ERIV_Coin) == coin + 200), "earnings");
+		Assert.Equal(LanguageManager.Instance.GetTextById(EParamAwardType.PARAM_AWARD_SILVER.ToString()) + 200, Link(WrestSlotPanel.Instance.gameObject).GetSpriteText("totalreward").text);
 		Call(WrestSlotPanel.Instance, "OnClickLeave", slot);
 		Barrier();
 		Assert.Equal(coin + 200, Role(ERoleIntVars.ERIV_Coin));
