@@ -90,7 +90,7 @@ namespace LocalServer
 		};
 		// the stage kills bought today: stage → kills
 		private readonly Dictionary<uint, uint> boughtKills = new Dictionary<uint, uint>();
-		// the stamina pill the role holds two of (a recovery item: item.txt type 101 whose sub-table row is in recover.txt)
+		// the stamina pill the role holds two of (a recovery item: item.txt type 105 whose sub-table row is in recover.txt)
 		public const uint STAMINA_PILL = 5006;
 
 		private void FillRole_SocialAndShop(PBRole role)
@@ -477,7 +477,7 @@ namespace LocalServer
 		private List<object> UseRecovery(CGUseItemReq req)
 		{
 			Dictionary<string, string> item = Tables.Row("item", req.template_id);
-			Dictionary<string, string> recover = Tables.U(item, "物品类型") == 101 ? Tables.Row("recover", Tables.U(item, "子表ID")) : null;
+			Dictionary<string, string> recover = Tables.U(item, "物品类型") == 105 ? Tables.Row("recover", Tables.U(item, "子表ID")) : null;
 			if (recover == null)
 			{
 				return null;

@@ -157,14 +157,17 @@ public class ItemTests : GameSession
 	}
 
 	// D2: the box's use button opens it with its key: both are used up and the box's loot row is given
-	// (loot 2: coin, a weapon, two gems), shown in the reward window
+	// (loot 2: coin, a weapon, two gems), shown in the reward window; a stamina pill's use button asks
+	// the amount (two held) and one used gives recover.txt's 20 stamina
 	[Fact]
 	public void D2_BoxIsOpenedWithItsKeyByItsLoot()
 	{
 		EnterGameWithMenu();
 		PrepareBags();
+		Widgets(Asset(Consts.GM_001BeiBao_Res01_Item_UseMore), "num", "add", "addTen", "minus", "minusTen", "ok", "cancel", "close");
 		BagShowController bag = BagOpened("OnClickBagBtn");
 		int weapons = BagOf(EBagType.BagType_Equips).equips.Values.Count(e => e.equip.template_id == GameService.ITEM_EQUIP);
+		uint stamina = Stamina();
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX).GetComponent<SpriteLink>().GetButton("use"));
 
@@ -173,6 +176,11 @@ public class ItemTests : GameSession
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_BOX_KEY));
 		Assert.Equal(weapons + 1, BagOf(EBagType.BagType_Equips).equips.Values.Count(e => e.equip.template_id == GameService.ITEM_EQUIP));
 		Assert.True(RunUntil(() => !Cells<OrdinaryBagItem>(bag).Any(c => c.itemInfo.Equals(GameService.ITEM_BOX))), "the bag redrawn without it");
+
+		Click(Cell<OrdinaryBagItem>(bag, GameService.STAMINA_PILL).GetComponent<SpriteLink>().GetButton("use"));
+		Click(Copy(Consts.GM_001BeiBao_Res01_Item_UseMore).GetComponent<SpriteLink>().GetButton("ok"));
+		Assert.True(RunUntil(() => Stamina() == stamina + 20), "the pill's stamina");
+		Assert.Equal(1u, HeroData.Instance.GetItem(GameService.STAMINA_PILL));
 	}
 
 	// D2: a key whose box is gone opens nothing: the client refuses it (error 20000 + box id) and sends
@@ -740,7 +748,8 @@ public class ItemTests : GameSession
 	}
 
 	// D11: the gem cell's combine button asks, with the whole batches (6 gems of 3: 2); confirmed, they
-	// make two of the next gem for the price of two upgrades
+	// make two of the next gem for the price of two upgrades; the top gem's combine, from its detail,
+	// asks nothing and sends nothing (it has no next gem)
 	[Fact]
 	public void D11_GemsAreCombinedInWholeBatches()
 	{
@@ -749,6 +758,7 @@ public class ItemTests : GameSession
 		PrepareDialogs();
 		GameObject prompt = Asset(Consts.GM_035ConsumeModal);
 		Widgets(prompt, "title", "desc", "time", "okBtn", "cancelBtn", "closeBtn").radioBtns = new[] { new NameToRadioButton { name = "checkbox", radioBtn = Node(prompt, "checkbox").gameObject.AddComponent<UIToggle>() } };
+		Widgets(Asset(Consts.GM_013Equip_GemInfo), "closeBtn", "left", "right", "effect", "explain", "itemName", "lv", "icon", "bg", "qualityBg");
 		BagShowController bag = BagOpened("OnClickBagBtn", 1);
 		uint coin = Coin();
 
@@ -758,5 +768,13 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(4002) == 2), "combined");
 		Assert.Equal(0u, HeroData.Instance.GetItem(GameService.ITEM_GEM));
 		Assert.True(RunUntil(() => Coin() == coin - 2000), "two upgrades paid");
+
+		Assert.True(RunUntil(() => Cells<GemBagItem>(bag).Any(c => c.itemInfo.Equals(4002u))), "the bag redrawn with the next gem");
+		Click(Cell<GemBagItem>(bag, 4002u).GetComponent<SpriteLink>().GetButton("item"));
+		// the detail's upgrade button's method called as the button calls it, so that a fault in it fails here
+		Call(GameSceneController.Instance, "OnClickCombine", Copy(Consts.GM_013Equip_GemInfo).GetComponent<SpriteLink>().GetButton("left").gameObject);
+		Barrier();
+		Assert.Null(Copy(Modal().name));
+		Assert.Equal(2u, HeroData.Instance.GetItem(4002));
 	}
 }
