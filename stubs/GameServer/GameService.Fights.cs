@@ -14,7 +14,7 @@ namespace LocalServer
 	public partial class GameService
 	{
 		// the rounds a fight lasts at most; after them an inner-power contest decides it
-		public const int MAX_ROUNDS = 10;
+		public const int MAX_ROUNDS = 6;
 		// server constants that name consumption rows: a stage fight or sweep round, an all-out joust,
 		// the doubled advice of an expert of type 1 (types 2 and 3 follow)
 		public const uint STAGE_COST = 702;

@@ -175,10 +175,10 @@ public class FightTests : GameSession
 		OpenChapter(0);
 		Fight(101);
 
-		// the dummy (2201 hp) stands after the rounds: the contest shows both sides (the dummy's hp
-		// left after ten blows of the attack the hero's page shows, 205), the result goes to the server
+		// the dummy (1301 hp) stands after the rounds: the contest shows both sides (the dummy's hp
+		// left after six blows of the attack the hero's page shows, 205), the result goes to the server
 		// and its word, with the stage's stars and progress, comes back
-		Assert.Equal("151", DummyLeft(1));
+		Assert.Equal("71", DummyLeft(1));
 		Assert.Equal(1u, HeroData.Instance.GetMonsterStar(102));
 		Assert.True(Showing(Consts.GM_03FightValuate).GetComponent<SpriteLink>().GetTransform("win").gameObject.activeSelf);
 		Assert.Equal(201u, HeroData.Instance.CurrentDungeonId);
@@ -186,7 +186,7 @@ public class FightTests : GameSession
 		// the hero's quality raised (1006, quality 3: attack 214) strikes harder
 		Continue(Showing(Consts.GM_03FightValuate));
 		RaiseHeroQuality();
-		Assert.Equal("61", DummyLeft(2));
+		Assert.Equal("17", DummyLeft(2));
 	}
 
 	// stage 102 fought (the kills it makes) to its result after the contest: the dummy's hp left that the
