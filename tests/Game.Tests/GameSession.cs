@@ -37,14 +37,17 @@ public class GameSession : IDisposable
 		EnterGameScene();
 	}
 
-	// In the game with a hidden main menu (prefab GM_00MainMenu, its prefab wiring not run) that the
-	// bag notices refresh.
+	// In the game with a hidden main menu (prefab GM_00MainMenu with its named parts, wired, then
+	// hidden) that the bag, card and role notices refresh.
 	protected void EnterGameWithMenu()
 	{
 		EnterGame();
-		GameObject menu = new GameObject("GM_00MainMenu");
+		GameObject menu = new GameObject(Consts.GM_00MainMenu);
+		Widgets(menu, MenuParts);
+		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
+		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
+		menu.AddComponent<MainMenu>();
 		menu.SetActive(false);
-		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, menu.AddComponent<MainMenu>());
 	}
 
 	// a screen's own method called by its name, as its button or the program calls it

@@ -65,14 +65,8 @@ public class ScreenTests : GameSession
 		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
 		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
 		OpenMap();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		Widgets(menu, MenuParts);
-		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
-		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
-		MainMenu main = menu.AddComponent<MainMenu>();
-		PlayerLoop.RunFrames(2);
 
-		Call(main, "OnClickInnBtn");
+		Call(MainMenu.Instance, "OnClickInnBtn");
 
 		Assert.True(RunUntil(() => Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name) != null), "innkeeper reached");
 		SpriteLink dialog = Shown(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, dialogPrefab.name).GetComponent<SpriteLink>();
@@ -119,8 +113,8 @@ public class ScreenTests : GameSession
 	}
 
 	// B4: the main menu shows the hero's name, level, gold, stamina and energy and the mail badge with
-	// the count of gift mails; a level-up notice raises the level shown and brings up the level-up
-	// popup; the command button folds the bar and unfolds it again.
+	// the count of gift mails; the server's notice of a level earned raises the level shown and brings
+	// up the level-up popup; the command button folds the bar and unfolds it again.
 	[Fact]
 	public void B4_MainHudShowsTheStatsAndTheLevelUpAndFoldsItsBar()
 	{
@@ -144,12 +138,23 @@ public class ScreenTests : GameSession
 		Assert.True(link.GetTransform("mail").gameObject.activeSelf);
 		Assert.Equal(HeroData.Instance.GetSortedMailGiftIds().Count.ToString(), mails.text);
 
-		// the hero one level up, as the server sends it
+		// stage 101 fought (as its cell's fight button starts it, no helper) meets an expert; his advice
+		// taken, the server raises the hero a level by its 500 exp (level 5 asks 400)
 		uint level = HeroData.Instance.HeroLevel + 1;
-		PBBaseWarrior hero = new PBBaseWarrior { template_id = HeroData.Instance.GetHeroWarrior().warrior.templateId };
-		hero.int_props.Add(new PBWarriorIntProp { prop_id = (uint)EWarriorIntProps.EWIP_LEVEL, value = level });
-		GSNetManager.Instance.DealPacket("protocol.GCUpdateHeroWarriorNtf", new protocol.GCUpdateHeroWarriorNtf { hero = new PBHeroWarrior { base_warrior = hero } });
-		Assert.Equal(level.ToString(), link.GetSpriteText("lv").text);
+		PrepareFightPrefabs();
+		Prefab(Consts.GM_03Fight_MeetExpert, "sure", "close", "cd", "image", "warriorName").gameObject.AddComponent<MeetExpertModal>();
+		FightController.Instance.StartFight(FightType.Common, new object[] { 101u, 1u });
+		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
+		Call(CompanionController.Instance, "OnClickJump");
+		Assert.True(RunUntil(() => Shown(Consts.GM_03FightValuate + "(Clone)") != null, 60), "fight played");
+		Click(Link(Shown(Consts.GM_03FightValuate + "(Clone)")).GetButton("continue"));
+		GameObject entry = new GameObject("Teach");
+		Widgets(entry, "normalBtn", "doubleRewardBtn", "exp", "cd", "cdtext", "btnlabel", "image", "warriorName", "btnTrans", "cdTrans");
+		ExpertAdvice advice = entry.AddComponent<ExpertAdvice>();
+		PlayerLoop.RunFrame();
+		advice.SetDataAndRefresh(AdventureDataManager.Instance.GetLastAdviceData());
+		Call(advice, "OnClickNormalBtn");
+		Assert.True(RunUntil(() => link.GetSpriteText("lv").text == level.ToString()), "level shown");
 		Assert.NotNull(Shown(GameSceneController.ANCHOR_LAYER.GS_UI_ERROR, Consts.GM_016LVUp));
 
 		Call(main, "OnClickCommand");

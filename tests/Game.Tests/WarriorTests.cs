@@ -251,6 +251,8 @@ public class WarriorTests : GameSession
 		// pool 2 rolls loot row 71 (a soul 1104); its free summon is used
 		Press(inn, "free2");
 		Assert.True(RunUntil(() => !inn.GetButton("free2").isEnabled), "free summon used");
+		// the times notice comes first, then the soul's notice and the ack that shows the rewards
+		Assert.True(RunUntil(() => Shown<SpriteLink>(Consts.GM_060HuoDeDaoJu) != null), "rewards shown");
 		Assert.Equal(11u, HeroData.Instance.GetItem(1104));
 		Assert.EndsWith(ConfigInstance.Instance().GetItem(1104).m_ItemName + "[-]", Shown<SpriteLink>(Consts.GM_060HuoDeDaoJu).GetTransformArr("reward")[0].Find("Name").GetComponent<UILabel>().text);
 		Assert.True(inn.GetButton("free3").isEnabled);
