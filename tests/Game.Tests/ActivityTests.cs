@@ -142,7 +142,7 @@ public class ActivityTests : GameSession
 		UIButton reward = Link(page).GetButton("reward");
 		Click(Link(page).GetButton("read"));
 		uint coin = 0;
-		Assert.True(RunUntil(() => (coin = Role(ERoleIntVars.ERIV_Coin)) > 5000), "signed in");
+		Assert.True(RunUntil(() => (coin = Role(ERoleIntVars.ERIV_Coin)) > 5000 && HeroData.Instance.GetConsectateInfo().consecrate_days == 1), "signed in");
 
 		// signinreward.txt's row 1 waits no cooldown: the anecdote is offered, read and closed
 		Assert.True(RunUntil(() => reward.gameObject.activeSelf && reward.GetComponent<UIButtonMessage>().functionName == "OnClickOnlineGiftWithRead"), "anecdote offered");
