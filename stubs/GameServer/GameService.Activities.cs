@@ -796,8 +796,7 @@ namespace LocalServer
 
 		// a slot of the contest's type in the band of the role's level, but not the band's first (the
 		// safe one, where all sit who sit nowhere), while the role sits on none: an empty one is taken,
-		// an occupied one robbed (one of the day's robberies) by beating its holder, who is of the
-		// band's lowest level
+		// an occupied one robbed (one of the day's robberies) by beating its holder, another player
 		private IEnumerable<object> Answer_CGGotoWrestSlotReq(CGGotoWrestSlotReq req)
 		{
 			GCGotoWrestSlotAck ack = (GCGotoWrestSlotAck)AckOf("protocol.CGGotoWrestSlotReq", req);
@@ -815,12 +814,7 @@ namespace LocalServer
 			{
 				wrestRobs++;
 				yield return WrestRobsNtf();
-				PBFightFormation holderSide = new PBFightFormation();
-				holderSide.hero = MET_ROLE_WARRIOR;
-				holderSide.master = new PBHero();
-				holderSide.master.id = holder;
-				holderSide.fighters.Add(Fighter(MET_ROLE_WARRIOR, 4, otherNicks[holder], Tables.U(slot, "最小等级")));
-				ack.fight_procedure = FightProcedure(RoleFormation(), holderSide);
+				ack.fight_procedure = PvpFight(holder);
 				if (!ack.fight_procedure.camp1_win)
 				{
 					yield return ack;

@@ -24,8 +24,6 @@ namespace LocalServer
 		public const uint ALL_OUT_ATTACK = 150;
 		// the coin a joust wins for each level of the player met (half that when lost)
 		public const uint JOUST_COIN_PER_LEVEL = 10;
-		// the warrior that another player holding a wrest slot fights with
-		public const uint MET_ROLE_WARRIOR = 1003;
 		// what a won stage meets (the kinds of its 奇遇 column; the merchant is kind 3, any other)
 		public const uint MEET_JOUST = 1;
 		public const uint MEET_EXPERT = 2;

@@ -366,17 +366,12 @@ public class FightTests : GameSession
 		Assert.Null(Showing(Consts.Ani001_ChengGong));
 	}
 
-	// In the game with the screens of the dungeons, then the dungeon NPC reached.
+	// In the game with the screens of the dungeons, then the dungeon NPC reached (what MainMenu's
+	// dungeon button walks the hero to): the chapter map
 	void EnterDungeonMap()
 	{
 		EnterGameWithMenu();
 		PrepareScreens();
-		ReachDungeonNpc();
-	}
-
-	// the dungeon NPC reached (what MainMenu's dungeon button walks the hero to): the chapter map
-	static void ReachDungeonNpc()
-	{
 		MapController.Instance.gameObject.SendMessage("OnReachNPC", ConfigInstance.Instance().GetNpcTemplateById(8), SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => NewDungeonMapController.Instance != null && NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[0].GetComponent<UIButtonMessage>() != null), "chapter map");
 	}
