@@ -17,7 +17,7 @@ public class ActivityTests : GameSession
 	// script and the parts the script reads; the fight screen and the popups that the answers show.
 	void EnterWithBoard()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PreparePopups();
 		PrepareFightPrefabs();
 		Transform bossResult = Node(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03FightValuate), "boss");

@@ -370,7 +370,7 @@ public class FightTests : GameSession
 	// dungeon button walks the hero to): the chapter map
 	void EnterDungeonMap()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareScreens();
 		MapController.Instance.gameObject.SendMessage("OnReachNPC", ConfigInstance.Instance().GetNpcTemplateById(8), SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => NewDungeonMapController.Instance != null && NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[0].GetComponent<UIButtonMessage>() != null), "chapter map");

@@ -29,25 +29,36 @@ public class GameSession : IDisposable
 		typeof(MainMenu).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 
-	// Logged in with the test account's role, in the game scene with the role data loaded.
+	// Logged in with the test account's role, in the game scene with the role load run whole: the
+	// main menu shown, then (0.1 s on) the town opened and the login notice shown, which the player
+	// closes.
 	protected void EnterGame()
 	{
 		BootToServerList(true);
+		PrepareMainMenu();
+		PrepareMapPrefabs();
+		PrepareLoginNotice();
 		ConnectAndLogin();
 		EnterGameScene();
+		Assert.True(RunUntil(() => MapController.Instance.NowMapHero != null && LoginNoticePanel.Instance != null && Link(LoginNoticePanel.Instance.gameObject).GetSpriteText("title").text != string.Empty), "town and login notice");
+		Click(Link(LoginNoticePanel.Instance.gameObject).GetButton("closeBtn"));
+		Assert.True(RunUntil(() => LoginNoticePanel.Instance == null), "login notice closed");
 	}
 
-	// In the game with a hidden main menu (prefab GM_00MainMenu with its named parts, wired, then
-	// hidden) that the bag, card and role notices refresh.
-	protected void EnterGameWithMenu()
+	// The login notice's prefab (GM_065DengLuGongGao, not here): its title, close button and four
+	// activity rows.
+	protected static void PrepareLoginNotice()
 	{
-		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		Widgets(menu, MenuParts);
-		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
-		Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
-		menu.AddComponent<MainMenu>();
-		menu.SetActive(false);
+		GameObject notice = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_065DengLuGongGao);
+		SpriteLink link = Widgets(notice, "title", "closeBtn");
+		Transform[] rows = new Transform[4];
+		for (int i = 0; i < rows.Length; i++)
+		{
+			rows[i] = Node(notice, "activity" + i);
+			Node(notice, "activity" + i + "/title").gameObject.AddComponent<UILabel>();
+		}
+		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = rows } };
+		notice.AddComponent<LoginNoticePanel>();
 	}
 
 	// a screen's own method called by its name, as its button or the program calls it
@@ -363,9 +374,6 @@ public class GameSession : IDisposable
 		GameObject list = Node(page, "list").gameObject;
 		link.scrollLists = new[] { new NameToScrollList { name = "list", scroll = new ScrollList { panel = list.AddComponent<UIScrollView>(), gridDyn = list.AddComponent<UIGridDyn>() } } };
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_Message_Res), "msgType", "roleName", "roleLevel", "rolePrice", "price", "btn1", "btn2", "fightResult", "priceIcon", "typeBG", "content", "time");
-		// what the role load asks once its main menu is up (the load stops before it here, at the
-		// main menu's blank prefab)
-		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
 		Assert.True(RunUntil(() => ChatDataManager.Instance.GetMessageCount(protocol.EMessageType.Email_Recive) == 3), "offline messages");
 		page.AddComponent<MessageSubSystem>();
 		return link.GetScroll("list").gridDyn;
@@ -374,16 +382,6 @@ public class GameSession : IDisposable
 	protected static string TextOf(SpriteLink link, string name)
 	{
 		return link.GetSpriteText(name).text;
-	}
-
-	// The town as the game scene holds it, with its characters' prefabs; then the map started as the
-	// role load starts it.
-	protected static MapController OpenMap()
-	{
-		MapController map = MapController.Instance;
-		PrepareMapPrefabs();
-		map.StartInitMap();
-		return map;
 	}
 
 	// The town's characters' prefabs (GM_65MapCharactor, _NPC) with the parts that the map's scripts

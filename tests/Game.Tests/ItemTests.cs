@@ -139,7 +139,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D1_BagTabsListItemsGemsAndFragments()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 
 		BagShowController bag = BagOpened("OnClickBagBtn");
@@ -162,7 +162,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D2_BoxIsOpenedWithItsKeyByItsLoot()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		Widgets(Asset(Consts.GM_001BeiBao_Res01_Item_UseMore), "num", "add", "addTen", "minus", "minusTen", "ok", "cancel", "close");
 		BagShowController bag = BagOpened("OnClickBagBtn");
@@ -188,13 +188,13 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D2_KeyWithoutItsBoxAndBoxWithoutItsKeyAreRefused()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		BagShowController bag = BagOpened("OnClickBagBtn");
-		// the key's use button: key and box go together
+		// the key's use button: key and box go together, and the box's loot (loot 2) brings two gems
+		uint gems = HeroData.Instance.GetItem(GameService.ITEM_GEM) + 2;
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
-		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX) == 0), "opened by its key");
-		uint gems = HeroData.Instance.GetItem(GameService.ITEM_GEM);
+		Assert.True(RunUntil(() => HeroData.Instance.GetItem(GameService.ITEM_BOX) == 0 && HeroData.Instance.GetItem(GameService.ITEM_GEM) == gems), "opened by its key");
 
 		Click(Cell<OrdinaryBagItem>(bag, GameService.ITEM_BOX_KEY).GetComponent<SpriteLink>().GetButton("use"));
 		Barrier();
@@ -206,7 +206,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D3_GiftBagIsPreviewedAndOpened()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		GameObject gift = Asset(Consts.GM_014LiBaoYuLan);
 		SpriteLink link = Widgets(gift, "closeBtn", "tip", "btnName", "getBtn");
@@ -231,7 +231,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D4_EquipmentBagListsThePieces()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 
 		BagShowController bag = BagOpened("OnClickEquipBagBtn");
@@ -254,7 +254,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D7_EquipIsStrengthenedForItsCoinOnceThenByOneKey()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Vip(1, 3);
 		PrepareBags();
 		PrepareDialogs();
@@ -291,7 +291,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D8_RebuildGainsStarsByTheSwallowExpAndGivesTheCoinBack()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
@@ -326,7 +326,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D12_EquipIsSoldForThePriceShown()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		Widgets(Asset(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
@@ -350,7 +350,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D13_EquipIsBuiltFromItsFragments()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		BagShowController bag = BagOpened("OnClickBagBtn", 2);
@@ -367,7 +367,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D14_SkillBagListsTheSkills()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 
 		BagShowController bag = BagOpened("OnClickSkillBagBtn");
@@ -390,7 +390,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D16_SkillIsUpgradedByTheExpOfTheSkillsFed()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		GameObject screen = Asset(Consts.GM_019WuGongShengJi);
 		SpriteLink link = Widgets(screen, "skillName", "closeBtn", "backBtn", "okBtn", "cancelBtn", "mycoin", "mygold", "tipTrans", "lv", "nowProp", "nextProp", "cost",
@@ -447,7 +447,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D17_EquipmentIsRefinedIntoMoney()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareDialogs();
 		SpriteLink screen = OpenRefine();
 		uint gold = Gold();
@@ -468,7 +468,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D17_SoulsAndWarriorsAreRefinedToo()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareDialogs();
 		SpriteLink screen = OpenRefine();
 		uint gold = Gold();
@@ -495,7 +495,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D18_BlackMarketeerExchangesAlongTheChain()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareDialogs();
 		GameObject screen = new GameObject("GM_BlackMarketeer");
 		SpriteLink link = Widgets(screen, "closeBtn", "exchange", "desc", "item1", "item2");
@@ -530,7 +530,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D19_NickIsChangedWithTheRenameCard()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		GameObject panel = Asset(Consts.GM_046XiuGaiNiCheng);
@@ -558,7 +558,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D20_AvatarIsUploadedCheckedAndShown()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		GameObject panel = Asset(Consts.GM_047XiuGaiTouXiang);
@@ -633,7 +633,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D5_D6_EquipmentIsPutOnChangedAndTakenOff()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		Widgets(Asset(Consts.GM_EquipInfo), "closeBtn", "sellBtn", "upBtn", "bonus", "explain", "gemprop1", "gemprop2", "growth", "itemName", "lv", "primi", "sell",
@@ -675,7 +675,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D15_SkillIsInstalledChangedAndRemoved()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		Widgets(Asset(Consts.GM_SkillInfo), "closeBtn", "leftBtn", "rightBtn", "bluePower", "costPower", "effect", "explain", "itemName", "lv", "redPower", "type",
@@ -714,7 +714,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D9_D10_GemIsInlaidUpgradedInItsSocketAndRemoved()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		PrepareEquipScreen();
@@ -753,7 +753,7 @@ public class ItemTests : GameSession
 	[Fact]
 	public void D11_GemsAreCombinedInWholeBatches()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		PrepareDialogs();
 		GameObject prompt = Asset(Consts.GM_035ConsumeModal);

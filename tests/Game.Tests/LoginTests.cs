@@ -201,17 +201,7 @@ public class LoginTests : GameSession
 	[Fact]
 	public void A6_A8_TheOneRoleEntersTheGameAndTheTownOpens()
 	{
-		BootToServerList(true);
-		PrepareMainMenu();
-		// the town's NPCs: their prefab with the parts it looks up
-		GameObject npc = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_65MapCharactor_NPC);
-		SpriteLink link = NewLink(npc);
-		link.dynamicTexts = Labels(npc, "npcName");
-		link.transforms = new[] { new NameToTransform { name = "charAnchor", trans = Node(npc, "charAnchor") }, new NameToTransform { name = "iconGO", trans = Node(npc, "iconGO") } };
-		link.sprites = new[] { new NameToSprite { name = "icon", sprite = Node(npc, "iconGO/icon").gameObject.AddComponent<UISprite>() } };
-		Node(npc, "iconGO").gameObject.AddComponent<TweenPosition>();
-		ConnectAndLogin();
-		EnterGameScene();
+		EnterGame();
 
 		Assert.InRange((long)LocalServerTimeManager.Instance.GetNowTime(), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60, DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 60);
 		Assert.Equal(1001u, HeroData.Instance.GetHeroWarrior().warrior.templateId);

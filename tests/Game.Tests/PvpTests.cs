@@ -25,10 +25,10 @@ public class PvpTests : GameSession
 		return rows;
 	}
 
-	// in the game (EnterGameWithMenu) with the popups that the answers show
+	// in the game (the main menu shown) with the popups that the answers show
 	void Enter()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PreparePopups();
 	}
 

@@ -34,7 +34,6 @@ public class ScreenTests : GameSession
 			Node(screen, tabs[i] + "Num/label").gameObject.AddComponent<UILabel>();
 		}
 		screen.AddComponent<MessagePanel>();
-		GSNetManager.Instance.SendCGLoadOfflineMessageReq();
 		Assert.True(RunUntil(() => ChatDataManager.Instance.HasNotViewedMsg()), "offline messages");
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, new GameObject("screen"));
 
@@ -61,10 +60,9 @@ public class ScreenTests : GameSession
 	[Fact]
 	public void B2_InnShortcutWalksToTheInnkeeperWhoseDialogEntersTheInn()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		GameObject dialogPrefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_062NPC_DuiHuaKuang);
 		Widgets(dialogPrefab, "tip", "icon", "enter", "closeBtn");
-		OpenMap();
 
 		Call(MainMenu.Instance, "OnClickInnBtn");
 
@@ -83,7 +81,7 @@ public class ScreenTests : GameSession
 	[Fact]
 	public void F15_TreasureIsComposedFromRobbedFragments()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_032Rob_Res), "icon", "bg", "qualitybg", "itemName", "notfull", "main");
 		GameObject screen = new GameObject(Consts.GM_032Rob);
 		Transform[] slots = new Transform[6];
@@ -119,12 +117,9 @@ public class ScreenTests : GameSession
 	public void B4_MainHudShowsTheStatsAndTheLevelUpAndFoldsItsBar()
 	{
 		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		SpriteLink link = Widgets(menu, MenuParts);
-		UILabel mails = Node(menu, "mail/Nom/Nom").gameObject.AddComponent<UILabel>();
-		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
-		MainMenu main = menu.AddComponent<MainMenu>();
-		PlayerLoop.RunFrames(2);
+		MainMenu main = MainMenu.Instance;
+		SpriteLink link = Link(main.gameObject);
+		UILabel mails = Node(main.gameObject, "mail/Nom/Nom").GetComponent<UILabel>();
 
 		Assert.Equal("Tester", link.GetSpriteText("name").text);
 		Assert.Equal(HeroData.Instance.HeroLevel.ToString(), link.GetSpriteText("lv").text);
@@ -164,17 +159,15 @@ public class ScreenTests : GameSession
 		Assert.True(main.nowIsOpen);
 	}
 
-	// B4: the gamble icon follows the server's answer on each role load (here the one after a
-	// reconnect, the menu having been shown with it hidden).
+	// B4: the gamble icon follows the server's answer on each role load: the first load's answer shows
+	// it on the menu that the load showed with it hidden; hidden again, the load after a reconnect too.
 	[Fact]
 	public void B4_GambleIconFollowsTheServerOnRoleLoad()
 	{
 		EnterGame();
-		GameObject menu = new GameObject(Consts.GM_00MainMenu);
-		SpriteLink link = Widgets(menu, MenuParts);
-		Node(menu, "dynamic").gameObject.AddComponent<UIGrid>();
-		MainMenu main = menu.AddComponent<MainMenu>();
-		PlayerLoop.RunFrames(2);
+		MainMenu main = MainMenu.Instance;
+		SpriteLink link = Link(main.gameObject);
+		Assert.True(link.GetTransform("gamble").gameObject.activeSelf);
 		main.HideBtns();
 
 		server.DropClients();
@@ -190,7 +183,7 @@ public class ScreenTests : GameSession
 	[Fact]
 	public void D1_BagRowShowsTheItemCardThenClosesIt()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareBags();
 		Widgets(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_ItemInfo), "newSign", "icon", "quality", "qualityBG", "itemName", "num", "explain", "effect", "closeBtn", "useBtn");
 		BagShowController bag = BagOpened("OnClickBagBtn");
@@ -209,7 +202,7 @@ public class ScreenTests : GameSession
 	[Fact]
 	public void B2_ClosedScreenBringsBackTheOneUnderIt()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		GameObject first = new GameObject("first");
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, first);
 		GameSceneController.Instance.ShowGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, new GameObject("second"));

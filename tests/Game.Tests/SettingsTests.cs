@@ -34,7 +34,6 @@ public class SettingsTests : GameSession
 	public void I2_OtherPlayersShownFollowTheCountChosenInTheDialog()
 	{
 		EnterGame();
-		PrepareMapPrefabs();
 		OpenSettings();
 		GameObject dialog = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_010SheZhi_Res);
 		SpriteLink link = NewLink(dialog);
@@ -43,14 +42,16 @@ public class SettingsTests : GameSession
 		link.buttons = Buttons(dialog, "okBtn", "closeBtn");
 		dialog.AddComponent<OtherPlayersNumModal>();
 
-		// nobody else: the town's other role is not shown once the map has its place
+		// nobody else: the town's other role, drawn when the town opened, is gone once back in town
+		Assert.True(Players().ContainsKey(GameService.TOWN_ROLE_ID));
 		ChooseOtherPlayersNum(0);
 		Assert.Equal(0, PlayerPrefs.GetInt("systemConfig.OtherPlayersNum"));
-		MapController.Instance.gameObject.SendMessage("SendCGGetMapRolesCoordinateReq", SendMessageOptions.RequireReceiver);
-		Assert.True(RunUntil(() => Positions().ContainsKey(GameService.TOWN_ROLE_ID)), "position synced");
-		Assert.False(Players().ContainsKey(GameService.TOWN_ROLE_ID));
+		Shown("btnClose").SendMessage("OnClick", SendMessageOptions.RequireReceiver);
+		Assert.True(RunUntil(() => !Players().ContainsKey(GameService.TOWN_ROLE_ID)), "other role gone");
+		Assert.True(Positions().ContainsKey(GameService.TOWN_ROLE_ID));
 
 		// one other player: shown at once
+		OpenSettings();
 		ChooseOtherPlayersNum(1);
 		// back to the default count (constant 32) for the other tests
 		PlayerPrefs.SetInt("systemConfig.OtherPlayersNum", -1);
@@ -254,10 +255,7 @@ public class SettingsTests : GameSession
 	[Fact]
 	public void I9_TestChannelHidesTheUserCentreButton()
 	{
-		BootToServerList(true);
-		PrepareMainMenu();
-		ConnectAndLogin();
-		EnterGameScene();
+		EnterGame();
 
 		GameObject account = Shown("accountBtn");
 		Assert.Equal(EClientType.ClientType_Test, Consts.CLIENTTYPE);

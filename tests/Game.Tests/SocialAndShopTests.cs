@@ -13,11 +13,10 @@ using Xunit;
 [Collection("Engine")]
 public class SocialAndShopTests : GameSession
 {
-	// In the game with what the screens that are not here would have made (EnterGameWithMenu), and
-	// the success animation (prefab Ani001_ChengGong) with its label.
+	// In the game, with the success animation (prefab Ani001_ChengGong) with its label.
 	void Enter()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		GameObject anim = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.Ani001_ChengGong);
 		if (anim.GetComponent<SpriteLink>() == null)
 			NewLink(anim).dynamicTexts = new[] { new NameToSpriteText { name = "text", text = Node(anim, "text").gameObject.AddComponent<UILabel>() } };

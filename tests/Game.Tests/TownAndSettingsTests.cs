@@ -20,7 +20,7 @@ public class TownAndSettingsTests : GameSession
 	public void B1_HeroAndOtherPlayersAreDrawnInTheTownAndTheHeroWalks()
 	{
 		EnterGame();
-		MapController map = OpenMap();
+		MapController map = MapController.Instance;
 
 		Assert.True(RunUntil(() => Walker("Wanderer") != null && Walker("Follower") != null), "other players drawn");
 		MapHero hero = map.NowMapHero;
@@ -55,17 +55,7 @@ public class TownAndSettingsTests : GameSession
 	[Fact]
 	public void B5_LoginNoticeListsTheRunningActivitiesAndShowsTheOneChosen()
 	{
-		EnterGameWithMenu();
-		GameObject notice = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_065DengLuGongGao);
-		SpriteLink link = Widgets(notice, "title", "closeBtn");
-		Transform[] rows = new Transform[4];
-		for (int i = 0; i < rows.Length; i++)
-		{
-			rows[i] = Node(notice, "activity" + i);
-			Node(notice, "activity" + i + "/title").gameObject.AddComponent<UILabel>();
-		}
-		link.transArr = new[] { new NameTransformArr { name = "activity", transforms = rows } };
-		notice.AddComponent<LoginNoticePanel>();
+		EnterGame();
 
 		Call(MainMenu.Instance, "OnClickLoginNotice");
 
@@ -94,7 +84,7 @@ public class TownAndSettingsTests : GameSession
 	[Fact]
 	public void B6_MailGiftTakenGoesIntoTheBag()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 		uint pills = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5006);
 
@@ -118,7 +108,7 @@ public class TownAndSettingsTests : GameSession
 	[Fact]
 	public void B7_AdventureBoardListsTheAdventuresReachedWithTheOpenOnesMarked()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		GameObject board = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_011QiYu);
 		SpriteLink link = Widgets(board, "item", "item/icon", "item/open", "closeBtn", "BaiJiaYan");
 		GameObject list = Node(board, "list").gameObject;

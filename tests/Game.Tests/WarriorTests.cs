@@ -153,7 +153,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C1_WarriorBagListsTheHeroThenByQualityAndTheSoulTabItsSouls()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 
 		OpenWarriorBag();
 		List<IBagItemBase> warriors = BagRows();
@@ -200,7 +200,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C2_PageShowsTheStatsThatTheFormulasGiveForTheWarrior()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 
 		WarriorDetailPanel page = OpenDetail(1003);
 
@@ -222,7 +222,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C3_EnoughSoulsRecruitTheirWarriorAndTheSoulTabDropsThem()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		// the warrior show window (prefab GM_030DiZiZhanShi) with the parts DiZiShowController looks up
 		Prefab<SpriteLink>(Consts.GM_030DiZiZhanShi, "label:name", "sprite:icon", "sprite:quality", "node:recruit", "node:upgrade");
 		OpenWarriorBag(1);
@@ -239,7 +239,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C4_InnOfNpc2SummonsFreeThenPaidThenTenInARow()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Prefab<InnPanel>("GM_007KeZhan", "button:closeBtn", "button:free2", "button:pay2", "button:series2", "button:free3", "button:pay3", "button:series3");
 		Prefab<SpriteLink>(Consts.GM_060HuoDeDaoJu, "nodes:reward:4=Icon,Quality,Num,Child/L01,Name", "button:btn", "button:okBtn");
 		// what NPC 2's dialog opens
@@ -274,7 +274,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C5_StarUpgradeTakesTheTablesCostAndRaisesTheStats()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Prefab<WarriorSubShengXing>(Consts.GM_005DiZi_shengxing, "node:before=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01",
 			"node:after=L01,L02,L03,L04,L05,L01_01,L02_01,L03_01,L04_01,L05_01", "label:maxStar", "node:compose", "button:UpgradeBtn",
 			"node:compose1=soul,Quality,Icon,cover,Label", "node:compose2=soul,Quality,Icon,cover,Label", "node:compose3=soul,Quality,Icon,cover,Label");
@@ -303,7 +303,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C6_HeroRisesToTheNextTemplateOfItsChainForItsPill()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Prefab<WarriorUpQualitypanel>(Consts.GM_WarriorUpQualityModal, "sprite:icon", "sprite:bg", "label:itemname", "label:num", "label:desc",
 			"button:closeBtn", "button:item", "button:useBtn");
 		Prefab<WarriorUpQualityPropDetail>(Consts.GM_WarriorUpQualityPropModal, "sprite:lasticon", "sprite:lastbg", "sprite:aftericon", "sprite:afterbg",
@@ -343,7 +343,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C7_TransferPassesTheSourcesExpForThePillChosen()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		string[] warrior = { "DiZi/Name", "DiZi/LV/Level", "DiZi/Icon/Icon", "DiZi/Icon/Quality", "DiZi/JiaYi", "BG/QualityBG" };
 		Prefab<TransferPanel>(Consts.GM_036ChuanGong, "node:leftNoWarrior", "node:leftItems", "node:leftResult", "node:rightNoWarrior", "node:rightWarriorList",
 			"node:successorWarrior=" + string.Join(",", warrior), "node:disappearWarrior=" + string.Join(",", warrior), "node:noSwallowedWarrior",
@@ -378,7 +378,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C8_TrainingRollIsShownThenDroppedOrKept()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Prefab<WarriorSubPeiYang>(Consts.GM_005DiZi_PeiYang, "button:developBtn", "button:saveBtn", "button:cancelBtn", "toggles:recipe:2",
 			"label:name", "labels:props:3", "node:saveAnim");
 		OpenDetail(1004, "peiyang");
@@ -407,7 +407,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C9_AcupointDrawnIsShownAndKeptThenFedToItsLevels()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		GameObject meridians = Prefab<WarriorSubTelvarelMai>(Consts.GM_005DiZi_JinMai, "node:nowSelection", "button:changeBtn", "button:saveBtn", "button:upgradeBtn",
 			"node:reached", "node:notReached", "node:upgrade", "nodes:acupoints:3=Effect,Name,Lock,Quality", "label:name", "label:level", "label:effect",
 			"label:desc", "label:drawn");
@@ -473,7 +473,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C10_PickerFillsAnEmptySlotThenADragSwapsWithTheHero()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		BagPrefabs();
 		OpenFormation();
 		SpriteLink formation = Shown<FormSubFormation>().GetComponent<SpriteLink>();
@@ -519,7 +519,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C11_BookRowChosenIsInstalledWithTheFormation()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		FormSubFormBook books = OpenFormBooks();
 		WrapPBUniqueId chosen = (WrapPBUniqueId)BookRows()[2].GetComponent<UIButtonMessage>().data;
 
@@ -539,7 +539,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void C12_BookFedTheOthersRisesByTheirSwallowExp()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		Prefab<FormUpgradeController>(Consts.GM_009ZhenFaZhenJueShengJi, "label:formName", "button:closeBtn", "button:backBtn", "button:okBtn", "button:cancelBtn",
 			"scroll:formList", "label:mycoin", "label:mygold", "label:lv", "label:nowPercent", "label:destLevel", "sprite:icon", "node:currentSign", "slider:nowExp",
 			"nodes:props:9=prop1/Label01,prop1/Label02,prop1/JT01,prop2/Label03,prop2/Label04,prop2/JT02", "node:tipTrans", "node:afterEffect");
@@ -570,7 +570,7 @@ public class WarriorTests : GameSession
 	[Fact]
 	public void RefusedWarriorRequestsChangeNothing()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		uint coin = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_Coin);
 
 		GSNetManager.Instance.SendCGStarUpgradeReq(1003);
