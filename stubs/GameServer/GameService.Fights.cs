@@ -194,8 +194,8 @@ namespace LocalServer
 		}
 
 		// the helpers offered: each warrior that fights beside another player's hero, at that player's level
-		// (its offer id: the player's id, then the warrior's template in four digits)
-		private static List<PBRelyOnCard> HelperOffers()
+		// with that warrior's worth (its offer id: the player's id, then the warrior's template in four digits)
+		private List<PBRelyOnCard> HelperOffers()
 		{
 			List<PBRelyOnCard> offers = new List<PBRelyOnCard>();
 			foreach (KeyValuePair<uint, OtherPlayer> other in others)
@@ -212,6 +212,7 @@ namespace LocalServer
 					level.prop_id = (uint)EWarriorIntProps.EWIP_LEVEL;
 					level.value = other.Value.level;
 					offer.card.int_props.Add(level);
+					offer.social_price = GetProp(NewWarrior(warrior, other.Value.level), EWarriorIntProps.WARRIOR_INT_PROPERTY_PRICE);
 					offers.Add(offer);
 				}
 			}
@@ -253,24 +254,25 @@ namespace LocalServer
 			yield return ack;
 		}
 
-		// a fighter of the helper's formation goes to a position: the helper there, the role's fighter that
-		// stood there taking its old place; or a fighter of the role to the helper's place, the helper to its
+		// a fighter of the role goes to the helper's place, the helper to its (asked first: a helper of the same
+		// template as the fighter moved onto its own place would change nothing); or a fighter of the helper's
+		// formation goes to a position: the helper there, the role's fighter that stood there taking its old place
 		private IEnumerable<object> Answer_CGRelyOnSetFormationReq(CGRelyOnSetFormationReq req)
 		{
 			GCRelyOnSetFormationAck ack = (GCRelyOnSetFormationAck)AckOf("protocol.CGRelyOnSetFormationReq", req);
 			uint occupant = relyPos.FirstOrDefault(p => p.Value == req.pos).Key;
-			if (helper != null && req.pos < 9 && helper.card.template_id == req.templateid)
+			if (helper != null && req.pos == helperPos && relyPos.ContainsKey(req.templateid))
+			{
+				helperPos = relyPos[req.templateid];
+				relyPos[req.templateid] = req.pos;
+			}
+			else if (helper != null && req.pos < 9 && helper.card.template_id == req.templateid)
 			{
 				if (occupant != 0)
 				{
 					relyPos[occupant] = helperPos;
 				}
 				helperPos = req.pos;
-			}
-			else if (helper != null && req.pos == helperPos && relyPos.ContainsKey(req.templateid))
-			{
-				helperPos = relyPos[req.templateid];
-				relyPos[req.templateid] = req.pos;
 			}
 			else
 			{
@@ -513,10 +515,7 @@ namespace LocalServer
 			{
 				uint met = others.Keys.OrderByDescending(id => others[id].level).ElementAt(playersMet++ % others.Count);
 				joustMet = new GCAddJoustRoleNtf();
-				joustMet.role_base = new PBRoleBaseInfo();
-				joustMet.role_base.role_id = met;
-				joustMet.role_base.nick = otherNicks[met];
-				joustMet.role_base.level = others[met].level;
+				joustMet.role_base = BaseInfo(met);
 				joustMet.win_coin = JOUST_COIN_PER_LEVEL * others[met].level;
 				joustMet.lost_coin = JOUST_COIN_PER_LEVEL * others[met].level / 2;
 				return joustMet;

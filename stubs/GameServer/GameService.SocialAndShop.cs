@@ -279,25 +279,62 @@ namespace LocalServer
 			return new[] { ntf, ack };
 		}
 
-		// another player's card; a role not known here does not exist
+		// a player's card: another player's or the role's own; a role not known here does not exist
 		private IEnumerable<object> Answer_CGGetRoleBaseInfoReq(CGGetRoleBaseInfoReq req)
 		{
 			GCGetRoleBaseInfoAck ack = new GCGetRoleBaseInfoAck();
-			ack.role_base = new PBRoleBaseInfo();
-			ack.role_base.role_id = req.role_id;
-			OtherPlayer other;
-			if (others.TryGetValue(req.role_id, out other))
-			{
-				ack.role_base.existance = true;
-				ack.role_base.nick = otherNicks[req.role_id];
-				ack.role_base.icon = string.Empty;
-				ack.role_base.job = other.job;
-				ack.role_base.gender = other.gender;
-				ack.role_base.level = other.level;
-				ack.role_base.title_id = TitleOf(other.level);
-				ack.role_base.template_id = OTHER_HERO;
-			}
+			ack.role_base = BaseInfo(req.role_id);
 			return new object[] { ack };
+		}
+
+		// What a player's card shows: its nick, job, gender, level, title and hero, and its worth, summed as the
+		// client sums a formation's (Card.GetPrice) over the warriors that it fields: the role's hero and fighters,
+		// another player's hero and the warriors of its row at its level.
+		private PBRoleBaseInfo BaseInfo(uint roleId)
+		{
+			MakeWarriors();
+			PBRoleBaseInfo info = new PBRoleBaseInfo();
+			info.role_id = roleId;
+			List<PBBaseWarrior> fielded = new List<PBBaseWarrior>();
+			OtherPlayer other;
+			if (roleId == account.RoleId)
+			{
+				info.nick = account.RoleNick;
+				info.job = account.RoleJob;
+				info.gender = account.RoleGender;
+				info.level = GetProp(hero.base_warrior, EWarriorIntProps.EWIP_LEVEL);
+				info.template_id = hero.base_warrior.template_id;
+				fielded.Add(hero.base_warrior);
+				foreach (uint card in fightPos.Keys)
+				{
+					fielded.Add(cards[card].base_warrior);
+				}
+			}
+			else if (others.TryGetValue(roleId, out other))
+			{
+				info.nick = otherNicks[roleId];
+				info.job = other.job;
+				info.gender = other.gender;
+				info.level = other.level;
+				info.template_id = OTHER_HERO;
+				fielded.Add(NewWarrior(OTHER_HERO, other.level));
+				foreach (uint warrior in other.fighters)
+				{
+					fielded.Add(NewWarrior(warrior, other.level));
+				}
+			}
+			else
+			{
+				return info;
+			}
+			info.existance = true;
+			info.icon = string.Empty;
+			info.title_id = TitleOf(info.level);
+			foreach (PBBaseWarrior w in fielded)
+			{
+				info.price += GetProp(w, EWarriorIntProps.WARRIOR_INT_PROPERTY_PRICE);
+			}
+			return info;
 		}
 
 		// another player's full info: their properties (the role id among them), their hero at its level

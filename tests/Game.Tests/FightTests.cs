@@ -70,9 +70,19 @@ public class FightTests : GameSession
 	}
 
 	[Fact]
-	public void E3_AHelperSwappedWithTheHeroFightsAtItsPlace()
+	public void E3_AHelperSwappedWithTheHeroThenWithTheRolesFighterOfItsTemplateFightsAtItsPlace()
 	{
-		EnterDungeonMap();
+		EnterGameWithMenu();
+		PrepareScreens();
+		// the role's 1003 fielded at position 1 (the formation screen's empty slot, the picker's row), then
+		// the dungeon NPC reached
+		BagPrefabs();
+		SpriteLink formation = OpenFormation().GetComponentInChildren<FormSubFormation>().GetComponent<SpriteLink>();
+		Click(formation.GetTransformArr("allRecvEventTrans")[1]);
+		Assert.True(RunUntil(() => BagRow(1003) != null), "picker");
+		Click(BagRow(1003).GetComponent<SpriteLink>().GetButton("btn"));
+		Assert.True(RunUntil(() => HeroData.Instance.GetWarriorById(1003).pos == 1), "1003 fielded");
+		ReachDungeonNpc();
 		OpenChapter(0);
 		Click(Select(101).GetButton("fightBtn"));
 		Assert.True(RunUntil(() => CompanionController.Instance != null), "helpers offered");
@@ -83,19 +93,22 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => TextOf(offer, "roleName") == "Raider"), "offer shown");
 		Assert.Equal(LanguageManager.Instance.GetTextByIdWithArgs("lvAppend", 15u), TextOf(offer, "level"));
 
-		// the offer's invite button: the helper comes to the first free position (1)
+		// the offer's invite button: the helper comes to the first free position (2)
 		Click(offer.GetButton("btn"));
 		Transform[] slots = null;
 		Assert.True(RunUntil(() => CompanionFormationController.Instance != null
-			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[1].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
+			&& (slots = CompanionFormationController.Instance.GetComponent<SpriteLink>().GetTransformArr("allWarriorTrans"))[2].GetComponent<CompanionFormationFightPos>().BaseWarrior != null), "helper placed");
 
-		// the helper dragged onto the hero, then the challenge button
-		slots[1].gameObject.SendMessage("OnDragDropRelease", slots[0].gameObject, SendMessageOptions.RequireReceiver);
+		// the helper dragged onto the hero, then onto the role's 1003, then the challenge button
+		slots[2].gameObject.SendMessage("OnDragDropRelease", slots[0].gameObject, SendMessageOptions.RequireReceiver);
+		slots[0].gameObject.SendMessage("OnDragDropRelease", slots[1].gameObject, SendMessageOptions.RequireReceiver);
 		CompanionFormationController.Instance.gameObject.SendMessage("OnClickChallenge", SendMessageOptions.RequireReceiver);
 
-		Assert.True(RunUntil(() => Charactors(true).Count == 2), "fight shown");
-		Assert.Equal(FieldPos(0), Charactors(true).Single(c => c.templateId == 1003).pos);
-		Assert.Equal(FieldPos(1), Charactors(true).Single(c => c.templateId == 1001).pos);
+		// the role's 1003 (level 3, the weaker) at the screen's self, the helper and the hero elsewhere
+		Assert.True(RunUntil(() => Charactors(true).Count == 3), "fight shown");
+		Assert.Equal(FieldPos(0), Charactors(true).Where(c => c.templateId == 1003).OrderBy(c => c.NowHP).First().pos);
+		Assert.Equal(FieldPos(1), Charactors(true).Where(c => c.templateId == 1003).OrderBy(c => c.NowHP).Last().pos);
+		Assert.Equal(FieldPos(2), Charactors(true).Single(c => c.templateId == 1001).pos);
 	}
 
 	[Fact]
@@ -372,6 +385,11 @@ public class FightTests : GameSession
 	{
 		EnterGameWithMenu();
 		PrepareScreens();
+		ReachDungeonNpc();
+	}
+
+	void ReachDungeonNpc()
+	{
 		MapController.Instance.gameObject.SendMessage("OnReachNPC", ConfigInstance.Instance().GetNpcTemplateById(8), SendMessageOptions.RequireReceiver);
 		Assert.True(RunUntil(() => NewDungeonMapController.Instance != null && NewDungeonMapController.Instance.GetComponent<SpriteLink>().GetTransformArr("maps")[0].GetComponent<UIButtonMessage>() != null), "chapter map");
 	}
@@ -514,10 +532,11 @@ public class FightTests : GameSession
 			: screen.GetComponentsInChildren<OneCharactor>().Where(c => c.belongToFighter != null && c.belongToFighter.isLeft == left).ToList();
 	}
 
-	// where a formation position of the left side stands on the field (the screen's self at 0)
+	// where a position of the left side's first column (0 to 2) stands on the field: the screen's self at 0,
+	// each next one a step down
 	static Vector3 FieldPos(uint pos)
 	{
-		return pos == 0 ? Vector3.zero : new Vector3(-30f, -70f, -10f);
+		return pos * new Vector3(-30f, -70f, -10f);
 	}
 
 	// the entry of the last advice on the adventure board (prefab part, not here: a blank stand-in

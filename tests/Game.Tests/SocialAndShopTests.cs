@@ -60,6 +60,8 @@ public class SocialAndShopTests : GameSession
 		UIGridDyn lines = link.GetScroll("list").gridDyn;
 		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null), "line shown");
 		Assert.Equal("hi **", TextOf(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "content"));
+		// named from the role's own card
+		Assert.True(RunUntil(() => TextOf(lines.GetGOByIndex(0).GetComponent<SpriteLink>(), "name") == "Tester :"), "line named");
 		Assert.Equal(string.Empty, link.GetTextField("input").value);
 		Assert.True(RunUntil(() => HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems).GetTemplateItemNum(5003) == 2), "speaker taken");
 	}
@@ -174,7 +176,7 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => !HeroData.Instance.HasEnemy(4) && Name(0) == null), "deleted");
 	}
 
-	// G7: a player tapped in the town shows his card: his name, level and signature, and a card for
+	// G7: a player tapped in the town shows his card: his name, level, worth and signature, and a card for
 	// each warrior that fights beside his hero.
 	[Fact]
 	public void G7_TappedPlayersCardShowsHisLevelFightersAndSignature()
@@ -191,6 +193,25 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(new[] { true, true, false, false }, Array.ConvertAll(card.GetTransformArr("card"), t => t.gameObject.activeSelf));
 		Assert.Equal(ConfigInstance.Instance().GetItem(1003).m_AtlasPath + ConfigInstance.Instance().GetItem(1003).m_SpriteName, card.GetTransformArr("card")[0].FindChild("Icon").GetComponent<UISprite>().spriteName);
 		Assert.False(card.GetTransform("without").gameObject.activeSelf);
+		// his worth: what the client sums over the warriors of his formation that the card got
+		Assert.NotEqual(0u, Worth(4));
+		Assert.Equal(Worth(4).ToString(), TextOf(card, "price"));
+
+		// the card closed, another player tapped, his hero alone: another worth
+		Click(card.GetButton("close"));
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance == null), "card closed");
+		Press(MapController.Instance, "OnClickCheckPlayerInfo", 2u);
+		Assert.True(RunUntil(() => CheckPlayerInfoController.Instance != null && TextOf(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "name") == "Wanderer"), "second card shown");
+		Assert.NotEqual(Worth(4), Worth(2));
+		Assert.Equal(Worth(2).ToString(), TextOf(CheckPlayerInfoController.Instance.GetComponent<SpriteLink>(), "price"));
+	}
+
+	// a player's worth as the client sums his formation's (the full info his card asked for)
+	static uint Worth(uint roleId)
+	{
+		uint worth = 0;
+		LocalCacheInfoController.Instance.GetAllPlayerInfo(roleId, (info, data) => worth = info.allInfo.GetFormation().GetPrice(), null);
+		return worth;
 	}
 
 	// G8: a voice signature recorded (the device's recorder done with channel 1) goes up to the

@@ -32,113 +32,6 @@ public class WarriorTests : GameSession
 		Click(pressed.transform);
 	}
 
-	// The parts of a screen's prefab, each "kind:name" (label, sprite, button, node, toggle, slider,
-	// scroll) or "kinds:name:count" for the arrays (labels, nodes, toggles, named name0, name1 ...),
-	// with "=a,b/c" for the children (with a label and a sprite) that each part holds.
-	static SpriteLink Widgets(GameObject go, params string[] specs)
-	{
-		SpriteLink link = go.GetComponent<SpriteLink>() ?? NewLink(go);
-		foreach (string spec in specs)
-		{
-			string[] parts = spec.Split('=');
-			string[] p = parts[0].Split(':');
-			int count = p.Length > 2 ? int.Parse(p[2]) : 1;
-			Transform[] nodes = new Transform[count];
-			for (int i = 0; i < count; i++)
-			{
-				nodes[i] = Widget(go, p.Length > 2 ? p[1] + i : p[1]);
-				foreach (string child in parts.Length > 1 ? parts[1].Split(',') : new string[0])
-					Widget(nodes[i].gameObject, child);
-			}
-			GameObject n = count > 0 ? nodes[0].gameObject : null;
-			switch (p[0])
-			{
-			case "label": link.dynamicTexts = Add(link.dynamicTexts, new NameToSpriteText { name = p[1], text = n.GetComponent<UILabel>() }); break;
-			case "sprite": link.sprites = Add(link.sprites, new NameToSprite { name = p[1], sprite = n.GetComponent<UISprite>() }); break;
-			case "button": link.buttons = Add(link.buttons, Buttons(go, p[1])[0]); break;
-			case "node": link.transforms = Add(link.transforms, new NameToTransform { name = p[1], trans = nodes[0] }); break;
-			case "toggle": link.radioBtns = Add(link.radioBtns, new NameToRadioButton { name = p[1], radioBtn = n.AddComponent<UIToggle>() }); break;
-			case "slider": link.sliders = Add(link.sliders, new NameToSlider { name = p[1], slider = n.AddComponent<UISlider>() }); break;
-			case "scroll":
-				ScrollList scroll = new ScrollList { panel = n.AddComponent<UIScrollView>(), gridDyn = Node(n, "grid").gameObject.AddComponent<UIGridDyn>() };
-				link.scrollLists = Add(link.scrollLists, new NameToScrollList { name = p[1], scroll = scroll });
-				break;
-			case "labels": link.labArr = Add(link.labArr, new NameLableArr { name = p[1], lables = System.Array.ConvertAll(nodes, t => t.GetComponent<UILabel>()) }); break;
-			case "nodes": link.transArr = Add(link.transArr, new NameTransformArr { name = p[1], transforms = nodes }); break;
-			case "toggles": link.checksArr = Add(link.checksArr, new NameUICheckboxArr { name = p[1], checkBoxes = System.Array.ConvertAll(nodes, t => t.gameObject.AddComponent<UIToggle>()) }); break;
-			}
-		}
-		return link;
-	}
-
-	static Transform Widget(GameObject root, string path)
-	{
-		Transform t = Node(root, path);
-		if (t.GetComponent<UILabel>() == null)
-		{
-			t.gameObject.AddComponent<UILabel>();
-			t.gameObject.AddComponent<UISprite>();
-		}
-		return t;
-	}
-
-	static T[] Add<T>(T[] all, T one)
-	{
-		List<T> list = new List<T>(all);
-		list.Add(one);
-		return list.ToArray();
-	}
-
-	// A prefab of the game's screens (not here), given its parts and its script once.
-	static GameObject Prefab<T>(string name, params string[] specs) where T : Component
-	{
-		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + name);
-		if (prefab.GetComponent<SpriteLink>() == null)
-		{
-			Widgets(prefab, specs);
-			if (typeof(T) != typeof(SpriteLink))
-				prefab.AddComponent<T>();
-		}
-		return prefab;
-	}
-
-	// The screen of a kind that is shown (the last made), of the prefab named when one is.
-	static T Shown<T>(string prefab = null) where T : Component
-	{
-		List<T> all = new List<T>(GameSceneController.Instance.GetComponentsInChildren<T>());
-		all.RemoveAll(c => prefab != null && c.name != prefab + "(Clone)");
-		return all.Count == 0 ? null : all[all.Count - 1];
-	}
-
-	// The warrior bag (prefab GM_001BeiBao) with its warrior and soul rows.
-	static void BagPrefabs()
-	{
-		Prefab<BagShowController>(Consts.GM_001BeiBao, "scroll:list", "button:closeBtn", "button:backBtn", "button:helpBtn", "label:page",
-			"toggle:radio=normal/Label,normal/new/Label,single/Label");
-		Prefab<SpriteLink>(Consts.GM_001BeiBao_DiZi, "label:name", "label:desc", "label:level", "label:price", "button:check", "button:btn", "label:btn",
-			"node:compose=Label", "sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:fighter", "node:maxquality",
-			"nodes:starBG:5", "nodes:star:5");
-		Prefab<SpriteLink>(Consts.GM_001BeiBao_Res03_HunPo, "label:name", "label:desc", "label:num", "label:ownTitle", "label:composeNum", "button:btn",
-			"sprite:warrior", "sprite:quality", "sprite:qualityBG", "sprite:jiayi", "node:check");
-		Prefab<SpriteLink>(Consts.GM_001BeiBao_Kong);
-	}
-
-	// The rows the bag's list shows, in their order.
-	static List<IBagItemBase> BagRows()
-	{
-		List<IBagItemBase> rows = new List<IBagItemBase>();
-		UIGridDyn grid = BagManager.Instance.CurrentBagShowController.GetComponent<SpriteLink>().GetScroll("list").gridDyn;
-		for (int i = 0; grid.GetGOByIndex(i) != null; i++)
-			if (grid.GetGOByIndex(i).GetComponent<IBagItemBase>() != null)
-				rows.Add(grid.GetGOByIndex(i).GetComponent<IBagItemBase>());
-		return rows;
-	}
-
-	static IBagItemBase BagRow(uint id)
-	{
-		return BagRows().Find(r => id.Equals(r.itemInfo));
-	}
-
 	// The bag opened by the main menu's warrior button, on its tab (0 warriors, 1 souls).
 	void OpenWarriorBag(int tab = 0)
 	{
@@ -414,7 +307,7 @@ public class WarriorTests : GameSession
 		GameObject feeding = meridians.transform.Find("upgrade").gameObject;
 		if (feeding.GetComponent<AcupointUpgrade>() == null)
 		{
-			Widgets(feeding, "scroll:warriorList", "scroll:soulList", "node:warriorItem=icon,quality,selected", "node:soulItem=icon,quality,selected", "button:okBtn", "button:closeBtn");
+			WidgetsBySpec(feeding, "scroll:warriorList", "scroll:soulList", "node:warriorItem=icon,quality,selected", "node:soulItem=icon,quality,selected", "button:okBtn", "button:closeBtn");
 			feeding.AddComponent<AcupointUpgrade>();
 		}
 		OpenDetail(1001, "jingmai");
@@ -446,28 +339,6 @@ public class WarriorTests : GameSession
 		Assert.True(level > 1);
 		Assert.Null(Of(1004));
 		Assert.Equal(9u, HeroData.Instance.GetItem(1104));
-	}
-
-	// The formation screen (prefab GM_009ZhenFa), its formation and form book tabs and the book rows.
-	static void FormationPrefabs()
-	{
-		Prefab<FormationPanel>(Consts.GM_009ZhenFa, "button:closeBtn", "button:backBtn", "toggle:formation", "toggle:formBook", "toggle:assistWarrior", "toggle:words");
-		Prefab<FormSubFormation>(Consts.GM_009ZhenFa_01BuZhen, "nodes:allRecvEventTrans:9", "nodes:allWarriorTrans:9=Name,Icon,Quality,compose/text,compose/Ani,compose/Label",
-			"button:checkFormBook", "label:formInfoBtnLabel", "label:figterNum", "label:totalPrice", "label:titleEffect", "label:tips", "label:none",
-			"label:formbestuselevel", "label:nowopenratio", "label:forminstruction", "node:formbook=Icon,Quality,type,L01,Name",
-			"node:formBookInfo=00,01,02,03,04,05,06,07,08");
-		Prefab<FormSubFormBook>(Consts.GM_009ZhenFa_02ZhenFa, "button:use", "button:upgrade", "scroll:booklist", "sprite:type", "label:name", "label:lv",
-			"label:btnlabel", "node:currentSign", "labels:props:9");
-		Prefab<SpriteLink>(Consts.GM_009ZhenFa_02ZhenFa_Res, "label:name", "label:lv", "label:exp", "sprite:icon", "sprite:bg", "node:select", "node:information");
-	}
-
-	// The formation screen from the main menu's button.
-	FormationPanel OpenFormation()
-	{
-		FormationPrefabs();
-		Call(MainMenu.Instance, "OnClickFormationBtn");
-		Assert.True(RunUntil(() => Shown<FormSubFormation>() != null), "formation shown");
-		return Shown<FormationPanel>();
 	}
 
 	[Fact]
