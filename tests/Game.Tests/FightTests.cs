@@ -72,7 +72,7 @@ public class FightTests : GameSession
 	[Fact]
 	public void E3_AHelperSwappedWithTheHeroThenWithTheRolesFighterOfItsTemplateFightsAtItsPlace()
 	{
-		EnterGameWithMenu();
+		EnterGame();
 		PrepareScreens();
 		// the role's 1003 fielded at position 1 (the formation screen's empty slot, the picker's row), then
 		// the dungeon NPC reached
