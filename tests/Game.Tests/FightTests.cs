@@ -104,7 +104,7 @@ public class FightTests : GameSession
 		slots[0].gameObject.SendMessage("OnDragDropRelease", slots[1].gameObject, SendMessageOptions.RequireReceiver);
 		CompanionFormationController.Instance.gameObject.SendMessage("OnClickChallenge", SendMessageOptions.RequireReceiver);
 
-		// the role's 1003 (level 3, the weaker) at the screen's self, the helper and the hero elsewhere
+		// the role's 1003 (level 3, the weaker) at the screen's self (0), the helper at 1, the hero at 2
 		Assert.True(RunUntil(() => Charactors(true).Count == 3), "fight shown");
 		Assert.Equal(FieldPos(0), Charactors(true).Where(c => c.templateId == 1003).OrderBy(c => c.NowHP).First().pos);
 		Assert.Equal(FieldPos(1), Charactors(true).Where(c => c.templateId == 1003).OrderBy(c => c.NowHP).Last().pos);
