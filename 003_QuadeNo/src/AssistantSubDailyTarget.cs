@@ -90,24 +90,24 @@ public class AssistantSubDailyTarget : IPanelBase
         data.PBDailyTargetUnit tem0 = HeroData.Instance.GetDailyTargetUnit((data.EDailyTargetType)a);
         data.PBDailyTargetUnit tem1 = HeroData.Instance.GetDailyTargetUnit((data.EDailyTargetType)b);
         //都领取了奖励 按类型大小排序
-        if ((tem0.rewarded == true) && (tem1.rewarded == true))
+        if ((tem0 != null && tem0.rewarded == true) && (tem1 != null && tem1.rewarded == true))
         {
             // Subtraction is on uint and cast to int, so a smaller a wraps first and only becomes
             // negative after the cast; 3 - 7 yields -4.
             return (int)(a - b);
         }
-        if (tem0.rewarded == true)
+        if (tem0 != null && tem0.rewarded == true)
             return 1;
-        if (tem1.rewarded == true)
+        if (tem1 != null && tem1.rewarded == true)
             return -1;
         //都完成次数
-        if ((tem0.done_times >= tempate.times) && (tem1.done_times >= tempate1.times))
+        if ((tem0 != null && tem0.done_times >= tempate.times) && (tem1 != null && tem1.done_times >= tempate1.times))
         {
             return (int)(a - b);
         }
-        if (tem0.done_times >= tempate.times)
+        if (tem0 != null && tem0.done_times >= tempate.times)
             return -1;
-        if (tem1.done_times >= tempate1.times)
+        if (tem1 != null && tem1.done_times >= tempate1.times)
             return 1;
         //完成等级
         if (tempate.openLevel != tempate1.openLevel)

@@ -496,6 +496,23 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(0, HeroData.Instance.GetNotRewardedDailyTarget());
 	}
 
+	// H7: a target that the role has no progress on yet (target 12 not among the role's) is listed
+	[Fact]
+	public void H7_DailyTargetWithoutProgressIsListed()
+	{
+		Enter();
+		PBDailyTargetInfos infos = new PBDailyTargetInfos();
+		infos.units.Add(HeroData.Instance.GetDailyTargetUnit((EDailyTargetType)1));
+		HeroData.Instance.SetDailyTargetInfos(infos);
+		Prefab(Consts.GM_048XiaoZhuShou_02MeiRi_Res, "title", "desc", "gotoBtnName", "rewards", "procedure", "rewardBtnName", "icon", "goto", "reward");
+		GameObject screen = new GameObject(Consts.GM_048XiaoZhuShou);
+		SpriteLink link = Widgets(screen, "procedure");
+		link.scrollLists = new[] { Scroll(screen, "list", true) };
+		screen.AddComponent<AssistantSubDailyTarget>();
+
+		Assert.True(RunUntil(() => link.GetScroll("list").gridDyn.GetGOByIndex(1) != null), "targets listed");
+	}
+
 	// H8: a wrong code is refused; the right one (trimmed) gives its loot row, once
 	[Fact]
 	public void H8_CdKeyGivesItsLootOnce()
