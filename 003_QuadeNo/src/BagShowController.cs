@@ -750,7 +750,7 @@ public class BagShowController : IPanelBase
         {
             return (int)(wLWeapon.ItemID - wWeapon.ItemID);
         }
-        return 1;
+        return 0;
     }
 
     #region 实现IContentProvider
