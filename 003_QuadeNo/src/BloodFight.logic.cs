@@ -396,6 +396,8 @@ public class BloodFightSaoDangController : MonoBehaviour
 
     private bool                                play = true;
 
+    private bool                                waitReply = false;
+
     public BloodFightSaoDangController()
     {
     }
@@ -490,15 +492,18 @@ public class BloodFightSaoDangController : MonoBehaviour
     }
 
     /// <summary>
-    /// Toggles pause. Resuming schedules a request; pausing cancels any pending one with
-    /// CancelInvoke.
+    /// Toggles pause. Resuming schedules a request unless one still awaits its reply; pausing
+    /// cancels any pending one with CancelInvoke.
     /// </summary>
     void OnClickStart()
     {
         if(!play)
         {      
             play = !play;
-            Sleep();
+            if(!waitReply)
+            {
+                Sleep();
+            }
             LanguageManager.Instance.SetSpriteTextWithStringId(
                                                         spritelink.GetButton("start").gameObject.GetComponentInChildren<UILabel>(),
                                                         "static.pause"
@@ -525,6 +530,7 @@ public class BloodFightSaoDangController : MonoBehaviour
     /// </summary>
     public void OnRecvMopUpResult(GCBloodFightMopUpAck data)
     {
+        waitReply = false;
         if(null == data)
         {
             return;
@@ -859,6 +865,7 @@ public class BloodFightSaoDangController : MonoBehaviour
         }
         if (play)
         {
+            waitReply = true;
             GSNetManager.Instance.SendCGBloodFightMopUpReq();
         }
     }

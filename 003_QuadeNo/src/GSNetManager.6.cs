@@ -652,7 +652,7 @@ public partial class GSNetManager : INetManager
 		if (ack.error_code != 0)
 		{
 			ErrorCodeController.Instance.ShowError(ack.error_code);
-			return;
+			ack = null;
 		}
 		if (BloodFightSaoDangController.Instance != null)
 		{
