@@ -140,14 +140,13 @@ public class BloodFightBase : IAdventureBase
 			if (list != null && list.Count > 1) {
 				list = list[1] as ArrayList;
 				string soundName = list [0].ToString ();
-				// An empty sound name returns here, so the challenge screen is not opened on that
-				// click.
-				if (String.IsNullOrEmpty (soundName))
-					return;
-				// The constant 212 float is truncated to uint before the random check.
-				uint constValue = (uint)ConfigInstance.Instance ().GetConstantFloatValue (212u);
-				if (UIHelper.RandomChecker (constValue)) {
-					SoundManager.Instance ().PlaySound (soundName);
+				// An empty sound name skips the voice line on that click.
+				if (!String.IsNullOrEmpty (soundName)) {
+					// The constant 212 float is truncated to uint before the random check.
+					uint constValue = (uint)ConfigInstance.Instance ().GetConstantFloatValue (212u);
+					if (UIHelper.RandomChecker (constValue)) {
+						SoundManager.Instance ().PlaySound (soundName);
+					}
 				}
 			}
 		}
