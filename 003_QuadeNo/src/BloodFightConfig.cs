@@ -93,9 +93,8 @@ public class BloodFightConfig : QuadeNoConfigBase
                     point++;
                 }
                 aBloodFight.point = point;
-                // Add throws on a duplicate id, so rows loaded earlier by text or a repeated call
-                // stop the read here.
-                allitems.Add(aBloodFight.id, aBloodFight);
+                // Rows loaded earlier by text or a repeated call are replaced in place.
+                allitems[aBloodFight.id] = aBloodFight;
             }
             aReader.Close();
         }
