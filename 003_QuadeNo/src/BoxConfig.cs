@@ -100,8 +100,8 @@ public class BoxConfig : QuadeNoConfigBase
                     uint templateID = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetTemplateIdByBoxId(boxId);
                     if (0 != templateID)
                     {
-                        // A zero template id is not cached, so the lookup below throws
-                        // KeyNotFoundException for it.
+                        // A zero template id is not cached, so the lookup below returns 0
+                        // for it.
                         key2Box[id] = templateID;
                     }
                 }
@@ -113,7 +113,8 @@ public class BoxConfig : QuadeNoConfigBase
                 return 0;
             }
         }
-        return key2Box[id];
+        uint cachedId;
+        return key2Box.TryGetValue(id, out cachedId) ? cachedId : 0;
     }
 
     #region 列属性
