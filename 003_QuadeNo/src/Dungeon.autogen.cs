@@ -262,8 +262,8 @@ public class LevelConfig : QuadeNoConfigBase
     public uint GetOpenLevelBySkillSlotId(uint slotId)
     {
         // Slots at or past MAX_SKILL_SLOT_NUM return 0. Slots that no level opens also return 0.
-        // GetAllData is never called here, so the answer stays 0 until another method of this
-        // class has loaded the table.
+        // GetAllData loads the table first if no method of this class has loaded it yet.
+        GetAllData();
         if(slotId < Consts.MAX_SKILL_SLOT_NUM)
         {
             return this.skillSlotNum[slotId];
