@@ -328,7 +328,7 @@ public class DungeonConfig : QuadeNoConfigBase
         // At most the first three ids from the JSON list are kept.
         for (int i = 0; i < 3; ++i)
         {
-            if (i < itemIdArray.Count)
+            if (itemIdArray != null && i < itemIdArray.Count)
             {
                 newDungeon.lootList.Add(uint.Parse(itemIdArray[i].ToString()));
             }
@@ -346,7 +346,7 @@ public class DungeonConfig : QuadeNoConfigBase
                 {
                     allLootItemIds.Add(newDungeon.dailyLoot);
                 }
-                allLootItemIds.Sort(SortItemByTypeAndQuality);
+                allLootItemIds.Sort((a, b) => SortItemByTypeAndQuality(b, a));
                 for (int lootIndex = 0; lootIndex < allLootItemIds.Count; lootIndex++)
                 {
                     if (lootIndex >= 3)
