@@ -7,6 +7,7 @@ using System.Collections.Generic;
 public class FightAnimaConfig: QuadeNo.QuadeNoConfigBase
 {
 	private Dictionary<uint, FightAnimaBase> allItems = new Dictionary<uint, FightAnimaBase>();
+	private bool allItemsLoaded = false;
 	public FightAnimaConfig(string name):base(name)
 	{
 		this.tableIndex = "ID";
@@ -78,12 +79,12 @@ public class FightAnimaConfig: QuadeNo.QuadeNoConfigBase
 	}
 
 	/// <summary>
-	/// Loads the whole table only while the cache is empty; once any single ID has been cached by
-	/// GetFightAnimaById, this returns just the cached rows.
+	/// Loads the whole table until one full load has succeeded, even if single IDs were already
+	/// cached by GetFightAnimaById; later calls return the cached rows.
 	/// </summary>
 	public Dictionary<uint, FightAnimaBase> GetAllFightAnim()
 	{
-		if(this.allItems.Count == 0)
+		if(!this.allItemsLoaded)
 		{
 			Mono.Data.Sqlite.SqliteDataReader r = ServerData.Instance.DB.Command(string.Format("SELECT * FROM {0}",this.configName));
 			if(null == r)
@@ -113,6 +114,7 @@ public class FightAnimaConfig: QuadeNo.QuadeNoConfigBase
 					this.allItems[templ.m_ID] = templ;
 				}
 				r.Close();
+				this.allItemsLoaded = true;
 			}
 			catch(System.Exception e)
 			{
