@@ -19,8 +19,8 @@ public class FightBGConfig: QuadeNo.QuadeNoConfigBase
 		this.tableIndex = "ID";
 	}
 	/// <summary>
-	/// Fills allItems from text but not allFightBGIDs, so GetRandomBG after this path draws from an
-	/// empty ID list.
+	/// Fills allItems and allFightBGIDs from text, so GetRandomBG after this path draws from the
+	/// loaded IDs.
 	/// </summary>
 	public override bool LoadConfigFromText(string text)
 	{
@@ -30,12 +30,14 @@ public class FightBGConfig: QuadeNo.QuadeNoConfigBase
 			return false;
 		}
 		this.allItems.Clear();
+		this.allFightBGIDs.Clear();
 		for(int i = 0;i < config.GetCount();i++)
 		{
 			FightBGTemplate templ = new FightBGTemplate();
 			templ.id = uint.Parse(config.GetString(i,"ID"));
 			templ.atlasResName = config.GetString(i,"战斗背景atlas");
 			templ.spriteName = config.GetString(i,"战斗背景sprite");
+			this.allFightBGIDs.Add(templ.id);
 			this.allItems[templ.id] = templ;
 		}
 		return true;
