@@ -319,8 +319,11 @@ public partial class FightController : MonoBehaviour
                 if (skillItem.Quality <= (uint)data.EItemQuality.EIQ_PINK)        //白绿蓝紫金 0123 4
                 {
                     // ShowSkillName always works on attackers[0], so with several low-quality
-                    // attackers it runs again for the same first attacker on each pass.
-                    ShowSkillName();
+                    // attackers it runs only on the first pass.
+                    if (0 == i)
+                    {
+                        ShowSkillName();
+                    }
                     c.PlayAnim(OneCharactor.CharactorAnim.Anim_Use, false, null, false, 1f);
                     skillBase = ((SkillConfig)ConfigInstance.Instance()
                         .GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Skill)).GetSkillById(skillItem.SublistID);
@@ -588,10 +591,10 @@ public partial class FightController : MonoBehaviour
                 }
                 catch (System.Exception e)
                 {
-                    UnityEngine.Debug.LogError(skillBase.attackedEffect + "is Destroy too soon!" + e.ToString());
+                    UnityEngine.Debug.LogError((null != skillBase ? skillBase.attackedEffect : effectGO.name) + "is Destroy too soon!" + e.ToString());
                     nowEffectPlayOver = true;
                     PlayAttackedAnim();
-                    return;
+                    break;
                 }
                 if (null != aniEvent)
                 {
@@ -752,7 +755,7 @@ public partial class FightController : MonoBehaviour
                 // shows -100.
                 c.ShowText("SB", (int)(de.recover - de.hurt), 1);
             }
-            else if (de.crit && de.shove)    //暴击
+            else if (de.crit)    //暴击
             {
                 c.ShowText("BJ", 0, 1);
                 if (de.shove)
