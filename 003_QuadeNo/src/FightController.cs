@@ -727,6 +727,11 @@ public partial class FightController : MonoBehaviour
 
 	}
 	
+	private void ShowEndFightBtnDelayed()
+	{
+		ShowEndFightBtn(true);
+	}
+	
 	private void ChangeBGMAndStartPlayFightFrames()
 	{
 		SoundManager.Instance().PlayMusic(FIGHT_MUSIC_PATH);
@@ -789,9 +794,9 @@ public partial class FightController : MonoBehaviour
 		}
 		else if(_fightType == FightType.WorldBoss)
 		{
-			// Invoke calls ShowEndFightBtn with its default argument, so the button turns on after
+			// Invoke calls ShowEndFightBtnDelayed, so the button turns on after
 			// ShowEndFightBtnTime seconds.
-			Invoke("ShowEndFightBtn", ShowEndFightBtnTime);
+			Invoke("ShowEndFightBtnDelayed", ShowEndFightBtnTime);
 			showEndButtonAfterFirstRound = true;
 		}
 		else if(_fightType == FightType.BloodFight)
@@ -807,7 +812,7 @@ public partial class FightController : MonoBehaviour
 			}
 			else
 			{
-				Invoke("ShowEndFightBtn", ShowEndFightBtnTime);
+				Invoke("ShowEndFightBtnDelayed", ShowEndFightBtnTime);
 			}
 		}
 

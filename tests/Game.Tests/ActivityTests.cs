@@ -343,6 +343,22 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID) == 5), "next floor");
 	}
 
+	// F7: below the VIP level of fast blood fights (2, vipcontrol.txt) the fight's end button comes after its delay
+	[Fact]
+	public void F7_BloodFightBelowTheFastFightVipCanBeEndedAfterTheDelay()
+	{
+		EnterWithBoard();
+		PrepareBloodFight();
+		SpriteLink panel = Link(Rush().gameObject);
+		ChooseCard(2);
+		Assert.True(RunUntil(() => panel.GetButton("fight01").GetComponent<UIButtonMessage>() != null), "roads");
+		Click(panel.GetButton("fight01"));
+		Assert.True(RunUntil(() => FightController.Instance.IsFighting), "fight");
+		UIButtonMessage end = Link(Shown(Consts.GM_03Fight + "(Clone)")).GetButton("endFightBtn").GetComponent<UIButtonMessage>();
+		Assert.True(RunUntil(() => !end.enabled), "end button off as the fight starts");
+		Assert.True(Played(() => end.enabled || !FightController.Instance.IsFighting) && end.enabled, "end button");
+	}
+
 	// F8: the rank screen from the page asks for the three boards and shows the four-card board, where
 	// the role's row (level 5: three cards) shows its best stars, ranked below a better record; the five
 	// tab shows its own board in place of it, without the role
