@@ -267,7 +267,7 @@ public class FormUpgradeController : IPanelBase
         // Simulates the upgrade without changing the book: stored exp plus swallow exp is spent
         // level by level. Example: 30 stored + 100 gained with 50 per level gives two levels and
         // 30 left over. Stops at the max level from GetItemMaxLevel.
-        while (curLvExp >= levelUpNeedExp)
+        while (curLevel < destLavel && curLvExp >= levelUpNeedExp)
         {
             curLvExp -= levelUpNeedExp;
             curLevel++;
