@@ -285,9 +285,9 @@ public partial class GSNetManager : INetManager
 						tagNow = Consts.GetTruePushTag(conf.id,Utility.WeekInterval(conf.week,weekDay)+conf.interval*counter);	
 					}
 					// The tag is computed for every repetition, but a push is only launched when
-					// state is 1. The fire time always uses the non-weekly offset.
+					// state is 1. The fire time uses the same day offset as the tag.
 					if(conf.state == 1)
-						NativeInterface.LaunchLocalPush_Wrapper(tagNow,(int)Utility.GetNextDaysTime(counter+conf.interval*counter,conf.m_hour,conf.m_minute),
+						NativeInterface.LaunchLocalPush_Wrapper(tagNow,(int)Utility.GetNextDaysTime(conf.week==0 ? counter+conf.interval*counter : Utility.WeekInterval(conf.week,weekDay)+conf.interval*counter,conf.m_hour,conf.m_minute),
 														LanguageManager.Instance.GetTextById(conf.stringId));
 				}
 			}
