@@ -563,7 +563,10 @@ public partial class GSNetManager : INetManager
         if (msg.err_code != 0)
         {
             ErrorCodeController.Instance.ShowError(msg.err_code);
-            SkillUpgradeController.Instance.RefreshSpec();
+            if (SkillUpgradeController.Instance != null)
+            {
+                SkillUpgradeController.Instance.RefreshSpec();
+            }
             return;
         }
 
@@ -909,7 +912,10 @@ public partial class GSNetManager : INetManager
 
         if (msg.err_code == 0)
         {
-            NewSingleDungeonController.Instance.OnRecvReward(msg.loot_reward);
+            if (NewSingleDungeonController.Instance != null)
+            {
+                NewSingleDungeonController.Instance.OnRecvReward(msg.loot_reward);
+            }
         }
         else
         {
