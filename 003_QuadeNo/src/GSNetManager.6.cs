@@ -854,11 +854,11 @@ public partial class GSNetManager : INetManager
     private void _ProcessGCChangeSignatureAck(object obj)
     {
         GCChangeSignatureAck ack = obj as GCChangeSignatureAck;
-        // A non-zero error code is shown, but the handler goes on and still plays the success
-        // animation and closes both dialogs.
+        // A non-zero error code is shown and the handler stops there.
         if (ack.err_code != 0)
         {
             ErrorCodeController.Instance.ShowError(ack.err_code);
+            return;
         }
 
         GameSceneController.Instance.PlaySuccessAnim(LanguageManager.Instance.GetTextById("static.sign.success"));

@@ -235,6 +235,20 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(4u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VoiceTime));
 	}
 
+	// G8: a signature change that the server refuses leaves the old voice file in place
+	[Fact]
+	public void G8_RefusedSignatureKeepsTheOldVoice()
+	{
+		Enter();
+		string voices = Utility.GetDataPath() + MyId + "/AV/";
+		Directory.CreateDirectory(voices);
+		Record(voices, "first", 2000);
+		Assert.True(RunUntil(() => Signature() != string.Empty), "signature set");
+
+		GSNetManager.Instance.DealPacket("protocol.GCChangeSignatureAck", new GCChangeSignatureAck { err_code = 1, old_voice_name = Signature() });
+		Assert.Equal("first", File.ReadAllText(voices + Signature()));
+	}
+
 	// what the device's recorder hands back once it stops: its file, the role, the milliseconds, the channel
 	static void Record(string voices, string content, int ms)
 	{
