@@ -108,6 +108,7 @@ public class GameSceneController : ISceneController
     private int lastSkillNum;
 
     private List<string> waveTexts = new List<string>();
+    private List<string> boxTexts = new List<string>();
     private int waveLabelSize;
     private float worldWavePrimPos;
     private float worldWaveOverPos;
@@ -2050,9 +2051,9 @@ public class GameSceneController : ISceneController
 	{
 		if (null != reward)
 		{
-		    // waveTexts is shared with the floating-notice queue. Clearing it here drops any
-		    // notices still waiting.
-		    waveTexts.Clear();
+		    // boxTexts holds only the reward box texts, so clearing it leaves the floating-notice
+		    // queue intact.
+		    boxTexts.Clear();
 			Dictionary<uint, uint> rewards = new Dictionary<uint, uint> ();
             for (int i = 0; i < reward.equips.Count; i++)
             {
@@ -2131,7 +2132,7 @@ public class GameSceneController : ISceneController
             }
             for (int i = 0; i < reward.param_awards.Count; i++)
     		{
-				waveTexts.Add(LanguageManager.Instance.GetTextById(((EParamAwardType)reward.param_awards[i].param_award_type).ToString()) + ":" + reward.param_awards[i].value);
+				boxTexts.Add(LanguageManager.Instance.GetTextById(((EParamAwardType)reward.param_awards[i].param_award_type).ToString()) + ":" + reward.param_awards[i].value);
     		}
 			
 			
@@ -2148,14 +2149,14 @@ public class GameSceneController : ISceneController
                     {
                         continue;
                     }
-                    waveTexts.Add(item.m_ItemName + ":" + itemNum);
+                    boxTexts.Add(item.m_ItemName + ":" + itemNum);
             }
 			
             GameObject boxGO = ShowGO(CAMERA_LAYER.GS_CMAP, ANCHOR_LAYER.GS_UI_ANIM, Consts.GamePrefabPath + Consts.Ani007_KaiBaoXiang);
             UILabel label = boxGO.transform.FindChild("Label").GetComponent<UILabel>();
             // The first text is shown directly. ShowNextText removes it when the label's
             // "animStart" tween begins and clones the label for the next entry.
-            LanguageManager.Instance.SetSpriteText(label, waveTexts[0]);
+            LanguageManager.Instance.SetSpriteText(label, boxTexts[0]);
             // The label prefab must carry a tween tagged "animStart", or this lookup fails.
             UITweener tween = UITweener.GetEvent(label.gameObject, "animStart");
             tween.callWhenStarted = "ShowNextText";
@@ -2168,13 +2169,13 @@ public class GameSceneController : ISceneController
     /// <param name="tween"></param>
     private void ShowNextText(UITweener tween)
     {
-        waveTexts.RemoveAt(0);
-        if (waveTexts.Count > 0)
+        boxTexts.RemoveAt(0);
+        if (boxTexts.Count > 0)
         {
             GameObject go = UIHelper.AddChild(tween.transform.parent.gameObject
                 , tween.gameObject);
             UILabel goLb = go.GetComponent<UILabel>();
-            LanguageManager.Instance.SetSpriteText(goLb, waveTexts[0]);
+            LanguageManager.Instance.SetSpriteText(goLb, boxTexts[0]);
 
             UITweener tweenTemp = UITweener.GetEvent(goLb.gameObject, "animStart");
             // The clone copies the running tweens. They are disabled, reset and re-enabled so the
