@@ -88,6 +88,7 @@ public class ImageManager : MonoBehaviour {
             int length = (int)fileInfo.Length;
             byte[] grabData = new byte[length];
             stream.Read(grabData, 0, length);
+            stream.Close();
             // 3 add texture to atlase
             if (!texture.LoadImage(grabData)) {
                 Debug.LogWarning("Load image failed: " + path);
@@ -125,6 +126,7 @@ public class ImageManager : MonoBehaviour {
         int length = (int)fileInfo.Length;
         byte[] grabData = new byte[length];
         stream.Read(grabData, 0, length);
+        stream.Close();
         // 3 add texture to atlase
         if (!texture.LoadImage(grabData)) {
             Debug.LogWarning("Load image failed: " + path2);
