@@ -1165,6 +1165,7 @@ public class LoginSceneController : ISceneController
 			}
 		} else {
 			Debug.LogWarning ("WWW Error: " + www.error);
+			BlockManager.Instance ().Unblock ();
 		}
 	}
 
