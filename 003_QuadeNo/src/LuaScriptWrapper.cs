@@ -209,6 +209,7 @@ public class LuaScriptWrapper : MonoBehaviour
 			if (!ret)
 			{
 				UnityEngine.Debug.LogError("UnZip file failed, err: " + errMsg);
+				ShowLoadScriptFailure();
 			}
             else
 			{
@@ -261,7 +262,7 @@ public class LuaScriptWrapper : MonoBehaviour
 				wwwReq = null;
 			}
 			
-			OnCopyScriptZipFileEnd(false);
+			ShowLoadScriptFailure();
 		}
 	}
 	
@@ -276,12 +277,14 @@ public class LuaScriptWrapper : MonoBehaviour
 			if(((int)ThreadStatus.LUA_OK) != ((int)status))
 			{
 				UnityEngine.Debug.LogError("Do file failed, status: " + status);
+				ShowLoadScriptFailure();
 				return;
 			}
 			
             if (!Lua.IsTable(-1)) 
 			{
                 UnityEngine.Debug.LogError("framework main's return value is not a table");
+                ShowLoadScriptFailure();
                 return;
             }
 			
@@ -443,7 +446,7 @@ public class LuaScriptWrapper : MonoBehaviour
         Dictionary<string, float> retDic = Instance.CalcWithFormula(funcName, p);
 
         uint retVal = 0;
-        if (retDic.ContainsKey(resultStr))
+        if (retDic.ContainsKey(resultStr) && retDic[resultStr] > 0)
         {
             retVal = (uint)(decimal)retDic[resultStr];
         }
