@@ -131,6 +131,7 @@ public abstract class MapCharactorBase : MonoBehaviour {
 		state = EMapCharMoveState.Moving;
 		if (navMeshAgent != null && navMeshAgent.enabled) {
 			navMeshAgent.SetDestination(targetPos);
+			navMeshAgent.Resume();
 			navMeshAgent.speed = speedRatio * nowMoveSpeed;
 			if (moveToNPC) {
 				navMeshAgent.stoppingDistance = 3f;
@@ -150,7 +151,9 @@ public abstract class MapCharactorBase : MonoBehaviour {
 		// Has no effect when already standing. The speed ratio goes back to 1 and the idle
 		// animation plays.
 		if (state != EMapCharMoveState.Standing) {
-			navMeshAgent.Stop();
+			if (navMeshAgent != null) {
+				navMeshAgent.Stop();
+			}
 			state = EMapCharMoveState.Standing;
 			nowSpeedRatio = 1f;
 			PlayAnim(EMapCharAnim.Idle);
@@ -161,7 +164,7 @@ public abstract class MapCharactorBase : MonoBehaviour {
 	}
 	
 	public virtual void OnUpdate(float delta) {
-		if (state == EMapCharMoveState.Moving) {
+		if (state == EMapCharMoveState.Moving && navMeshAgent != null) {
 			// Arrival needs a finished path calculation and a remaining distance within the
 			// stopping distance. State is reset before the callback, so the callback can start a
 			// new move.

@@ -67,6 +67,11 @@ namespace UnityEngine
 			havePath = false;
 		}
 
+		public void Resume()
+		{
+			havePath = true;
+		}
+
 		void Update()
 		{
 			if (!havePath || arrived)
