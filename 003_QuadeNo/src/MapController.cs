@@ -770,6 +770,7 @@ public class MapController : MonoBehaviour, IMessageHander
             MapPlayer player = otherPlayers[cacheKeys[i]];
             if( player != null && player.gameObject != null )
             {
+                allMapChars.Remove(player);
                 GameObject.Destroy(player.gameObject);
             }
         }        
