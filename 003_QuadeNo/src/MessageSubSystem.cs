@@ -524,6 +524,8 @@ public class MessageSubSystem : IPanelBase
                 break;
             case (uint)MessageData.SubType.MST_SLOT_WIN:
             case (uint)MessageData.SubType.MST_SLOT_LOSE:
+            case (uint)MessageData.SubType.MST_SWORD_WIN:
+            case (uint)MessageData.SubType.MST_SWORD_LOSE:
                 _SetInfo_Slot(go, md);
                 break;
             default: break;
@@ -943,11 +945,13 @@ public class MessageSubSystem : IPanelBase
         UISprite sprtResult = spriteLink.GetPackedSprite("fightResult");
         sprtResult.gameObject.SetActive(true);
 
-        if (md.msg.sub_type == (uint)MessageData.SubType.MST_SLOT_WIN)
+        if (md.msg.sub_type == (uint)MessageData.SubType.MST_SLOT_WIN
+            || md.msg.sub_type == (uint)MessageData.SubType.MST_SWORD_WIN)
         {
             sprtResult.spriteName = winIcon;
         }
-        else if (md.msg.sub_type == (uint)MessageData.SubType.MST_SLOT_LOSE)
+        else if (md.msg.sub_type == (uint)MessageData.SubType.MST_SLOT_LOSE
+            || md.msg.sub_type == (uint)MessageData.SubType.MST_SWORD_LOSE)
         {
             sprtResult.spriteName = loseIcon;
         }

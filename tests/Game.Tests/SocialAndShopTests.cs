@@ -84,6 +84,28 @@ public class SocialAndShopTests : GameSession
 		Assert.True(HeroData.Instance.HasEnemy(5));
 	}
 
+	// G2: a sword arena report that comes in while the system page is open names the player who
+	// fought the role and shows the fight's result.
+	[Fact]
+	public void G2_SwordArenaReportNamesItsPlayer()
+	{
+		Enter();
+		UIGridDyn rows = SystemPage();
+		Assert.True(RunUntil(() => rows.GetGOByIndex(2) != null), "messages listed");
+		GCRecvMessageNtf report = new GCRecvMessageNtf();
+		report.type = (uint)EMessageType.Email_Recive;
+		report.sub_type = (uint)MessageData.SubType.MST_SWORD_LOSE;
+		report.sender = 4;
+		report.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		report.seq = 9;
+		report.message = new PBMessageDB();
+		report.message.message = "Raider took your rank.";
+		Call(GSNetManager.Instance, "_ProccessGCRecvMessageNtf", report);
+
+		Assert.True(RunUntil(() => rows.GetGOByIndex(3) != null && TextOf(rows.GetGOByIndex(3).GetComponent<SpriteLink>(), "roleName") == "Raider"), "report names its player");
+		Assert.Equal("044Bai", rows.GetGOByIndex(3).GetComponent<SpriteLink>().GetPackedSprite("fightResult").spriteName);
+	}
+
 	// G3: a friend row's chat button opens the private chat with that player; a line typed and sent
 	// shows in it with its bad words masked; in voice mode, what the device records goes up to the
 	// voice centre and shows in the chat as a voice line of its seconds, kept under the centre's name.
