@@ -1,4 +1,5 @@
 using System.Timers;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using data;
@@ -46,15 +47,15 @@ public class NativeInterface
     public const int DIALOG_TYPE_OK_CANCEL = 1;
 
     /// <summary>
-    /// Resolved once when the class is first touched, on every platform, so the first use of any
-    /// member creates the Java class handle.
+    /// Resolved once when the class is first touched; on Android the first use of any member
+    /// creates the Java class handle, elsewhere it stays null.
     /// </summary>
-    static private AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+    static private AndroidJavaClass jc = Application.platform == RuntimePlatform.Android ? new AndroidJavaClass("com.unity3d.player.UnityPlayer") : null;
     /// <summary>
     /// Shared handle to the current Android activity; every wrapper method name below must match a
     /// public method on that activity.
     /// </summary>
-    public static AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+    public static AndroidJavaObject jo = jc != null ? jc.GetStatic<AndroidJavaObject>("currentActivity") : null;
 
     /// <summary>
     /// Button result strings, distinct from the dialog type codes above.
@@ -103,9 +104,9 @@ public class NativeInterface
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            // Prices travel as strings formatted with the current culture, while count stays an
+            // Prices travel as strings formatted with the invariant culture, while count stays an
             // int.
-            jo.Call("buyCommodity", new object[] { orderId, productId, productName, productPrice.ToString(), productOriginalPrice.ToString(), count });
+            jo.Call("buyCommodity", new object[] { orderId, productId, productName, productPrice.ToString(CultureInfo.InvariantCulture), productOriginalPrice.ToString(CultureInfo.InvariantCulture), count });
             return 1;
         }
         else
@@ -375,15 +376,18 @@ public class NativeInterface
     }
 
     /// <summary>
-    /// No platform check, so calling this off Android goes straight to the shared activity handle;
-    /// the chosen button result is sent back to sendObj.sendMethod.
+    /// No platform check; off Android there is no activity handle and nothing is shown. The chosen
+    /// button result is sent back to sendObj.sendMethod.
     /// </summary>
     public static void PopupDialog_Wrapper(string title, string tip, int type, string sendObj, string sendMethod, string sendMsgOK, string sendMsgCancel)
     {
         // Order must match the activity's showDialog parameters; type takes DIALOG_TYPE_OK or
         // DIALOG_TYPE_OK_CANCEL.
         object[] send_args = { title, tip, type, sendObj, sendMethod, sendMsgOK, sendMsgCancel };
-        jo.Call("showDialog", send_args);
+        if (jo != null)
+        {
+            jo.Call("showDialog", send_args);
+        }
     }
 
     public static void LaunchLocalPush_Wrapper(int tag, int afterTime, string alertMessage)
