@@ -183,6 +183,16 @@ public class NdInterface : MonoBehaviour {
             data["ClientType"] = (uint)Consts.CLIENTTYPE;
 
             StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, "" + (uint)EPlatform.UC);
+
+            CGLoginReq loginReq = new CGLoginReq();
+            loginReq.info = MiniJSON.jsonEncode(data);
+            loginReq.device = NativeInterface.GetDeviceType_Wrapper();
+            loginReq.mac = NativeInterface.GetMacAddr_Wrapper();
+            loginReq.imei = NativeInterface.GetIMEI_Wrapper();
+            loginReq.imsi = NativeInterface.GetIMSI_Wrapper();
+            loginReq.tc = NativeInterface.GetTC_Wrapper();
+            loginReq.network = NativeInterface.GetNetWork_Wrapper();
+            LSNetManager.Instance.SendData<CGLoginReq>("protocol.CGLoginReq", loginReq, false);
         }
         else if (null != www)
         {
