@@ -584,7 +584,7 @@ public class NewSingleDungeonController : IPanelBase
 		// so list stays null.
 		for (int i = 0; i < transformArr.Length; i++)
 		{
-			if (i >= list.Count)
+			if (list == null || i >= list.Count)
 			{
 				transformArr[i].gameObject.SetActive(value: false);
 				continue;
