@@ -284,7 +284,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
             {
                 // Each background sprite stands for two star points; maxStar 5 shows backgrounds
                 // for i = 0, 1 and 2.
-                if (i * 2 <= maxStar)
+                if (i * 2 < maxStar)
                 {
                     tArrBG[i].gameObject.SetActive(true);
                 }
