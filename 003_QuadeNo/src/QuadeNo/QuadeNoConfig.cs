@@ -170,6 +170,8 @@ namespace QuadeNo
 			// One transaction around drop, create and all inserts keeps the import fast and
 			// replaces the table as a whole.
 			db.Command("BEGIN");
+			try
+			{
 			db.DropTable(this.configName);
 			db.CreateTable(this.configName, headers, columnTypes);
 
@@ -223,6 +225,12 @@ namespace QuadeNo
 				this.nowPercent = ((float)i)/((float)lines.Length);
 			}
 			db.Command("COMMIT");
+			}
+			catch
+			{
+				db.Command("ROLLBACK");
+				throw;
+			}
 			return true;
 		}
 	
