@@ -120,8 +120,8 @@ public class RLSNetManaget : INetManager
     // RoleReLogin ==============================================send===
     private bool m_IsReLogined = false;
     /// <summary>
-    /// Only one relogin is sent until the ack clears m_IsReLogined, so repeated connects send one
-    /// request.
+    /// Only one relogin is sent until the ack or a disconnect clears m_IsReLogined, so repeated
+    /// connects send one request.
     /// </summary>
     public void SendCGReloginReq()
     {
@@ -269,6 +269,7 @@ public class RLSNetManaget : INetManager
             ErrorCodeController.Instance.ShowError(ack.err_code);
 
             Application.LoadLevel(Consts.SCENE_LOGIN);
+            return;
         }
 
         // The session from this ack replaces the stored one. Clearing m_IsReLogined lets the next
@@ -313,6 +314,7 @@ public class RLSNetManaget : INetManager
     public override void OnDisconnect()
     {
         Debug.LogError("disconnect on role select scene");
+        m_IsReLogined = false;
         // Each drop reconnects immediately, with no dialog and no limit on attempts.
         CSocket.Instance.Reconnect();
     }
