@@ -29,6 +29,7 @@ public class SaoDangController : MonoBehaviour {
 	private int maxIndex;
 	
 	private bool play = true;
+	private bool waiting = false;
 	
 	void Awake() {
 		instance = this;
@@ -109,13 +110,15 @@ public class SaoDangController : MonoBehaviour {
 	}
 	
 	private void OnClickStart() {
-		// Resumes by scheduling the next request. Pausing cancels any pending SendMop. A reply
+		// Resumes by scheduling the next request unless one still awaits its reply. Pausing cancels any pending SendMop. A reply
 		// already on its way still arrives, but while paused OnRecvMopResult schedules nothing
 		// further.
 		if (!play) {
 			AddTextGO("static.start");
 			play = !play;
-			Sleep();
+			if (!waiting) {
+				Sleep();
+			}
 			LanguageManager.Instance.SetSpriteTextWithStringId(
 				spritelink.GetButton("start").gameObject.GetComponentInChildren<UILabel>(),
 				"static.pause"
@@ -158,6 +161,7 @@ public class SaoDangController : MonoBehaviour {
 			} else {
 				type = 3;
 			}
+			waiting = true;
 			GSNetManager.Instance.SendCGInstanceMonsterMopUpReq(dunId, type);
 		}
 	}
@@ -167,6 +171,7 @@ public class SaoDangController : MonoBehaviour {
 	/// arrived. The next round is only scheduled while the run is still playing.
 	/// </summary>
 	public void OnRecvMopResult(bool win, data.PBLootReward reward) {
+		waiting = false;
 		Refresh(win, reward);
 		index ++;
 		if (index >= times) {

@@ -311,6 +311,30 @@ public class FightTests : GameSession
 		Assert.True(RunUntil(() => HeroData.Instance.GetItem(5020) == 3u), "the rounds' loot");
 	}
 
+	// E8: a sweep paused and resumed while its first round is asked sweeps only the rounds it was set to
+	[Fact]
+	public void E8_ASweepPausedAndResumedWhileARoundIsAskedSweepsNoMore()
+	{
+		EnterDungeonMap();
+		Vip(0, 1);
+		OpenChapter(0);
+		Fight(101);
+		uint stamina = Stamina();
+		Click(Select(101).GetButton("mopup"));
+		SpriteLink set = Showing(Consts.GM_SaoDangSet).GetComponent<SpriteLink>();
+		set.GetSlider("times").sliderValue = 0.5f;
+		Click(set.GetButton("start"));
+		float asked = Time.time + 2f;
+		Assert.True(RunUntil(() => Time.time >= asked), "first round asked");
+		SpriteLink sweep = Showing(Consts.GM_SaoDang).GetComponent<SpriteLink>();
+		Click(sweep.GetButton("start"));
+		Click(sweep.GetButton("start"));
+
+		Assert.True(RunUntil(() => HeroData.Instance.GetMonsterKillTimes(101) == 3), "two rounds swept");
+		Assert.False(RunUntil(() => HeroData.Instance.GetMonsterKillTimes(101) > 3, 5), "a third round");
+		Assert.Equal(stamina - 10, Stamina());
+	}
+
 	[Fact]
 	public void E10_AnExpertsAdviceIsTakenOnceForItsExpDoubledForWine()
 	{
