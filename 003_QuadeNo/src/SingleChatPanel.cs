@@ -795,7 +795,7 @@ public class SingleChatPanel : IPanelBase
         // refreshed to show the new message.
         bool isStayBottom = chatList.gridDyn.IsAtMostBottom();
         bool isStayTop = chatList.gridDyn.IsAtMostTop();
-        bool isSelf = md.msg.sender == selfRoleId;
+        bool isSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleId);
 
         // The local player's own messages are kept only when isLocal is set, so a server echo of a
         // message sent here is not added twice.
