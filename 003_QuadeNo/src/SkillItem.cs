@@ -38,7 +38,7 @@ public class SkillItem : IBagItemBase
         UIHelper.SetJiaYiBingDingByQuality(spriteLink.GetPackedSprite("jiayi"), item.Quality);
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("itemName"), Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + item.m_ItemName);
         // cardId 0 means no warrior holds the skill, so the owner tag is hidden.
-        if (skill.cardId == 0)
+        if (skill.cardId == 0 || HeroData.Instance.GetWarriorById(skill.cardId) == null)
         {
             spriteLink.GetTransform("owner").gameObject.SetActive(false);
         }
@@ -46,7 +46,7 @@ public class SkillItem : IBagItemBase
         {
             spriteLink.GetTransform("owner").gameObject.SetActive(true);
             WrapWarrior warrior = HeroData.Instance.GetWarriorById(skill.cardId);
-            // warrior is not checked for null here, unlike in Refresh.
+            // warrior is known to be found here, as the branch above handles a missing one.
             ItemBase wie = ConfigInstance.Instance().GetItem(warrior.warrior.templateId);
             if (wie == null)
             {
