@@ -31,11 +31,14 @@ public class SoundEffect : MonoBehaviour
 		if(controlType == PlaySoundControlType.Anim)
 		{
                        if (moveGameObject != null) {
-                               // In Anim mode a second SoundEffect with only the clip set is added
+                               // In Anim mode a second SoundEffect with the clip, volume, pitch and loop set is added
                                // to the animated object; its moveGameObject is null, so its
                                // StartResponse and EndResponse create the sound there.
                                SoundEffect se = moveGameObject.AddComponent<SoundEffect>();
                                se.m_AudioClip = m_AudioClip;
+                               se.m_fVolume = m_fVolume;
+                               se.m_fPitch = m_fPitch;
+                               se.m_bLoop = m_bLoop;
 	                       // Lookup order is iTween event, then UITweener, then TweenTimer; the
 	                       // first match gets the callback and the rest are not checked.
 	                       iTweenEvent te = iTweenEvent.GetEvent(moveGameObject, itweenName);
