@@ -103,9 +103,8 @@ public class TitleConfig : QuadeNo.QuadeNoConfigBase
 					item.condParam = uint.Parse(reader.GetString(columnNameToIndexDict["条件数值"]));
 					item.fightableId = uint.Parse(reader.GetString(columnNameToIndexDict["增益"]));
 					
-					// A repeated id throws here; the catch logs it and the rows after it are not
-					// read.
-					allItems.Add(item.id, item);
+					// An id already loaded is replaced by the database row.
+					allItems[item.id] = item;
 					
 					allTitleId.Add(id);
 				}
