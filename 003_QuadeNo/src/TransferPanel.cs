@@ -371,6 +371,16 @@ public class TransferPanel : IPanelBase
         {
             oldDataBak[one] = nowWarrior.warrior.GetIntProp(one);
         }
+
+        if (expMaybeWasted)
+        {
+            GameSceneController.Instance.ShowModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, true,
+                LanguageManager.Instance.GetTextById("transfer.expMaybeWasted"),
+                LanguageManager.Instance.GetTextById("static.cancel"), LanguageManager.Instance.GetTextById("static.sure"),
+                OnClickWasteExpModalBtn, string.Empty);
+
+            return;
+        }
         SendCGWarriorEngulfReq();
     }
 

@@ -256,7 +256,11 @@ public class WarriorTests : GameSession
 		// the pills of constants 7005-7007 are offered, the dearest one held chosen
 		Assert.True(RunUntil(() => Shown<TransferPanel>().GetComponent<SpriteLink>().GetTransform("leftItems").gameObject.activeSelf), "pills shown");
 		PlayerLoop.RunFrames(2);
+		Widgets((GameObject)LanguageManager.Instance.ResourceLoad(Consts.GamePrefabPath + Consts.GM_008Modal), "desc", "title", "leftLabel", "rightLabel", "closeBtn", "leftBtn", "rightBtn");
 		Click(Shown<TransferPanel>().GetComponent<SpriteLink>().GetButton("transferBtn").transform);
+		// 1004's exp takes 1003 past the hero's level: the waste is warned of, and confirmed
+		Assert.True(RunUntil(() => Shown("rightBtn") != null), "waste warned");
+		Click(Shown("rightBtn").transform);
 
 		// the ultra pill (constant 7003: all of it) passes 1004's 850 exp (50 and levels 1-4 at
 		// quality 2) to 1003's 30: levels 3 and 4 at quality 3 take 300 and 400, up to the hero's level
