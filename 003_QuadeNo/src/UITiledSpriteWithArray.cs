@@ -40,7 +40,10 @@ public class UITiledSpriteWithArray : UISprite {
 		Texture tex = material.mainTexture;
 		if (tex == null) return;
 
-		Rect inner = new Rect ();
+		UISpriteData sp = GetAtlasSprite ();
+		if (sp == null) return;
+
+		Rect inner = new Rect (sp.x, sp.y, sp.width, sp.height);
 		Vector2 uvMin = new Vector2 (inner.xMin / tex.width, inner.yMin / tex.height);
 		Vector2 uvMax = new Vector2 (inner.xMax / tex.width, inner.yMax / tex.height);
 

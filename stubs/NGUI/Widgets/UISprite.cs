@@ -1,4 +1,4 @@
-// Stand-in for NGUI 3's UISprite: holds the atlas and sprite name.
+// Stand-in for NGUI 3's UISprite: holds the atlas and sprite name, and finds that sprite's data in the atlas.
 using UnityEngine;
 
 public class UISprite : UIBasicSprite
@@ -16,6 +16,18 @@ public class UISprite : UIBasicSprite
 	{
 		get { return mSpriteName; }
 		set { mSpriteName = value; mChanged = true; }
+	}
+
+	public UISpriteData GetAtlasSprite()
+	{
+		if (mAtlas == null)
+			return null;
+		foreach (UISpriteData sp in mAtlas.spriteList)
+		{
+			if (sp.name == mSpriteName)
+				return sp;
+		}
+		return null;
 	}
 
 	public override Material material
