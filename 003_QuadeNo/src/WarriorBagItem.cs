@@ -117,10 +117,9 @@ public class WarriorBagItem : IBagItemBase
 			unComplatedComposeSkillTrans.gameObject.SetActive(false);
 			// Looked up with the row id, even though the method is named for a template id.
 			uint composeSkillId = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_ComposeSkill) as ComposeSkillConfig).GetComposeSkillIdByWarriorTemplateId(id);
-			// Without a FormSubFormation this returns before the icons, stars and Refresh are set,
-			// so those parts stay unset.
-			if (FormSubFormation.Instance == null) return;
-			int findIndex = FormSubFormation.Instance.unComplatedComposeSkillIds.IndexOf(composeSkillId);
+			// Without a FormSubFormation no combined-skill index is shown; the rest of the row is
+			// still filled.
+			int findIndex = (FormSubFormation.Instance == null) ? -1 : FormSubFormation.Instance.unComplatedComposeSkillIds.IndexOf(composeSkillId);
 			if (findIndex >= 0)
 			{
 				unComplatedComposeSkillTrans.gameObject.SetActive(true);
