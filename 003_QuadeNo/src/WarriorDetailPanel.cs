@@ -359,7 +359,7 @@ public class WarriorDetailPanel : ITogglePanelBase
     void OnClickGoToUpStar()
     {
         // Setting the toggle while already on the star upgrade tab is skipped.
-        if (NowShowingIndex == (int)DetailType.upgradeStar) { return; }
+        if (spriteLink.GetCheckBox("shengxing").value) { return; }
         spriteLink.GetCheckBox("shengxing").value = true;
     }
 

@@ -194,6 +194,17 @@ public class WarriorTests : GameSession
 	}
 
 	[Fact]
+	public void C5_StarMarkOpensTheStarTabFromTheTrainingTab()
+	{
+		EnterGame();
+		WarriorDetailPanel page = OpenDetail(1004, "peiyang");
+
+		// the training tab is the third, the index DetailType.upgradeStar has
+		Click(page.GetComponent<SpriteLink>().GetTransform("upstar"));
+		Assert.True(page.GetComponent<SpriteLink>().GetCheckBox("shengxing").value);
+	}
+
+	[Fact]
 	public void C6_HeroRisesToTheNextTemplateOfItsChainForItsPill()
 	{
 		EnterGame();
