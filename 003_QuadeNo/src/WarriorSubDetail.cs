@@ -344,6 +344,11 @@ public class WarriorSubDetail : IPanelBase{
 					message = UIButtonMessage.AttachUIButtonMessageForGO(component.gameObject);
 					message.longTimePressFunctionName = "OnLongPressOneSkill";
 				}
+				else
+				{
+					message = UIButtonMessage.AttachUIButtonMessageForGO(component.gameObject);
+					message.longTimePressFunctionName = null;
+				}
 						
 				message = UIButtonMessage.AttachUIButtonMessageForGO(component.gameObject);
 				message.target = this.gameObject;
