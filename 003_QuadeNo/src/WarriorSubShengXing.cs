@@ -115,7 +115,7 @@ public class WarriorSubShengXing : IPanelBase
             UILabel label = beforeTransform.FindChild("L0" + pos + "_01").GetComponent<UILabel>();
             if (label != null)
             {
-                // Stores the base stat, while ShowPropUpAnim compares against the total stat of
+                // Stores the base stat, which ShowPropUpAnim compares against the base stat of
                 // the same slot.
                 pos2LastProps[pos] = wWarrior.warrior.GetIntProp(pos2BaseProp[pos]);
                 label.text = "" + pos2LastProps[pos];
@@ -431,9 +431,9 @@ public class WarriorSubShengXing : IPanelBase
         Transform beforeTransform = this.spriteLink.GetTransform("before");
         foreach(int pos in pos2LastProps.Keys)
         {
-            // Compares the total stat now with the base stat recorded earlier, as the maps are set
+            // Compares the base stat now with the base stat recorded earlier, as the maps are set
             // up.
-            uint nowVal = wWarrior.warrior.GetIntProp(pos2Prop[pos]);
+            uint nowVal = wWarrior.warrior.GetIntProp(pos2BaseProp[pos]);
             if (nowVal > pos2LastProps[pos])
             {
                 UILabel label = beforeTransform.FindChild("L0" + pos + "_01").GetComponent<UILabel>();
