@@ -398,7 +398,7 @@ public class WorldBossBase : IAdventureBase
         else
         {
             LanguageManager.Instance.SetSpriteTextWithStringId(com.GetSpriteText("btn"), "static.worldBoss.use");
-            com.GetButton("btn").isEnabled = true;
+            com.GetButton("btn").isEnabled = !(vipLv > ConfigInstance.Instance().GetMyVIPLV());
         }
     }
 

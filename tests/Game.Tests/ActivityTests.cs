@@ -262,6 +262,17 @@ public class ActivityTests : GameSession
 		Assert.Equal(stamina - 5, Stamina());
 	}
 
+	// F6: below VIP 3 the doll's button stays off
+	[Fact]
+	public void F6_SubstituteDollIsShutBelowItsVip()
+	{
+		EnterWithBoard();
+		Prefab(Consts.GM_011QiYu_05ZhanShenShiLian_Res02, "close", "btn", "vip", "cost");
+		Click(Link(OpenAdventure(EAdventureType.WorldBoss)).GetButton("substitute"));
+
+		Assert.False(Link(FindShown(Consts.GM_011QiYu_05ZhanShenShiLian_Res02 + "(Clone)")).GetButton("btn").isEnabled);
+	}
+
 	// the blood fight's screens (prefabs): the run's panel, its cards, the treasure, the sweep
 	static void PrepareBloodFight()
 	{
