@@ -41,6 +41,10 @@ public class WorldBossConfig : QuadeNoConfigBase
         {
             return false;
         }
+        if (this.allItems == null)
+        {
+            this.allItems = new List<WorldBossTemplate>();
+        }
         this.allItems.Clear();
         for (int i = 0; i < cfg.GetCount(); i++)
         {
