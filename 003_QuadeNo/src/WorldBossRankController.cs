@@ -170,8 +170,8 @@ public class WorldBossRankController : MonoBehaviour
                         LanguageManager.Instance.SetSpriteTextWithStringId(last_label, "static.worldboss.last");
                         rankIcon_label.gameObject.SetActive(false);
                         rank_label.text = "";
-                        // The reward here is computed from the viewer's own damage, my_hurt.
-                        reward_label.text = "" + LuaCalcValue.CalcGetWorldBossReward(data.my_hurt);
+                        // The reward here is computed from the final-hit damage, last_hurt.
+                        reward_label.text = "" + LuaCalcValue.CalcGetWorldBossReward(data.last_hurt);
                         SetRankListHurtInfo(hurt_label, data.last_hurt, bossMaxHp);
                         LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), (object)name_label);
                         //如果是自己
