@@ -114,6 +114,10 @@ public class WrestSlotPanel : IPanelBase
                 mySlotId = key;
                 SetSafeAreaInfo(false);
             }
+            else if (key == mySlotId)
+            {
+                mySlotId = 0;
+            }
             InitSlotRoleInfo(key);
         }
         RefreshPrimiEarning();
