@@ -248,9 +248,11 @@ public class WrestSlotTimeConfig : QuadeNo.QuadeNoConfigBase
                     else
                         list = allItems[temp.m_type];
 
-                    // Rows loaded here are appended without sorting, unlike the text load.
+                    // Rows loaded here are appended, then sorted after the loop, as in the text load.
                     list.Add(temp);
                 }
+
+                list.Sort(SortByTime);
 
                 reader.Close();
             }
