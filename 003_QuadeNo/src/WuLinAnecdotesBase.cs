@@ -384,6 +384,7 @@ public class WuLinAnecdotesBase : IAdventureBase
                 string path = list[0].ToString();
                 if(string.IsNullOrEmpty(path))
                 {
+                    GSNetManager.Instance.SendCGSignInReq();
                     return;
                 }
 
