@@ -179,9 +179,9 @@ public class WarriorBagItem : IBagItemBase
 		uint maxStar = warriorBase.maxStar;
 		for (int i = 0; i < starBGs.Length; i++)
 		{
-			// Each background slot covers two star points. Slot i shows while i*2 <= maxStar, so
-			// maxStar 5 shows slots 0 to 2 and slot 0 always shows.
-			if (i * 2 <= maxStar)
+			// Each background slot covers two star points. Slot i shows while i*2 < maxStar, so
+			// maxStar 5 shows slots 0 to 2 and maxStar 4 slots 0 and 1.
+			if (i * 2 < maxStar)
 			{
 				starBGs[i].gameObject.SetActive(true);
 			}
