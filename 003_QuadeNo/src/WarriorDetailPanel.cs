@@ -227,9 +227,9 @@ public class WarriorDetailPanel : ITogglePanelBase
             uint maxStar = wb.maxStar;
             for (int i = 0; i < allStars.Length; i++)
             {
-                // A background slot i is shown when i*2 <= maxStar, so slot 0 is always shown;
-                // with maxStar 5, slots 0, 1 and 2 are shown and slot 3 is hidden.
-                if (i * 2 <= maxStar)
+                // A background slot i is shown when i*2 < maxStar; with maxStar 5, slots 0, 1
+                // and 2 are shown and slot 3 is hidden.
+                if (i * 2 < maxStar)
                 {
                     allStars[i].gameObject.SetActive(true);
                 }
