@@ -270,13 +270,13 @@ public class CompanionController : IPanelBase
 			fighterIcon.spriteName = Consts.RelationIcon_Stranger;
 		}
 
-		// One star background per two points of maxStar; with maxStar 6, backgrounds 0 to 3 show,
-		// since i * 2 <= 6 up to i = 3.
+		// One star background per two points of maxStar; with maxStar 6, backgrounds 0 to 2 show,
+		// since i * 2 < 6 up to i = 2.
 		Transform[] starBGs = sl.GetTransformArr("starBG");
 		uint total = warriorTemplate.maxStar;
 		for (int i = 0; i < starBGs.Length; i++)
 		{
-			if (i * 2 <= total)
+			if (i * 2 < total)
 			{
 				starBGs[i].gameObject.SetActive(true);
 			}
