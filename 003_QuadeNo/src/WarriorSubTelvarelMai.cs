@@ -214,7 +214,13 @@ public class WarriorSubTelvarelMai : IPanelBase
         WrapWarrior warrior_info = WarriorDetailPanel.Instance.NowWarrior;
 
         if (!warrior_info.warrior.acupoints.ContainsKey(index))
+        {
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("name"), string.Empty);
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("level"), string.Empty);
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("effect"), string.Empty);
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("desc"), string.Empty);
             return;
+        }
 
         Transform[] tr = spriteLink.GetTransformArr("acupoints");
         // The single highlight object is moved under the chosen row, because the refresh hides it
