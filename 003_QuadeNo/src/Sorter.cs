@@ -103,7 +103,7 @@ public class Sorter
 			return (int)(skill2.ItemID - skill1.ItemID);
 		}
 		
-		return 1;
+		return 0;
 	}
 			
 	/// <summary>
