@@ -3779,9 +3779,9 @@ public class GameSceneController : ISceneController
         uint maxStarCount = warrior.maxStar;
         for (int i = 0; i < arrayStarBG.Length; i++)
         {
-            // Background slot i is shown while i*2 <= maxStar. For example, maxStar 6 shows slots
-            // 0–3.
-            if (i * 2 > maxStarCount)
+            // Background slot i is shown while i*2 < maxStar. For example, maxStar 6 shows slots
+            // 0–2.
+            if (i * 2 >= maxStarCount)
             {
                 arrayStarBG[i].gameObject.SetActive(false);
             }
