@@ -21,7 +21,7 @@ public class GambleLuckyDraw : IPanelBase
 
     /// <summary>
     /// The board is being dealt again: from the refresh sent until its new prizes are shown (or its
-    /// failed answer, GSNetManager.6); no place is drawn meanwhile. A draw needs no flag: the screen
+    /// failed answer, GSNetManager.MailArenaFriendsAndShops.cs); no place is drawn meanwhile. A draw needs no flag: the screen
     /// is blocked from its request to its answer (BlockManager).
     /// </summary>
     public bool IsChanging = false;

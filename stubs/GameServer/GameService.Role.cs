@@ -255,7 +255,7 @@ namespace LocalServer
 			}
 			else if (type == EParamAwardType.PARAM_AWARD_REPUTATION_DONAGE)
 			{
-				// the exp that a fight's result shows (FightController.3)
+				// the exp that a fight's result shows (FightController.FightEnd.cs)
 				notices.Add(GiveHeroExp(value));
 			}
 		}
