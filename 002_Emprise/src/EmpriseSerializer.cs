@@ -1,734 +1,1923 @@
-using System;
-using System.Collections.Generic;
-using ProtoBuf;
-using ProtoBuf.Meta;
-public sealed partial class EmpriseSerializer : TypeModel {
-    protected static void WritePBAccumulateActivitie(object obj, ProtoWriter writer) {
-        // Only the exact type is accepted; a subclass would carry members this writer never emits,
-        // so it is rejected instead of being partly written.
-        if(obj.GetType() != typeof(data.PBAccumulateActivitie)) ThrowUnexpectedSubtype(typeof(data.PBAccumulateActivitie), obj.GetType());
-        data.PBAccumulateActivitie message = (obj as data.PBAccumulateActivitie);
-        data.PBBaseActivity baseActivity = message.base_activity;
-        SubItemToken token;
-        
-        // Fields are written in ascending field-number order (1, 11, 12, 13), followed by unknown
-        // fields; a null sub-message is left out entirely.
-        if (baseActivity != null) {
-            // Sub-messages use the length-delimited wire type; StartSubItem and EndSubItem bracket
-            // the nested bytes so the length prefix can be filled in after they are written.
-            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            token = ProtoWriter.StartSubItem(baseActivity, writer);
-            WritePBBaseActivity(baseActivity, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        List<data.PBAccumulateRewardActivityPrimitive> activities = message.activities;
-        if (activities != null) {
-            List<data.PBAccumulateRewardActivityPrimitive> list = activities;
-            foreach(data.PBAccumulateRewardActivityPrimitive activity in list) {
-                // A repeated field writes one header per element (unpacked); an empty or null list
-                // writes nothing, and on reading both come back as no entries.
-                ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
-                token = ProtoWriter.StartSubItem(activity, writer);
-                WritePBAccumulateRewardActivityPrimitive(activity, writer);
-                ProtoWriter.EndSubItem(token, writer);
-            }
+    using global::ProtoBuf;
+    using global::ProtoBuf.Meta;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.ComponentModel;
 
-        }
-        uint nextActivityId = message.next_activity_id;
-        // Zero is the protobuf default for uint, so it is not written; a reader that sees no field
-        // 12 leaves next_activity_id at 0, so zero and absent look the same.
-        if (nextActivityId != (uint)0) {
-            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(nextActivityId, writer);
-        }
-        List<data.PBUIntPair> statistics = message.statistics;
-        if (statistics != null) {
-            List<data.PBUIntPair> list = statistics;
-            foreach(data.PBUIntPair pair in list) {
-                ProtoWriter.WriteFieldHeader(13, WireType.String, writer);
-                token = ProtoWriter.StartSubItem(pair, writer);
-                WritePBUIntPair(pair, writer);
-                ProtoWriter.EndSubItem(token, writer);
-            }
-
-        }
-        // Extension data captured while reading is appended last, after every known field.
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBAccumulateActivitie(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            SubItemToken token;
-            
-            if (field == 1) {
-                // The message object is created lazily on the first field seen, and NoteObject
-                // registers it with the reader before its children are read, so references made
-                // while reading it resolve to this instance.
-                if(obj == null)  {
-                   data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // The existing base_activity is passed in so a second field-1 record on the wire
-                // merges into the same instance instead of replacing it, in line with protobuf's
-                // rule for repeated singular sub-messages.
-                data.PBBaseActivity current = (obj as data.PBAccumulateActivitie).base_activity;
-                {
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBBaseActivity value = (data.PBBaseActivity)ReadPBBaseActivity(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   // The reader returns the instance it filled, or a new one when current was
-                   // null; the assignment is skipped only if nothing came back, leaving any
-                   // earlier value in place.
-                   if(value != null) {
-                       (target as data.PBAccumulateActivitie).base_activity = value;
-                   }
-                }
-                continue;
-            }
-            if (field == 11) {
-                if(obj == null)  {
-                   data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                List<data.PBAccumulateRewardActivityPrimitive> items = (obj as data.PBAccumulateActivitie).activities;
-                // Repeated entries arrive as separate field-11 records; this loop reads one
-                // sub-message per header and keeps going while the very next header carries the
-                // same field number, so a contiguous run is consumed in one pass.
-                if(items == null) {
-                    items = new List<data.PBAccumulateRewardActivityPrimitive>();
-                }
-                int fieldNumber = reader.FieldNumber;
-                do {
-                   List<data.PBAccumulateRewardActivityPrimitive> list = items;
-                   token = ProtoReader.StartSubItem(reader);
-                   // Each list element is read into a fresh instance (null target), so entries
-                   // never merge with one another even when they repeat back to back.
-                   data.PBAccumulateRewardActivityPrimitive item = (data.PBAccumulateRewardActivityPrimitive)ReadPBAccumulateRewardActivityPrimitive(null, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   list.Add(item);
-                } while(reader.TryReadFieldHeader(fieldNumber));
-                continue;
-            }
-            if (field == 12) {
-                if(obj == null)  {
-                   data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBAccumulateActivitie).next_activity_id = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 13) {
-                if(obj == null)  {
-                   data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                List<data.PBUIntPair> items = (obj as data.PBAccumulateActivitie).statistics;
-                if(items == null) {
-                    items = new List<data.PBUIntPair>();
-                }
-                int fieldNumber = reader.FieldNumber;
-                do {
-                   List<data.PBUIntPair> list = items;
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBUIntPair item = (data.PBUIntPair)ReadPBUIntPair(null, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   list.Add(item);
-                } while(reader.TryReadFieldHeader(fieldNumber));
-                continue;
-            }
-            // Any field number not handled above is stored as extension data on the message, so it
-            // survives a read and write round trip untouched.
-            if(obj == null)  {
-                data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        // An empty payload still yields a new, default-valued message rather than null; callers
-        // can rely on a non-null result.
-        if(obj == null) {
-            data.PBAccumulateActivitie created = new data.PBAccumulateActivitie();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-    /// <summary>
-    /// Writes the item-consumption activity: base activity 1, item id 11, item count 12, statistics
-    /// 21, reward 31 and reward text 32.
-    /// </summary>
-    protected static void WritePBAccumulateConsumeItemAcitivity(object obj, ProtoWriter writer) {
-        if(obj.GetType() != typeof(data.PBAccumulateConsumeItemAcitivity)) ThrowUnexpectedSubtype(typeof(data.PBAccumulateConsumeItemAcitivity), obj.GetType());
-        data.PBAccumulateConsumeItemAcitivity message = (obj as data.PBAccumulateConsumeItemAcitivity);
-        data.PBBaseActivity baseActivity = message.base_activity;
-        SubItemToken token;
-        
-        if (baseActivity != null) {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            token = ProtoWriter.StartSubItem(baseActivity, writer);
-            WritePBBaseActivity(baseActivity, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        uint itemId = message.item_id;
-        // item_id and item_num are omitted when zero and read back as zero, so zero cannot be told
-        // apart from unset.
-        if (itemId != (uint)0) {
-            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(itemId, writer);
-        }
-        uint itemNum = message.item_num;
-        if (itemNum != (uint)0) {
-            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(itemNum, writer);
-        }
-        List<data.PBUIntPair> statistics = message.statistics;
-        if (statistics != null) {
-            List<data.PBUIntPair> list = statistics;
-            foreach(data.PBUIntPair pair in list) {
-                ProtoWriter.WriteFieldHeader(21, WireType.String, writer);
-                token = ProtoWriter.StartSubItem(pair, writer);
-                WritePBUIntPair(pair, writer);
-                ProtoWriter.EndSubItem(token, writer);
-            }
-
-        }
-        data.PBLootReward reward = message.reward;
-        if (reward != null) {
-            ProtoWriter.WriteFieldHeader(31, WireType.String, writer);
-            token = ProtoWriter.StartSubItem(reward, writer);
-            WritePBLootReward(reward, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        string rewardDesc = message.reward_desc;
-        // Both null and empty strings are omitted, so after a round trip an empty reward_desc
-        // reads back as null (or whatever the type defaults to), never as "".
-        if (rewardDesc != null && rewardDesc != "") {
-            ProtoWriter.WriteFieldHeader(32, WireType.String, writer);
-            ProtoWriter.WriteString(rewardDesc, writer);
-        }
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBAccumulateConsumeItemAcitivity(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            SubItemToken token;
-            
-            if (field == 1) {
-                if(obj == null)  {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // Passing the current base_activity lets repeated field-1 records merge into one
-                // object.
-                data.PBBaseActivity current = (obj as data.PBAccumulateConsumeItemAcitivity).base_activity;
-                {
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBBaseActivity value = (data.PBBaseActivity)ReadPBBaseActivity(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   if(value != null) {
-                       (target as data.PBAccumulateConsumeItemAcitivity).base_activity = value;
-                   }
-                }
-                continue;
-            }
-            if (field == 11) {
-                if(obj == null)  {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBAccumulateConsumeItemAcitivity).item_id = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 12) {
-                if(obj == null)  {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBAccumulateConsumeItemAcitivity).item_num = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 21) {
-                if(obj == null)  {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                List<data.PBUIntPair> items = (obj as data.PBAccumulateConsumeItemAcitivity).statistics;
-                if(items == null) {
-                    items = new List<data.PBUIntPair>();
-                }
-                int fieldNumber = reader.FieldNumber;
-                do {
-                   List<data.PBUIntPair> list = items;
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBUIntPair item = (data.PBUIntPair)ReadPBUIntPair(null, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   list.Add(item);
-                } while(reader.TryReadFieldHeader(fieldNumber));
-                continue;
-            }
-            if (field == 31) {
-                if(obj == null)  {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // The existing reward is passed in so a repeated field 31 merges into it rather
-                // than replacing it.
-                data.PBLootReward current = (obj as data.PBAccumulateConsumeItemAcitivity).reward;
-                {
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBLootReward value = (data.PBLootReward)ReadPBLootReward(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   if(value != null) {
-                       (target as data.PBAccumulateConsumeItemAcitivity).reward = value;
-                   }
-                }
-                continue;
-            }
-            if (field == 32) {
-                if(obj == null) {
-                   data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                string text = reader.ReadString();
-                // A null string from the reader is ignored, so an earlier value for reward_desc is
-                // kept.
-                if(text != null) {
-                  (target as data.PBAccumulateConsumeItemAcitivity).reward_desc = text;
-                }
-                continue;
-            }
-            // Unrecognised fields go to extension data so they are written back out unchanged.
-            if(obj == null)  {
-                data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        // Even with no fields read, a default message is returned, not null.
-        if(obj == null) {
-            data.PBAccumulateConsumeItemAcitivity created = new data.PBAccumulateConsumeItemAcitivity();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-    /// <summary>
-    /// Writes one reward tier: id 1, limit 2, reward 3, reward text 4; zero numbers and null or
-    /// empty text are skipped.
-    /// </summary>
-    protected static void WritePBAccumulateRewardActivityPrimitive(object obj, ProtoWriter writer) {
-        if(obj.GetType() != typeof(data.PBAccumulateRewardActivityPrimitive)) ThrowUnexpectedSubtype(typeof(data.PBAccumulateRewardActivityPrimitive), obj.GetType());
-        data.PBAccumulateRewardActivityPrimitive message = (obj as data.PBAccumulateRewardActivityPrimitive);
-        uint id = message.id;
-        if (id != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(id, writer);
-        }
-        uint limit = message.limit;
-        if (limit != (uint)0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(limit, writer);
-        }
-        data.PBLootReward reward = message.reward;
-        if (reward != null) {
-            ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem(reward, writer);
-            WritePBLootReward(reward, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        string rewardDesc = message.reward_desc;
-        if (rewardDesc != null && rewardDesc != "") {
-            ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-            ProtoWriter.WriteString(rewardDesc, writer);
-        }
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBAccumulateRewardActivityPrimitive(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            if (field == 1) {
-                if(obj == null)  {
-                   data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBAccumulateRewardActivityPrimitive).id = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 2) {
-                if(obj == null)  {
-                   data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBAccumulateRewardActivityPrimitive).limit = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 3) {
-                if(obj == null)  {
-                   data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // A repeated field 3 merges into the existing reward instead of replacing it.
-                data.PBLootReward current = (obj as data.PBAccumulateRewardActivityPrimitive).reward;
-                {
-                   SubItemToken token = ProtoReader.StartSubItem(reader);
-                   data.PBLootReward value = (data.PBLootReward)ReadPBLootReward(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   if(value != null) {
-                       (target as data.PBAccumulateRewardActivityPrimitive).reward = value;
-                   }
-                }
-                continue;
-            }
-            if (field == 4) {
-                if(obj == null) {
-                   data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                string text = reader.ReadString();
-                // A null string is not assigned, so any previous reward_desc stays.
-                if(text != null) {
-                  (target as data.PBAccumulateRewardActivityPrimitive).reward_desc = text;
-                }
-                continue;
-            }
-            if(obj == null)  {
-                data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        if(obj == null) {
-            data.PBAccumulateRewardActivityPrimitive created = new data.PBAccumulateRewardActivityPrimitive();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-    /// <summary>
-    /// Writes the income-rate boost. Field 7 (begin_minute) is written after the repeated field 6,
-    /// so field order follows the numbers and not the grouping of the time fields.
-    /// </summary>
-    protected static void WritePBActiveIncomeRate(object obj, ProtoWriter writer) {
-        if(obj.GetType() != typeof(data.PBActiveIncomeRate)) ThrowUnexpectedSubtype(typeof(data.PBActiveIncomeRate), obj.GetType());
-        data.PBActiveIncomeRate message = (obj as data.PBActiveIncomeRate);
-        uint beginTime = message.begin_time;
-        // Each time field is skipped when zero, so a boost starting at hour 0 or minute 0 is sent
-        // with no field 3 or 7 and is read back as 0.
-        if (beginTime != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(beginTime, writer);
-        }
-        uint sustainedDays = message.sustained_days;
-        if (sustainedDays != (uint)0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(sustainedDays, writer);
-        }
-        uint beginHour = message.begin_hour;
-        if (beginHour != (uint)0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(beginHour, writer);
-        }
-        uint sustainedTime = message.sustained_time;
-        if (sustainedTime != (uint)0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(sustainedTime, writer);
-        }
-        uint playBehavior = message.play_behavior;
-        if (playBehavior != (uint)0) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(playBehavior, writer);
-        }
-        List<data.PBUIntPair> rewardRate = message.reward_rate;
-        if (rewardRate != null) {
-            List<data.PBUIntPair> list = rewardRate;
-            foreach(data.PBUIntPair pair in list) {
-                // Every reward_rate pair gets its own field-6 header; the order of the list is
-                // kept on the wire and on reading.
-                ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
-                SubItemToken token = ProtoWriter.StartSubItem(pair, writer);
-                WritePBUIntPair(pair, writer);
-                ProtoWriter.EndSubItem(token, writer);
-            }
-
-        }
-        uint beginMinute = message.begin_minute;
-        if (beginMinute != (uint)0) {
-            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(beginMinute, writer);
-        }
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBActiveIncomeRate(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            if (field == 1) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).begin_time = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 2) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).sustained_days = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 3) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).begin_hour = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 4) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).sustained_time = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 5) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).play_behavior = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 6) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                List<data.PBUIntPair> items = (obj as data.PBActiveIncomeRate).reward_rate;
-                if(items == null) {
-                    items = new List<data.PBUIntPair>();
-                }
-                // Reads consecutive field-6 pairs in one loop; pairs separated by other fields are
-                // picked up on later passes of the outer loop.
-                int fieldNumber = reader.FieldNumber;
-                do {
-                   List<data.PBUIntPair> list = items;
-                   SubItemToken token = ProtoReader.StartSubItem(reader);
-                   data.PBUIntPair item = (data.PBUIntPair)ReadPBUIntPair(null, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   list.Add(item);
-                } while(reader.TryReadFieldHeader(fieldNumber));
-                continue;
-            }
-            if (field == 7) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRate).begin_minute = reader.ReadUInt32();
-                continue;
-            }
-            // Fields this reader does not know are kept as extension data.
-            if(obj == null)  {
-                data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        if(obj == null) {
-            data.PBActiveIncomeRate created = new data.PBActiveIncomeRate();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-    /// <summary>
-    /// Writes the stored snapshot: the instance rate as field 1, then each rate unit as field 20,
-    /// then extension data.
-    /// </summary>
-    protected static void WritePBActiveIncomeRateDB(object obj, ProtoWriter writer) {
-        if(obj.GetType() != typeof(data.PBActiveIncomeRateDB)) ThrowUnexpectedSubtype(typeof(data.PBActiveIncomeRateDB), obj.GetType());
-        data.PBActiveIncomeRateDB message = (obj as data.PBActiveIncomeRateDB);
-        data.PBInstanceActiveIncomeRate instanceRate = message.instance_active_income_rate;
-        SubItemToken token;
-        
-        if (instanceRate != null) {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            token = ProtoWriter.StartSubItem(instanceRate, writer);
-            WritePBInstanceActiveIncomeRate(instanceRate, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        List<data.PBCommonActiveIncomRate> rateUnits = message.rate_unit;
-        if (rateUnits != null) {
-            List<data.PBCommonActiveIncomRate> list = rateUnits;
-            foreach(data.PBCommonActiveIncomRate rateUnit in list) {
-                ProtoWriter.WriteFieldHeader(20, WireType.String, writer);
-                token = ProtoWriter.StartSubItem(rateUnit, writer);
-                WritePBCommonActiveIncomRate(rateUnit, writer);
-                ProtoWriter.EndSubItem(token, writer);
-            }
-
-        }
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBActiveIncomeRateDB(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            SubItemToken token;
-            
-            if (field == 1) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRateDB created = new data.PBActiveIncomeRateDB();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // A second field-1 record merges into the existing instance rate.
-                data.PBInstanceActiveIncomeRate current = (obj as data.PBActiveIncomeRateDB).instance_active_income_rate;
-                {
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBInstanceActiveIncomeRate value = (data.PBInstanceActiveIncomeRate)ReadPBInstanceActiveIncomeRate(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   if(value != null) {
-                       (target as data.PBActiveIncomeRateDB).instance_active_income_rate = value;
-                   }
-                }
-                continue;
-            }
-            if (field == 20) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRateDB created = new data.PBActiveIncomeRateDB();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                List<data.PBCommonActiveIncomRate> items = (obj as data.PBActiveIncomeRateDB).rate_unit;
-                if(items == null) {
-                    items = new List<data.PBCommonActiveIncomRate>();
-                }
-                // Rate units are read into fresh instances one per field-20 record while headers
-                // keep matching.
-                int fieldNumber = reader.FieldNumber;
-                do {
-                   List<data.PBCommonActiveIncomRate> list = items;
-                   token = ProtoReader.StartSubItem(reader);
-                   data.PBCommonActiveIncomRate item = (data.PBCommonActiveIncomRate)ReadPBCommonActiveIncomRate(null, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   list.Add(item);
-                } while(reader.TryReadFieldHeader(fieldNumber));
-                continue;
-            }
-            if(obj == null)  {
-                data.PBActiveIncomeRateDB created = new data.PBActiveIncomeRateDB();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        if(obj == null) {
-            data.PBActiveIncomeRateDB created = new data.PBActiveIncomeRateDB();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-    /// <summary>
-    /// Writes one stored unit: play_behavior 1, omitted when zero, and the rate data 2, omitted
-    /// when null.
-    /// </summary>
-    protected static void WritePBActiveIncomeRateDBUnit(object obj, ProtoWriter writer) {
-        if(obj.GetType() != typeof(data.PBActiveIncomeRateDBUnit)) ThrowUnexpectedSubtype(typeof(data.PBActiveIncomeRateDBUnit), obj.GetType());
-        data.PBActiveIncomeRateDBUnit message = (obj as data.PBActiveIncomeRateDBUnit);
-        uint playBehavior = message.play_behavior;
-        if (playBehavior != (uint)0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            ProtoWriter.WriteUInt32(playBehavior, writer);
-        }
-        data.PBCommonActiveIncomRate rateData = message.data;
-        if (rateData != null) {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem(rateData, writer);
-            WritePBCommonActiveIncomRate(rateData, writer);
-            ProtoWriter.EndSubItem(token, writer);
-        }
-        ProtoWriter.AppendExtensionData(message, writer);
-    }
-    protected static object ReadPBActiveIncomeRateDBUnit(object obj, ProtoReader reader) {
-        int field;
-        while((field = reader.ReadFieldHeader()) > 0) {
-            if (field == 1) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRateDBUnit created = new data.PBActiveIncomeRateDBUnit();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                (obj as data.PBActiveIncomeRateDBUnit).play_behavior = reader.ReadUInt32();
-                continue;
-            }
-            if (field == 2) {
-                if(obj == null)  {
-                   data.PBActiveIncomeRateDBUnit created = new data.PBActiveIncomeRateDBUnit();
-                   ProtoReader.NoteObject(created, reader);
-                   obj = created;
-                }
-                object target = obj;
-                // Existing data is passed in so a repeated field 2 merges into the same object.
-                data.PBCommonActiveIncomRate current = (obj as data.PBActiveIncomeRateDBUnit).data;
-                {
-                   SubItemToken token = ProtoReader.StartSubItem(reader);
-                   data.PBCommonActiveIncomRate value = (data.PBCommonActiveIncomRate)ReadPBCommonActiveIncomRate(current, reader);
-                   ProtoReader.EndSubItem(token, reader);
-                   if(value != null) {
-                       (target as data.PBActiveIncomeRateDBUnit).data = value;
-                   }
-                }
-                continue;
-            }
-            if(obj == null)  {
-                data.PBActiveIncomeRateDBUnit created = new data.PBActiveIncomeRateDBUnit();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
-            }
-            reader.AppendExtensionData((IExtensible)obj);
-        }
-        // An empty unit payload still produces a default, non-null message.
-        if(obj == null) {
-            data.PBActiveIncomeRateDBUnit created = new data.PBActiveIncomeRateDBUnit();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
-        }
-        return obj;
-    }
-}
+    public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
+	{
+		/// <summary>
+		/// The index of each delegate is the key that the key lookup hands back for a type. Both
+		/// arrays must stay in the same order.
+		/// </summary>
+		private delegate void WriteDelegate(object obj, ProtoBuf.ProtoWriter writer);
+		private static readonly Dictionary<Type, int> knownTypes = new Dictionary<Type, int>(626)
+		{
+			{ typeof(global::protocol.CGAcupointEngulfReq), 0 },
+			{ typeof(global::protocol.CGAcupointSaveReq), 1 },
+			{ typeof(global::protocol.CGAddEnemyReq), 2 },
+			{ typeof(global::protocol.CGAddInstanceMonsterKillCountReq), 3 },
+			{ typeof(global::protocol.CGBloodFightChooseBuffReq), 4 },
+			{ typeof(global::protocol.CGBloodFightChooseMonsterReq), 5 },
+			{ typeof(global::protocol.CGBloodFightChooseTreasureReq), 6 },
+			{ typeof(global::protocol.CGBloodFightInfoRefreshReq), 7 },
+			{ typeof(global::protocol.CGBloodFightMopUpReq), 8 },
+			{ typeof(global::protocol.CGBuyNpcShopReq), 9 },
+			{ typeof(global::protocol.CGBuyReq), 10 },
+			{ typeof(global::protocol.CGCancleWarriorDevelopReq), 11 },
+			{ typeof(global::protocol.CGChangeAcupointReq), 12 },
+			{ typeof(global::protocol.CGChangeIconReq), 13 },
+			{ typeof(global::protocol.CGChangeIconStatusReq), 14 },
+			{ typeof(global::protocol.CGChangeMapReq), 15 },
+			{ typeof(global::protocol.CGChangeNameReq), 16 },
+			{ typeof(global::protocol.CGChangeSignatureReq), 17 },
+			{ typeof(global::protocol.CGCheckCurrentGmMakingUpGiftReq), 18 },
+			{ typeof(global::protocol.CGChooseRoleReq), 19 },
+			{ typeof(global::protocol.CGClearInstanceAdventureCDReq), 20 },
+			{ typeof(global::protocol.CGCollectReq), 21 },
+			{ typeof(global::protocol.CGCreateRoleReq), 22 },
+			{ typeof(global::protocol.CGDailySaleBuyReq), 23 },
+			{ typeof(global::protocol.CGDailyTargetRewardReq), 24 },
+			{ typeof(global::protocol.CGDelEnemyReq), 25 },
+			{ typeof(global::protocol.CGDelGameSettingReq), 26 },
+			{ typeof(global::protocol.CGDespiseReq), 27 },
+			{ typeof(global::protocol.CGDeviceTokenChangeReq), 28 },
+			{ typeof(global::protocol.CGEnterInstanceReq), 29 },
+			{ typeof(global::protocol.CGEquipSwallowReq), 30 },
+			{ typeof(global::protocol.CGExchangeReq), 31 },
+			{ typeof(global::protocol.CGExpertAdviceGiftReq), 32 },
+			{ typeof(global::protocol.CGFastBuyReq), 33 },
+			{ typeof(global::protocol.CGFastUpgradeEquipReq), 34 },
+			{ typeof(global::protocol.CGFightInterveneReq), 35 },
+			{ typeof(global::protocol.CGFlogReq), 36 },
+			{ typeof(global::protocol.CGFragmentComposeReq), 37 },
+			{ typeof(global::protocol.CGFreeInnSummonReq), 38 },
+			{ typeof(global::protocol.CGGainstReq), 39 },
+			{ typeof(global::protocol.CGGambleRaffleGoReq), 40 },
+			{ typeof(global::protocol.CGGambleRaffleRefreshReq), 41 },
+			{ typeof(global::protocol.CGGambleRaffleReq), 42 },
+			{ typeof(global::protocol.CGGemInEquipSyntheticReq), 43 },
+			{ typeof(global::protocol.CGGemInlayReq), 44 },
+			{ typeof(global::protocol.CGGemSyntheticReq), 45 },
+			{ typeof(global::protocol.CGGemUnInlayReq), 46 },
+			{ typeof(global::protocol.CGGetActivityInfoReq), 47 },
+			{ typeof(global::protocol.CGGetAppStoreBillStatusReq), 48 },
+			{ typeof(global::protocol.CGGetBloodFightRankReq), 49 },
+			{ typeof(global::protocol.CGGetCdKeyGiftReq), 50 },
+			{ typeof(global::protocol.CGGetDailySaleListReq), 51 },
+			{ typeof(global::protocol.CGGetDateGiftInfoReq), 52 },
+			{ typeof(global::protocol.CGGetGFanBillStatusReq), 53 },
+			{ typeof(global::protocol.CGGetGiftReq), 54 },
+			{ typeof(global::protocol.CGGetGmMakingUpGiftReq), 55 },
+			{ typeof(global::protocol.CGGetLevelSaleListReq), 56 },
+			{ typeof(global::protocol.CGGetLoginRaffleLootReq), 57 },
+			{ typeof(global::protocol.CGGetMailGiftReq), 58 },
+			{ typeof(global::protocol.CGGetMapRolesCoordinateReq), 59 },
+			{ typeof(global::protocol.CGGetOtherBillStatusReq), 60 },
+			{ typeof(global::protocol.CGGetRechargeBillnoReq), 61 },
+			{ typeof(global::protocol.CGGetRechargeOptionListReq), 62 },
+			{ typeof(global::protocol.CGGetRechargeResultReq), 63 },
+			{ typeof(global::protocol.CGGetRoleBaseInfoReq), 64 },
+			{ typeof(global::protocol.CGGetRoleInfoReq), 65 },
+			{ typeof(global::protocol.CGGetRoleListReq), 66 },
+			{ typeof(global::protocol.CGGetSaleListReq), 67 },
+			{ typeof(global::protocol.CGGetSlaverReq), 68 },
+			{ typeof(global::protocol.CGGetStoreConfigReq), 69 },
+			{ typeof(global::protocol.CGGetSwordArenaChallengeListReq), 70 },
+			{ typeof(global::protocol.CGGetSwordArenaIntegralReq), 71 },
+			{ typeof(global::protocol.CGGetTimingRewardReq), 72 },
+			{ typeof(global::protocol.CGGetTimingSaleListReq), 73 },
+			{ typeof(global::protocol.CGGetWelmeriaBillStatusReq), 74 },
+			{ typeof(global::protocol.CGGetWorldBossRoleInfoReq), 75 },
+			{ typeof(global::protocol.CGGmCommandReq), 76 },
+			{ typeof(global::protocol.CGGotoWrestSlotReq), 77 },
+			{ typeof(global::protocol.CGInstallEquipReq), 78 },
+			{ typeof(global::protocol.CGInstallFormBookReq), 79 },
+			{ typeof(global::protocol.CGInstallSkillReq), 80 },
+			{ typeof(global::protocol.CGInstanceAdventureReq), 81 },
+			{ typeof(global::protocol.CGInstanceMonsterMopUpReq), 82 },
+			{ typeof(global::protocol.CGInstanceMonsterReq), 83 },
+			{ typeof(global::protocol.CGLeaveWrestSlotReq), 84 },
+			{ typeof(global::protocol.CGLevelSaleBuyReq), 85 },
+			{ typeof(global::protocol.CGLianHuaReq), 86 },
+			{ typeof(global::protocol.CGLoadOfflineMessageReq), 87 },
+			{ typeof(global::protocol.CGLoadRoleDataReq), 88 },
+			{ typeof(global::protocol.CGLockEnemyReq), 89 },
+			{ typeof(global::protocol.CGLoginRaffleInfoReq), 90 },
+			{ typeof(global::protocol.CGLoginReq), 91 },
+			{ typeof(global::protocol.CGMapFightStarGiftReq), 92 },
+			{ typeof(global::protocol.CGNewConsecrateInfoReq), 93 },
+			{ typeof(global::protocol.CGNewConsecrateReq), 94 },
+			{ typeof(global::protocol.CGNpcShopInfoReq), 95 },
+			{ typeof(global::protocol.CGOnlineRewardReq), 96 },
+			{ typeof(global::protocol.CGPayInnSummonReq), 97 },
+			{ typeof(global::protocol.CGPeekMailGiftReq), 98 },
+			{ typeof(global::protocol.CGRefreshNpcShopReq), 99 },
+			{ typeof(global::protocol.CGRefreshSlaverListReq), 100 },
+			{ typeof(global::protocol.CGReleaseSlaverReq), 101 },
+			{ typeof(global::protocol.CGReloginReq), 102 },
+			{ typeof(global::protocol.CGRelyOnCardListReq), 103 },
+			{ typeof(global::protocol.CGRelyOnSetFormationReq), 104 },
+			{ typeof(global::protocol.CGRespectReq), 105 },
+			{ typeof(global::protocol.CGRevengeReq), 106 },
+			{ typeof(global::protocol.CGRobListReq), 107 },
+			{ typeof(global::protocol.CGRobReq), 108 },
+			{ typeof(global::protocol.CGRoleCounterAttackReq), 109 },
+			{ typeof(global::protocol.CGRoleJoustReq), 110 },
+			{ typeof(global::protocol.CGRunActivityReq), 111 },
+			{ typeof(global::protocol.CGSaleBuyReq), 112 },
+			{ typeof(global::protocol.CGSaveWarriorDevelopReq), 113 },
+			{ typeof(global::protocol.CGScapegoatBabyStateChgReq), 114 },
+			{ typeof(global::protocol.CGSearchFriendReq), 115 },
+			{ typeof(global::protocol.CGSellItemReq), 116 },
+			{ typeof(global::protocol.CGSendMessageReq), 117 },
+			{ typeof(global::protocol.CGSeriesInnSummonReq), 118 },
+			{ typeof(global::protocol.CGSetFightWarriorReq), 119 },
+			{ typeof(global::protocol.CGSetFiveElementWarriorReq), 120 },
+			{ typeof(global::protocol.CGSetGameSettingReq), 121 },
+			{ typeof(global::protocol.CGSetHideStateReq), 122 },
+			{ typeof(global::protocol.CGSetRelyOnCardReq), 123 },
+			{ typeof(global::protocol.CGSignInRefreshReq), 124 },
+			{ typeof(global::protocol.CGSignInReq), 125 },
+			{ typeof(global::protocol.CGSlaveDataReq), 126 },
+			{ typeof(global::protocol.CGSlaveMsgReq), 127 },
+			{ typeof(global::protocol.CGSoulRecuitReq), 128 },
+			{ typeof(global::protocol.CGStarUpgradeReq), 129 },
+			{ typeof(global::protocol.CGSwordArenaChallengeReq), 130 },
+			{ typeof(global::protocol.CGSwordExchangeInfosReq), 131 },
+			{ typeof(global::protocol.CGSwordExchangeReq), 132 },
+			{ typeof(global::protocol.CGSyncTimeReq), 133 },
+			{ typeof(global::protocol.CGSysIconShowReq), 134 },
+			{ typeof(global::protocol.CGTestMonsterFightReq), 135 },
+			{ typeof(global::protocol.CGTimingSaleBuyReq), 136 },
+			{ typeof(global::protocol.CGUninstallEquipReq), 137 },
+			{ typeof(global::protocol.CGUninstallSkillReq), 138 },
+			{ typeof(global::protocol.CGUnuseScapegoatBabyReq), 139 },
+			{ typeof(global::protocol.CGUpgradeEquipReq), 140 },
+			{ typeof(global::protocol.CGUpgradeFormBookReq), 141 },
+			{ typeof(global::protocol.CGUpgradeSkillReq), 142 },
+			{ typeof(global::protocol.CGUpQualityReq), 143 },
+			{ typeof(global::protocol.CGUseItemReq), 144 },
+			{ typeof(global::protocol.CGUseScapegoatBabyReq), 145 },
+			{ typeof(global::protocol.CGWarriorDevelopReq), 146 },
+			{ typeof(global::protocol.CGWarriorEngulfReq), 147 },
+			{ typeof(global::protocol.CGWorldBossAddAttackReq), 148 },
+			{ typeof(global::protocol.CGWorldBossAttackReq), 149 },
+			{ typeof(global::protocol.CGWorldBossAttackRolesReq), 150 },
+			{ typeof(global::protocol.CGWorldBossAttakInfosReq), 151 },
+			{ typeof(global::protocol.CGWorldBossInfosReq), 152 },
+			{ typeof(global::protocol.CGWorldBossLastHurtNtf), 153 },
+			{ typeof(global::protocol.CGWorldBossReviveReq), 154 },
+			{ typeof(global::protocol.CGWorldBossRewardInfoReq), 155 },
+			{ typeof(global::protocol.CGWorldGambleRaffleInfoReq), 156 },
+			{ typeof(global::protocol.CGWrestSlotReq), 157 },
+			{ typeof(global::protocol.GCAcupointEngulfAck), 158 },
+			{ typeof(global::protocol.GCAcupointSaveAck), 159 },
+			{ typeof(global::protocol.GCAddEnemyAck), 160 },
+			{ typeof(global::protocol.GCAddEnemyNtf), 161 },
+			{ typeof(global::protocol.GCAddFanNtf), 162 },
+			{ typeof(global::protocol.GCAddFightCardWarriorNtf), 163 },
+			{ typeof(global::protocol.GCAddFiveElementWarriorNtf), 164 },
+			{ typeof(global::protocol.GCAddGiftNtf), 165 },
+			{ typeof(global::protocol.GCAddInstanceMonsterKillCountAck), 166 },
+			{ typeof(global::protocol.GCAddJoustRoleNtf), 167 },
+			{ typeof(global::protocol.GCAddRespectNtf), 168 },
+			{ typeof(global::protocol.GCAppearNpcShopNtf), 169 },
+			{ typeof(global::protocol.GCBagsAddCardWarriorNtf), 170 },
+			{ typeof(global::protocol.GCBagsAddEquipNtf), 171 },
+			{ typeof(global::protocol.GCBagsAddFormBookNtf), 172 },
+			{ typeof(global::protocol.GCBagsAddGemNtf), 173 },
+			{ typeof(global::protocol.GCBagsAddOrgAirNtf), 174 },
+			{ typeof(global::protocol.GCBagsAddSkillNtf), 175 },
+			{ typeof(global::protocol.GCBagsAddTemplateItemNtf), 176 },
+			{ typeof(global::protocol.GCBagsAddWordsNtf), 177 },
+			{ typeof(global::protocol.GCBagsDelCardWarriorNtf), 178 },
+			{ typeof(global::protocol.GCBagsDelEquipNtf), 179 },
+			{ typeof(global::protocol.GCBagsDelFormBookNtf), 180 },
+			{ typeof(global::protocol.GCBagsDelGemNtf), 181 },
+			{ typeof(global::protocol.GCBagsDelOrgAirNtf), 182 },
+			{ typeof(global::protocol.GCBagsDelSkillNtf), 183 },
+			{ typeof(global::protocol.GCBagsDelTemplateItemNtf), 184 },
+			{ typeof(global::protocol.GCBagsDelWordsNtf), 185 },
+			{ typeof(global::protocol.GCBloodFightBuffInfosChangeNtf), 186 },
+			{ typeof(global::protocol.GCBloodFightChooseBuffAck), 187 },
+			{ typeof(global::protocol.GCBloodFightChooseMonsterAck), 188 },
+			{ typeof(global::protocol.GCBloodFightChooseTreasureAck), 189 },
+			{ typeof(global::protocol.GCBloodFightForceQuitNtf), 190 },
+			{ typeof(global::protocol.GCBloodFightInfoRefreshAck), 191 },
+			{ typeof(global::protocol.GCBloodFightMopUpAck), 192 },
+			{ typeof(global::protocol.GCBloodFightTreasureNtf), 193 },
+			{ typeof(global::protocol.GCBuyAck), 194 },
+			{ typeof(global::protocol.GCBuyNpcShopAck), 195 },
+			{ typeof(global::protocol.GCCancleWarriorDevelopAck), 196 },
+			{ typeof(global::protocol.GCChangeAcupointAck), 197 },
+			{ typeof(global::protocol.GCChangeIconAck), 198 },
+			{ typeof(global::protocol.GCChangeIconStatusAck), 199 },
+			{ typeof(global::protocol.GCChangeMapAck), 200 },
+			{ typeof(global::protocol.GCChangeNameAck), 201 },
+			{ typeof(global::protocol.GCChangeSignatureAck), 202 },
+			{ typeof(global::protocol.GCCheckCurrentGmMakingUpGiftAck), 203 },
+			{ typeof(global::protocol.GCChooseRoleAck), 204 },
+			{ typeof(global::protocol.GCClearInstanceAdventureCDAck), 205 },
+			{ typeof(global::protocol.GCCollectAck), 206 },
+			{ typeof(global::protocol.GCCreateRoleAck), 207 },
+			{ typeof(global::protocol.GCDailySaleBoughtInfosChangeNtf), 208 },
+			{ typeof(global::protocol.GCDailySaleBuyAck), 209 },
+			{ typeof(global::protocol.GCDailyTargetNtf), 210 },
+			{ typeof(global::protocol.GCDailyTargetRewardAck), 211 },
+			{ typeof(global::protocol.GCDelEnemyAck), 212 },
+			{ typeof(global::protocol.GCDelEnemyNtf), 213 },
+			{ typeof(global::protocol.GCDelFanNtf), 214 },
+			{ typeof(global::protocol.GCDelFightCardWarriorNtf), 215 },
+			{ typeof(global::protocol.GCDelFiveElementWarriorNtf), 216 },
+			{ typeof(global::protocol.GCDelGameSettingAck), 217 },
+			{ typeof(global::protocol.GCDelGameSettingNtf), 218 },
+			{ typeof(global::protocol.GCDelRespectNtf), 219 },
+			{ typeof(global::protocol.GCDespiseAck), 220 },
+			{ typeof(global::protocol.GCDeviceTokenChangeAck), 221 },
+			{ typeof(global::protocol.GCEquipSlotsAddEquipNtf), 222 },
+			{ typeof(global::protocol.GCEquipSlotsDelEquipNtf), 223 },
+			{ typeof(global::protocol.GCEquipSwallowAck), 224 },
+			{ typeof(global::protocol.GCExchangeAck), 225 },
+			{ typeof(global::protocol.GCExpertAdviceGiftAck), 226 },
+			{ typeof(global::protocol.GCExpertAdviceGiftNtf), 227 },
+			{ typeof(global::protocol.GCFastBuyAck), 228 },
+			{ typeof(global::protocol.GCFastUpgradeEquipAck), 229 },
+			{ typeof(global::protocol.GCFightInterveneAck), 230 },
+			{ typeof(global::protocol.GCFlogAck), 231 },
+			{ typeof(global::protocol.GCFragmentComposeAck), 232 },
+			{ typeof(global::protocol.GCFreeInnSummonAck), 233 },
+			{ typeof(global::protocol.GCFriendLevelNtf), 234 },
+			{ typeof(global::protocol.GCGainstAck), 235 },
+			{ typeof(global::protocol.GCGambleRaffleAck), 236 },
+			{ typeof(global::protocol.GCGambleRaffleGoAck), 237 },
+			{ typeof(global::protocol.GCGambleRaffleRefreshAck), 238 },
+			{ typeof(global::protocol.GCGameSettingChangeNtf), 239 },
+			{ typeof(global::protocol.GCGemInEquipSyntheticAck), 240 },
+			{ typeof(global::protocol.GCGemInlayAck), 241 },
+			{ typeof(global::protocol.GCGemSyntheticAck), 242 },
+			{ typeof(global::protocol.GCGemUnInlayAck), 243 },
+			{ typeof(global::protocol.GCGetActivityInfoAck), 244 },
+			{ typeof(global::protocol.GCGetAppStoreBillStatusAck), 245 },
+			{ typeof(global::protocol.GCGetBloodFightRankAck), 246 },
+			{ typeof(global::protocol.GCGetCdKeyGiftAck), 247 },
+			{ typeof(global::protocol.GCGetDailySaleListAck), 248 },
+			{ typeof(global::protocol.GCGetDateGiftInfoAck), 249 },
+			{ typeof(global::protocol.GCGetDateGiftNtf), 250 },
+			{ typeof(global::protocol.GCGetGFanBillStatusAck), 251 },
+			{ typeof(global::protocol.GCGetGiftAck), 252 },
+			{ typeof(global::protocol.GCGetGmMakingUpGiftAck), 253 },
+			{ typeof(global::protocol.GCGetLevelSaleListAck), 254 },
+			{ typeof(global::protocol.GCGetLoginRaffleLootAck), 255 },
+			{ typeof(global::protocol.GCGetMailGiftAck), 256 },
+			{ typeof(global::protocol.GCGetOtherBillStatusAck), 257 },
+			{ typeof(global::protocol.GCGetRechargeBillnoAck), 258 },
+			{ typeof(global::protocol.GCGetRechargeOptionListAck), 259 },
+			{ typeof(global::protocol.GCGetRechargeResultAck), 260 },
+			{ typeof(global::protocol.GCGetRoleBaseInfoAck), 261 },
+			{ typeof(global::protocol.GCGetRoleInfoAck), 262 },
+			{ typeof(global::protocol.GCGetRoleListAck), 263 },
+			{ typeof(global::protocol.GCGetSaleListAck), 264 },
+			{ typeof(global::protocol.GCGetSlaverAck), 265 },
+			{ typeof(global::protocol.GCGetStoreConfigAck), 266 },
+			{ typeof(global::protocol.GCGetSwordArenaChallengeListAck), 267 },
+			{ typeof(global::protocol.GCGetSwordArenaIntegralAck), 268 },
+			{ typeof(global::protocol.GCGetSwordArenaRankRewardInfoNtf), 269 },
+			{ typeof(global::protocol.GCGetTimingRewardAck), 270 },
+			{ typeof(global::protocol.GCGetTimingSaleListAck), 271 },
+			{ typeof(global::protocol.GCGetWelmeriaBillStatusAck), 272 },
+			{ typeof(global::protocol.GCGetWorldBossRoleInfoAck), 273 },
+			{ typeof(global::protocol.GCGotoWrestSlotAck), 274 },
+			{ typeof(global::protocol.GCHeroWarriorPosChangeNtf), 275 },
+			{ typeof(global::protocol.GCInnSummonTimesInfoChangeNtf), 276 },
+			{ typeof(global::protocol.GCInstallEquipAck), 277 },
+			{ typeof(global::protocol.GCInstallFormBookAck), 278 },
+			{ typeof(global::protocol.GCInstallSkillAck), 279 },
+			{ typeof(global::protocol.GCInstanceAdventureAck), 280 },
+			{ typeof(global::protocol.GCInstanceMonsterAck), 281 },
+			{ typeof(global::protocol.GCInstanceMonsterMopUpAck), 282 },
+			{ typeof(global::protocol.GCLeaveWrestSlotAck), 283 },
+			{ typeof(global::protocol.GCLevelSaleBoughtInfosChangeNtf), 284 },
+			{ typeof(global::protocol.GCLevelSaleBuyAck), 285 },
+			{ typeof(global::protocol.GCLianHuaAck), 286 },
+			{ typeof(global::protocol.GCLoadRoleDataAck), 287 },
+			{ typeof(global::protocol.GCLockEnemyAck), 288 },
+			{ typeof(global::protocol.GCLoginAck), 289 },
+			{ typeof(global::protocol.GCLoginRaffleInfoAck), 290 },
+			{ typeof(global::protocol.GCMapFightStarGiftAck), 291 },
+			{ typeof(global::protocol.GCMapFightStarGiftNtf), 292 },
+			{ typeof(global::protocol.GCMeridiansChangeNtf), 293 },
+			{ typeof(global::protocol.GCModEnemyNtf), 294 },
+			{ typeof(global::protocol.GCNewConsecrateAck), 295 },
+			{ typeof(global::protocol.GCNewConsecrateInfoAck), 296 },
+			{ typeof(global::protocol.GCNpcShopInfoAck), 297 },
+			{ typeof(global::protocol.GCOnlineRewardAck), 298 },
+			{ typeof(global::protocol.GCOpenTreasureBoxNtf), 299 },
+			{ typeof(global::protocol.GCPayInnSummonAck), 300 },
+			{ typeof(global::protocol.GCPeekMailGiftAck), 301 },
+			{ typeof(global::protocol.GCPersonalGambleRaffleInfoNtf), 302 },
+			{ typeof(global::protocol.GCRecvMessageNtf), 303 },
+			{ typeof(global::protocol.GCRefreshNpcShopAck), 304 },
+			{ typeof(global::protocol.GCRefreshSlaverListAck), 305 },
+			{ typeof(global::protocol.GCReleaseSlaverAck), 306 },
+			{ typeof(global::protocol.GCReloginAck), 307 },
+			{ typeof(global::protocol.GCRelyOnCardListAck), 308 },
+			{ typeof(global::protocol.GCRelyOnSetFormationAck), 309 },
+			{ typeof(global::protocol.GCRespectAck), 310 },
+			{ typeof(global::protocol.GCRevengeAck), 311 },
+			{ typeof(global::protocol.GCRobAck), 312 },
+			{ typeof(global::protocol.GCRobInfoChangeNtf), 313 },
+			{ typeof(global::protocol.GCRobListAck), 314 },
+			{ typeof(global::protocol.GCRobRaffleNtf), 315 },
+			{ typeof(global::protocol.GCRoleCounterAttackAck), 316 },
+			{ typeof(global::protocol.GCRoleJoustAck), 317 },
+			{ typeof(global::protocol.GCRunActivityAck), 318 },
+			{ typeof(global::protocol.GCSaleBoughtInfosChangeNtf), 319 },
+			{ typeof(global::protocol.GCSaleBuyAck), 320 },
+			{ typeof(global::protocol.GCSaveWarriorDevelopAck), 321 },
+			{ typeof(global::protocol.GCScapegoatBabyStateChgAck), 322 },
+			{ typeof(global::protocol.GCSearchFriendAck), 323 },
+			{ typeof(global::protocol.GCSelltemAck), 324 },
+			{ typeof(global::protocol.GCSendMessageAck), 325 },
+			{ typeof(global::protocol.GCSeriesInnsummonAck), 326 },
+			{ typeof(global::protocol.GCSetFightWarriorAck), 327 },
+			{ typeof(global::protocol.GCSetFiveElementWarriorAck), 328 },
+			{ typeof(global::protocol.GCSetGameSettingAck), 329 },
+			{ typeof(global::protocol.GCSetRelyOnCardAck), 330 },
+			{ typeof(global::protocol.GCSignInAck), 331 },
+			{ typeof(global::protocol.GCSignInRefreshAck), 332 },
+			{ typeof(global::protocol.GCSkillSlotsAddSkillNtf), 333 },
+			{ typeof(global::protocol.GCSkillSlotsDelSkillNtf), 334 },
+			{ typeof(global::protocol.GCSlaveDataNtf), 335 },
+			{ typeof(global::protocol.GCSlaveMsgNtf), 336 },
+			{ typeof(global::protocol.GCSlaveNewMsgNtf), 337 },
+			{ typeof(global::protocol.GCSoulRecuitAck), 338 },
+			{ typeof(global::protocol.GCStarUpgradeAck), 339 },
+			{ typeof(global::protocol.GCSwordArenaChallengeAck), 340 },
+			{ typeof(global::protocol.GCSwordExchangeAck), 341 },
+			{ typeof(global::protocol.GCSwordExchangeInfosAck), 342 },
+			{ typeof(global::protocol.GCSwordRaffleNtf), 343 },
+			{ typeof(global::protocol.GCSyncChangeMapCoordinateNtf), 344 },
+			{ typeof(global::protocol.GCSyncCurrentInstanceObjectIdNtf), 345 },
+			{ typeof(global::protocol.GCSyncDeleteFromMapNtf), 346 },
+			{ typeof(global::protocol.GCSyncInstanceAdventureResetTimestampNtf), 347 },
+			{ typeof(global::protocol.GCSyncInstanceDailyResetNtf), 348 },
+			{ typeof(global::protocol.GCSyncInstanceMonsterAdditionalKillCountNtf), 349 },
+			{ typeof(global::protocol.GCSyncInstanceStarInfoNtf), 350 },
+			{ typeof(global::protocol.GCSyncMonsterKillTimesNtf), 351 },
+			{ typeof(global::protocol.GCSyncPropNtf), 352 },
+			{ typeof(global::protocol.GCSyncStarMapRewardedNtf), 353 },
+			{ typeof(global::protocol.GCSyncTimeAck), 354 },
+			{ typeof(global::protocol.GCSynFakeRandomInfosNtf), 355 },
+			{ typeof(global::protocol.GCSysIconShowAck), 356 },
+			{ typeof(global::protocol.GCTestMonsterFightAck), 357 },
+			{ typeof(global::protocol.GCTimingRewardChangeNft), 358 },
+			{ typeof(global::protocol.GCTimingSaleBuyAck), 359 },
+			{ typeof(global::protocol.GCUninstallEquipAck), 360 },
+			{ typeof(global::protocol.GCUninstallSkillAck), 361 },
+			{ typeof(global::protocol.GCUnuseScapegoatBabyAck), 362 },
+			{ typeof(global::protocol.GCUpdateBaseWarriorIntPropNtf), 363 },
+			{ typeof(global::protocol.GCUpdateCardWarriorNtf), 364 },
+			{ typeof(global::protocol.GCUpdateEquipNtf), 365 },
+			{ typeof(global::protocol.GCUpdateFormBookNtf), 366 },
+			{ typeof(global::protocol.GCUpdateGemNtf), 367 },
+			{ typeof(global::protocol.GCUpdateHeroWarriorNtf), 368 },
+			{ typeof(global::protocol.GCUpdateOrgAirNtf), 369 },
+			{ typeof(global::protocol.GCUpdateSkillNtf), 370 },
+			{ typeof(global::protocol.GCUpdateWordsNtf), 371 },
+			{ typeof(global::protocol.GCUpgradeEquipAck), 372 },
+			{ typeof(global::protocol.GCUpgradeFormBookAck), 373 },
+			{ typeof(global::protocol.GCUpgradeSkillAck), 374 },
+			{ typeof(global::protocol.GCUpQualityAck), 375 },
+			{ typeof(global::protocol.GCUseItemAck), 376 },
+			{ typeof(global::protocol.GCUseScapegoatBabyAck), 377 },
+			{ typeof(global::protocol.GCUseScapegoatBabyNtf), 378 },
+			{ typeof(global::protocol.GCWarriorDevelopAck), 379 },
+			{ typeof(global::protocol.GCWarriorEngulfAck), 380 },
+			{ typeof(global::protocol.GCWorldBossAddAttackAck), 381 },
+			{ typeof(global::protocol.GCWorldBossAttackAck), 382 },
+			{ typeof(global::protocol.GCWorldBossAttackRolesAck), 383 },
+			{ typeof(global::protocol.GCWorldBossAttakInfosAck), 384 },
+			{ typeof(global::protocol.GCWorldBossInfosAck), 385 },
+			{ typeof(global::protocol.GCWorldBossReviveAck), 386 },
+			{ typeof(global::protocol.GCWorldBossRewardInfoAck), 387 },
+			{ typeof(global::protocol.GCWorldGambleRaffleInfoAck), 388 },
+			{ typeof(global::protocol.GCWrestSlotAck), 389 },
+			{ typeof(global::protocol.GCWrestSlotRewardNtf), 390 },
+			{ typeof(global::protocol.ItemAcupointEngulf), 391 },
+			{ typeof(global::data.PBAccumulateActivitie), 392 },
+			{ typeof(global::data.PBAccumulateConsumeItemAcitivity), 393 },
+			{ typeof(global::data.PBAccumulateRewardActivityPrimitive), 394 },
+			{ typeof(global::data.PBActiveIncomeRate), 395 },
+			{ typeof(global::data.PBActiveIncomeRateDB), 396 },
+			{ typeof(global::data.PBActiveIncomeRateDBUnit), 397 },
+			{ typeof(global::data.PBActivityInfoUnitDB), 398 },
+			{ typeof(global::data.PBAcupoint), 399 },
+			{ typeof(global::data.PBAttacker), 400 },
+			{ typeof(global::data.PBAttackPrimitive), 401 },
+			{ typeof(global::data.PBBags), 402 },
+			{ typeof(global::data.PBBanChatDB), 403 },
+			{ typeof(global::data.PBBanIPChatInfo), 404 },
+			{ typeof(global::data.PBBanIPLoginInfo), 405 },
+			{ typeof(global::data.PBBanLoginDB), 406 },
+			{ typeof(global::data.PBBanRoleChatInfo), 407 },
+			{ typeof(global::data.PBBanRoleLoginInfo), 408 },
+			{ typeof(global::data.PBBaseActivity), 409 },
+			{ typeof(global::data.PBBaseWarrior), 410 },
+			{ typeof(global::data.PBBloodFightBuffInfos), 411 },
+			{ typeof(global::data.PBBloodFightFullStarSpotInfos), 412 },
+			{ typeof(global::data.PBBloodFightRank), 413 },
+			{ typeof(global::data.PBBloodFightRankDB), 414 },
+			{ typeof(global::data.PBBloodFightRankItem), 415 },
+			{ typeof(global::data.PBBloodFightReword), 416 },
+			{ typeof(global::data.PBBookFragmentSnatchInfo), 417 },
+			{ typeof(global::data.PBCardWarrior), 418 },
+			{ typeof(global::data.PBCardWarriorBase), 419 },
+			{ typeof(global::data.PBCardWarriorFormationPosition), 420 },
+			{ typeof(global::data.PBCDKeyCondition), 421 },
+			{ typeof(global::data.PBCDKeyGift121), 422 },
+			{ typeof(global::data.PBCDKeyGift12N), 423 },
+			{ typeof(global::data.PBCommonActiveIncomRate), 424 },
+			{ typeof(global::data.PBCompareInnerPower), 425 },
+			{ typeof(global::data.PBConsecrate), 426 },
+			{ typeof(global::data.PBDailyRoleVar), 427 },
+			{ typeof(global::data.PBDailySale), 428 },
+			{ typeof(global::data.PBDailySaleBoughtInfos), 429 },
+			{ typeof(global::data.PBDailySaleListDB), 430 },
+			{ typeof(global::data.PBDailyTargetInfos), 431 },
+			{ typeof(global::data.PBDailyTargetUnit), 432 },
+			{ typeof(global::data.PBDailyTimingRecoverVar), 433 },
+			{ typeof(global::data.PBDefender), 434 },
+			{ typeof(global::data.PBDiscountActivity), 435 },
+			{ typeof(global::data.PBDiscountActivityPrimitive), 436 },
+			{ typeof(global::data.PBEnemyInfo), 437 },
+			{ typeof(global::data.PBEquip), 438 },
+			{ typeof(global::data.PBEquipSlot), 439 },
+			{ typeof(global::data.PBEquipsSlots), 440 },
+			{ typeof(global::data.PBEssenceMonster), 441 },
+			{ typeof(global::data.PBEssenceMonsterInstance), 442 },
+			{ typeof(global::data.PBEssenceMonsterInstanceChoseRoleCD), 443 },
+			{ typeof(global::data.PBEssenceMonsterMap), 444 },
+			{ typeof(global::data.PBExpertAdvice), 445 },
+			{ typeof(global::data.PBExpertAdvices), 446 },
+			{ typeof(global::data.PBFakeRandomInfo), 447 },
+			{ typeof(global::data.PBFakeRandomInfos), 448 },
+			{ typeof(global::data.PBFighter), 449 },
+			{ typeof(global::data.PBFighterAllInfo), 450 },
+			{ typeof(global::data.PBFighterProp), 451 },
+			{ typeof(global::data.PBFightFormation), 452 },
+			{ typeof(global::data.PBFightFormationWithAllFighterInfo), 453 },
+			{ typeof(global::data.PBFightProcedure), 454 },
+			{ typeof(global::data.PBFightSequence), 455 },
+			{ typeof(global::data.PBFormation), 456 },
+			{ typeof(global::data.PBFormationInfo), 457 },
+			{ typeof(global::data.PBFormationInfos), 458 },
+			{ typeof(global::data.PBFormBook), 459 },
+			{ typeof(global::data.PBFriends), 460 },
+			{ typeof(global::data.PBFunctionLevelActivity), 461 },
+			{ typeof(global::data.PBFunctionLevelActivityPrimitive), 462 },
+			{ typeof(global::data.PBGambleRaffleConfigDB), 463 },
+			{ typeof(global::data.PBGambleRaffleConfigUnitDB), 464 },
+			{ typeof(global::data.PBGambleRaffleRoleDB), 465 },
+			{ typeof(global::data.PBGambleRaffleWinInfo), 466 },
+			{ typeof(global::data.PBGameSetting), 467 },
+			{ typeof(global::data.PBGameSettings), 468 },
+			{ typeof(global::data.PBGem), 469 },
+			{ typeof(global::data.PBGiftReward), 470 },
+			{ typeof(global::data.PBGiftRewardDB), 471 },
+			{ typeof(global::data.PBGmDateMakingUpToServerGift), 472 },
+			{ typeof(global::data.PBGmMakingUpToServerGift), 473 },
+			{ typeof(global::data.PBGmMakingUpToServerGiftItemItem), 474 },
+			{ typeof(global::data.PBGmMakingUpToServerGiftParamItem), 475 },
+			{ typeof(global::data.PBGrowGiftProcess), 476 },
+			{ typeof(global::data.PBHaveBuyGiftIds), 477 },
+			{ typeof(global::data.PBHero), 478 },
+			{ typeof(global::data.PBHeroWarrior), 479 },
+			{ typeof(global::data.PBHeroWarriorFormationPosition), 480 },
+			{ typeof(global::data.PBIncomeRate), 481 },
+			{ typeof(global::data.PBInnActivity), 482 },
+			{ typeof(global::data.PBInnActivityRewardCandident), 483 },
+			{ typeof(global::data.PBInnInfos), 484 },
+			{ typeof(global::data.PBInnSummonTimesInfo), 485 },
+			{ typeof(global::data.PBInstance), 486 },
+			{ typeof(global::data.PBInstanceActiveIncomeRate), 487 },
+			{ typeof(global::data.PBInstanceAdventure), 488 },
+			{ typeof(global::data.PBInstanceJoust), 489 },
+			{ typeof(global::data.PBInstanceLootFragment), 490 },
+			{ typeof(global::data.PBInstanceMapMonster), 491 },
+			{ typeof(global::data.PBInstanceMonster), 492 },
+			{ typeof(global::data.PBInstanceMonsterAdditionKillTimes), 493 },
+			{ typeof(global::data.PBInstanceMonsterStars), 494 },
+			{ typeof(global::data.PBInstances), 495 },
+			{ typeof(global::data.PBInstanceStarInfo), 496 },
+			{ typeof(global::data.PBIntRoleVar), 497 },
+			{ typeof(global::data.PBItemProp), 498 },
+			{ typeof(global::data.PBJoustInfo), 499 },
+			{ typeof(global::data.PBLaudList), 500 },
+			{ typeof(global::data.PBLevelSale), 501 },
+			{ typeof(global::data.PBLevelSaleBoughtInfos), 502 },
+			{ typeof(global::data.PBLevelSaleListDB), 503 },
+			{ typeof(global::data.PBLimitedIntRoleVar), 504 },
+			{ typeof(global::data.PBLoginActivity), 505 },
+			{ typeof(global::data.PBLoginActivityInfo), 506 },
+			{ typeof(global::data.PBLoginActivityRewards), 507 },
+			{ typeof(global::data.PBLoginNoticeDB), 508 },
+			{ typeof(global::data.PBLoginNoticePrimitive), 509 },
+			{ typeof(global::data.PBLoginRaffle), 510 },
+			{ typeof(global::data.PBLoginRaffleRankingListDB), 511 },
+			{ typeof(global::protocol.PBLoginRoleListItemTransfer), 512 },
+			{ typeof(global::data.PBLoopActivity), 513 },
+			{ typeof(global::data.PBLootReward), 514 },
+			{ typeof(global::data.PBMailGift), 515 },
+			{ typeof(global::data.PBMailGifts), 516 },
+			{ typeof(global::data.PBMeridians), 517 },
+			{ typeof(global::data.PBMessageDB), 518 },
+			{ typeof(global::data.PBMySlaver), 519 },
+			{ typeof(global::data.PBNpcShopInfoDB), 520 },
+			{ typeof(global::data.PBNpcShopRole), 521 },
+			{ typeof(global::data.PBNpcShopUnitDB), 522 },
+			{ typeof(global::data.PBOrgAir), 523 },
+			{ typeof(global::data.PBParamLootAward), 524 },
+			{ typeof(global::data.PBPrivateMessageDB), 525 },
+			{ typeof(global::data.PBQuestTask), 526 },
+			{ typeof(global::data.PBRank), 527 },
+			{ typeof(global::data.PBRankingListInfo), 528 },
+			{ typeof(global::data.PBRankingListInfos), 529 },
+			{ typeof(global::data.PBRechargeRewardPlanActivity), 530 },
+			{ typeof(global::data.PBRechargeRewardPlanRewarding), 531 },
+			{ typeof(global::data.PBRechargeRewardPlanRewardingDB), 532 },
+			{ typeof(global::data.PBRechargeSetting), 533 },
+			{ typeof(global::data.PBRechargeSettingsDB), 534 },
+			{ typeof(global::data.PBRelyOnCard), 535 },
+			{ typeof(global::data.PBRelyOnRole), 536 },
+			{ typeof(global::data.PBRobInfos), 537 },
+			{ typeof(global::data.PBRole), 538 },
+			{ typeof(global::data.PBRoleAppearInfo), 539 },
+			{ typeof(global::data.PBRoleBaseInfo), 540 },
+			{ typeof(global::data.PBRoleProperties), 541 },
+			{ typeof(global::protocol.PBRolePropertiesTransfer), 542 },
+			{ typeof(global::data.PBRoleServer), 543 },
+			{ typeof(global::data.PBRound), 544 },
+			{ typeof(global::data.PBRunActivityUnit), 545 },
+			{ typeof(global::data.PBSale), 546 },
+			{ typeof(global::data.PBSaleBoughtInfos), 547 },
+			{ typeof(global::data.PBSaleListDB), 548 },
+			{ typeof(global::data.PBSchoolChallengeInfo), 549 },
+			{ typeof(global::data.PBSignIn), 550 },
+			{ typeof(global::data.PBSignRewardInfo), 551 },
+			{ typeof(global::data.PBSingleActivityInfo), 552 },
+			{ typeof(global::data.PBSingleGrowGiftProcess), 553 },
+			{ typeof(global::data.PBSingleRoleZillinareFightRoleCD), 554 },
+			{ typeof(global::data.PBSingleRoleZillinareInfo), 555 },
+			{ typeof(global::data.PBSingleRoleZillinareInfos), 556 },
+			{ typeof(global::data.PBSingleRoleZillinareRoleBeatBack), 557 },
+			{ typeof(global::data.PBSingleRoleZillinareRoleBeatBackDB), 558 },
+			{ typeof(global::data.PBSingleRoleZillinareRollTimes), 559 },
+			{ typeof(global::data.PBSingleRoleZillinareSpot), 560 },
+			{ typeof(global::data.PBSingleSchoolChallengeInfo), 561 },
+			{ typeof(global::data.PBSingleTimingRewardInfo), 562 },
+			{ typeof(global::data.PBSkill), 563 },
+			{ typeof(global::data.PBSkillSlot), 564 },
+			{ typeof(global::data.PBSkillSlots), 565 },
+			{ typeof(global::data.PBSlaveDataDB), 566 },
+			{ typeof(global::data.PBSlaveMsgDB), 567 },
+			{ typeof(global::data.PBSlaveMsgUnit), 568 },
+			{ typeof(global::data.PBSlaveSysDB), 569 },
+			{ typeof(global::data.PBSnatchActivity), 570 },
+			{ typeof(global::data.PBStates), 571 },
+			{ typeof(global::data.PBStatisitics), 572 },
+			{ typeof(global::data.PBStatusBalance), 573 },
+			{ typeof(global::data.PBStatusBalances), 574 },
+			{ typeof(global::data.PBStoreSettiingsDB), 575 },
+			{ typeof(global::data.PBStoreSetting), 576 },
+			{ typeof(global::data.PBStrategySkills), 577 },
+			{ typeof(global::data.PBStringRoleVar), 578 },
+			{ typeof(global::protocol.PBSwordArenaChallengeListItem), 579 },
+			{ typeof(global::data.PBSwordArenaDB), 580 },
+			{ typeof(global::data.PBSwordArenaHistory), 581 },
+			{ typeof(global::data.PBSwordArenaInfos), 582 },
+			{ typeof(global::data.PBSwordArenaLastRank), 583 },
+			{ typeof(global::data.PBSwordArenaRewardInfo), 584 },
+			{ typeof(global::data.PBSyncChangeMapCoordinate), 585 },
+			{ typeof(global::data.PBSyncDeleteFromMap), 586 },
+			{ typeof(global::data.PBTask), 587 },
+			{ typeof(global::data.PBTemplateItem), 588 },
+			{ typeof(global::data.PBTemplateItemLootAward), 589 },
+			{ typeof(global::data.PBTimedRoleVar), 590 },
+			{ typeof(global::data.PBTimingRewardInfo), 591 },
+			{ typeof(global::data.PBTimingSale), 592 },
+			{ typeof(global::data.PBTimingSaleListDB), 593 },
+			{ typeof(global::protocol.PBTimingSaleListItem), 594 },
+			{ typeof(global::data.PBTitles), 595 },
+			{ typeof(global::data.PBUIntPair), 596 },
+			{ typeof(global::data.PBUniqueId), 597 },
+			{ typeof(global::data.PBUniqueIdPair), 598 },
+			{ typeof(global::data.PBUseScapegoatBabyInfo), 599 },
+			{ typeof(global::data.PBUseScapegoatBabyRewardInfo), 600 },
+			{ typeof(global::data.PBWarriorIntProp), 601 },
+			{ typeof(global::data.PBWarriorRelation), 602 },
+			{ typeof(global::data.PBWarriorStringProp), 603 },
+			{ typeof(global::data.PBWeeklyDataDB), 604 },
+			{ typeof(global::data.PBWords), 605 },
+			{ typeof(global::data.PBWorldBossAllInfoDB), 606 },
+			{ typeof(global::data.PBWorldBossInfoDB), 607 },
+			{ typeof(global::data.PBWorldBossParticipationInfoDB), 608 },
+			{ typeof(global::data.PBWorldBossReward), 609 },
+			{ typeof(global::data.PBWorldBossRewardAllInfoDB), 610 },
+			{ typeof(global::data.PBWorldBossRewardIDInfoDB), 611 },
+			{ typeof(global::data.PBWorldBossRewardInfoDB), 612 },
+			{ typeof(global::data.PBWorldBossRewardInfosToClient), 613 },
+			{ typeof(global::data.PBWorldBossRewardInfoToClient), 614 },
+			{ typeof(global::data.PBWorldBossRoleHurt), 615 },
+			{ typeof(global::data.PBWorldBossRoleHurtSort), 616 },
+			{ typeof(global::data.PBWorldBossTop10RankingInfo), 617 },
+			{ typeof(global::data.PBWorldBossTop10RewardInfoDB), 618 },
+			{ typeof(global::data.PBWrestSlotDB), 619 },
+			{ typeof(global::data.PBWrestSlotInfo), 620 },
+			{ typeof(global::data.PBWrestSlotInfoUnit), 621 },
+			{ typeof(global::data.PBWrestSlotReward), 622 },
+			{ typeof(global::data.PBWrestSlotRewardUnit), 623 },
+			{ typeof(global::data.PBWrestSlotUnitInfo), 624 },
+			{ typeof(global::protocol.WorldBossAttackRoleUnit), 625 },
+		};
+		static private readonly object[] writerDelegates = new object[]
+		{
+			new WriteDelegate(WriteCGAcupointEngulfReq),
+			new WriteDelegate(WriteCGAcupointSaveReq),
+			new WriteDelegate(WriteCGAddEnemyReq),
+			new WriteDelegate(WriteCGAddInstanceMonsterKillCountReq),
+			new WriteDelegate(WriteCGBloodFightChooseBuffReq),
+			new WriteDelegate(WriteCGBloodFightChooseMonsterReq),
+			new WriteDelegate(WriteCGBloodFightChooseTreasureReq),
+			new WriteDelegate(WriteCGBloodFightInfoRefreshReq),
+			new WriteDelegate(WriteCGBloodFightMopUpReq),
+			new WriteDelegate(WriteCGBuyNpcShopReq),
+			new WriteDelegate(WriteCGBuyReq),
+			new WriteDelegate(WriteCGCancleWarriorDevelopReq),
+			new WriteDelegate(WriteCGChangeAcupointReq),
+			new WriteDelegate(WriteCGChangeIconReq),
+			new WriteDelegate(WriteCGChangeIconStatusReq),
+			new WriteDelegate(WriteCGChangeMapReq),
+			new WriteDelegate(WriteCGChangeNameReq),
+			new WriteDelegate(WriteCGChangeSignatureReq),
+			new WriteDelegate(WriteCGCheckCurrentGmMakingUpGiftReq),
+			new WriteDelegate(WriteCGChooseRoleReq),
+			new WriteDelegate(WriteCGClearInstanceAdventureCDReq),
+			new WriteDelegate(WriteCGCollectReq),
+			new WriteDelegate(WriteCGCreateRoleReq),
+			new WriteDelegate(WriteCGDailySaleBuyReq),
+			new WriteDelegate(WriteCGDailyTargetRewardReq),
+			new WriteDelegate(WriteCGDelEnemyReq),
+			new WriteDelegate(WriteCGDelGameSettingReq),
+			new WriteDelegate(WriteCGDespiseReq),
+			new WriteDelegate(WriteCGDeviceTokenChangeReq),
+			new WriteDelegate(WriteCGEnterInstanceReq),
+			new WriteDelegate(WriteCGEquipSwallowReq),
+			new WriteDelegate(WriteCGExchangeReq),
+			new WriteDelegate(WriteCGExpertAdviceGiftReq),
+			new WriteDelegate(WriteCGFastBuyReq),
+			new WriteDelegate(WriteCGFastUpgradeEquipReq),
+			new WriteDelegate(WriteCGFightInterveneReq),
+			new WriteDelegate(WriteCGFlogReq),
+			new WriteDelegate(WriteCGFragmentComposeReq),
+			new WriteDelegate(WriteCGFreeInnSummonReq),
+			new WriteDelegate(WriteCGGainstReq),
+			new WriteDelegate(WriteCGGambleRaffleGoReq),
+			new WriteDelegate(WriteCGGambleRaffleRefreshReq),
+			new WriteDelegate(WriteCGGambleRaffleReq),
+			new WriteDelegate(WriteCGGemInEquipSyntheticReq),
+			new WriteDelegate(WriteCGGemInlayReq),
+			new WriteDelegate(WriteCGGemSyntheticReq),
+			new WriteDelegate(WriteCGGemUnInlayReq),
+			new WriteDelegate(WriteCGGetActivityInfoReq),
+			new WriteDelegate(WriteCGGetAppStoreBillStatusReq),
+			new WriteDelegate(WriteCGGetBloodFightRankReq),
+			new WriteDelegate(WriteCGGetCdKeyGiftReq),
+			new WriteDelegate(WriteCGGetDailySaleListReq),
+			new WriteDelegate(WriteCGGetDateGiftInfoReq),
+			new WriteDelegate(WriteCGGetGFanBillStatusReq),
+			new WriteDelegate(WriteCGGetGiftReq),
+			new WriteDelegate(WriteCGGetGmMakingUpGiftReq),
+			new WriteDelegate(WriteCGGetLevelSaleListReq),
+			new WriteDelegate(WriteCGGetLoginRaffleLootReq),
+			new WriteDelegate(WriteCGGetMailGiftReq),
+			new WriteDelegate(WriteCGGetMapRolesCoordinateReq),
+			new WriteDelegate(WriteCGGetOtherBillStatusReq),
+			new WriteDelegate(WriteCGGetRechargeBillnoReq),
+			new WriteDelegate(WriteCGGetRechargeOptionListReq),
+			new WriteDelegate(WriteCGGetRechargeResultReq),
+			new WriteDelegate(WriteCGGetRoleBaseInfoReq),
+			new WriteDelegate(WriteCGGetRoleInfoReq),
+			new WriteDelegate(WriteCGGetRoleListReq),
+			new WriteDelegate(WriteCGGetSaleListReq),
+			new WriteDelegate(WriteCGGetSlaverReq),
+			new WriteDelegate(WriteCGGetStoreConfigReq),
+			new WriteDelegate(WriteCGGetSwordArenaChallengeListReq),
+			new WriteDelegate(WriteCGGetSwordArenaIntegralReq),
+			new WriteDelegate(WriteCGGetTimingRewardReq),
+			new WriteDelegate(WriteCGGetTimingSaleListReq),
+			new WriteDelegate(WriteCGGetWelmeriaBillStatusReq),
+			new WriteDelegate(WriteCGGetWorldBossRoleInfoReq),
+			new WriteDelegate(WriteCGGmCommandReq),
+			new WriteDelegate(WriteCGGotoWrestSlotReq),
+			new WriteDelegate(WriteCGInstallEquipReq),
+			new WriteDelegate(WriteCGInstallFormBookReq),
+			new WriteDelegate(WriteCGInstallSkillReq),
+			new WriteDelegate(WriteCGInstanceAdventureReq),
+			new WriteDelegate(WriteCGInstanceMonsterMopUpReq),
+			new WriteDelegate(WriteCGInstanceMonsterReq),
+			new WriteDelegate(WriteCGLeaveWrestSlotReq),
+			new WriteDelegate(WriteCGLevelSaleBuyReq),
+			new WriteDelegate(WriteCGLianHuaReq),
+			new WriteDelegate(WriteCGLoadOfflineMessageReq),
+			new WriteDelegate(WriteCGLoadRoleDataReq),
+			new WriteDelegate(WriteCGLockEnemyReq),
+			new WriteDelegate(WriteCGLoginRaffleInfoReq),
+			new WriteDelegate(WriteCGLoginReq),
+			new WriteDelegate(WriteCGMapFightStarGiftReq),
+			new WriteDelegate(WriteCGNewConsecrateInfoReq),
+			new WriteDelegate(WriteCGNewConsecrateReq),
+			new WriteDelegate(WriteCGNpcShopInfoReq),
+			new WriteDelegate(WriteCGOnlineRewardReq),
+			new WriteDelegate(WriteCGPayInnSummonReq),
+			new WriteDelegate(WriteCGPeekMailGiftReq),
+			new WriteDelegate(WriteCGRefreshNpcShopReq),
+			new WriteDelegate(WriteCGRefreshSlaverListReq),
+			new WriteDelegate(WriteCGReleaseSlaverReq),
+			new WriteDelegate(WriteCGReloginReq),
+			new WriteDelegate(WriteCGRelyOnCardListReq),
+			new WriteDelegate(WriteCGRelyOnSetFormationReq),
+			new WriteDelegate(WriteCGRespectReq),
+			new WriteDelegate(WriteCGRevengeReq),
+			new WriteDelegate(WriteCGRobListReq),
+			new WriteDelegate(WriteCGRobReq),
+			new WriteDelegate(WriteCGRoleCounterAttackReq),
+			new WriteDelegate(WriteCGRoleJoustReq),
+			new WriteDelegate(WriteCGRunActivityReq),
+			new WriteDelegate(WriteCGSaleBuyReq),
+			new WriteDelegate(WriteCGSaveWarriorDevelopReq),
+			new WriteDelegate(WriteCGScapegoatBabyStateChgReq),
+			new WriteDelegate(WriteCGSearchFriendReq),
+			new WriteDelegate(WriteCGSellItemReq),
+			new WriteDelegate(WriteCGSendMessageReq),
+			new WriteDelegate(WriteCGSeriesInnSummonReq),
+			new WriteDelegate(WriteCGSetFightWarriorReq),
+			new WriteDelegate(WriteCGSetFiveElementWarriorReq),
+			new WriteDelegate(WriteCGSetGameSettingReq),
+			new WriteDelegate(WriteCGSetHideStateReq),
+			new WriteDelegate(WriteCGSetRelyOnCardReq),
+			new WriteDelegate(WriteCGSignInRefreshReq),
+			new WriteDelegate(WriteCGSignInReq),
+			new WriteDelegate(WriteCGSlaveDataReq),
+			new WriteDelegate(WriteCGSlaveMsgReq),
+			new WriteDelegate(WriteCGSoulRecuitReq),
+			new WriteDelegate(WriteCGStarUpgradeReq),
+			new WriteDelegate(WriteCGSwordArenaChallengeReq),
+			new WriteDelegate(WriteCGSwordExchangeInfosReq),
+			new WriteDelegate(WriteCGSwordExchangeReq),
+			new WriteDelegate(WriteCGSyncTimeReq),
+			new WriteDelegate(WriteCGSysIconShowReq),
+			new WriteDelegate(WriteCGTestMonsterFightReq),
+			new WriteDelegate(WriteCGTimingSaleBuyReq),
+			new WriteDelegate(WriteCGUninstallEquipReq),
+			new WriteDelegate(WriteCGUninstallSkillReq),
+			new WriteDelegate(WriteCGUnuseScapegoatBabyReq),
+			new WriteDelegate(WriteCGUpgradeEquipReq),
+			new WriteDelegate(WriteCGUpgradeFormBookReq),
+			new WriteDelegate(WriteCGUpgradeSkillReq),
+			new WriteDelegate(WriteCGUpQualityReq),
+			new WriteDelegate(WriteCGUseItemReq),
+			new WriteDelegate(WriteCGUseScapegoatBabyReq),
+			new WriteDelegate(WriteCGWarriorDevelopReq),
+			new WriteDelegate(WriteCGWarriorEngulfReq),
+			new WriteDelegate(WriteCGWorldBossAddAttackReq),
+			new WriteDelegate(WriteCGWorldBossAttackReq),
+			new WriteDelegate(WriteCGWorldBossAttackRolesReq),
+			new WriteDelegate(WriteCGWorldBossAttakInfosReq),
+			new WriteDelegate(WriteCGWorldBossInfosReq),
+			new WriteDelegate(WriteCGWorldBossLastHurtNtf),
+			new WriteDelegate(WriteCGWorldBossReviveReq),
+			new WriteDelegate(WriteCGWorldBossRewardInfoReq),
+			new WriteDelegate(WriteCGWorldGambleRaffleInfoReq),
+			new WriteDelegate(WriteCGWrestSlotReq),
+			new WriteDelegate(WriteGCAcupointEngulfAck),
+			new WriteDelegate(WriteGCAcupointSaveAck),
+			new WriteDelegate(WriteGCAddEnemyAck),
+			new WriteDelegate(WriteGCAddEnemyNtf),
+			new WriteDelegate(WriteGCAddFanNtf),
+			new WriteDelegate(WriteGCAddFightCardWarriorNtf),
+			new WriteDelegate(WriteGCAddFiveElementWarriorNtf),
+			new WriteDelegate(WriteGCAddGiftNtf),
+			new WriteDelegate(WriteGCAddInstanceMonsterKillCountAck),
+			new WriteDelegate(WriteGCAddJoustRoleNtf),
+			new WriteDelegate(WriteGCAddRespectNtf),
+			new WriteDelegate(WriteGCAppearNpcShopNtf),
+			new WriteDelegate(WriteGCBagsAddCardWarriorNtf),
+			new WriteDelegate(WriteGCBagsAddEquipNtf),
+			new WriteDelegate(WriteGCBagsAddFormBookNtf),
+			new WriteDelegate(WriteGCBagsAddGemNtf),
+			new WriteDelegate(WriteGCBagsAddOrgAirNtf),
+			new WriteDelegate(WriteGCBagsAddSkillNtf),
+			new WriteDelegate(WriteGCBagsAddTemplateItemNtf),
+			new WriteDelegate(WriteGCBagsAddWordsNtf),
+			new WriteDelegate(WriteGCBagsDelCardWarriorNtf),
+			new WriteDelegate(WriteGCBagsDelEquipNtf),
+			new WriteDelegate(WriteGCBagsDelFormBookNtf),
+			new WriteDelegate(WriteGCBagsDelGemNtf),
+			new WriteDelegate(WriteGCBagsDelOrgAirNtf),
+			new WriteDelegate(WriteGCBagsDelSkillNtf),
+			new WriteDelegate(WriteGCBagsDelTemplateItemNtf),
+			new WriteDelegate(WriteGCBagsDelWordsNtf),
+			new WriteDelegate(WriteGCBloodFightBuffInfosChangeNtf),
+			new WriteDelegate(WriteGCBloodFightChooseBuffAck),
+			new WriteDelegate(WriteGCBloodFightChooseMonsterAck),
+			new WriteDelegate(WriteGCBloodFightChooseTreasureAck),
+			new WriteDelegate(WriteGCBloodFightForceQuitNtf),
+			new WriteDelegate(WriteGCBloodFightInfoRefreshAck),
+			new WriteDelegate(WriteGCBloodFightMopUpAck),
+			new WriteDelegate(WriteGCBloodFightTreasureNtf),
+			new WriteDelegate(WriteGCBuyAck),
+			new WriteDelegate(WriteGCBuyNpcShopAck),
+			new WriteDelegate(WriteGCCancleWarriorDevelopAck),
+			new WriteDelegate(WriteGCChangeAcupointAck),
+			new WriteDelegate(WriteGCChangeIconAck),
+			new WriteDelegate(WriteGCChangeIconStatusAck),
+			new WriteDelegate(WriteGCChangeMapAck),
+			new WriteDelegate(WriteGCChangeNameAck),
+			new WriteDelegate(WriteGCChangeSignatureAck),
+			new WriteDelegate(WriteGCCheckCurrentGmMakingUpGiftAck),
+			new WriteDelegate(WriteGCChooseRoleAck),
+			new WriteDelegate(WriteGCClearInstanceAdventureCDAck),
+			new WriteDelegate(WriteGCCollectAck),
+			new WriteDelegate(WriteGCCreateRoleAck),
+			new WriteDelegate(WriteGCDailySaleBoughtInfosChangeNtf),
+			new WriteDelegate(WriteGCDailySaleBuyAck),
+			new WriteDelegate(WriteGCDailyTargetNtf),
+			new WriteDelegate(WriteGCDailyTargetRewardAck),
+			new WriteDelegate(WriteGCDelEnemyAck),
+			new WriteDelegate(WriteGCDelEnemyNtf),
+			new WriteDelegate(WriteGCDelFanNtf),
+			new WriteDelegate(WriteGCDelFightCardWarriorNtf),
+			new WriteDelegate(WriteGCDelFiveElementWarriorNtf),
+			new WriteDelegate(WriteGCDelGameSettingAck),
+			new WriteDelegate(WriteGCDelGameSettingNtf),
+			new WriteDelegate(WriteGCDelRespectNtf),
+			new WriteDelegate(WriteGCDespiseAck),
+			new WriteDelegate(WriteGCDeviceTokenChangeAck),
+			new WriteDelegate(WriteGCEquipSlotsAddEquipNtf),
+			new WriteDelegate(WriteGCEquipSlotsDelEquipNtf),
+			new WriteDelegate(WriteGCEquipSwallowAck),
+			new WriteDelegate(WriteGCExchangeAck),
+			new WriteDelegate(WriteGCExpertAdviceGiftAck),
+			new WriteDelegate(WriteGCExpertAdviceGiftNtf),
+			new WriteDelegate(WriteGCFastBuyAck),
+			new WriteDelegate(WriteGCFastUpgradeEquipAck),
+			new WriteDelegate(WriteGCFightInterveneAck),
+			new WriteDelegate(WriteGCFlogAck),
+			new WriteDelegate(WriteGCFragmentComposeAck),
+			new WriteDelegate(WriteGCFreeInnSummonAck),
+			new WriteDelegate(WriteGCFriendLevelNtf),
+			new WriteDelegate(WriteGCGainstAck),
+			new WriteDelegate(WriteGCGambleRaffleAck),
+			new WriteDelegate(WriteGCGambleRaffleGoAck),
+			new WriteDelegate(WriteGCGambleRaffleRefreshAck),
+			new WriteDelegate(WriteGCGameSettingChangeNtf),
+			new WriteDelegate(WriteGCGemInEquipSyntheticAck),
+			new WriteDelegate(WriteGCGemInlayAck),
+			new WriteDelegate(WriteGCGemSyntheticAck),
+			new WriteDelegate(WriteGCGemUnInlayAck),
+			new WriteDelegate(WriteGCGetActivityInfoAck),
+			new WriteDelegate(WriteGCGetAppStoreBillStatusAck),
+			new WriteDelegate(WriteGCGetBloodFightRankAck),
+			new WriteDelegate(WriteGCGetCdKeyGiftAck),
+			new WriteDelegate(WriteGCGetDailySaleListAck),
+			new WriteDelegate(WriteGCGetDateGiftInfoAck),
+			new WriteDelegate(WriteGCGetDateGiftNtf),
+			new WriteDelegate(WriteGCGetGFanBillStatusAck),
+			new WriteDelegate(WriteGCGetGiftAck),
+			new WriteDelegate(WriteGCGetGmMakingUpGiftAck),
+			new WriteDelegate(WriteGCGetLevelSaleListAck),
+			new WriteDelegate(WriteGCGetLoginRaffleLootAck),
+			new WriteDelegate(WriteGCGetMailGiftAck),
+			new WriteDelegate(WriteGCGetOtherBillStatusAck),
+			new WriteDelegate(WriteGCGetRechargeBillnoAck),
+			new WriteDelegate(WriteGCGetRechargeOptionListAck),
+			new WriteDelegate(WriteGCGetRechargeResultAck),
+			new WriteDelegate(WriteGCGetRoleBaseInfoAck),
+			new WriteDelegate(WriteGCGetRoleInfoAck),
+			new WriteDelegate(WriteGCGetRoleListAck),
+			new WriteDelegate(WriteGCGetSaleListAck),
+			new WriteDelegate(WriteGCGetSlaverAck),
+			new WriteDelegate(WriteGCGetStoreConfigAck),
+			new WriteDelegate(WriteGCGetSwordArenaChallengeListAck),
+			new WriteDelegate(WriteGCGetSwordArenaIntegralAck),
+			new WriteDelegate(WriteGCGetSwordArenaRankRewardInfoNtf),
+			new WriteDelegate(WriteGCGetTimingRewardAck),
+			new WriteDelegate(WriteGCGetTimingSaleListAck),
+			new WriteDelegate(WriteGCGetWelmeriaBillStatusAck),
+			new WriteDelegate(WriteGCGetWorldBossRoleInfoAck),
+			new WriteDelegate(WriteGCGotoWrestSlotAck),
+			new WriteDelegate(WriteGCHeroWarriorPosChangeNtf),
+			new WriteDelegate(WriteGCInnSummonTimesInfoChangeNtf),
+			new WriteDelegate(WriteGCInstallEquipAck),
+			new WriteDelegate(WriteGCInstallFormBookAck),
+			new WriteDelegate(WriteGCInstallSkillAck),
+			new WriteDelegate(WriteGCInstanceAdventureAck),
+			new WriteDelegate(WriteGCInstanceMonsterAck),
+			new WriteDelegate(WriteGCInstanceMonsterMopUpAck),
+			new WriteDelegate(WriteGCLeaveWrestSlotAck),
+			new WriteDelegate(WriteGCLevelSaleBoughtInfosChangeNtf),
+			new WriteDelegate(WriteGCLevelSaleBuyAck),
+			new WriteDelegate(WriteGCLianHuaAck),
+			new WriteDelegate(WriteGCLoadRoleDataAck),
+			new WriteDelegate(WriteGCLockEnemyAck),
+			new WriteDelegate(WriteGCLoginAck),
+			new WriteDelegate(WriteGCLoginRaffleInfoAck),
+			new WriteDelegate(WriteGCMapFightStarGiftAck),
+			new WriteDelegate(WriteGCMapFightStarGiftNtf),
+			new WriteDelegate(WriteGCMeridiansChangeNtf),
+			new WriteDelegate(WriteGCModEnemyNtf),
+			new WriteDelegate(WriteGCNewConsecrateAck),
+			new WriteDelegate(WriteGCNewConsecrateInfoAck),
+			new WriteDelegate(WriteGCNpcShopInfoAck),
+			new WriteDelegate(WriteGCOnlineRewardAck),
+			new WriteDelegate(WriteGCOpenTreasureBoxNtf),
+			new WriteDelegate(WriteGCPayInnSummonAck),
+			new WriteDelegate(WriteGCPeekMailGiftAck),
+			new WriteDelegate(WriteGCPersonalGambleRaffleInfoNtf),
+			new WriteDelegate(WriteGCRecvMessageNtf),
+			new WriteDelegate(WriteGCRefreshNpcShopAck),
+			new WriteDelegate(WriteGCRefreshSlaverListAck),
+			new WriteDelegate(WriteGCReleaseSlaverAck),
+			new WriteDelegate(WriteGCReloginAck),
+			new WriteDelegate(WriteGCRelyOnCardListAck),
+			new WriteDelegate(WriteGCRelyOnSetFormationAck),
+			new WriteDelegate(WriteGCRespectAck),
+			new WriteDelegate(WriteGCRevengeAck),
+			new WriteDelegate(WriteGCRobAck),
+			new WriteDelegate(WriteGCRobInfoChangeNtf),
+			new WriteDelegate(WriteGCRobListAck),
+			new WriteDelegate(WriteGCRobRaffleNtf),
+			new WriteDelegate(WriteGCRoleCounterAttackAck),
+			new WriteDelegate(WriteGCRoleJoustAck),
+			new WriteDelegate(WriteGCRunActivityAck),
+			new WriteDelegate(WriteGCSaleBoughtInfosChangeNtf),
+			new WriteDelegate(WriteGCSaleBuyAck),
+			new WriteDelegate(WriteGCSaveWarriorDevelopAck),
+			new WriteDelegate(WriteGCScapegoatBabyStateChgAck),
+			new WriteDelegate(WriteGCSearchFriendAck),
+			new WriteDelegate(WriteGCSelltemAck),
+			new WriteDelegate(WriteGCSendMessageAck),
+			new WriteDelegate(WriteGCSeriesInnsummonAck),
+			new WriteDelegate(WriteGCSetFightWarriorAck),
+			new WriteDelegate(WriteGCSetFiveElementWarriorAck),
+			new WriteDelegate(WriteGCSetGameSettingAck),
+			new WriteDelegate(WriteGCSetRelyOnCardAck),
+			new WriteDelegate(WriteGCSignInAck),
+			new WriteDelegate(WriteGCSignInRefreshAck),
+			new WriteDelegate(WriteGCSkillSlotsAddSkillNtf),
+			new WriteDelegate(WriteGCSkillSlotsDelSkillNtf),
+			new WriteDelegate(WriteGCSlaveDataNtf),
+			new WriteDelegate(WriteGCSlaveMsgNtf),
+			new WriteDelegate(WriteGCSlaveNewMsgNtf),
+			new WriteDelegate(WriteGCSoulRecuitAck),
+			new WriteDelegate(WriteGCStarUpgradeAck),
+			new WriteDelegate(WriteGCSwordArenaChallengeAck),
+			new WriteDelegate(WriteGCSwordExchangeAck),
+			new WriteDelegate(WriteGCSwordExchangeInfosAck),
+			new WriteDelegate(WriteGCSwordRaffleNtf),
+			new WriteDelegate(WriteGCSyncChangeMapCoordinateNtf),
+			new WriteDelegate(WriteGCSyncCurrentInstanceObjectIdNtf),
+			new WriteDelegate(WriteGCSyncDeleteFromMapNtf),
+			new WriteDelegate(WriteGCSyncInstanceAdventureResetTimestampNtf),
+			new WriteDelegate(WriteGCSyncInstanceDailyResetNtf),
+			new WriteDelegate(WriteGCSyncInstanceMonsterAdditionalKillCountNtf),
+			new WriteDelegate(WriteGCSyncInstanceStarInfoNtf),
+			new WriteDelegate(WriteGCSyncMonsterKillTimesNtf),
+			new WriteDelegate(WriteGCSyncPropNtf),
+			new WriteDelegate(WriteGCSyncStarMapRewardedNtf),
+			new WriteDelegate(WriteGCSyncTimeAck),
+			new WriteDelegate(WriteGCSynFakeRandomInfosNtf),
+			new WriteDelegate(WriteGCSysIconShowAck),
+			new WriteDelegate(WriteGCTestMonsterFightAck),
+			new WriteDelegate(WriteGCTimingRewardChangeNft),
+			new WriteDelegate(WriteGCTimingSaleBuyAck),
+			new WriteDelegate(WriteGCUninstallEquipAck),
+			new WriteDelegate(WriteGCUninstallSkillAck),
+			new WriteDelegate(WriteGCUnuseScapegoatBabyAck),
+			new WriteDelegate(WriteGCUpdateBaseWarriorIntPropNtf),
+			new WriteDelegate(WriteGCUpdateCardWarriorNtf),
+			new WriteDelegate(WriteGCUpdateEquipNtf),
+			new WriteDelegate(WriteGCUpdateFormBookNtf),
+			new WriteDelegate(WriteGCUpdateGemNtf),
+			new WriteDelegate(WriteGCUpdateHeroWarriorNtf),
+			new WriteDelegate(WriteGCUpdateOrgAirNtf),
+			new WriteDelegate(WriteGCUpdateSkillNtf),
+			new WriteDelegate(WriteGCUpdateWordsNtf),
+			new WriteDelegate(WriteGCUpgradeEquipAck),
+			new WriteDelegate(WriteGCUpgradeFormBookAck),
+			new WriteDelegate(WriteGCUpgradeSkillAck),
+			new WriteDelegate(WriteGCUpQualityAck),
+			new WriteDelegate(WriteGCUseItemAck),
+			new WriteDelegate(WriteGCUseScapegoatBabyAck),
+			new WriteDelegate(WriteGCUseScapegoatBabyNtf),
+			new WriteDelegate(WriteGCWarriorDevelopAck),
+			new WriteDelegate(WriteGCWarriorEngulfAck),
+			new WriteDelegate(WriteGCWorldBossAddAttackAck),
+			new WriteDelegate(WriteGCWorldBossAttackAck),
+			new WriteDelegate(WriteGCWorldBossAttackRolesAck),
+			new WriteDelegate(WriteGCWorldBossAttakInfosAck),
+			new WriteDelegate(WriteGCWorldBossInfosAck),
+			new WriteDelegate(WriteGCWorldBossReviveAck),
+			new WriteDelegate(WriteGCWorldBossRewardInfoAck),
+			new WriteDelegate(WriteGCWorldGambleRaffleInfoAck),
+			new WriteDelegate(WriteGCWrestSlotAck),
+			new WriteDelegate(WriteGCWrestSlotRewardNtf),
+			new WriteDelegate(WriteItemAcupointEngulf),
+			new WriteDelegate(WritePBAccumulateActivitie),
+			new WriteDelegate(WritePBAccumulateConsumeItemAcitivity),
+			new WriteDelegate(WritePBAccumulateRewardActivityPrimitive),
+			new WriteDelegate(WritePBActiveIncomeRate),
+			new WriteDelegate(WritePBActiveIncomeRateDB),
+			new WriteDelegate(WritePBActiveIncomeRateDBUnit),
+			new WriteDelegate(WritePBActivityInfoUnitDB),
+			new WriteDelegate(WritePBAcupoint),
+			new WriteDelegate(WritePBAttacker),
+			new WriteDelegate(WritePBAttackPrimitive),
+			new WriteDelegate(WritePBBags),
+			new WriteDelegate(WritePBBanChatDB),
+			new WriteDelegate(WritePBBanIPChatInfo),
+			new WriteDelegate(WritePBBanIPLoginInfo),
+			new WriteDelegate(WritePBBanLoginDB),
+			new WriteDelegate(WritePBBanRoleChatInfo),
+			new WriteDelegate(WritePBBanRoleLoginInfo),
+			new WriteDelegate(WritePBBaseActivity),
+			new WriteDelegate(WritePBBaseWarrior),
+			new WriteDelegate(WritePBBloodFightBuffInfos),
+			new WriteDelegate(WritePBBloodFightFullStarSpotInfos),
+			new WriteDelegate(WritePBBloodFightRank),
+			new WriteDelegate(WritePBBloodFightRankDB),
+			new WriteDelegate(WritePBBloodFightRankItem),
+			new WriteDelegate(WritePBBloodFightReword),
+			new WriteDelegate(WritePBBookFragmentSnatchInfo),
+			new WriteDelegate(WritePBCardWarrior),
+			new WriteDelegate(WritePBCardWarriorBase),
+			new WriteDelegate(WritePBCardWarriorFormationPosition),
+			new WriteDelegate(WritePBCDKeyCondition),
+			new WriteDelegate(WritePBCDKeyGift121),
+			new WriteDelegate(WritePBCDKeyGift12N),
+			new WriteDelegate(WritePBCommonActiveIncomRate),
+			new WriteDelegate(WritePBCompareInnerPower),
+			new WriteDelegate(WritePBConsecrate),
+			new WriteDelegate(WritePBDailyRoleVar),
+			new WriteDelegate(WritePBDailySale),
+			new WriteDelegate(WritePBDailySaleBoughtInfos),
+			new WriteDelegate(WritePBDailySaleListDB),
+			new WriteDelegate(WritePBDailyTargetInfos),
+			new WriteDelegate(WritePBDailyTargetUnit),
+			new WriteDelegate(WritePBDailyTimingRecoverVar),
+			new WriteDelegate(WritePBDefender),
+			new WriteDelegate(WritePBDiscountActivity),
+			new WriteDelegate(WritePBDiscountActivityPrimitive),
+			new WriteDelegate(WritePBEnemyInfo),
+			new WriteDelegate(WritePBEquip),
+			new WriteDelegate(WritePBEquipSlot),
+			new WriteDelegate(WritePBEquipsSlots),
+			new WriteDelegate(WritePBEssenceMonster),
+			new WriteDelegate(WritePBEssenceMonsterInstance),
+			new WriteDelegate(WritePBEssenceMonsterInstanceChoseRoleCD),
+			new WriteDelegate(WritePBEssenceMonsterMap),
+			new WriteDelegate(WritePBExpertAdvice),
+			new WriteDelegate(WritePBExpertAdvices),
+			new WriteDelegate(WritePBFakeRandomInfo),
+			new WriteDelegate(WritePBFakeRandomInfos),
+			new WriteDelegate(WritePBFighter),
+			new WriteDelegate(WritePBFighterAllInfo),
+			new WriteDelegate(WritePBFighterProp),
+			new WriteDelegate(WritePBFightFormation),
+			new WriteDelegate(WritePBFightFormationWithAllFighterInfo),
+			new WriteDelegate(WritePBFightProcedure),
+			new WriteDelegate(WritePBFightSequence),
+			new WriteDelegate(WritePBFormation),
+			new WriteDelegate(WritePBFormationInfo),
+			new WriteDelegate(WritePBFormationInfos),
+			new WriteDelegate(WritePBFormBook),
+			new WriteDelegate(WritePBFriends),
+			new WriteDelegate(WritePBFunctionLevelActivity),
+			new WriteDelegate(WritePBFunctionLevelActivityPrimitive),
+			new WriteDelegate(WritePBGambleRaffleConfigDB),
+			new WriteDelegate(WritePBGambleRaffleConfigUnitDB),
+			new WriteDelegate(WritePBGambleRaffleRoleDB),
+			new WriteDelegate(WritePBGambleRaffleWinInfo),
+			new WriteDelegate(WritePBGameSetting),
+			new WriteDelegate(WritePBGameSettings),
+			new WriteDelegate(WritePBGem),
+			new WriteDelegate(WritePBGiftReward),
+			new WriteDelegate(WritePBGiftRewardDB),
+			new WriteDelegate(WritePBGmDateMakingUpToServerGift),
+			new WriteDelegate(WritePBGmMakingUpToServerGift),
+			new WriteDelegate(WritePBGmMakingUpToServerGiftItemItem),
+			new WriteDelegate(WritePBGmMakingUpToServerGiftParamItem),
+			new WriteDelegate(WritePBGrowGiftProcess),
+			new WriteDelegate(WritePBHaveBuyGiftIds),
+			new WriteDelegate(WritePBHero),
+			new WriteDelegate(WritePBHeroWarrior),
+			new WriteDelegate(WritePBHeroWarriorFormationPosition),
+			new WriteDelegate(WritePBIncomeRate),
+			new WriteDelegate(WritePBInnActivity),
+			new WriteDelegate(WritePBInnActivityRewardCandident),
+			new WriteDelegate(WritePBInnInfos),
+			new WriteDelegate(WritePBInnSummonTimesInfo),
+			new WriteDelegate(WritePBInstance),
+			new WriteDelegate(WritePBInstanceActiveIncomeRate),
+			new WriteDelegate(WritePBInstanceAdventure),
+			new WriteDelegate(WritePBInstanceJoust),
+			new WriteDelegate(WritePBInstanceLootFragment),
+			new WriteDelegate(WritePBInstanceMapMonster),
+			new WriteDelegate(WritePBInstanceMonster),
+			new WriteDelegate(WritePBInstanceMonsterAdditionKillTimes),
+			new WriteDelegate(WritePBInstanceMonsterStars),
+			new WriteDelegate(WritePBInstances),
+			new WriteDelegate(WritePBInstanceStarInfo),
+			new WriteDelegate(WritePBIntRoleVar),
+			new WriteDelegate(WritePBItemProp),
+			new WriteDelegate(WritePBJoustInfo),
+			new WriteDelegate(WritePBLaudList),
+			new WriteDelegate(WritePBLevelSale),
+			new WriteDelegate(WritePBLevelSaleBoughtInfos),
+			new WriteDelegate(WritePBLevelSaleListDB),
+			new WriteDelegate(WritePBLimitedIntRoleVar),
+			new WriteDelegate(WritePBLoginActivity),
+			new WriteDelegate(WritePBLoginActivityInfo),
+			new WriteDelegate(WritePBLoginActivityRewards),
+			new WriteDelegate(WritePBLoginNoticeDB),
+			new WriteDelegate(WritePBLoginNoticePrimitive),
+			new WriteDelegate(WritePBLoginRaffle),
+			new WriteDelegate(WritePBLoginRaffleRankingListDB),
+			new WriteDelegate(WritePBLoginRoleListItemTransfer),
+			new WriteDelegate(WritePBLoopActivity),
+			new WriteDelegate(WritePBLootReward),
+			new WriteDelegate(WritePBMailGift),
+			new WriteDelegate(WritePBMailGifts),
+			new WriteDelegate(WritePBMeridians),
+			new WriteDelegate(WritePBMessageDB),
+			new WriteDelegate(WritePBMySlaver),
+			new WriteDelegate(WritePBNpcShopInfoDB),
+			new WriteDelegate(WritePBNpcShopRole),
+			new WriteDelegate(WritePBNpcShopUnitDB),
+			new WriteDelegate(WritePBOrgAir),
+			new WriteDelegate(WritePBParamLootAward),
+			new WriteDelegate(WritePBPrivateMessageDB),
+			new WriteDelegate(WritePBQuestTask),
+			new WriteDelegate(WritePBRank),
+			new WriteDelegate(WritePBRankingListInfo),
+			new WriteDelegate(WritePBRankingListInfos),
+			new WriteDelegate(WritePBRechargeRewardPlanActivity),
+			new WriteDelegate(WritePBRechargeRewardPlanRewarding),
+			new WriteDelegate(WritePBRechargeRewardPlanRewardingDB),
+			new WriteDelegate(WritePBRechargeSetting),
+			new WriteDelegate(WritePBRechargeSettingsDB),
+			new WriteDelegate(WritePBRelyOnCard),
+			new WriteDelegate(WritePBRelyOnRole),
+			new WriteDelegate(WritePBRobInfos),
+			new WriteDelegate(WritePBRole),
+			new WriteDelegate(WritePBRoleAppearInfo),
+			new WriteDelegate(WritePBRoleBaseInfo),
+			new WriteDelegate(WritePBRoleProperties),
+			new WriteDelegate(WritePBRolePropertiesTransfer),
+			new WriteDelegate(WritePBRoleServer),
+			new WriteDelegate(WritePBRound),
+			new WriteDelegate(WritePBRunActivityUnit),
+			new WriteDelegate(WritePBSale),
+			new WriteDelegate(WritePBSaleBoughtInfos),
+			new WriteDelegate(WritePBSaleListDB),
+			new WriteDelegate(WritePBSchoolChallengeInfo),
+			new WriteDelegate(WritePBSignIn),
+			new WriteDelegate(WritePBSignRewardInfo),
+			new WriteDelegate(WritePBSingleActivityInfo),
+			new WriteDelegate(WritePBSingleGrowGiftProcess),
+			new WriteDelegate(WritePBSingleRoleZillinareFightRoleCD),
+			new WriteDelegate(WritePBSingleRoleZillinareInfo),
+			new WriteDelegate(WritePBSingleRoleZillinareInfos),
+			new WriteDelegate(WritePBSingleRoleZillinareRoleBeatBack),
+			new WriteDelegate(WritePBSingleRoleZillinareRoleBeatBackDB),
+			new WriteDelegate(WritePBSingleRoleZillinareRollTimes),
+			new WriteDelegate(WritePBSingleRoleZillinareSpot),
+			new WriteDelegate(WritePBSingleSchoolChallengeInfo),
+			new WriteDelegate(WritePBSingleTimingRewardInfo),
+			new WriteDelegate(WritePBSkill),
+			new WriteDelegate(WritePBSkillSlot),
+			new WriteDelegate(WritePBSkillSlots),
+			new WriteDelegate(WritePBSlaveDataDB),
+			new WriteDelegate(WritePBSlaveMsgDB),
+			new WriteDelegate(WritePBSlaveMsgUnit),
+			new WriteDelegate(WritePBSlaveSysDB),
+			new WriteDelegate(WritePBSnatchActivity),
+			new WriteDelegate(WritePBStates),
+			new WriteDelegate(WritePBStatisitics),
+			new WriteDelegate(WritePBStatusBalance),
+			new WriteDelegate(WritePBStatusBalances),
+			new WriteDelegate(WritePBStoreSettiingsDB),
+			new WriteDelegate(WritePBStoreSetting),
+			new WriteDelegate(WritePBStrategySkills),
+			new WriteDelegate(WritePBStringRoleVar),
+			new WriteDelegate(WritePBSwordArenaChallengeListItem),
+			new WriteDelegate(WritePBSwordArenaDB),
+			new WriteDelegate(WritePBSwordArenaHistory),
+			new WriteDelegate(WritePBSwordArenaInfos),
+			new WriteDelegate(WritePBSwordArenaLastRank),
+			new WriteDelegate(WritePBSwordArenaRewardInfo),
+			new WriteDelegate(WritePBSyncChangeMapCoordinate),
+			new WriteDelegate(WritePBSyncDeleteFromMap),
+			new WriteDelegate(WritePBTask),
+			new WriteDelegate(WritePBTemplateItem),
+			new WriteDelegate(WritePBTemplateItemLootAward),
+			new WriteDelegate(WritePBTimedRoleVar),
+			new WriteDelegate(WritePBTimingRewardInfo),
+			new WriteDelegate(WritePBTimingSale),
+			new WriteDelegate(WritePBTimingSaleListDB),
+			new WriteDelegate(WritePBTimingSaleListItem),
+			new WriteDelegate(WritePBTitles),
+			new WriteDelegate(WritePBUIntPair),
+			new WriteDelegate(WritePBUniqueId),
+			new WriteDelegate(WritePBUniqueIdPair),
+			new WriteDelegate(WritePBUseScapegoatBabyInfo),
+			new WriteDelegate(WritePBUseScapegoatBabyRewardInfo),
+			new WriteDelegate(WritePBWarriorIntProp),
+			new WriteDelegate(WritePBWarriorRelation),
+			new WriteDelegate(WritePBWarriorStringProp),
+			new WriteDelegate(WritePBWeeklyDataDB),
+			new WriteDelegate(WritePBWords),
+			new WriteDelegate(WritePBWorldBossAllInfoDB),
+			new WriteDelegate(WritePBWorldBossInfoDB),
+			new WriteDelegate(WritePBWorldBossParticipationInfoDB),
+			new WriteDelegate(WritePBWorldBossReward),
+			new WriteDelegate(WritePBWorldBossRewardAllInfoDB),
+			new WriteDelegate(WritePBWorldBossRewardIDInfoDB),
+			new WriteDelegate(WritePBWorldBossRewardInfoDB),
+			new WriteDelegate(WritePBWorldBossRewardInfosToClient),
+			new WriteDelegate(WritePBWorldBossRewardInfoToClient),
+			new WriteDelegate(WritePBWorldBossRoleHurt),
+			new WriteDelegate(WritePBWorldBossRoleHurtSort),
+			new WriteDelegate(WritePBWorldBossTop10RankingInfo),
+			new WriteDelegate(WritePBWorldBossTop10RewardInfoDB),
+			new WriteDelegate(WritePBWrestSlotDB),
+			new WriteDelegate(WritePBWrestSlotInfo),
+			new WriteDelegate(WritePBWrestSlotInfoUnit),
+			new WriteDelegate(WritePBWrestSlotReward),
+			new WriteDelegate(WritePBWrestSlotRewardUnit),
+			new WriteDelegate(WritePBWrestSlotUnitInfo),
+			new WriteDelegate(WriteWorldBossAttackRoleUnit),
+		};
+		private delegate object ReadDelegate(object obj, ProtoBuf.ProtoReader reader);
+		static private readonly object[] readerDelegates = new object[]
+		{
+			new ReadDelegate(ReadCGAcupointEngulfReq),
+			new ReadDelegate(ReadCGAcupointSaveReq),
+			new ReadDelegate(ReadCGAddEnemyReq),
+			new ReadDelegate(ReadCGAddInstanceMonsterKillCountReq),
+			new ReadDelegate(ReadCGBloodFightChooseBuffReq),
+			new ReadDelegate(ReadCGBloodFightChooseMonsterReq),
+			new ReadDelegate(ReadCGBloodFightChooseTreasureReq),
+			new ReadDelegate(ReadCGBloodFightInfoRefreshReq),
+			new ReadDelegate(ReadCGBloodFightMopUpReq),
+			new ReadDelegate(ReadCGBuyNpcShopReq),
+			new ReadDelegate(ReadCGBuyReq),
+			new ReadDelegate(ReadCGCancleWarriorDevelopReq),
+			new ReadDelegate(ReadCGChangeAcupointReq),
+			new ReadDelegate(ReadCGChangeIconReq),
+			new ReadDelegate(ReadCGChangeIconStatusReq),
+			new ReadDelegate(ReadCGChangeMapReq),
+			new ReadDelegate(ReadCGChangeNameReq),
+			new ReadDelegate(ReadCGChangeSignatureReq),
+			new ReadDelegate(ReadCGCheckCurrentGmMakingUpGiftReq),
+			new ReadDelegate(ReadCGChooseRoleReq),
+			new ReadDelegate(ReadCGClearInstanceAdventureCDReq),
+			new ReadDelegate(ReadCGCollectReq),
+			new ReadDelegate(ReadCGCreateRoleReq),
+			new ReadDelegate(ReadCGDailySaleBuyReq),
+			new ReadDelegate(ReadCGDailyTargetRewardReq),
+			new ReadDelegate(ReadCGDelEnemyReq),
+			new ReadDelegate(ReadCGDelGameSettingReq),
+			new ReadDelegate(ReadCGDespiseReq),
+			new ReadDelegate(ReadCGDeviceTokenChangeReq),
+			new ReadDelegate(ReadCGEnterInstanceReq),
+			new ReadDelegate(ReadCGEquipSwallowReq),
+			new ReadDelegate(ReadCGExchangeReq),
+			new ReadDelegate(ReadCGExpertAdviceGiftReq),
+			new ReadDelegate(ReadCGFastBuyReq),
+			new ReadDelegate(ReadCGFastUpgradeEquipReq),
+			new ReadDelegate(ReadCGFightInterveneReq),
+			new ReadDelegate(ReadCGFlogReq),
+			new ReadDelegate(ReadCGFragmentComposeReq),
+			new ReadDelegate(ReadCGFreeInnSummonReq),
+			new ReadDelegate(ReadCGGainstReq),
+			new ReadDelegate(ReadCGGambleRaffleGoReq),
+			new ReadDelegate(ReadCGGambleRaffleRefreshReq),
+			new ReadDelegate(ReadCGGambleRaffleReq),
+			new ReadDelegate(ReadCGGemInEquipSyntheticReq),
+			new ReadDelegate(ReadCGGemInlayReq),
+			new ReadDelegate(ReadCGGemSyntheticReq),
+			new ReadDelegate(ReadCGGemUnInlayReq),
+			new ReadDelegate(ReadCGGetActivityInfoReq),
+			new ReadDelegate(ReadCGGetAppStoreBillStatusReq),
+			new ReadDelegate(ReadCGGetBloodFightRankReq),
+			new ReadDelegate(ReadCGGetCdKeyGiftReq),
+			new ReadDelegate(ReadCGGetDailySaleListReq),
+			new ReadDelegate(ReadCGGetDateGiftInfoReq),
+			new ReadDelegate(ReadCGGetGFanBillStatusReq),
+			new ReadDelegate(ReadCGGetGiftReq),
+			new ReadDelegate(ReadCGGetGmMakingUpGiftReq),
+			new ReadDelegate(ReadCGGetLevelSaleListReq),
+			new ReadDelegate(ReadCGGetLoginRaffleLootReq),
+			new ReadDelegate(ReadCGGetMailGiftReq),
+			new ReadDelegate(ReadCGGetMapRolesCoordinateReq),
+			new ReadDelegate(ReadCGGetOtherBillStatusReq),
+			new ReadDelegate(ReadCGGetRechargeBillnoReq),
+			new ReadDelegate(ReadCGGetRechargeOptionListReq),
+			new ReadDelegate(ReadCGGetRechargeResultReq),
+			new ReadDelegate(ReadCGGetRoleBaseInfoReq),
+			new ReadDelegate(ReadCGGetRoleInfoReq),
+			new ReadDelegate(ReadCGGetRoleListReq),
+			new ReadDelegate(ReadCGGetSaleListReq),
+			new ReadDelegate(ReadCGGetSlaverReq),
+			new ReadDelegate(ReadCGGetStoreConfigReq),
+			new ReadDelegate(ReadCGGetSwordArenaChallengeListReq),
+			new ReadDelegate(ReadCGGetSwordArenaIntegralReq),
+			new ReadDelegate(ReadCGGetTimingRewardReq),
+			new ReadDelegate(ReadCGGetTimingSaleListReq),
+			new ReadDelegate(ReadCGGetWelmeriaBillStatusReq),
+			new ReadDelegate(ReadCGGetWorldBossRoleInfoReq),
+			new ReadDelegate(ReadCGGmCommandReq),
+			new ReadDelegate(ReadCGGotoWrestSlotReq),
+			new ReadDelegate(ReadCGInstallEquipReq),
+			new ReadDelegate(ReadCGInstallFormBookReq),
+			new ReadDelegate(ReadCGInstallSkillReq),
+			new ReadDelegate(ReadCGInstanceAdventureReq),
+			new ReadDelegate(ReadCGInstanceMonsterMopUpReq),
+			new ReadDelegate(ReadCGInstanceMonsterReq),
+			new ReadDelegate(ReadCGLeaveWrestSlotReq),
+			new ReadDelegate(ReadCGLevelSaleBuyReq),
+			new ReadDelegate(ReadCGLianHuaReq),
+			new ReadDelegate(ReadCGLoadOfflineMessageReq),
+			new ReadDelegate(ReadCGLoadRoleDataReq),
+			new ReadDelegate(ReadCGLockEnemyReq),
+			new ReadDelegate(ReadCGLoginRaffleInfoReq),
+			new ReadDelegate(ReadCGLoginReq),
+			new ReadDelegate(ReadCGMapFightStarGiftReq),
+			new ReadDelegate(ReadCGNewConsecrateInfoReq),
+			new ReadDelegate(ReadCGNewConsecrateReq),
+			new ReadDelegate(ReadCGNpcShopInfoReq),
+			new ReadDelegate(ReadCGOnlineRewardReq),
+			new ReadDelegate(ReadCGPayInnSummonReq),
+			new ReadDelegate(ReadCGPeekMailGiftReq),
+			new ReadDelegate(ReadCGRefreshNpcShopReq),
+			new ReadDelegate(ReadCGRefreshSlaverListReq),
+			new ReadDelegate(ReadCGReleaseSlaverReq),
+			new ReadDelegate(ReadCGReloginReq),
+			new ReadDelegate(ReadCGRelyOnCardListReq),
+			new ReadDelegate(ReadCGRelyOnSetFormationReq),
+			new ReadDelegate(ReadCGRespectReq),
+			new ReadDelegate(ReadCGRevengeReq),
+			new ReadDelegate(ReadCGRobListReq),
+			new ReadDelegate(ReadCGRobReq),
+			new ReadDelegate(ReadCGRoleCounterAttackReq),
+			new ReadDelegate(ReadCGRoleJoustReq),
+			new ReadDelegate(ReadCGRunActivityReq),
+			new ReadDelegate(ReadCGSaleBuyReq),
+			new ReadDelegate(ReadCGSaveWarriorDevelopReq),
+			new ReadDelegate(ReadCGScapegoatBabyStateChgReq),
+			new ReadDelegate(ReadCGSearchFriendReq),
+			new ReadDelegate(ReadCGSellItemReq),
+			new ReadDelegate(ReadCGSendMessageReq),
+			new ReadDelegate(ReadCGSeriesInnSummonReq),
+			new ReadDelegate(ReadCGSetFightWarriorReq),
+			new ReadDelegate(ReadCGSetFiveElementWarriorReq),
+			new ReadDelegate(ReadCGSetGameSettingReq),
+			new ReadDelegate(ReadCGSetHideStateReq),
+			new ReadDelegate(ReadCGSetRelyOnCardReq),
+			new ReadDelegate(ReadCGSignInRefreshReq),
+			new ReadDelegate(ReadCGSignInReq),
+			new ReadDelegate(ReadCGSlaveDataReq),
+			new ReadDelegate(ReadCGSlaveMsgReq),
+			new ReadDelegate(ReadCGSoulRecuitReq),
+			new ReadDelegate(ReadCGStarUpgradeReq),
+			new ReadDelegate(ReadCGSwordArenaChallengeReq),
+			new ReadDelegate(ReadCGSwordExchangeInfosReq),
+			new ReadDelegate(ReadCGSwordExchangeReq),
+			new ReadDelegate(ReadCGSyncTimeReq),
+			new ReadDelegate(ReadCGSysIconShowReq),
+			new ReadDelegate(ReadCGTestMonsterFightReq),
+			new ReadDelegate(ReadCGTimingSaleBuyReq),
+			new ReadDelegate(ReadCGUninstallEquipReq),
+			new ReadDelegate(ReadCGUninstallSkillReq),
+			new ReadDelegate(ReadCGUnuseScapegoatBabyReq),
+			new ReadDelegate(ReadCGUpgradeEquipReq),
+			new ReadDelegate(ReadCGUpgradeFormBookReq),
+			new ReadDelegate(ReadCGUpgradeSkillReq),
+			new ReadDelegate(ReadCGUpQualityReq),
+			new ReadDelegate(ReadCGUseItemReq),
+			new ReadDelegate(ReadCGUseScapegoatBabyReq),
+			new ReadDelegate(ReadCGWarriorDevelopReq),
+			new ReadDelegate(ReadCGWarriorEngulfReq),
+			new ReadDelegate(ReadCGWorldBossAddAttackReq),
+			new ReadDelegate(ReadCGWorldBossAttackReq),
+			new ReadDelegate(ReadCGWorldBossAttackRolesReq),
+			new ReadDelegate(ReadCGWorldBossAttakInfosReq),
+			new ReadDelegate(ReadCGWorldBossInfosReq),
+			new ReadDelegate(ReadCGWorldBossLastHurtNtf),
+			new ReadDelegate(ReadCGWorldBossReviveReq),
+			new ReadDelegate(ReadCGWorldBossRewardInfoReq),
+			new ReadDelegate(ReadCGWorldGambleRaffleInfoReq),
+			new ReadDelegate(ReadCGWrestSlotReq),
+			new ReadDelegate(ReadGCAcupointEngulfAck),
+			new ReadDelegate(ReadGCAcupointSaveAck),
+			new ReadDelegate(ReadGCAddEnemyAck),
+			new ReadDelegate(ReadGCAddEnemyNtf),
+			new ReadDelegate(ReadGCAddFanNtf),
+			new ReadDelegate(ReadGCAddFightCardWarriorNtf),
+			new ReadDelegate(ReadGCAddFiveElementWarriorNtf),
+			new ReadDelegate(ReadGCAddGiftNtf),
+			new ReadDelegate(ReadGCAddInstanceMonsterKillCountAck),
+			new ReadDelegate(ReadGCAddJoustRoleNtf),
+			new ReadDelegate(ReadGCAddRespectNtf),
+			new ReadDelegate(ReadGCAppearNpcShopNtf),
+			new ReadDelegate(ReadGCBagsAddCardWarriorNtf),
+			new ReadDelegate(ReadGCBagsAddEquipNtf),
+			new ReadDelegate(ReadGCBagsAddFormBookNtf),
+			new ReadDelegate(ReadGCBagsAddGemNtf),
+			new ReadDelegate(ReadGCBagsAddOrgAirNtf),
+			new ReadDelegate(ReadGCBagsAddSkillNtf),
+			new ReadDelegate(ReadGCBagsAddTemplateItemNtf),
+			new ReadDelegate(ReadGCBagsAddWordsNtf),
+			new ReadDelegate(ReadGCBagsDelCardWarriorNtf),
+			new ReadDelegate(ReadGCBagsDelEquipNtf),
+			new ReadDelegate(ReadGCBagsDelFormBookNtf),
+			new ReadDelegate(ReadGCBagsDelGemNtf),
+			new ReadDelegate(ReadGCBagsDelOrgAirNtf),
+			new ReadDelegate(ReadGCBagsDelSkillNtf),
+			new ReadDelegate(ReadGCBagsDelTemplateItemNtf),
+			new ReadDelegate(ReadGCBagsDelWordsNtf),
+			new ReadDelegate(ReadGCBloodFightBuffInfosChangeNtf),
+			new ReadDelegate(ReadGCBloodFightChooseBuffAck),
+			new ReadDelegate(ReadGCBloodFightChooseMonsterAck),
+			new ReadDelegate(ReadGCBloodFightChooseTreasureAck),
+			new ReadDelegate(ReadGCBloodFightForceQuitNtf),
+			new ReadDelegate(ReadGCBloodFightInfoRefreshAck),
+			new ReadDelegate(ReadGCBloodFightMopUpAck),
+			new ReadDelegate(ReadGCBloodFightTreasureNtf),
+			new ReadDelegate(ReadGCBuyAck),
+			new ReadDelegate(ReadGCBuyNpcShopAck),
+			new ReadDelegate(ReadGCCancleWarriorDevelopAck),
+			new ReadDelegate(ReadGCChangeAcupointAck),
+			new ReadDelegate(ReadGCChangeIconAck),
+			new ReadDelegate(ReadGCChangeIconStatusAck),
+			new ReadDelegate(ReadGCChangeMapAck),
+			new ReadDelegate(ReadGCChangeNameAck),
+			new ReadDelegate(ReadGCChangeSignatureAck),
+			new ReadDelegate(ReadGCCheckCurrentGmMakingUpGiftAck),
+			new ReadDelegate(ReadGCChooseRoleAck),
+			new ReadDelegate(ReadGCClearInstanceAdventureCDAck),
+			new ReadDelegate(ReadGCCollectAck),
+			new ReadDelegate(ReadGCCreateRoleAck),
+			new ReadDelegate(ReadGCDailySaleBoughtInfosChangeNtf),
+			new ReadDelegate(ReadGCDailySaleBuyAck),
+			new ReadDelegate(ReadGCDailyTargetNtf),
+			new ReadDelegate(ReadGCDailyTargetRewardAck),
+			new ReadDelegate(ReadGCDelEnemyAck),
+			new ReadDelegate(ReadGCDelEnemyNtf),
+			new ReadDelegate(ReadGCDelFanNtf),
+			new ReadDelegate(ReadGCDelFightCardWarriorNtf),
+			new ReadDelegate(ReadGCDelFiveElementWarriorNtf),
+			new ReadDelegate(ReadGCDelGameSettingAck),
+			new ReadDelegate(ReadGCDelGameSettingNtf),
+			new ReadDelegate(ReadGCDelRespectNtf),
+			new ReadDelegate(ReadGCDespiseAck),
+			new ReadDelegate(ReadGCDeviceTokenChangeAck),
+			new ReadDelegate(ReadGCEquipSlotsAddEquipNtf),
+			new ReadDelegate(ReadGCEquipSlotsDelEquipNtf),
+			new ReadDelegate(ReadGCEquipSwallowAck),
+			new ReadDelegate(ReadGCExchangeAck),
+			new ReadDelegate(ReadGCExpertAdviceGiftAck),
+			new ReadDelegate(ReadGCExpertAdviceGiftNtf),
+			new ReadDelegate(ReadGCFastBuyAck),
+			new ReadDelegate(ReadGCFastUpgradeEquipAck),
+			new ReadDelegate(ReadGCFightInterveneAck),
+			new ReadDelegate(ReadGCFlogAck),
+			new ReadDelegate(ReadGCFragmentComposeAck),
+			new ReadDelegate(ReadGCFreeInnSummonAck),
+			new ReadDelegate(ReadGCFriendLevelNtf),
+			new ReadDelegate(ReadGCGainstAck),
+			new ReadDelegate(ReadGCGambleRaffleAck),
+			new ReadDelegate(ReadGCGambleRaffleGoAck),
+			new ReadDelegate(ReadGCGambleRaffleRefreshAck),
+			new ReadDelegate(ReadGCGameSettingChangeNtf),
+			new ReadDelegate(ReadGCGemInEquipSyntheticAck),
+			new ReadDelegate(ReadGCGemInlayAck),
+			new ReadDelegate(ReadGCGemSyntheticAck),
+			new ReadDelegate(ReadGCGemUnInlayAck),
+			new ReadDelegate(ReadGCGetActivityInfoAck),
+			new ReadDelegate(ReadGCGetAppStoreBillStatusAck),
+			new ReadDelegate(ReadGCGetBloodFightRankAck),
+			new ReadDelegate(ReadGCGetCdKeyGiftAck),
+			new ReadDelegate(ReadGCGetDailySaleListAck),
+			new ReadDelegate(ReadGCGetDateGiftInfoAck),
+			new ReadDelegate(ReadGCGetDateGiftNtf),
+			new ReadDelegate(ReadGCGetGFanBillStatusAck),
+			new ReadDelegate(ReadGCGetGiftAck),
+			new ReadDelegate(ReadGCGetGmMakingUpGiftAck),
+			new ReadDelegate(ReadGCGetLevelSaleListAck),
+			new ReadDelegate(ReadGCGetLoginRaffleLootAck),
+			new ReadDelegate(ReadGCGetMailGiftAck),
+			new ReadDelegate(ReadGCGetOtherBillStatusAck),
+			new ReadDelegate(ReadGCGetRechargeBillnoAck),
+			new ReadDelegate(ReadGCGetRechargeOptionListAck),
+			new ReadDelegate(ReadGCGetRechargeResultAck),
+			new ReadDelegate(ReadGCGetRoleBaseInfoAck),
+			new ReadDelegate(ReadGCGetRoleInfoAck),
+			new ReadDelegate(ReadGCGetRoleListAck),
+			new ReadDelegate(ReadGCGetSaleListAck),
+			new ReadDelegate(ReadGCGetSlaverAck),
+			new ReadDelegate(ReadGCGetStoreConfigAck),
+			new ReadDelegate(ReadGCGetSwordArenaChallengeListAck),
+			new ReadDelegate(ReadGCGetSwordArenaIntegralAck),
+			new ReadDelegate(ReadGCGetSwordArenaRankRewardInfoNtf),
+			new ReadDelegate(ReadGCGetTimingRewardAck),
+			new ReadDelegate(ReadGCGetTimingSaleListAck),
+			new ReadDelegate(ReadGCGetWelmeriaBillStatusAck),
+			new ReadDelegate(ReadGCGetWorldBossRoleInfoAck),
+			new ReadDelegate(ReadGCGotoWrestSlotAck),
+			new ReadDelegate(ReadGCHeroWarriorPosChangeNtf),
+			new ReadDelegate(ReadGCInnSummonTimesInfoChangeNtf),
+			new ReadDelegate(ReadGCInstallEquipAck),
+			new ReadDelegate(ReadGCInstallFormBookAck),
+			new ReadDelegate(ReadGCInstallSkillAck),
+			new ReadDelegate(ReadGCInstanceAdventureAck),
+			new ReadDelegate(ReadGCInstanceMonsterAck),
+			new ReadDelegate(ReadGCInstanceMonsterMopUpAck),
+			new ReadDelegate(ReadGCLeaveWrestSlotAck),
+			new ReadDelegate(ReadGCLevelSaleBoughtInfosChangeNtf),
+			new ReadDelegate(ReadGCLevelSaleBuyAck),
+			new ReadDelegate(ReadGCLianHuaAck),
+			new ReadDelegate(ReadGCLoadRoleDataAck),
+			new ReadDelegate(ReadGCLockEnemyAck),
+			new ReadDelegate(ReadGCLoginAck),
+			new ReadDelegate(ReadGCLoginRaffleInfoAck),
+			new ReadDelegate(ReadGCMapFightStarGiftAck),
+			new ReadDelegate(ReadGCMapFightStarGiftNtf),
+			new ReadDelegate(ReadGCMeridiansChangeNtf),
+			new ReadDelegate(ReadGCModEnemyNtf),
+			new ReadDelegate(ReadGCNewConsecrateAck),
+			new ReadDelegate(ReadGCNewConsecrateInfoAck),
+			new ReadDelegate(ReadGCNpcShopInfoAck),
+			new ReadDelegate(ReadGCOnlineRewardAck),
+			new ReadDelegate(ReadGCOpenTreasureBoxNtf),
+			new ReadDelegate(ReadGCPayInnSummonAck),
+			new ReadDelegate(ReadGCPeekMailGiftAck),
+			new ReadDelegate(ReadGCPersonalGambleRaffleInfoNtf),
+			new ReadDelegate(ReadGCRecvMessageNtf),
+			new ReadDelegate(ReadGCRefreshNpcShopAck),
+			new ReadDelegate(ReadGCRefreshSlaverListAck),
+			new ReadDelegate(ReadGCReleaseSlaverAck),
+			new ReadDelegate(ReadGCReloginAck),
+			new ReadDelegate(ReadGCRelyOnCardListAck),
+			new ReadDelegate(ReadGCRelyOnSetFormationAck),
+			new ReadDelegate(ReadGCRespectAck),
+			new ReadDelegate(ReadGCRevengeAck),
+			new ReadDelegate(ReadGCRobAck),
+			new ReadDelegate(ReadGCRobInfoChangeNtf),
+			new ReadDelegate(ReadGCRobListAck),
+			new ReadDelegate(ReadGCRobRaffleNtf),
+			new ReadDelegate(ReadGCRoleCounterAttackAck),
+			new ReadDelegate(ReadGCRoleJoustAck),
+			new ReadDelegate(ReadGCRunActivityAck),
+			new ReadDelegate(ReadGCSaleBoughtInfosChangeNtf),
+			new ReadDelegate(ReadGCSaleBuyAck),
+			new ReadDelegate(ReadGCSaveWarriorDevelopAck),
+			new ReadDelegate(ReadGCScapegoatBabyStateChgAck),
+			new ReadDelegate(ReadGCSearchFriendAck),
+			new ReadDelegate(ReadGCSelltemAck),
+			new ReadDelegate(ReadGCSendMessageAck),
+			new ReadDelegate(ReadGCSeriesInnsummonAck),
+			new ReadDelegate(ReadGCSetFightWarriorAck),
+			new ReadDelegate(ReadGCSetFiveElementWarriorAck),
+			new ReadDelegate(ReadGCSetGameSettingAck),
+			new ReadDelegate(ReadGCSetRelyOnCardAck),
+			new ReadDelegate(ReadGCSignInAck),
+			new ReadDelegate(ReadGCSignInRefreshAck),
+			new ReadDelegate(ReadGCSkillSlotsAddSkillNtf),
+			new ReadDelegate(ReadGCSkillSlotsDelSkillNtf),
+			new ReadDelegate(ReadGCSlaveDataNtf),
+			new ReadDelegate(ReadGCSlaveMsgNtf),
+			new ReadDelegate(ReadGCSlaveNewMsgNtf),
+			new ReadDelegate(ReadGCSoulRecuitAck),
+			new ReadDelegate(ReadGCStarUpgradeAck),
+			new ReadDelegate(ReadGCSwordArenaChallengeAck),
+			new ReadDelegate(ReadGCSwordExchangeAck),
+			new ReadDelegate(ReadGCSwordExchangeInfosAck),
+			new ReadDelegate(ReadGCSwordRaffleNtf),
+			new ReadDelegate(ReadGCSyncChangeMapCoordinateNtf),
+			new ReadDelegate(ReadGCSyncCurrentInstanceObjectIdNtf),
+			new ReadDelegate(ReadGCSyncDeleteFromMapNtf),
+			new ReadDelegate(ReadGCSyncInstanceAdventureResetTimestampNtf),
+			new ReadDelegate(ReadGCSyncInstanceDailyResetNtf),
+			new ReadDelegate(ReadGCSyncInstanceMonsterAdditionalKillCountNtf),
+			new ReadDelegate(ReadGCSyncInstanceStarInfoNtf),
+			new ReadDelegate(ReadGCSyncMonsterKillTimesNtf),
+			new ReadDelegate(ReadGCSyncPropNtf),
+			new ReadDelegate(ReadGCSyncStarMapRewardedNtf),
+			new ReadDelegate(ReadGCSyncTimeAck),
+			new ReadDelegate(ReadGCSynFakeRandomInfosNtf),
+			new ReadDelegate(ReadGCSysIconShowAck),
+			new ReadDelegate(ReadGCTestMonsterFightAck),
+			new ReadDelegate(ReadGCTimingRewardChangeNft),
+			new ReadDelegate(ReadGCTimingSaleBuyAck),
+			new ReadDelegate(ReadGCUninstallEquipAck),
+			new ReadDelegate(ReadGCUninstallSkillAck),
+			new ReadDelegate(ReadGCUnuseScapegoatBabyAck),
+			new ReadDelegate(ReadGCUpdateBaseWarriorIntPropNtf),
+			new ReadDelegate(ReadGCUpdateCardWarriorNtf),
+			new ReadDelegate(ReadGCUpdateEquipNtf),
+			new ReadDelegate(ReadGCUpdateFormBookNtf),
+			new ReadDelegate(ReadGCUpdateGemNtf),
+			new ReadDelegate(ReadGCUpdateHeroWarriorNtf),
+			new ReadDelegate(ReadGCUpdateOrgAirNtf),
+			new ReadDelegate(ReadGCUpdateSkillNtf),
+			new ReadDelegate(ReadGCUpdateWordsNtf),
+			new ReadDelegate(ReadGCUpgradeEquipAck),
+			new ReadDelegate(ReadGCUpgradeFormBookAck),
+			new ReadDelegate(ReadGCUpgradeSkillAck),
+			new ReadDelegate(ReadGCUpQualityAck),
+			new ReadDelegate(ReadGCUseItemAck),
+			new ReadDelegate(ReadGCUseScapegoatBabyAck),
+			new ReadDelegate(ReadGCUseScapegoatBabyNtf),
+			new ReadDelegate(ReadGCWarriorDevelopAck),
+			new ReadDelegate(ReadGCWarriorEngulfAck),
+			new ReadDelegate(ReadGCWorldBossAddAttackAck),
+			new ReadDelegate(ReadGCWorldBossAttackAck),
+			new ReadDelegate(ReadGCWorldBossAttackRolesAck),
+			new ReadDelegate(ReadGCWorldBossAttakInfosAck),
+			new ReadDelegate(ReadGCWorldBossInfosAck),
+			new ReadDelegate(ReadGCWorldBossReviveAck),
+			new ReadDelegate(ReadGCWorldBossRewardInfoAck),
+			new ReadDelegate(ReadGCWorldGambleRaffleInfoAck),
+			new ReadDelegate(ReadGCWrestSlotAck),
+			new ReadDelegate(ReadGCWrestSlotRewardNtf),
+			new ReadDelegate(ReadItemAcupointEngulf),
+			new ReadDelegate(ReadPBAccumulateActivitie),
+			new ReadDelegate(ReadPBAccumulateConsumeItemAcitivity),
+			new ReadDelegate(ReadPBAccumulateRewardActivityPrimitive),
+			new ReadDelegate(ReadPBActiveIncomeRate),
+			new ReadDelegate(ReadPBActiveIncomeRateDB),
+			new ReadDelegate(ReadPBActiveIncomeRateDBUnit),
+			new ReadDelegate(ReadPBActivityInfoUnitDB),
+			new ReadDelegate(ReadPBAcupoint),
+			new ReadDelegate(ReadPBAttacker),
+			new ReadDelegate(ReadPBAttackPrimitive),
+			new ReadDelegate(ReadPBBags),
+			new ReadDelegate(ReadPBBanChatDB),
+			new ReadDelegate(ReadPBBanIPChatInfo),
+			new ReadDelegate(ReadPBBanIPLoginInfo),
+			new ReadDelegate(ReadPBBanLoginDB),
+			new ReadDelegate(ReadPBBanRoleChatInfo),
+			new ReadDelegate(ReadPBBanRoleLoginInfo),
+			new ReadDelegate(ReadPBBaseActivity),
+			new ReadDelegate(ReadPBBaseWarrior),
+			new ReadDelegate(ReadPBBloodFightBuffInfos),
+			new ReadDelegate(ReadPBBloodFightFullStarSpotInfos),
+			new ReadDelegate(ReadPBBloodFightRank),
+			new ReadDelegate(ReadPBBloodFightRankDB),
+			new ReadDelegate(ReadPBBloodFightRankItem),
+			new ReadDelegate(ReadPBBloodFightReword),
+			new ReadDelegate(ReadPBBookFragmentSnatchInfo),
+			new ReadDelegate(ReadPBCardWarrior),
+			new ReadDelegate(ReadPBCardWarriorBase),
+			new ReadDelegate(ReadPBCardWarriorFormationPosition),
+			new ReadDelegate(ReadPBCDKeyCondition),
+			new ReadDelegate(ReadPBCDKeyGift121),
+			new ReadDelegate(ReadPBCDKeyGift12N),
+			new ReadDelegate(ReadPBCommonActiveIncomRate),
+			new ReadDelegate(ReadPBCompareInnerPower),
+			new ReadDelegate(ReadPBConsecrate),
+			new ReadDelegate(ReadPBDailyRoleVar),
+			new ReadDelegate(ReadPBDailySale),
+			new ReadDelegate(ReadPBDailySaleBoughtInfos),
+			new ReadDelegate(ReadPBDailySaleListDB),
+			new ReadDelegate(ReadPBDailyTargetInfos),
+			new ReadDelegate(ReadPBDailyTargetUnit),
+			new ReadDelegate(ReadPBDailyTimingRecoverVar),
+			new ReadDelegate(ReadPBDefender),
+			new ReadDelegate(ReadPBDiscountActivity),
+			new ReadDelegate(ReadPBDiscountActivityPrimitive),
+			new ReadDelegate(ReadPBEnemyInfo),
+			new ReadDelegate(ReadPBEquip),
+			new ReadDelegate(ReadPBEquipSlot),
+			new ReadDelegate(ReadPBEquipsSlots),
+			new ReadDelegate(ReadPBEssenceMonster),
+			new ReadDelegate(ReadPBEssenceMonsterInstance),
+			new ReadDelegate(ReadPBEssenceMonsterInstanceChoseRoleCD),
+			new ReadDelegate(ReadPBEssenceMonsterMap),
+			new ReadDelegate(ReadPBExpertAdvice),
+			new ReadDelegate(ReadPBExpertAdvices),
+			new ReadDelegate(ReadPBFakeRandomInfo),
+			new ReadDelegate(ReadPBFakeRandomInfos),
+			new ReadDelegate(ReadPBFighter),
+			new ReadDelegate(ReadPBFighterAllInfo),
+			new ReadDelegate(ReadPBFighterProp),
+			new ReadDelegate(ReadPBFightFormation),
+			new ReadDelegate(ReadPBFightFormationWithAllFighterInfo),
+			new ReadDelegate(ReadPBFightProcedure),
+			new ReadDelegate(ReadPBFightSequence),
+			new ReadDelegate(ReadPBFormation),
+			new ReadDelegate(ReadPBFormationInfo),
+			new ReadDelegate(ReadPBFormationInfos),
+			new ReadDelegate(ReadPBFormBook),
+			new ReadDelegate(ReadPBFriends),
+			new ReadDelegate(ReadPBFunctionLevelActivity),
+			new ReadDelegate(ReadPBFunctionLevelActivityPrimitive),
+			new ReadDelegate(ReadPBGambleRaffleConfigDB),
+			new ReadDelegate(ReadPBGambleRaffleConfigUnitDB),
+			new ReadDelegate(ReadPBGambleRaffleRoleDB),
+			new ReadDelegate(ReadPBGambleRaffleWinInfo),
+			new ReadDelegate(ReadPBGameSetting),
+			new ReadDelegate(ReadPBGameSettings),
+			new ReadDelegate(ReadPBGem),
+			new ReadDelegate(ReadPBGiftReward),
+			new ReadDelegate(ReadPBGiftRewardDB),
+			new ReadDelegate(ReadPBGmDateMakingUpToServerGift),
+			new ReadDelegate(ReadPBGmMakingUpToServerGift),
+			new ReadDelegate(ReadPBGmMakingUpToServerGiftItemItem),
+			new ReadDelegate(ReadPBGmMakingUpToServerGiftParamItem),
+			new ReadDelegate(ReadPBGrowGiftProcess),
+			new ReadDelegate(ReadPBHaveBuyGiftIds),
+			new ReadDelegate(ReadPBHero),
+			new ReadDelegate(ReadPBHeroWarrior),
+			new ReadDelegate(ReadPBHeroWarriorFormationPosition),
+			new ReadDelegate(ReadPBIncomeRate),
+			new ReadDelegate(ReadPBInnActivity),
+			new ReadDelegate(ReadPBInnActivityRewardCandident),
+			new ReadDelegate(ReadPBInnInfos),
+			new ReadDelegate(ReadPBInnSummonTimesInfo),
+			new ReadDelegate(ReadPBInstance),
+			new ReadDelegate(ReadPBInstanceActiveIncomeRate),
+			new ReadDelegate(ReadPBInstanceAdventure),
+			new ReadDelegate(ReadPBInstanceJoust),
+			new ReadDelegate(ReadPBInstanceLootFragment),
+			new ReadDelegate(ReadPBInstanceMapMonster),
+			new ReadDelegate(ReadPBInstanceMonster),
+			new ReadDelegate(ReadPBInstanceMonsterAdditionKillTimes),
+			new ReadDelegate(ReadPBInstanceMonsterStars),
+			new ReadDelegate(ReadPBInstances),
+			new ReadDelegate(ReadPBInstanceStarInfo),
+			new ReadDelegate(ReadPBIntRoleVar),
+			new ReadDelegate(ReadPBItemProp),
+			new ReadDelegate(ReadPBJoustInfo),
+			new ReadDelegate(ReadPBLaudList),
+			new ReadDelegate(ReadPBLevelSale),
+			new ReadDelegate(ReadPBLevelSaleBoughtInfos),
+			new ReadDelegate(ReadPBLevelSaleListDB),
+			new ReadDelegate(ReadPBLimitedIntRoleVar),
+			new ReadDelegate(ReadPBLoginActivity),
+			new ReadDelegate(ReadPBLoginActivityInfo),
+			new ReadDelegate(ReadPBLoginActivityRewards),
+			new ReadDelegate(ReadPBLoginNoticeDB),
+			new ReadDelegate(ReadPBLoginNoticePrimitive),
+			new ReadDelegate(ReadPBLoginRaffle),
+			new ReadDelegate(ReadPBLoginRaffleRankingListDB),
+			new ReadDelegate(ReadPBLoginRoleListItemTransfer),
+			new ReadDelegate(ReadPBLoopActivity),
+			new ReadDelegate(ReadPBLootReward),
+			new ReadDelegate(ReadPBMailGift),
+			new ReadDelegate(ReadPBMailGifts),
+			new ReadDelegate(ReadPBMeridians),
+			new ReadDelegate(ReadPBMessageDB),
+			new ReadDelegate(ReadPBMySlaver),
+			new ReadDelegate(ReadPBNpcShopInfoDB),
+			new ReadDelegate(ReadPBNpcShopRole),
+			new ReadDelegate(ReadPBNpcShopUnitDB),
+			new ReadDelegate(ReadPBOrgAir),
+			new ReadDelegate(ReadPBParamLootAward),
+			new ReadDelegate(ReadPBPrivateMessageDB),
+			new ReadDelegate(ReadPBQuestTask),
+			new ReadDelegate(ReadPBRank),
+			new ReadDelegate(ReadPBRankingListInfo),
+			new ReadDelegate(ReadPBRankingListInfos),
+			new ReadDelegate(ReadPBRechargeRewardPlanActivity),
+			new ReadDelegate(ReadPBRechargeRewardPlanRewarding),
+			new ReadDelegate(ReadPBRechargeRewardPlanRewardingDB),
+			new ReadDelegate(ReadPBRechargeSetting),
+			new ReadDelegate(ReadPBRechargeSettingsDB),
+			new ReadDelegate(ReadPBRelyOnCard),
+			new ReadDelegate(ReadPBRelyOnRole),
+			new ReadDelegate(ReadPBRobInfos),
+			new ReadDelegate(ReadPBRole),
+			new ReadDelegate(ReadPBRoleAppearInfo),
+			new ReadDelegate(ReadPBRoleBaseInfo),
+			new ReadDelegate(ReadPBRoleProperties),
+			new ReadDelegate(ReadPBRolePropertiesTransfer),
+			new ReadDelegate(ReadPBRoleServer),
+			new ReadDelegate(ReadPBRound),
+			new ReadDelegate(ReadPBRunActivityUnit),
+			new ReadDelegate(ReadPBSale),
+			new ReadDelegate(ReadPBSaleBoughtInfos),
+			new ReadDelegate(ReadPBSaleListDB),
+			new ReadDelegate(ReadPBSchoolChallengeInfo),
+			new ReadDelegate(ReadPBSignIn),
+			new ReadDelegate(ReadPBSignRewardInfo),
+			new ReadDelegate(ReadPBSingleActivityInfo),
+			new ReadDelegate(ReadPBSingleGrowGiftProcess),
+			new ReadDelegate(ReadPBSingleRoleZillinareFightRoleCD),
+			new ReadDelegate(ReadPBSingleRoleZillinareInfo),
+			new ReadDelegate(ReadPBSingleRoleZillinareInfos),
+			new ReadDelegate(ReadPBSingleRoleZillinareRoleBeatBack),
+			new ReadDelegate(ReadPBSingleRoleZillinareRoleBeatBackDB),
+			new ReadDelegate(ReadPBSingleRoleZillinareRollTimes),
+			new ReadDelegate(ReadPBSingleRoleZillinareSpot),
+			new ReadDelegate(ReadPBSingleSchoolChallengeInfo),
+			new ReadDelegate(ReadPBSingleTimingRewardInfo),
+			new ReadDelegate(ReadPBSkill),
+			new ReadDelegate(ReadPBSkillSlot),
+			new ReadDelegate(ReadPBSkillSlots),
+			new ReadDelegate(ReadPBSlaveDataDB),
+			new ReadDelegate(ReadPBSlaveMsgDB),
+			new ReadDelegate(ReadPBSlaveMsgUnit),
+			new ReadDelegate(ReadPBSlaveSysDB),
+			new ReadDelegate(ReadPBSnatchActivity),
+			new ReadDelegate(ReadPBStates),
+			new ReadDelegate(ReadPBStatisitics),
+			new ReadDelegate(ReadPBStatusBalance),
+			new ReadDelegate(ReadPBStatusBalances),
+			new ReadDelegate(ReadPBStoreSettiingsDB),
+			new ReadDelegate(ReadPBStoreSetting),
+			new ReadDelegate(ReadPBStrategySkills),
+			new ReadDelegate(ReadPBStringRoleVar),
+			new ReadDelegate(ReadPBSwordArenaChallengeListItem),
+			new ReadDelegate(ReadPBSwordArenaDB),
+			new ReadDelegate(ReadPBSwordArenaHistory),
+			new ReadDelegate(ReadPBSwordArenaInfos),
+			new ReadDelegate(ReadPBSwordArenaLastRank),
+			new ReadDelegate(ReadPBSwordArenaRewardInfo),
+			new ReadDelegate(ReadPBSyncChangeMapCoordinate),
+			new ReadDelegate(ReadPBSyncDeleteFromMap),
+			new ReadDelegate(ReadPBTask),
+			new ReadDelegate(ReadPBTemplateItem),
+			new ReadDelegate(ReadPBTemplateItemLootAward),
+			new ReadDelegate(ReadPBTimedRoleVar),
+			new ReadDelegate(ReadPBTimingRewardInfo),
+			new ReadDelegate(ReadPBTimingSale),
+			new ReadDelegate(ReadPBTimingSaleListDB),
+			new ReadDelegate(ReadPBTimingSaleListItem),
+			new ReadDelegate(ReadPBTitles),
+			new ReadDelegate(ReadPBUIntPair),
+			new ReadDelegate(ReadPBUniqueId),
+			new ReadDelegate(ReadPBUniqueIdPair),
+			new ReadDelegate(ReadPBUseScapegoatBabyInfo),
+			new ReadDelegate(ReadPBUseScapegoatBabyRewardInfo),
+			new ReadDelegate(ReadPBWarriorIntProp),
+			new ReadDelegate(ReadPBWarriorRelation),
+			new ReadDelegate(ReadPBWarriorStringProp),
+			new ReadDelegate(ReadPBWeeklyDataDB),
+			new ReadDelegate(ReadPBWords),
+			new ReadDelegate(ReadPBWorldBossAllInfoDB),
+			new ReadDelegate(ReadPBWorldBossInfoDB),
+			new ReadDelegate(ReadPBWorldBossParticipationInfoDB),
+			new ReadDelegate(ReadPBWorldBossReward),
+			new ReadDelegate(ReadPBWorldBossRewardAllInfoDB),
+			new ReadDelegate(ReadPBWorldBossRewardIDInfoDB),
+			new ReadDelegate(ReadPBWorldBossRewardInfoDB),
+			new ReadDelegate(ReadPBWorldBossRewardInfosToClient),
+			new ReadDelegate(ReadPBWorldBossRewardInfoToClient),
+			new ReadDelegate(ReadPBWorldBossRoleHurt),
+			new ReadDelegate(ReadPBWorldBossRoleHurtSort),
+			new ReadDelegate(ReadPBWorldBossTop10RankingInfo),
+			new ReadDelegate(ReadPBWorldBossTop10RewardInfoDB),
+			new ReadDelegate(ReadPBWrestSlotDB),
+			new ReadDelegate(ReadPBWrestSlotInfo),
+			new ReadDelegate(ReadPBWrestSlotInfoUnit),
+			new ReadDelegate(ReadPBWrestSlotReward),
+			new ReadDelegate(ReadPBWrestSlotRewardUnit),
+			new ReadDelegate(ReadPBWrestSlotUnitInfo),
+			new ReadDelegate(ReadWorldBossAttackRoleUnit),
+		};
+        /// <summary>
+        /// Types missing from knownTypes get -1, which Serialize and Deserialize then ignore.
+        /// </summary>
+        protected override int GetKeyImpl(Type type)
+		{
+			int value;
+			if(knownTypes.TryGetValue(type, out value)) return value;
+			return -1;
+		}
+		protected override void Serialize(int key, object obj, ProtoBuf.ProtoWriter writer)
+		{
+			// Out-of-range keys write nothing and raise no error.
+			if(writerDelegates.Length <= key || key < 0) return;
+			((WriteDelegate)writerDelegates[key])(obj, writer);
+		}
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader reader)
+		{
+			// Out-of-range keys give null instead of throwing.
+			if(readerDelegates.Length <= key || key < 0) return null;
+			return ((ReadDelegate)readerDelegates[key])(value, reader);
+		}
+	}
