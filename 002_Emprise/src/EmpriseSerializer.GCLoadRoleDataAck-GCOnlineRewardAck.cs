@@ -6,146 +6,146 @@ using ProtoBuf.Meta;
 public sealed partial class EmpriseSerializer : TypeModel {
     /// <summary>
     /// Reads a GCLoadRoleDataAck. The message instance is created lazily, on the first field seen,
-    /// so that a caller-supplied instance in a is merged into rather than replaced.
+    /// so that a caller-supplied instance in obj is merged into rather than replaced.
     /// </summary>
-    protected static object ReadGCLoadRoleDataAck(object a, ProtoReader b) {
+    protected static object ReadGCLoadRoleDataAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 // Field numbers this reader does not know are kept in the message's extension
                 // data. The matching writer puts them back out through AppendExtensionData, so
                 // unknown fields survive a read and write round trip.
                 default:
-                    if (a == null) {
-                        a = new protocol.GCLoadRoleDataAck();
+                    if (obj == null) {
+                        obj = new protocol.GCLoadRoleDataAck();
                         // NoteObject registers the new instance with the reader before any nested
                         // data is read. Every branch that creates the instance repeats this, so
                         // registration happens whichever field arrives first.
-                        ProtoReader.NoteObject(a, b);
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCLoadRoleDataAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoadRoleDataAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }       
-                    var e = ((protocol.GCLoadRoleDataAck)a).role;
-                    SubItemToken d = ProtoReader.StartSubItem(b);
+                    var e = ((protocol.GCLoadRoleDataAck)obj).role;
+                    SubItemToken d = ProtoReader.StartSubItem(reader);
                     // The existing role is passed in, so a second field 1 merges into the same
                     // PBRole instead of starting a fresh one. The result is assigned only when it
                     // is non-null, which leaves an existing value in place otherwise.
-                    var f = ReadPBRole(e, b);
-                    ProtoReader.EndSubItem(d, b);
+                    var f = ReadPBRole(e, reader);
+                    ProtoReader.EndSubItem(d, reader);
                     if (f != null) {
-                        ((protocol.GCLoadRoleDataAck)a).role = (data.PBRole)f;
+                        ((protocol.GCLoadRoleDataAck)obj).role = (data.PBRole)f;
                     }
                     break;
             }
         }
         // An empty payload, or one that ends before any field, still yields a new default
         // instance. A read never returns null.
-        if (a == null) {
-            a = new protocol.GCLoadRoleDataAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCLoadRoleDataAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
-    protected static void WriteGCLockEnemyAck(object a, ProtoWriter b) {
+    protected static void WriteGCLockEnemyAck(object obj, ProtoWriter writer) {
         // Only the exact type is accepted. A subclass is rejected here even though the as cast
         // below would accept it.
-        if ((object)a.GetType() != typeof(protocol.GCLockEnemyAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLockEnemyAck), a.GetType());
+        if ((object)obj.GetType() != typeof(protocol.GCLockEnemyAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLockEnemyAck), obj.GetType());
         }
-        var c = a as protocol.GCLockEnemyAck;
+        var c = obj as protocol.GCLockEnemyAck;
         var d = c.err_code;
         // A zero err_code is not written at all. On reading, an absent field leaves the property
         // at its default, so zero and missing come back the same.
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         // Extension data is appended after the known fields, so preserved unknown fields follow
         // fields 1 and up in the output.
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCLockEnemyAck(object a, ProtoReader b) {
+    protected static object ReadGCLockEnemyAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCLockEnemyAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLockEnemyAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCLockEnemyAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLockEnemyAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCLockEnemyAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCLockEnemyAck)obj).err_code = reader.ReadUInt32();
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCLockEnemyAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCLockEnemyAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
-    protected static void WriteGCLoginAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCLoginAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLoginAck), a.GetType());
+    protected static void WriteGCLoginAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCLoginAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLoginAck), obj.GetType());
         }
-        var c = a as protocol.GCLoginAck;
+        var c = obj as protocol.GCLoginAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.relogin_session;
         // A null session and an empty session are both left out of the output. After a round trip
         // an empty string cannot be told apart from the reader's default.
         if (e == null) {
         } else if (!(e == string.Empty)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            ProtoWriter.WriteString(e, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            ProtoWriter.WriteString(e, writer);
         }
         var f = c.data;
         if (f == null) {
         } else if (!(f == string.Empty)) {
-            ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-            ProtoWriter.WriteString(f, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+            ProtoWriter.WriteString(f, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCLoginAck(object a, ProtoReader b) {
+    protected static object ReadGCLoginAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCLoginAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCLoginAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCLoginAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCLoginAck)obj).err_code = reader.ReadUInt32();
                     break;
                 case 2: {
-                    if (a == null) {
-                        a = new protocol.GCLoginAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var e = ((protocol.GCLoginAck)a);
-                    string relogin_session = b.ReadString();
+                    var e = ((protocol.GCLoginAck)obj);
+                    string relogin_session = reader.ReadString();
                     // The value is assigned only when ReadString returns non-null, so the current
                     // value is never overwritten with null.
                     if(relogin_session != null) {
@@ -154,12 +154,12 @@ public sealed partial class EmpriseSerializer : TypeModel {
                     break; 
                 }
                 case 3: {
-                    if (a == null) {
-                        a = new protocol.GCLoginAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var f = ((protocol.GCLoginAck)a);
-                    string data = b.ReadString();
+                    var f = ((protocol.GCLoginAck)obj);
+                    string data = reader.ReadString();
                     if(data != null) {
                         f.data = data;
                     }
@@ -167,21 +167,21 @@ public sealed partial class EmpriseSerializer : TypeModel {
                 }
             }
         }
-        if (a == null) {
-            a = new protocol.GCLoginAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCLoginAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
-    protected static void WriteGCLoginRaffleInfoAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCLoginRaffleInfoAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLoginRaffleInfoAck), a.GetType());
+    protected static void WriteGCLoginRaffleInfoAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCLoginRaffleInfoAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCLoginRaffleInfoAck), obj.GetType());
         }
-        var c = a as protocol.GCLoginRaffleInfoAck;
+        var c = obj as protocol.GCLoginRaffleInfoAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.pos;
         if (e == null) {
@@ -192,8 +192,8 @@ public sealed partial class EmpriseSerializer : TypeModel {
             var f = (IList<uint>)e;
             using (var g = f.GetEnumerator()) {
                 while (g.MoveNext()) {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                    ProtoWriter.WriteUInt32(g.Current, b);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+                    ProtoWriter.WriteUInt32(g.Current, writer);
                 }
             }
         }
@@ -206,517 +206,517 @@ public sealed partial class EmpriseSerializer : TypeModel {
             using (var j = i.GetEnumerator()) {
                 while (j.MoveNext()) {
                     var k = j.Current;
-                    ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-                    SubItemToken l = ProtoWriter.StartSubItem(k, b);
-                    WritePBLootReward(k, b);
-                    ProtoWriter.EndSubItem(l, b);
+                    ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+                    SubItemToken l = ProtoWriter.StartSubItem(k, writer);
+                    WritePBLootReward(k, writer);
+                    ProtoWriter.EndSubItem(l, writer);
                 }
             }
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
     /// <summary>
     /// Reads a GCLoginRaffleInfoAck. Field 2 is a repeated uint and field 3 is a repeated
     /// PBLootReward.
     /// </summary>
-    protected static object ReadGCLoginRaffleInfoAck(object a, ProtoReader b) {
+    protected static object ReadGCLoginRaffleInfoAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCLoginRaffleInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginRaffleInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCLoginRaffleInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginRaffleInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCLoginRaffleInfoAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCLoginRaffleInfoAck)obj).err_code = reader.ReadUInt32();
                     break;
                 case 2: {
-                    if (a == null) {
-                        a = new protocol.GCLoginRaffleInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginRaffleInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var e = ((protocol.GCLoginRaffleInfoAck)a).pos;
+                    var e = ((protocol.GCLoginRaffleInfoAck)obj).pos;
                     if (e == null) {
                         e = new List<uint>();
                     }
                     // Both encodings of the repeated uint are accepted. A non-String wire type
                     // means unpacked values, one per header. A String wire type means one packed,
                     // length-delimited block holding several varints.
-                    if (b.WireType != WireType.String) {
-                        var g = b.FieldNumber;
+                    if (reader.WireType != WireType.String) {
+                        var g = reader.FieldNumber;
                         do { 
-                            e.Add(b.ReadUInt32());
-                        } while(b.TryReadFieldHeader(g));
+                            e.Add(reader.ReadUInt32());
+                        } while(reader.TryReadFieldHeader(g));
                     } else {
-                        SubItemToken h = ProtoReader.StartSubItem(b);
+                        SubItemToken h = ProtoReader.StartSubItem(reader);
                         // Varints are read until the packed block's length is used up. An empty
                         // block adds nothing.
-                        while(ProtoReader.HasSubValue(WireType.Variant, b)){
-                            e.Add(b.ReadUInt32());
+                        while(ProtoReader.HasSubValue(WireType.Variant, reader)){
+                            e.Add(reader.ReadUInt32());
                         }
-                        ProtoReader.EndSubItem(h, b);
+                        ProtoReader.EndSubItem(h, reader);
                     }
                     break;
                 }
                 case 3: {
-                    if (a == null) {
-                        a = new protocol.GCLoginRaffleInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCLoginRaffleInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var i = ((protocol.GCLoginRaffleInfoAck)a).reward;
+                    var i = ((protocol.GCLoginRaffleInfoAck)obj).reward;
                     if (i == null) {
                         i = new List<data.PBLootReward>();
                     }
                     // Rewards are only read in unpacked form. Every element carries its own
                     // field-3 header and length prefix.
-                    var g = b.FieldNumber;
+                    var g = reader.FieldNumber;
                     do {
                         var j = i;
-                        SubItemToken k = ProtoReader.StartSubItem(b);
+                        SubItemToken k = ProtoReader.StartSubItem(reader);
                         // Passing null makes each repeated entry a separate new PBLootReward.
                         // Entries are never merged into an existing one.
-                        var l = ReadPBLootReward(null, b);
-                        ProtoReader.EndSubItem(k, b);
+                        var l = ReadPBLootReward(null, reader);
+                        ProtoReader.EndSubItem(k, reader);
                         j.Add((data.PBLootReward)l);
-                    } while(b.TryReadFieldHeader(g));
+                    } while(reader.TryReadFieldHeader(g));
                     break;
                 }
             }
         }
-        if (a == null) {
-            a = new protocol.GCLoginRaffleInfoAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCLoginRaffleInfoAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCMapFightStarGiftAck. Field 1 is err_code, field 2 is gift_id and field 3 is an
     /// optional nested loot_reward.
     /// </summary>
-    protected static void WriteGCMapFightStarGiftAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCMapFightStarGiftAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMapFightStarGiftAck), a.GetType());
+    protected static void WriteGCMapFightStarGiftAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCMapFightStarGiftAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMapFightStarGiftAck), obj.GetType());
         }
-        var c = a as protocol.GCMapFightStarGiftAck;
+        var c = obj as protocol.GCMapFightStarGiftAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.gift_id;
         if (e != default(uint)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(e, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(e, writer);
         }
         var f = c.loot_reward;
         // A null loot_reward is omitted entirely. A non-null one is written even if all its fields
         // are default, so an empty sub-message of length zero can appear on the wire.
         if (f == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-            SubItemToken h = ProtoWriter.StartSubItem(f, b);
-            WritePBLootReward(f, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+            SubItemToken h = ProtoWriter.StartSubItem(f, writer);
+            WritePBLootReward(f, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCMapFightStarGiftAck(object a, ProtoReader b) {
+    protected static object ReadGCMapFightStarGiftAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCMapFightStarGiftAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCMapFightStarGiftAck)obj).err_code = reader.ReadUInt32();
                     break;
                 case 2:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCMapFightStarGiftAck)a).gift_id = b.ReadUInt32();
+                    ((protocol.GCMapFightStarGiftAck)obj).gift_id = reader.ReadUInt32();
                     break;
                 case 3:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var e = ((protocol.GCMapFightStarGiftAck)a);
-                    var f = ((protocol.GCMapFightStarGiftAck)a).loot_reward;
-                    SubItemToken g = ProtoReader.StartSubItem(b);
+                    var e = ((protocol.GCMapFightStarGiftAck)obj);
+                    var f = ((protocol.GCMapFightStarGiftAck)obj).loot_reward;
+                    SubItemToken g = ProtoReader.StartSubItem(reader);
                     // The existing loot_reward is merged into, so repeated field-3 occurrences
                     // combine instead of the last one replacing the rest.
-                    var h = ReadPBLootReward(f, b);
-                    ProtoReader.EndSubItem(g, b);
+                    var h = ReadPBLootReward(f, reader);
+                    ProtoReader.EndSubItem(g, reader);
                     if (h != null) {
                         e.loot_reward = (data.PBLootReward)h;
                     }
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCMapFightStarGiftAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCMapFightStarGiftAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
-    protected static void WriteGCMapFightStarGiftNtf(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCMapFightStarGiftNtf)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMapFightStarGiftNtf), a.GetType());
+    protected static void WriteGCMapFightStarGiftNtf(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCMapFightStarGiftNtf)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMapFightStarGiftNtf), obj.GetType());
         }
-        var c = a as protocol.GCMapFightStarGiftNtf;
+        var c = obj as protocol.GCMapFightStarGiftNtf;
         var d = c.gift_id;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCMapFightStarGiftNtf(object a, ProtoReader b) {
+    protected static object ReadGCMapFightStarGiftNtf(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCMapFightStarGiftNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMapFightStarGiftNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCMapFightStarGiftNtf)a).gift_id = b.ReadUInt32();
+                    ((protocol.GCMapFightStarGiftNtf)obj).gift_id = reader.ReadUInt32();
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCMapFightStarGiftNtf();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCMapFightStarGiftNtf();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCMeridiansChangeNtf. The nested meridians message is written before
     /// warrior_template_id, following field-number order.
     /// </summary>
-    protected static void WriteGCMeridiansChangeNtf(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCMeridiansChangeNtf)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMeridiansChangeNtf), a.GetType());
+    protected static void WriteGCMeridiansChangeNtf(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCMeridiansChangeNtf)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCMeridiansChangeNtf), obj.GetType());
         }
-        var c = a as protocol.GCMeridiansChangeNtf;
+        var c = obj as protocol.GCMeridiansChangeNtf;
         var d = c.meridians;
         if (d == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-            SubItemToken h = ProtoWriter.StartSubItem(d, b);
-            WritePBMeridians(d, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+            SubItemToken h = ProtoWriter.StartSubItem(d, writer);
+            WritePBMeridians(d, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
         var e = c.warrior_template_id;
         if (e != default(uint)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(e, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(e, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCMeridiansChangeNtf(object a, ProtoReader b) {
+    protected static object ReadGCMeridiansChangeNtf(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCMeridiansChangeNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMeridiansChangeNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCMeridiansChangeNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMeridiansChangeNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var h = ((protocol.GCMeridiansChangeNtf)a);
-                    var i = ((protocol.GCMeridiansChangeNtf)a).meridians;
-                    SubItemToken j = ProtoReader.StartSubItem(b);
+                    var h = ((protocol.GCMeridiansChangeNtf)obj);
+                    var i = ((protocol.GCMeridiansChangeNtf)obj).meridians;
+                    SubItemToken j = ProtoReader.StartSubItem(reader);
                     // Merges into the current meridians instance when one is already set.
-                    var k = ReadPBMeridians(i, b);
-                    ProtoReader.EndSubItem(j, b);
+                    var k = ReadPBMeridians(i, reader);
+                    ProtoReader.EndSubItem(j, reader);
                     if (k != null) {
                         h.meridians = (data.PBMeridians)k;
                     }
                     break;
                 case 2:
-                    if (a == null) {
-                        a = new protocol.GCMeridiansChangeNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCMeridiansChangeNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCMeridiansChangeNtf)a).warrior_template_id = b.ReadUInt32();
+                    ((protocol.GCMeridiansChangeNtf)obj).warrior_template_id = reader.ReadUInt32();
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCMeridiansChangeNtf();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCMeridiansChangeNtf();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCModEnemyNtf. Its only known field is the nested enemy, and a null enemy produces
     /// a message holding nothing but extension data.
     /// </summary>
-    protected static void WriteGCModEnemyNtf(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCModEnemyNtf)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCModEnemyNtf), a.GetType());
+    protected static void WriteGCModEnemyNtf(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCModEnemyNtf)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCModEnemyNtf), obj.GetType());
         }
-        var c = a as protocol.GCModEnemyNtf;
+        var c = obj as protocol.GCModEnemyNtf;
         var d = c.enemy;
         if (d == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-            SubItemToken h = ProtoWriter.StartSubItem(d, b);
-            WritePBEnemyInfo(d, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+            SubItemToken h = ProtoWriter.StartSubItem(d, writer);
+            WritePBEnemyInfo(d, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCModEnemyNtf(object a, ProtoReader b) {
+    protected static object ReadGCModEnemyNtf(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCModEnemyNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCModEnemyNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCModEnemyNtf();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCModEnemyNtf();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var h = ((protocol.GCModEnemyNtf)a);
-                    var i = ((protocol.GCModEnemyNtf)a).enemy;
-                    SubItemToken j = ProtoReader.StartSubItem(b);
+                    var h = ((protocol.GCModEnemyNtf)obj);
+                    var i = ((protocol.GCModEnemyNtf)obj).enemy;
+                    SubItemToken j = ProtoReader.StartSubItem(reader);
                     // Same merge rule as the other nested fields. The enemy is replaced only by a
                     // non-null result.
-                    var k = ReadPBEnemyInfo(i, b);
-                    ProtoReader.EndSubItem(j, b);
+                    var k = ReadPBEnemyInfo(i, reader);
+                    ProtoReader.EndSubItem(j, reader);
                     if (k != null) {
                         h.enemy = (data.PBEnemyInfo)k;
                     }
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCModEnemyNtf();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCModEnemyNtf();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCNewConsecrateAck. Field 2 holds a single PBLootReward under the name rewards, not
     /// a list.
     /// </summary>
-    protected static void WriteGCNewConsecrateAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCNewConsecrateAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNewConsecrateAck), a.GetType());
+    protected static void WriteGCNewConsecrateAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCNewConsecrateAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNewConsecrateAck), obj.GetType());
         }
-        var c = a as protocol.GCNewConsecrateAck;
+        var c = obj as protocol.GCNewConsecrateAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.rewards;
         if (e == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            SubItemToken h = ProtoWriter.StartSubItem(e, b);
-            WritePBLootReward(e, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            SubItemToken h = ProtoWriter.StartSubItem(e, writer);
+            WritePBLootReward(e, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCNewConsecrateAck(object a, ProtoReader b) {
+    protected static object ReadGCNewConsecrateAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCNewConsecrateAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNewConsecrateAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCNewConsecrateAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNewConsecrateAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCNewConsecrateAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCNewConsecrateAck)obj).err_code = reader.ReadUInt32();
                     break;
                 case 2:
-                    if (a == null) {
-                        a = new protocol.GCNewConsecrateAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNewConsecrateAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var e = ((protocol.GCNewConsecrateAck)a);
-                    var f = ((protocol.GCNewConsecrateAck)a).rewards;
-                    SubItemToken g = ProtoReader.StartSubItem(b);
-                    var h = ReadPBLootReward(f, b);
-                    ProtoReader.EndSubItem(g, b);
+                    var e = ((protocol.GCNewConsecrateAck)obj);
+                    var f = ((protocol.GCNewConsecrateAck)obj).rewards;
+                    SubItemToken g = ProtoReader.StartSubItem(reader);
+                    var h = ReadPBLootReward(f, reader);
+                    ProtoReader.EndSubItem(g, reader);
                     if (h != null) {
                         e.rewards = (data.PBLootReward)h;
                     }
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCNewConsecrateAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCNewConsecrateAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCNewConsecrateInfoAck. Only err_code is known, so a zero code with no extension
     /// data produces an empty message.
     /// </summary>
-    protected static void WriteGCNewConsecrateInfoAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCNewConsecrateInfoAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNewConsecrateInfoAck), a.GetType());
+    protected static void WriteGCNewConsecrateInfoAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCNewConsecrateInfoAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNewConsecrateInfoAck), obj.GetType());
         }
-        var c = a as protocol.GCNewConsecrateInfoAck;
+        var c = obj as protocol.GCNewConsecrateInfoAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCNewConsecrateInfoAck(object a, ProtoReader b) {
+    protected static object ReadGCNewConsecrateInfoAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCNewConsecrateInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNewConsecrateInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCNewConsecrateInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNewConsecrateInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCNewConsecrateInfoAck)a).err_code = b.ReadUInt32();
+                    ((protocol.GCNewConsecrateInfoAck)obj).err_code = reader.ReadUInt32();
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCNewConsecrateInfoAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCNewConsecrateInfoAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCNpcShopInfoAck. A type of zero is omitted, just like err_code elsewhere.
     /// </summary>
-    protected static void WriteGCNpcShopInfoAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCNpcShopInfoAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNpcShopInfoAck), a.GetType());
+    protected static void WriteGCNpcShopInfoAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCNpcShopInfoAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCNpcShopInfoAck), obj.GetType());
         }
-        var c = a as protocol.GCNpcShopInfoAck;
+        var c = obj as protocol.GCNpcShopInfoAck;
         var d = c.type;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.info;
         if (e == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            SubItemToken h = ProtoWriter.StartSubItem(e, b);
-            WritePBNpcShopInfoDB(e, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            SubItemToken h = ProtoWriter.StartSubItem(e, writer);
+            WritePBNpcShopInfoDB(e, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
-    protected static object ReadGCNpcShopInfoAck(object a, ProtoReader b) {
+    protected static object ReadGCNpcShopInfoAck(object obj, ProtoReader reader) {
         var c = default(int);
-        while ((c = b.ReadFieldHeader()) > 0) {
+        while ((c = reader.ReadFieldHeader()) > 0) {
             switch (c) {
                 default:
-                    if (a == null) {
-                        a = new protocol.GCNpcShopInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNpcShopInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                    reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
                     break;
                 case 1:
-                    if (a == null) {
-                        a = new protocol.GCNpcShopInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNpcShopInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }               
-                    ((protocol.GCNpcShopInfoAck)a).type = b.ReadUInt32();
+                    ((protocol.GCNpcShopInfoAck)obj).type = reader.ReadUInt32();
                     break;
                 case 2:
-                    if (a == null) {
-                        a = new protocol.GCNpcShopInfoAck();
-                        ProtoReader.NoteObject(a, b);
+                    if (obj == null) {
+                        obj = new protocol.GCNpcShopInfoAck();
+                        ProtoReader.NoteObject(obj, reader);
                     }
-                    var e = ((protocol.GCNpcShopInfoAck)a);
-                    var f = ((protocol.GCNpcShopInfoAck)a).info;
-                    SubItemToken g = ProtoReader.StartSubItem(b);
+                    var e = ((protocol.GCNpcShopInfoAck)obj);
+                    var f = ((protocol.GCNpcShopInfoAck)obj).info;
+                    SubItemToken g = ProtoReader.StartSubItem(reader);
                     // Merges into the existing info object. The result is assigned only when it is
                     // non-null.
-                    var h = ReadPBNpcShopInfoDB(f, b);
-                    ProtoReader.EndSubItem(g, b);
+                    var h = ReadPBNpcShopInfoDB(f, reader);
+                    ProtoReader.EndSubItem(g, reader);
                     if (h != null) {
                         e.info = (data.PBNpcShopInfoDB)h;
                     }
                     break;
             }
         }
-        if (a == null) {
-            a = new protocol.GCNpcShopInfoAck();
-            ProtoReader.NoteObject(a, b);
+        if (obj == null) {
+            obj = new protocol.GCNpcShopInfoAck();
+            ProtoReader.NoteObject(obj, reader);
         }
-        return a;
+        return obj;
     }
     /// <summary>
     /// Writes a GCOnlineRewardAck. The fields are the code, then the nested consecrate, then
     /// loot_reward.
     /// </summary>
-    protected static void WriteGCOnlineRewardAck(object a, ProtoWriter b) {
-        if ((object)a.GetType() != typeof(protocol.GCOnlineRewardAck)) {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCOnlineRewardAck), a.GetType());
+    protected static void WriteGCOnlineRewardAck(object obj, ProtoWriter writer) {
+        if ((object)obj.GetType() != typeof(protocol.GCOnlineRewardAck)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocol.GCOnlineRewardAck), obj.GetType());
         }
-        var c = a as protocol.GCOnlineRewardAck;
+        var c = obj as protocol.GCOnlineRewardAck;
         var d = c.err_code;
         if (d != default(uint)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteUInt32(d, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteUInt32(d, writer);
         }
         var e = c.consecrate;
         // One token variable is reused for both nested writes. That works only because each
@@ -724,20 +724,20 @@ public sealed partial class EmpriseSerializer : TypeModel {
         SubItemToken h;
         if (e == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            h = ProtoWriter.StartSubItem(e, b);
-            WritePBConsecrate(e, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            h = ProtoWriter.StartSubItem(e, writer);
+            WritePBConsecrate(e, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
         // A null loot_reward is skipped, independently of whether consecrate was written.
         var f = c.loot_reward;
         if (f == null) {
         } else {
-            ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-            h = ProtoWriter.StartSubItem(f, b);
-            WritePBLootReward(f, b);
-            ProtoWriter.EndSubItem(h, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+            h = ProtoWriter.StartSubItem(f, writer);
+            WritePBLootReward(f, writer);
+            ProtoWriter.EndSubItem(h, writer);
         }
-        ProtoWriter.AppendExtensionData(c, b);
+        ProtoWriter.AppendExtensionData(c, writer);
     }
 }
