@@ -301,14 +301,14 @@ public sealed partial class EmpriseSerializer : TypeModel {
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
             // StartSubItem reserves room for the length prefix, and EndSubItem fills it in once
             // the nested content has been written.
-            SubItemToken token = ProtoWriter.StartSubItem((object)rewards, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(rewards, writer);
             EmpriseSerializer.WritePBLootReward(rewards, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         data.PBLootReward addRewards = gCGetTimingRewardAck.add_rewards;
         if (addRewards != null) {
             ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-            SubItemToken subItemToken = ProtoWriter.StartSubItem((object)addRewards, writer);
+            SubItemToken subItemToken = ProtoWriter.StartSubItem(addRewards, writer);
             EmpriseSerializer.WritePBLootReward(addRewards, writer);
             ProtoWriter.EndSubItem(subItemToken, writer);
         }
@@ -407,7 +407,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
             // field-1 entry per item, which is the form ReadGCGetTimingSaleListAck loops over.
             foreach (protocol.PBTimingSaleListItem item in timingSales) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-                SubItemToken subItemToken = ProtoWriter.StartSubItem((object)item, writer);
+                SubItemToken subItemToken = ProtoWriter.StartSubItem(item, writer);
                 EmpriseSerializer.WritePBTimingSaleListItem(item, writer);
                 ProtoWriter.EndSubItem(subItemToken, writer);
             }
@@ -566,14 +566,14 @@ public sealed partial class EmpriseSerializer : TypeModel {
         data.PBFightProcedure fightProcedure = gCGotoWrestSlotAck.fight_procedure;
         if (fightProcedure != null) {
             ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)fightProcedure, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(fightProcedure, writer);
             EmpriseSerializer.WritePBFightProcedure(fightProcedure, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         data.PBLootReward lootReward = gCGotoWrestSlotAck.loot_reward;
         if (lootReward != null) {
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-            SubItemToken subItemToken = ProtoWriter.StartSubItem((object)lootReward, writer);
+            SubItemToken subItemToken = ProtoWriter.StartSubItem(lootReward, writer);
             EmpriseSerializer.WritePBLootReward(lootReward, writer);
             ProtoWriter.EndSubItem(subItemToken, writer);
         }
@@ -705,7 +705,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         data.PBInnInfos infos = gCInnSummonTimesInfoChangeNtf.infos;
         if (infos != null) {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)infos, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(infos, writer);
             EmpriseSerializer.WritePBInnInfos(infos, writer);
             ProtoWriter.EndSubItem(token, writer);
         }

@@ -88,7 +88,7 @@ using ProtoBuf;
 				// Length-delimited wire type. StartSubItem reserves the length prefix and
 				// EndSubItem fills it in once the nested reward has been written.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-				var token = ProtoBuf.ProtoWriter.StartSubItem((object)goods, writer);
+				var token = ProtoBuf.ProtoWriter.StartSubItem(goods, writer);
 				WritePBLootReward(goods, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
@@ -232,7 +232,7 @@ using ProtoBuf;
 			if (info != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-				var token = ProtoBuf.ProtoWriter.StartSubItem((object)info, writer);
+				var token = ProtoBuf.ProtoWriter.StartSubItem(info, writer);
 				WritePBRoleAppearInfo(info, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
