@@ -168,10 +168,10 @@ public class ServerManager : MonoBehaviour
 					yield break;
 				}
 				
-				// The file is written only after ErrCode "0" is confirmed, so the offline fallback
-				// always holds the last good list.
-				WriteIntoFile(www.text, file);
+				// The file is written only after the list has loaded: an entry that fails to load
+				// throws first, so the catch below falls back on the last list saved.
 				LoadServerListFromText(www.text);
+				WriteIntoFile(www.text, file);
 			}
 			else
 			{

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using LocalServer;
 using UnityEngine;
 using Xunit;
@@ -25,6 +28,35 @@ public class LoginTests : GameSession
 		Assert.Equal(30u, LuaCalcValue.CalcGetRecuritCost(2));
 		Assert.Equal(1, PlayerPrefs.GetInt("u3dPackVersion.lang"));
 		Assert.True(File.Exists(Utility.GetDataPath() + "ch_lang.txt"));
+	}
+
+	// A list answered with ErrCode "0" but an entry without its keys (the failure dialog's retry):
+	// the list saved before is loaded again and the block lifted.
+	[Fact]
+	public void A1_ListWithABadEntryFallsBackOnTheSavedList()
+	{
+		BootToServerList(true);
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		using (HttpListener web = new HttpListener())
+		{
+			web.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			web.Start();
+			web.BeginGetContext(r =>
+			{
+				HttpListenerContext ctx = web.EndGetContext(r);
+				byte[] body = Encoding.UTF8.GetBytes("{\"ErrCode\":\"0\",\"serverList\":[{\"name\":\"s1\"}]}");
+				ctx.Response.OutputStream.Write(body, 0, body.Length);
+				ctx.Response.Close();
+			}, null);
+			ServerUrlChecker.Instance.ServerUrl = "http://127.0.0.1:" + port + "/?";
+			ServerManager.Instance().GetServerList();
+			Assert.NotNull(Shown("Block"));
+			Assert.True(RunUntil(() => Shown("Block") == null, 10), "block lifted");
+		}
+		Assert.Equal("Local", ((DistrictSetting)ServerManager.Instance().ServerList[0]).serverName);
 	}
 
 	[Fact]
