@@ -1100,8 +1100,10 @@ public class LoginSceneController : ISceneController
 		
 		string selectPlatformUrl = StoredData.Instance().GetValueByKey(Consts.Store_WebAuthenUrl);
 		Debug.Log (selectPlatformUrl + "login.php?id=" + WWW.EscapeURL (account));
-		selectPlatformUrl += string.Format("login.php?id={0}&password={1}", WWW.EscapeURL (account), WWW.EscapeURL (password));
-		WWW fdata = new WWW (selectPlatformUrl);
+		selectPlatformUrl += string.Format("login.php?id={0}", WWW.EscapeURL (account));
+		WWWForm form = new WWWForm ();
+		form.AddField ("password", password);
+		WWW fdata = new WWW (selectPlatformUrl, form);
 		StoredData.Instance().StoreKeyObjValue(Consts.Store_TestPlatformId, account);
 		StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, string.Empty+(uint)EPlatform.Test);
 

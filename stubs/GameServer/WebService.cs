@@ -16,7 +16,7 @@ namespace LocalServer
 	///   /config?api=scriptVersion                          (clientConfigUrl of the list)
 	///   /config/script.N.zip                               (the script pack of version N: Resources/lua zipped)
 	///   /assets/PATH                                       (assetBundleUrl of the list: the packs of the table u3dpack)
-	///   /auth/login.php?id=..&amp;password=..              (webAuthenUrl of the list)
+	///   /auth/login.php?id=.. (POST password=..)           (webAuthenUrl of the list)
 	///   /feedback?api=list|add&amp;roleId=..&amp;content=..   (feedbackUrl of the list: the role's feedback lines)
 	///   /image?api=upload_icon&amp;roleId=..|download_icon&amp;filename=..   (uploadImageUrl of the list: avatar pictures)
 	///   /uc/check?sessionId=..                             (platform session check: refused)
@@ -114,7 +114,8 @@ namespace LocalServer
 			}
 			else if (path == "/auth/login.php")
 			{
-				string session = account.WebLogin(query["id"], query["password"]);
+				string password = System.Web.HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())["password"];
+				string session = account.WebLogin(query["id"], password);
 				reply = session == null
 					? new Dictionary<string, object> { { "ErrorCode", 0 } }
 					: new Dictionary<string, object> { { "ErrorCode", 1 }, { "SessionId", session }, { "account", account.Id } };

@@ -107,16 +107,27 @@ namespace UnityEngine
 
 	public sealed class WWWForm
 	{
+		readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
 		readonly List<Tuple<string, byte[], string, string>> files = new List<Tuple<string, byte[], string, string>>();
+
+		public void AddField(string fieldName, string value)
+		{
+			fields.Add(new KeyValuePair<string, string>(fieldName, value));
+		}
 
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
 		{
 			files.Add(Tuple.Create(fieldName, contents, fileName ?? "file.dat", mimeType ?? "application/octet-stream"));
 		}
 
+		// a form of fields only is posted urlencoded, one with files as multipart
 		internal HttpContent Content()
 		{
+			if (files.Count == 0)
+				return new FormUrlEncodedContent(fields);
 			MultipartFormDataContent multipart = new MultipartFormDataContent();
+			foreach (KeyValuePair<string, string> f in fields)
+				multipart.Add(new StringContent(f.Value), f.Key);
 			foreach (Tuple<string, byte[], string, string> f in files)
 			{
 				ByteArrayContent part = new ByteArrayContent(f.Item2);
