@@ -373,12 +373,11 @@ public class BloodFightPanel : IPanelBase {
     /// <param name="go"></param>
     private void OnClickChooseMonster(GameObject go)
     {
-        // The index is read before the guard, so a click that is rejected still overwrites
-        // nowMonsterIndex.
-        nowMonsterIndex = (int)(go.GetComponent<UIButtonMessage>().data);
+        // The index is read after the guard, so a click that is rejected leaves the pick as it is.
         if (spriteLink == null || !canChooseMonster)
             return;
         canChooseMonster = false;
+        nowMonsterIndex = (int)(go.GetComponent<UIButtonMessage>().data);
         Transform trans = spriteLink.GetTransform(string.Format("monster{0:00}", nowMonsterIndex));
         if (trans == null)
             return;

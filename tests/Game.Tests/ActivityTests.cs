@@ -354,6 +354,25 @@ public class ActivityTests : GameSession
 		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID) == 5), "next floor");
 	}
 
+	// F7: a second road tapped while the first road's bounce plays is refused: the fight is on road 1
+	// (monster 3, its stars counted once: three), not on road 2
+	[Fact]
+	public void F7_BloodFightRoadTappedDuringThePickIsNotFought()
+	{
+		EnterWithBoard();
+		PrepareBloodFight();
+		SpriteLink panel = Link(Rush().gameObject);
+		ChooseCard(2);
+		Assert.True(RunUntil(() => panel.GetButton("fight01").GetComponent<UIButtonMessage>() != null), "roads");
+
+		Click(panel.GetButton("fight01"));
+		Click(panel.GetButton("fight02"));
+
+		Assert.True(RunUntil(() => Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID) != 1), "fought");
+		Assert.Equal(2u, Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_ID));
+		Assert.Equal(3u, Role(ERoleIntVars.ROLEINTVARS_BLOODFIGHT_NOW_STAR));
+	}
+
 	// F7: below the VIP level of fast blood fights (2, vipcontrol.txt) the fight's end button comes after its delay
 	[Fact]
 	public void F7_BloodFightBelowTheFastFightVipCanBeEndedAfterTheDelay()
