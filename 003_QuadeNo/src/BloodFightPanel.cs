@@ -830,8 +830,9 @@ public class BloodFightPanel : IPanelBase {
             if (awardCount == 0)
             {
                 // The first argument is the item count divided by a third of the total stars,
-                // using integer division. With 30 stars and 20 items this gives 20 / 10 = 2.
-                LanguageManager.Instance.SetSpriteTextWithStringId(spritelink.GetSpriteText("coin"), "static.bloodFight.treasure.coin", num / (stars / 3),
+                // using integer division. With 30 stars and 20 items this gives 20 / 10 = 2. Below
+                // three stars the third counts as 1, so the count is shown whole.
+                LanguageManager.Instance.SetSpriteTextWithStringId(spritelink.GetSpriteText("coin"), "static.bloodFight.treasure.coin", num / System.Math.Max(1u, stars / 3),
                 Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + item.m_ItemName + "[-]");
             }
             SetOneRewardInfo(item, rewardTrans[awardCount], itemIds[key]);
