@@ -6,7 +6,7 @@ using Mono.Data.Sqlite;
 using UnityEngine;
 
 /// <summary>
-/// One scheduled world boss event. Hours from the database are shifted into local time at load.
+/// One scheduled world boss event. Hours from the table are shifted into local time at load.
 /// </summary>
 public class WorldBossTemplate
 {
@@ -50,7 +50,7 @@ public class WorldBossConfig : QuadeNoConfigBase
         {
             WorldBossTemplate temp = new WorldBossTemplate();
             temp.ID = uint.Parse(cfg.GetString(i, "ID"));
-            temp.m_hour = uint.Parse(cfg.GetString(i, "时"));
+            temp.m_hour = (uint)(((int.Parse(cfg.GetString(i, "时")) - LocalServerTimeManager.Instance.GetZoneValue()) % 24 + 24) % 24);
             temp.m_minute = uint.Parse(cfg.GetString(i, "分"));
             temp.m_intervalTime = uint.Parse(cfg.GetString(i, "间隔时长"));
             temp.m_lastTime = uint.Parse(cfg.GetString(i, "持续时长"));
