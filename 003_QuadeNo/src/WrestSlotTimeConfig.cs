@@ -45,7 +45,7 @@ public class WrestSlotTimeConfig : QuadeNo.QuadeNoConfigBase
             // uint.Parse throws on an empty or non-numeric cell, which aborts the whole load with
             // the table half filled.
             temp.m_type = uint.Parse(config.GetString(row, "类型"));
-            temp.beginHour = uint.Parse(config.GetString(row, "时"));
+            temp.beginHour = (uint)((int.Parse(config.GetString(row, "时")) - LocalServerTimeManager.Instance.GetZoneValue()) % 24 + 24) % 24;
             temp.beginMinute = uint.Parse(config.GetString(row, "分"));
             temp.lastTime = uint.Parse(config.GetString(row, "持续时长"));
             temp.intervalTime = uint.Parse(config.GetString(row, "间隔时长"));
