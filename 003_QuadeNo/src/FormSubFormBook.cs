@@ -93,7 +93,7 @@ public class FormSubFormBook : IPanelBase
 		// when its data is missing.
 		if (((WrapPBUniqueId)a).Equals(HeroData.Instance.GetFormation().formBookId))
 		{
-			return -1;
+			return ((WrapPBUniqueId)b).Equals(HeroData.Instance.GetFormation().formBookId) ? 0 : -1;
 		}
 		
 		if (((WrapPBUniqueId)b).Equals(HeroData.Instance.GetFormation().formBookId))
@@ -104,7 +104,7 @@ public class FormSubFormBook : IPanelBase
 		WrapFormBook aWrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)a);
 		if (aWrapBook == null)
 		{
-			return -1;
+			return HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)b) == null ? 0 : -1;
 		}
 		
 		WrapFormBook bWrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)b);
@@ -116,7 +116,7 @@ public class FormSubFormBook : IPanelBase
 		ItemBase aBase = ConfigInstance.Instance().GetItem(aWrapBook.formBook.template_id);
 		if (aBase == null)
 		{	
-			return -1;
+			return ConfigInstance.Instance().GetItem(bWrapBook.formBook.template_id) == null ? 0 : -1;
 		}
 		
 		ItemBase bBase = ConfigInstance.Instance().GetItem(bWrapBook.formBook.template_id);
