@@ -62,6 +62,7 @@ public class FormSubFormBook : IPanelBase
 	SpriteLink spriteLink = null;
 	List<WrapPBUniqueId> allBookIds = new List<WrapPBUniqueId>();
 	WrapPBUniqueId nowSelectedId;
+	WrapPBUniqueId requestedId;
 	ScrollList scroll;
 	GameObject nowSelectGo;
 	#endregion
@@ -374,18 +375,19 @@ public class FormSubFormBook : IPanelBase
 			return;
 		}
 		
+		requestedId = nowSelectedId;
 		CGInstallFormBookReq req = new CGInstallFormBookReq();
 		req.id = nowSelectedId.m_uniqueId;
 		GSNetManager.Instance.SendData("protocol.CGInstallFormBookReq", req, false);
 	}
 	
 	/// <summary>
-	/// Assumes nowSelectedId has not changed since the request was sent. It rebuilds the visible
-	/// items to move the installed flag.
+	/// Installs the book last requested, even if the selection has changed since. It rebuilds the
+	/// visible items to move the installed flag.
 	/// </summary>
 	public void OnChangeFromSuccess()
 	{
-		HeroData.Instance.GetFormation().formBookId = nowSelectedId;
+		HeroData.Instance.GetFormation().formBookId = requestedId;
 		
 		scroll.gridDyn.ReInitAllShowedItemWithoutRefresh();
 	}

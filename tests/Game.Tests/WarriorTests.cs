@@ -422,6 +422,27 @@ public class WarriorTests : GameSession
 		Assert.Equal(chosen, HeroData.Instance.GetFormation().formBookId);
 	}
 
+	// C11: another row chosen while the install is on its way: the book asked for is the one
+	// installed, as the server holds it
+	[Fact]
+	public void C11_BookAskedForIsInstalledThoughAnotherRowIsChosenBeforeTheAnswer()
+	{
+		EnterGame();
+		FormSubFormBook books = OpenFormBooks();
+		WrapPBUniqueId asked = (WrapPBUniqueId)BookRows()[2].GetComponent<UIButtonMessage>().data;
+
+		Click(BookRows()[2]);
+		Click(books.GetComponent<SpriteLink>().GetButton("use").transform);
+		Click(BookRows()[1]);
+		Barrier();
+
+		Assert.Equal(asked, HeroData.Instance.GetFormation().formBookId);
+		Formation before = HeroData.Instance.GetFormation();
+		GSNetManager.Instance.SendCGLoadRoleDataReq();
+		Assert.True(RunUntil(() => HeroData.Instance.GetFormation() != before), "role data loaded again");
+		Assert.Equal(asked, HeroData.Instance.GetFormation().formBookId);
+	}
+
 	[Fact]
 	public void C12_BookFedTheOthersRisesByTheirSwallowExp()
 	{
