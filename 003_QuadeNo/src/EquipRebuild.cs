@@ -324,9 +324,8 @@ public class EquipRebuild : IPanelBase
 		LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("exp"), "" + totalNeedExp + "/" + needExpForNext);
 
 		UISlider uiSlider = spriteLink.GetSlider("exp");
-		// value is the remainder fraction plus afterHalfStar, which is normally above 1, so the
-		// slider shows as full.
-		uiSlider.value = (float)((float)totalNeedExp / needExpForNext + afterHalfStar);
+		// value is the remainder fraction towards the next half-star.
+		uiSlider.value = (float)((float)totalNeedExp / needExpForNext);
 
 		InitAfterStrengthenProp();
 	}

@@ -321,6 +321,25 @@ public class ItemTests : GameSession
 		Assert.True(RunUntil(() => screen.GetTransform("returnCoin").gameObject.activeSelf), "the coin back's part shown");
 	}
 
+	// D8: the clothes alone fed to the weapon (150 of the first half star's 200): the exp bar shows
+	// that part, not a full bar
+	[Fact]
+	public void D8_RebuildExpBarShowsThePartOfTheNextHalfStar()
+	{
+		EnterGame();
+		PrepareBags();
+		PrepareDialogs();
+		PrepareEquipScreen();
+		BagShowController bag = BagOpened("OnClickEquipBagBtn");
+		SpriteLink screen = OpenEquipScreen(bag, Equips(GameService.ITEM_EQUIP)[0].equip.id, "rebuild");
+
+		string clothes = ConfigInstance.Instance().GetItem(GameService.ITEM_CLOTHES).m_ItemName;
+		Click(screen.GetComponentsInChildren<SpriteLink>().First(l => l.gameObject.name.StartsWith(Consts.GM_013Equip_Rebuild_Res) && l.GetSpriteText("itemName").text.Contains(clothes)));
+
+		Assert.Equal("150/200", screen.GetSpriteText("exp").text);
+		Assert.Equal(0.75f, screen.GetSlider("exp").value);
+	}
+
 	// D12: the sell button of a piece's detail asks with the price it shows (the item's sale value and half
 	// the coin spent strengthening it), and the confirm sells it for that price
 	[Fact]
