@@ -394,7 +394,7 @@ public class EquipRebuild : IPanelBase
 	/// <summary>
 	/// Ascending by quality, then stars, then stars_exp, so lower equips come first. Differences
 	/// are uint subtraction cast to int; this gives the sign correctly only while the difference
-	/// fits in an int. Ties return 1, never 0.
+	/// fits in an int. Ties return 0.
 	/// </summary>
 	private int SortEquipByQualityAndStar(WrapEquip a, WrapEquip b)
 	{
@@ -417,7 +417,7 @@ public class EquipRebuild : IPanelBase
 			return (int)(a.equip.stars_exp - b.equip.stars_exp);
 		}
 
-		return 1;
+		return 0;
 	}
 
 	// 装备分解滚动列表
