@@ -40,6 +40,7 @@ public class MapHero : MapPlayer
 		
 		headAnchor = spriteLink.GetTransform("playerHeadAnchor");		
 		nameLabel = spriteLink.GetSpriteText("playerName");
+		titleLabel = spriteLink.GetSpriteText("playerTitle");
 		// The hero's own name gets a fixed green tint, overriding whatever the prefab label had.
 		nameLabel.color = new Color(0f, 1f, 0.24313726f);
 		GameObject fontGo = (GameObject)UnityEngine.Object.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_Ani05));
