@@ -956,21 +956,19 @@ public class LuaCalcValue
         // the formula returns.
         result = LuaScriptWrapper.Instance.CalcWithFormula("lianhua.card_ret", dic);
 
-        // Each acupoint adds the same amount, because the return uses the warrior's level and
-        // quality rather than anything from the acupoint itself; the total is that amount times
-        // the acupoint count.
+        // Each acupoint adds the return for its own level at the warrior's quality.
         foreach( data.PBAcupoint acupoint in ww.warrior.acupoints.Values )
         {
             // The += needs a soul_stone key in the formula output; without it the indexer throws
             // KeyNotFoundException.
-            result["soul_stone"] += (int)CalcAcupointReturn( ww.warrior.GetIntProp(data.EWarriorIntProps.EWIP_LEVEL), item.Quality );
+            result["soul_stone"] += (int)CalcAcupointReturn( acupoint.level, item.Quality );
         }
 
         return result;
     }
 
     /// <summary>
-    /// The warrior's level is passed as acupoint_level here, since callers pass the warrior level.
+    /// The acupoint's own level is passed as acupoint_level.
     /// </summary>
     private static uint CalcAcupointReturn(uint level, uint quality)
     {
