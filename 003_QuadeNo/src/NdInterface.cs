@@ -1274,7 +1274,7 @@ public class NdInterface : MonoBehaviour {
     /// Downloads the amr file from web.
     /// </summary>
     /// <param name="amrFileName">Amr file name.</param>
-    public void DownloadAmrFileFromWeb(string amrFileName, uint type)
+    public void DownloadAmrFileFromWeb(string amrFileName, uint type, int retries = 3)
     {
         // The name usually arrives inside a chat message. It is checked before it is put into
         // either the URL or the local path.
@@ -1297,7 +1297,7 @@ public class NdInterface : MonoBehaviour {
         strURL += string.Format("VoiceOp.php?api={0}&name={1}&tag={2}", "voiceDownload", amrFileName, type);
 
         WWW www = new WWW(strURL);
-        StartCoroutine(WaitForRequestAmrFile(www, amrFileName, path, type));
+        StartCoroutine(WaitForRequestAmrFile(www, amrFileName, path, type, retries));
     }
 
     /// <summary>
@@ -1313,7 +1313,7 @@ public class NdInterface : MonoBehaviour {
             && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0
             && name.IndexOf('/') < 0 && name.IndexOf('\\') < 0;
     }
-    IEnumerator WaitForRequestAmrFile(WWW www, string amrFile, string path, uint type)
+    IEnumerator WaitForRequestAmrFile(WWW www, string amrFile, string path, uint type, int retries)
     {
         yield return www;
 
@@ -1323,11 +1323,12 @@ public class NdInterface : MonoBehaviour {
         if (www.error == null)
         {
             // An HTML page in the reply counts as a failed download, not as clip data. The same
-            // request is then started again.
+            // request is then started again while retries are left.
             if (www.text.IndexOf("<html>") != -1)
             {
                 Debug.LogWarning("Recv html. WWW Text: " + www.text);
-                DownloadAmrFileFromWeb(amrFile, type);
+                if (retries > 0)
+                    DownloadAmrFileFromWeb(amrFile, type, retries - 1);
             }
             else
             {
@@ -1339,9 +1340,10 @@ public class NdInterface : MonoBehaviour {
         else if (null != www)
         {
             Debug.LogWarning("WWW url: " + www.url + ". error: " + www.error);
-            // A transport error also starts the same download again. No retry count is kept, so
-            // this repeats as long as the error does.
-            DownloadAmrFileFromWeb(amrFile, type);
+            // A transport error also starts the same download again while retries are left. The
+            // voice line or card shown again starts a fresh download.
+            if (retries > 0)
+                DownloadAmrFileFromWeb(amrFile, type, retries - 1);
         }
     }
 

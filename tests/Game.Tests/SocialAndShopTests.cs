@@ -106,13 +106,10 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal("044Bai", rows.GetGOByIndex(3).GetComponent<SpriteLink>().GetPackedSprite("fightResult").spriteName);
 	}
 
-	// G3: a friend row's chat button opens the private chat with that player; a line typed and sent
-	// shows in it with its bad words masked; in voice mode, what the device records goes up to the
-	// voice centre and shows in the chat as a voice line of its seconds, kept under the centre's name.
-	[Fact]
-	public void G3_PrivateChatSendsATextLineAndAVoiceLine()
+	// The private chat (prefab GM_021XiaoXi_SiLiao and its line GM_021XiaoXi_SiLiao_Res) opened by
+	// the fans tab's chat button with the player who follows the role.
+	static SpriteLink OpenChat()
 	{
-		Enter();
 		GameObject chat = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao);
 		SpriteLink link = Widgets(chat, "sendBtn", "voiceBtn", "changeBtn", "text", "voice", "voiceText", "closeBtn", "emotion", "backBtn", "title");
 		link.textFields = new[] { new NameToTextField { name = "input", textField = Node(chat, "input").gameObject.AddComponent<UIInput>() } };
@@ -126,7 +123,17 @@ public class SocialAndShopTests : GameSession
 
 		Click(Row(0).GetButton("btn"));
 		Assert.True(RunUntil(() => SingleChatPanel.Instance != null && SingleChatPanel.Instance.RoleId == 3), "chat open");
-		SpriteLink open = SingleChatPanel.Instance.GetComponent<SpriteLink>();
+		return SingleChatPanel.Instance.GetComponent<SpriteLink>();
+	}
+
+	// G3: a friend row's chat button opens the private chat with that player; a line typed and sent
+	// shows in it with its bad words masked; in voice mode, what the device records goes up to the
+	// voice centre and shows in the chat as a voice line of its seconds, kept under the centre's name.
+	[Fact]
+	public void G3_PrivateChatSendsATextLineAndAVoiceLine()
+	{
+		Enter();
+		SpriteLink open = OpenChat();
 		open.GetTextField("input").value = "hi badword";
 		Click(open.GetButton("sendBtn"));
 		UIGridDyn lines = open.GetScroll("list").gridDyn;
@@ -148,6 +155,31 @@ public class SocialAndShopTests : GameSession
 		object[] played = (object[])voiceLine.GetButton("voice").GetComponent<UIButtonMessage>().data;
 		Assert.Equal("voice", File.ReadAllText(voices + played[0]));
 		Assert.False(File.Exists(voices + Consts.AU_TemporaryFile));
+	}
+
+	// G3: a voice line of the player chatted with whose clip the voice centre does not hold (404)
+	// is asked for a few times (the first ask and three more), not again and again.
+	[Fact]
+	public void G3_VoiceLineWithoutItsClipIsAskedForAFewTimesOnly()
+	{
+		Enter();
+		UIGridDyn lines = OpenChat().GetScroll("list").gridDyn;
+		PlayerLoop.RunFrames(2);
+		int asked = 0;
+		Application.RegisterLogCallback((text, trace, type) => asked += text.Contains("api=voiceDownload&name=3_gone.amr") ? 1 : 0);
+		GCRecvMessageNtf line = new GCRecvMessageNtf();
+		line.type = (uint)EMessageType.PRIVATE;
+		line.sender = 3;
+		line.target = MyId;
+		line.timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		line.seq = 9;
+		line.message = new PBMessageDB();
+		line.message.add_info = "{\"voiceText\":\"\",\"voiceFile\":\"3_gone.amr\",\"voiceTime\":\"2\",\"voiceType\":\"2\"}";
+		Call(GSNetManager.Instance, "_ProccessGCRecvMessageNtf", line);
+
+		Assert.True(RunUntil(() => lines.GetGOByIndex(0) != null && asked > 0), "voice line shown, its clip asked for");
+		Assert.False(RunUntil(() => asked > 4, 3), "asked again and again");
+		Assert.Equal(4, asked);
 	}
 
 	// G5: the friend screen's fans tab lists the player who follows the role; his card (the row's
