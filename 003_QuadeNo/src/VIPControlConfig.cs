@@ -347,13 +347,8 @@ public class VIPControlConfig : QuadeNo.QuadeNoConfigBase
 					uint vipLevel = uint.Parse (reader.GetString (columnNameToIndexDict["VIPLevel"]));
 					uint param = uint.Parse(reader.GetString (columnNameToIndexDict["参数"]));
 					item.m_VIPLevel = vipLevel;
-					if(item.m_VIPParam.Contains(vipLevel))
-					{
-						// Meeting an already-stored level stops the whole read here, leaving later
-						// rows unloaded; levels stored earlier by single-control lookups also
-						// trigger this.
-						return;
-					}
+					// A level stored already (a single-control lookup reads these same rows) is
+					// stored again, and its new function still worked out.
 					item.m_VIPParam[vipLevel] = param;
 					//这是一个不稳定的匹配方案，策划要先拉低级VIP再拉高级VIP，如果先拉高级VIP则功能描述会丢失
 					if(vipLevel >= 1 && item.m_VIPParam.Contains(vipLevel-1))
