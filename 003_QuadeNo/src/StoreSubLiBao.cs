@@ -243,10 +243,10 @@ public class StoreSubLiBao : IPanelBase
 			{
 				component.GetButton("buy").gameObject.SetActive(value: true);
 			}
-			// This reads consumption without a null check, so a level pack whose consumption id is
-			// missing would throw here. The buy button is enabled only when params11 is at most
-			// the hero's Point.
-			component.GetButton("buy").isEnabled = consumption.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_POINT) <= HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Point);
+			// A level pack whose consumption id is missing has no requirement, as its gold price
+			// above stays 0. Otherwise the buy button is enabled only when params11 is at most the
+			// hero's Point.
+			component.GetButton("buy").isEnabled = consumption == null || consumption.GetConsumptionParamByType(data.EConsumptionParams.CONSUMPTION_POINT) <= HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Point);
 			component.GetSpriteText("notGoldPrice").text = string.Empty;
 			break;
 		}
