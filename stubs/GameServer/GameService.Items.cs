@@ -835,8 +835,11 @@ namespace LocalServer
 					money += (uint)back["money"];
 					starPills += (uint)back["up_dan"];
 					developPills += (uint)back["develop_dan"];
-					soulStones += (uint)back["soul_stone"] + (uint)(w.meridians == null ? 0 : w.meridians.acupoints.Count)
-						* Calc("lianhua.acupoint_ret", "value", "acupoint_level", level, "quality", quality);
+					soulStones += (uint)back["soul_stone"];
+					foreach (PBAcupoint acupoint in w.meridians == null ? new List<PBAcupoint>() : w.meridians.acupoints)
+					{
+						soulStones += Calc("lianhua.acupoint_ret", "value", "acupoint_level", acupoint.level, "quality", quality);
+					}
 				}
 				else
 				{

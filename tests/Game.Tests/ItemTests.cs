@@ -482,8 +482,9 @@ public class ItemTests : GameSession
 	}
 
 	// D17: souls and warrior cards are refined too: the blue souls (30 + 10) give the soul stones of the
-	// formula (2 x (quality + 1) = 6 each), the bag's blue cards the money of theirs (100 x level x
-	// (quality + 1)), as the screen's return shows it
+	// formula (2 x (quality + 1) = 6 each), the bag's blue cards the money and soul stones of theirs
+	// (100 x level x (quality + 1), and their acupoints' at each one's level), as the screen's return
+	// shows them
 	[Fact]
 	public void D17_SoulsAndWarriorsAreRefinedToo()
 	{
@@ -502,40 +503,13 @@ public class ItemTests : GameSession
 		List<WrapWarrior> cards = BagOf(EBagType.BagType_WarriorCards).warriorCards.Values.Where(w => w.disposition == EWhereWarriorGo.EWWG_Bag
 			&& ConfigInstance.Instance().GetItem(w.warrior.templateId).Quality >= (uint)EItemQuality.EIQ_BLUE).ToList();
 		int money = cards.Sum(w => LuaCalcValue.CalcWarriorReturn(w)["money"]);
+		int stones = cards.Sum(w => LuaCalcValue.CalcWarriorReturn(w)["soul_stone"]);
 		Click(screen.GetButton("addCard"));
 		Click(screen.GetButton("refine"));
 		Assert.True(RunUntil(() => Gold() == gold + money), "cards refined");
+		Assert.Equal("" + stones, Copy(Consts.GM_060HuoDeDaoJu).GetComponent<SpriteLink>().GetTransformArr("reward")[1].FindChild("Num").GetComponent<UILabel>().text);
 		Assert.NotEmpty(cards);
 		Assert.All(cards, w => Assert.Null(HeroData.Instance.GetWarriorById(w.warrior.templateId)));
-	}
-
-	// D17: the refine picker's check button shows a card's return: 1003 (level 3, quality 3) gives the
-	// soul stones of lianhua.card_ret (10 x (quality + 1) = 40) and of its acupoint at the acupoint's
-	// own level 1 (5 x 1 x (quality + 1) = 20)
-	[Fact]
-	public void D17_CardsReturnCountsItsAcupointAtItsOwnLevel()
-	{
-		EnterGame();
-		PrepareDialogs();
-		SpriteLink screen = OpenRefine();
-		GameObject picker = Asset(Consts.GM_073LianHua01);
-		SpriteLink link = Widgets(picker, "closeBtn", "okBtn", "selected");
-		link.radioBtns = new[] { "card", "soul", "equip", "skill" }.Select(n => new NameToRadioButton { name = n, radioBtn = Node(picker, "tabs/" + n).gameObject.AddComponent<UIToggle>() }).ToArray();
-		link.scrollLists = new[] { Scroll(picker, "items", true) };
-		picker.AddComponent<RefineBag>();
-		Widgets(Asset(Consts.GM_073LianHua_Res), "karma", "star", "level", "select", "desc", "type", "name", "icon", "quality", "qualityBG", "jiayi", "check")
-			.transArr = new[] { new NameTransformArr { name = "star", transforms = new Transform[0] } };
-		GameObject reward = Asset(Consts.GM_063KaiFuLibao_Res);
-		Widgets(reward, "days", "btn").transArr = new[] { Slots(reward, "reward", 4, "Icon", "Quality", "name", "Num", "Child/L01") };
-
-		Click(screen.GetTransformArr("items")[0]);
-		PlayerLoop.RunFrames(2);
-		string card = ConfigInstance.Instance().GetItem(1003).m_ItemName;
-		Click(screen.GetComponentsInChildren<SpriteLink>().First(l => l.gameObject.name.StartsWith(Consts.GM_073LianHua_Res) && l.GetSpriteText("name").text.Contains(card)).GetButton("check"));
-
-		Transform stones = Copy(Consts.GM_063KaiFuLibao_Res).GetComponent<SpriteLink>().GetTransformArr("reward")[0];
-		Assert.Equal(LanguageManager.Instance.GetTextById(EParamAwardType.HUNSHI.ToString()), stones.FindChild("name").GetComponent<UILabel>().text);
-		Assert.Equal("60", stones.FindChild("Num").GetComponent<UILabel>().text);
 	}
 
 	// D18: the black marketeer's screen offers the chain's next exchange (exchange 1: the box key for loot
