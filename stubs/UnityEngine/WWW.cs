@@ -120,14 +120,12 @@ namespace UnityEngine
 			files.Add(Tuple.Create(fieldName, contents, fileName ?? "file.dat", mimeType ?? "application/octet-stream"));
 		}
 
-		// a form of fields only is posted urlencoded, one with files as multipart
+		// a form without files is posted urlencoded, one with files as multipart
 		internal HttpContent Content()
 		{
 			if (files.Count == 0)
 				return new FormUrlEncodedContent(fields);
 			MultipartFormDataContent multipart = new MultipartFormDataContent();
-			foreach (KeyValuePair<string, string> f in fields)
-				multipart.Add(new StringContent(f.Value), f.Key);
 			foreach (Tuple<string, byte[], string, string> f in files)
 			{
 				ByteArrayContent part = new ByteArrayContent(f.Item2);

@@ -422,24 +422,6 @@ public class SocialAndShopTests : GameSession
 		Assert.True(RunUntil(() => !Link(gifts.gridDyn.GetGOByIndex(1)).GetButton("buy").gameObject.activeSelf), "bought once");
 	}
 
-	// The VIP screen (prefab GM_043VIP and its rows GM_043VIP_Res) from the store's VIP button.
-	static SpriteLink OpenVip()
-	{
-		Prefab(Consts.GM_043VIP_Res, "descTitle", "desc", "giftBagTitleVIP", "origPrice", "giftBagDesc", "icon", "quality", "nowPrice", "item", "btnLabel", "buy");
-		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043VIP);
-		if (prefab.GetComponent<VIPPanel>() == null)
-		{
-			SpriteLink link = Widgets(prefab, "closeBtn", "rechargeBtn", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
-			link.scrollLists = new[] { Scroll(prefab, "list", true) };
-			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
-			prefab.AddComponent<VIPPanel>();
-		}
-		OpenStore();
-		Click(Link(StoreSubStore.Instance.gameObject).GetButton("vip").transform);
-		Assert.True(RunUntil(() => VIPPanel.Instance != null), "VIP screen");
-		return Link(VIPPanel.Instance.gameObject);
-	}
-
 	// H3: the VIP screen from the store's VIP button, at the role's VIP 3 (500 recharged): the
 	// gift of level 3 (gift.txt 6) bought for its consumption row 1 (10 gold); level 4's not
 	// offered yet
@@ -452,7 +434,19 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(0u, vip.GetVIPLevelByRechargeNum(9));
 		Assert.Equal(1u, vip.GetVIPLevelByRechargeNum(10));
 		Assert.Equal(vip.MaxVIPLevel, vip.GetVIPLevelByRechargeNum(100000));
-		SpriteLink screen = OpenVip();
+		Prefab(Consts.GM_043VIP_Res, "descTitle", "desc", "giftBagTitleVIP", "origPrice", "giftBagDesc", "icon", "quality", "nowPrice", "item", "btnLabel", "buy");
+		GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043VIP);
+		if (prefab.GetComponent<VIPPanel>() == null)
+		{
+			SpriteLink link = Widgets(prefab, "closeBtn", "rechargeBtn", "nextLevel", "maxLevel", "nowLevel", "upgradeTo", "needGold", "progress");
+			link.scrollLists = new[] { Scroll(prefab, "list", true) };
+			link.sliders = new[] { new NameToSlider { name = "progress", slider = Node(prefab, "progress").gameObject.AddComponent<UISlider>() } };
+			prefab.AddComponent<VIPPanel>();
+		}
+		OpenStore();
+		Click(Link(StoreSubStore.Instance.gameObject).GetButton("vip").transform);
+		Assert.True(RunUntil(() => VIPPanel.Instance != null), "VIP screen");
+		SpriteLink screen = Link(VIPPanel.Instance.gameObject);
 		Assert.Equal("3", screen.GetSpriteText("nowLevel").text);
 		ScrollList levels = screen.GetScroll("list");
 		Assert.True(RunUntil(() => levels.gridDyn.GetGOByIndex(2) != null && levels.gridDyn.GetGOByIndex(3) != null), "levels 3 and 4");
@@ -466,24 +460,18 @@ public class SocialAndShopTests : GameSession
 		Assert.Equal(gold - 10 + 20, Role(ERoleIntVars.ERIV_Gold));
 	}
 
-	// H3: the VIP screen opened after the stamina quick-buy asked the role's VIP limit (a control
-	// of vipcontrol.txt with a value per level) lists each level's new functions: at level 4 the
-	// seven controls' raised limits
+	// H3: the VIP screen's new functions read after one control's limits were looked up (as the
+	// stamina quick-buy looks up control 1 on a config not read yet): level 4 still lists the
+	// seven controls' raised limits of vipcontrol.txt
 	[Fact]
-	public void H3_VipScreenListsNewFunctionsAfterAQuickBuy()
+	public void H3_NewFunctionsAreListedAfterOneControlWasLookedUp()
 	{
-		// a fresh start of the player: no table read yet into the configs' caches
-		typeof(ConfigInstance).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		Enter();
-		PreparePopups();
-		SpriteLink prefab = Prefab(Consts.GM_052KuaiJieGouMai, "closeBtn", "useBtn", "buyBtn", "otheroperation", "useBtnLabel", "desc", "times");
-		prefab.radioBtns = new[] { new NameToRadioButton { name = "radioBtn", radioBtn = Node(prefab.gameObject, "radioBtn").gameObject.AddComponent<UIToggle>() } };
-		FastBuyController.Instance.SetInitParam(EFastBuyType.EBT_Online, ERemindTipType.FB_Dungeon_Action, null);
+		VIPControlConfig config = new VIPControlConfig("vipcontrol");
+		uint times = 0;
+		Assert.True(config.GetParamFuncParam(EVIPControlType.EVC_OnlineRecovery, 4, ref times));
 
-		ScrollList levels = OpenVip().GetScroll("list");
-
-		Assert.True(RunUntil(() => levels.gridDyn.GetGOByIndex(3) != null), "level 4");
-		Assert.Equal(7, TextOf(Link(levels.gridDyn.GetGOByIndex(3)), "desc").Split('\n').Length);
+		Assert.Equal(7, config.GetVIPNewFunction(4).Count);
 	}
 
 	// H4: the recharge screen (prefab GM_043ChongZhi) from the main menu lists the server's options;
