@@ -792,7 +792,7 @@ public class GameSession : IDisposable
 		return true;
 	}
 
-	static int FreePort()
+	protected static int FreePort()
 	{
 		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
 		l.Start();

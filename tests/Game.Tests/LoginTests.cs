@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using LocalServer;
 using UnityEngine;
@@ -36,10 +35,7 @@ public class LoginTests : GameSession
 	public void A1_ListWithABadEntryFallsBackOnTheSavedList()
 	{
 		BootToServerList(true);
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
+		int port = FreePort();
 		using (HttpListener web = new HttpListener())
 		{
 			web.Prefixes.Add("http://127.0.0.1:" + port + "/");
